@@ -1,0 +1,233 @@
+namespace Edm_EntityMappingGeneratedViews
+{
+    using System.Data.Mapping;
+
+    public sealed partial class ViewsForBaseEntitySets6E542B1B05398BA202882E9B5231A553847A7BC7E771EFF345AB2BEAE867B290 : EntityViewContainer
+    {
+        /// <summary>
+        /// Returns the precompiled query view for DepositoSet, so this view does not have to be
+        /// generated when the model is first loaded.
+        /// </summary>
+        private System.Collections.Generic.KeyValuePair<string, string> GetView280()
+        {
+            // The key must be the entity container name and the entity set name joined by a dot,
+            // exactly as they appear in the conceptual model, because Entity Framework looks this
+            // view up by that string. The value is an Entity SQL query that builds each Deposito
+            // entity from one row of the Deposito store table.
+            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.DepositoSet", @"
+    SELECT VALUE -- Constructing DepositoSet
+        [MileLioModel.Deposito](T1.Deposito_IDDeposito, T1.Deposito_Codigo, T1.Deposito_Nombre, T1.Deposito_EsLogico, T1.Deposito_IDDireccion, T1.Deposito_IDSucursal, T1.Deposito_IDUbicacionDefault, T1.Deposito_UsrCreacion, T1.Deposito_FechaCreacion, T1.Deposito_UsrModificacion, T1.Deposito_FechaModificacion, T1.Deposito_Dato1, T1.Deposito_Dato2, T1.Deposito_Dato3, T1.Deposito_Dato4, T1.Deposito_Dato5, T1.Deposito_Dato6, T1.Deposito_RowVersion, T1.Deposito_Borrado, T1.Deposito_DepositoConInterfazStock)
+    FROM (
+        SELECT 
+            T.ID_Deposito AS Deposito_IDDeposito, 
+            T.Codigo AS Deposito_Codigo, 
+            T.Nombre AS Deposito_Nombre, 
+            T.Es_Logico AS Deposito_EsLogico, 
+            T.ID_Direccion AS Deposito_IDDireccion, 
+            T.ID_Sucursal AS Deposito_IDSucursal, 
+            T.ID_Unicacion_Default AS Deposito_IDUbicacionDefault, 
+            T.Usr_Creacion AS Deposito_UsrCreacion, 
+            T.Fecha_Creacion AS Deposito_FechaCreacion, 
+            T.Usr_Modificacion AS Deposito_UsrModificacion, 
+            T.Fecha_Modificacion AS Deposito_FechaModificacion, 
+            T.Dato1 AS Deposito_Dato1, 
+            T.Dato2 AS Deposito_Dato2, 
+            T.Dato3 AS Deposito_Dato3, 
+            T.Dato4 AS Deposito_Dato4, 
+            T.Dato5 AS Deposito_Dato5, 
+            T.Dato6 AS Deposito_Dato6, 
+            T.Row_Version AS Deposito_RowVersion, 
+            T.Borrado AS Deposito_Borrado, 
+            T.DEPOSITO_CON_INTERFAZ_STOCK AS Deposito_DepositoConInterfazStock, 
+            True AS _from0
+        FROM MileLioModelStoreContainer.Deposito AS T
+    ) AS T1");
+        }
+
+        /// <summary>
+        /// Returns the precompiled query view for DepositoEstanteSet. Each shelf row refers to its
+        /// shelving unit through ID_Deposito_Estanteria.
+        /// </summary>
+        private System.Collections.Generic.KeyValuePair<string, string> GetView281()
+        {
+            // The arguments passed to the DepositoEstante type constructor must follow the order
+            // in which its properties are declared in the conceptual model, not the column order
+            // of the table. Swapping two arguments of the same type would load values into the
+            // wrong properties without any error.
+            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.DepositoEstanteSet", @"
+    SELECT VALUE -- Constructing DepositoEstanteSet
+        [MileLioModel.DepositoEstante](T1.DepositoEstante_IDDepositoEstante, T1.DepositoEstante_Nombre, T1.DepositoEstante_Orden, T1.DepositoEstante_IDEstanteria, T1.DepositoEstante_UsrCreacion, T1.DepositoEstante_FechaCreacion, T1.DepositoEstante_UsrModificacion, T1.DepositoEstante_FechaModificacion, T1.DepositoEstante_Dato1, T1.DepositoEstante_Dato2, T1.DepositoEstante_Dato3, T1.DepositoEstante_Dato4, T1.DepositoEstante_Dato5, T1.DepositoEstante_Dato6, T1.DepositoEstante_RowVersion, T1.DepositoEstante_Borrado)
+    FROM (
+        SELECT 
+            T.ID_Deposito_Estante AS DepositoEstante_IDDepositoEstante, 
+            T.Nombre AS DepositoEstante_Nombre, 
+            T.Orden AS DepositoEstante_Orden, 
+            T.ID_Deposito_Estanteria AS DepositoEstante_IDEstanteria, 
+            T.Usr_Creacion AS DepositoEstante_UsrCreacion, 
+            T.Fecha_Creacion AS DepositoEstante_FechaCreacion, 
+            T.Usr_Modificacion AS DepositoEstante_UsrModificacion, 
+            T.Fecha_Modificacion AS DepositoEstante_FechaModificacion, 
+            T.Dato1 AS DepositoEstante_Dato1, 
+            T.Dato2 AS DepositoEstante_Dato2, 
+            T.Dato3 AS DepositoEstante_Dato3, 
+            T.Dato4 AS DepositoEstante_Dato4, 
+            T.Dato5 AS DepositoEstante_Dato5, 
+            T.Dato6 AS DepositoEstante_Dato6, 
+            T.Row_Version AS DepositoEstante_RowVersion, 
+            T.Borrado AS DepositoEstante_Borrado, 
+            True AS _from0
+        FROM MileLioModelStoreContainer.Deposito_Estante AS T
+    ) AS T1");
+        }
+
+        /// <summary>
+        /// Returns the precompiled query view for DepositoEstanteriaSet. Each shelving unit row
+        /// refers to its aisle through ID_Deposito_Pasillo.
+        /// </summary>
+        private System.Collections.Generic.KeyValuePair<string, string> GetView282()
+        {
+            // The store column Lado is exposed under the alias tLado. Only the position of each
+            // argument in the constructor call decides which property it fills, so an alias can be
+            // renamed as long as every use of it is renamed too.
+            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.DepositoEstanteriaSet", @"
+    SELECT VALUE -- Constructing DepositoEstanteriaSet
+        [MileLioModel.DepositoEstanteria](T1.DepositoEstanteria_IDDepositoEstanteria, T1.DepositoEstanteria_Nombre, T1.DepositoEstanteria_Orden, T1.DepositoEstanteria_tLado, T1.DepositoEstanteria_IDPasillo, T1.DepositoEstanteria_UsrCreacion, T1.DepositoEstanteria_FechaCreacion, T1.DepositoEstanteria_UsrModificacion, T1.DepositoEstanteria_FechaModificacion, T1.DepositoEstanteria_Dato1, T1.DepositoEstanteria_Dato2, T1.DepositoEstanteria_Dato3, T1.DepositoEstanteria_Dato4, T1.DepositoEstanteria_Dato5, T1.DepositoEstanteria_Dato6, T1.DepositoEstanteria_RowVersion, T1.DepositoEstanteria_Borrado)
+    FROM (
+        SELECT 
+            T.ID_Deposito_Estanteria AS DepositoEstanteria_IDDepositoEstanteria, 
+            T.Nombre AS DepositoEstanteria_Nombre, 
+            T.Orden AS DepositoEstanteria_Orden, 
+            T.Lado AS DepositoEstanteria_tLado, 
+            T.ID_Deposito_Pasillo AS DepositoEstanteria_IDPasillo, 
+            T.Usr_Creacion AS DepositoEstanteria_UsrCreacion, 
+            T.Fecha_Creacion AS DepositoEstanteria_FechaCreacion, 
+            T.Usr_Modificacion AS DepositoEstanteria_UsrModificacion, 
+            T.Fecha_Modificacion AS DepositoEstanteria_FechaModificacion, 
+            T.Dato1 AS DepositoEstanteria_Dato1, 
+            T.Dato2 AS DepositoEstanteria_Dato2, 
+            T.Dato3 AS DepositoEstanteria_Dato3, 
+            T.Dato4 AS DepositoEstanteria_Dato4, 
+            T.Dato5 AS DepositoEstanteria_Dato5, 
+            T.Dato6 AS DepositoEstanteria_Dato6, 
+            T.Row_Version AS DepositoEstanteria_RowVersion, 
+            T.Borrado AS DepositoEstanteria_Borrado, 
+            True AS _from0
+        FROM MileLioModelStoreContainer.Deposito_Estanteria AS T
+    ) AS T1");
+        }
+
+        /// <summary>
+        /// Returns the precompiled query view for DepositoPasilloSet. Each aisle row refers to its
+        /// warehouse through ID_Deposito.
+        /// </summary>
+        private System.Collections.Generic.KeyValuePair<string, string> GetView283()
+        {
+            // The constant column _from0 is always True and is never passed to the constructor.
+            // Every row of Deposito_Pasillo becomes one entity, and no row is filtered out.
+            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.DepositoPasilloSet", @"
+    SELECT VALUE -- Constructing DepositoPasilloSet
+        [MileLioModel.DepositoPasillo](T1.DepositoPasillo_IDDepositoPasillo, T1.DepositoPasillo_Nombre, T1.DepositoPasillo_Orden, T1.DepositoPasillo_IDDeposito, T1.DepositoPasillo_Activo, T1.DepositoPasillo_UsrCreacion, T1.DepositoPasillo_FechaCreacion, T1.DepositoPasillo_UsrModificacion, T1.DepositoPasillo_FechaModificacion, T1.DepositoPasillo_Dato1, T1.DepositoPasillo_Dato2, T1.DepositoPasillo_Dato3, T1.DepositoPasillo_Dato4, T1.DepositoPasillo_Dato5, T1.DepositoPasillo_Dato6, T1.DepositoPasillo_RowVersion, T1.DepositoPasillo_Borrado)
+    FROM (
+        SELECT 
+            T.ID_Deposito_Pasillo AS DepositoPasillo_IDDepositoPasillo, 
+            T.Nombre AS DepositoPasillo_Nombre, 
+            T.Orden AS DepositoPasillo_Orden, 
+            T.ID_Deposito AS DepositoPasillo_IDDeposito, 
+            T.Activo AS DepositoPasillo_Activo, 
+            T.Usr_Creacion AS DepositoPasillo_UsrCreacion, 
+            T.Fecha_Creacion AS DepositoPasillo_FechaCreacion, 
+            T.Usr_Modificacion AS DepositoPasillo_UsrModificacion, 
+            T.Fecha_Modificacion AS DepositoPasillo_FechaModificacion, 
+            T.Dato1 AS DepositoPasillo_Dato1, 
+            T.Dato2 AS DepositoPasillo_Dato2, 
+            T.Dato3 AS DepositoPasillo_Dato3, 
+            T.Dato4 AS DepositoPasillo_Dato4, 
+            T.Dato5 AS DepositoPasillo_Dato5, 
+            T.Dato6 AS DepositoPasillo_Dato6, 
+            T.Row_Version AS DepositoPasillo_RowVersion, 
+            T.Borrado AS DepositoPasillo_Borrado, 
+            True AS _from0
+        FROM MileLioModelStoreContainer.Deposito_Pasillo AS T
+    ) AS T1");
+        }
+
+        /// <summary>
+        /// Returns the precompiled query view for DepositoUbicacionSet. A location stores the
+        /// warehouse, aisle, shelving unit and shelf keys side by side, and this view copies each
+        /// one without checking that they agree with each other.
+        /// </summary>
+        private System.Collections.Generic.KeyValuePair<string, string> GetView284()
+        {
+            // Each storage location maps one to one from a Deposito_Ubicacion row. Columns such as
+            // Dato1 to Dato6 and Row_Version are passed through unchanged, with the same types the
+            // storage model gives them.
+            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.DepositoUbicacionSet", @"
+    SELECT VALUE -- Constructing DepositoUbicacionSet
+        [MileLioModel.DepositoUbicacion](T1.DepositoUbicacion_IDDepositoUbicacion, T1.DepositoUbicacion_IDDeposito, T1.DepositoUbicacion_IDPasillo, T1.DepositoUbicacion_IDEstanteria, T1.DepositoUbicacion_IDEstante, T1.DepositoUbicacion_CodigoBarras, T1.DepositoUbicacion_UsrCreacion, T1.DepositoUbicacion_FechaCreacion, T1.DepositoUbicacion_UsrModificacion, T1.DepositoUbicacion_FechaModificacion, T1.DepositoUbicacion_Dato1, T1.DepositoUbicacion_Dato2, T1.DepositoUbicacion_Dato3, T1.DepositoUbicacion_Dato4, T1.DepositoUbicacion_Dato5, T1.DepositoUbicacion_Dato6, T1.DepositoUbicacion_RowVersion, T1.DepositoUbicacion_Borrado)
+    FROM (
+        SELECT 
+            T.ID_Deposito_Ubicacion AS DepositoUbicacion_IDDepositoUbicacion, 
+            T.ID_Deposito AS DepositoUbicacion_IDDeposito, 
+            T.ID_Deposito_Pasillo AS DepositoUbicacion_IDPasillo, 
+            T.ID_Deposito_Estanteria AS DepositoUbicacion_IDEstanteria, 
+            T.ID_Deposito_Estante AS DepositoUbicacion_IDEstante, 
+            T.Codigo_Barras AS DepositoUbicacion_CodigoBarras, 
+            T.Usr_Creacion AS DepositoUbicacion_UsrCreacion, 
+            T.Fecha_Creacion AS DepositoUbicacion_FechaCreacion, 
+            T.Usr_Modificacion AS DepositoUbicacion_UsrModificacion, 
+            T.Fecha_Modificacion AS DepositoUbicacion_FechaModificacion, 
+            T.Dato1 AS DepositoUbicacion_Dato1, 
+            T.Dato2 AS DepositoUbicacion_Dato2, 
+            T.Dato3 AS DepositoUbicacion_Dato3, 
+            T.Dato4 AS DepositoUbicacion_Dato4, 
+            T.Dato5 AS DepositoUbicacion_Dato5, 
+            T.Dato6 AS DepositoUbicacion_Dato6, 
+            T.Row_Version AS DepositoUbicacion_RowVersion, 
+            T.Borrado AS DepositoUbicacion_Borrado, 
+            True AS _from0
+        FROM MileLioModelStoreContainer.Deposito_Ubicacion AS T
+    ) AS T1");
+        }
+
+        /// <summary>
+        /// Returns the precompiled query view for DireccionSet. This view reads only the Direccion
+        /// table and joins no other table.
+        /// </summary>
+        private System.Collections.Generic.KeyValuePair<string, string> GetView285()
+        {
+            // The column names on the left side must match the storage model of Direccion. The
+            // argument order in the constructor call must match the Direccion entity type. If
+            // either model changes, this text goes stale and must be regenerated rather than
+            // edited by hand.
+            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.DireccionSet", @"
+    SELECT VALUE -- Constructing DireccionSet
+        [MileLioModel.Direccion](T1.Direccion_IDDireccion, T1.Direccion_Apartamento, T1.Direccion_Calle, T1.Direccion_Ciudad, T1.Direccion_CodigoPostal, T1.Direccion_Estado, T1.Direccion_Localidad, T1.Direccion_Numero, T1.Direccion_Pais, T1.Direccion_UsrCreacion, T1.Direccion_FechaCreacion, T1.Direccion_UsrModificacion, T1.Direccion_FechaModificacion, T1.Direccion_Dato1, T1.Direccion_Dato2, T1.Direccion_Dato3, T1.Direccion_Dato4, T1.Direccion_Dato5, T1.Direccion_Dato6, T1.Direccion_RowVersion, T1.Direccion_Borrado)
+    FROM (
+        SELECT 
+            T.ID_Direccion AS Direccion_IDDireccion, 
+            T.Apartamento AS Direccion_Apartamento, 
+            T.Calle AS Direccion_Calle, 
+            T.Ciudad AS Direccion_Ciudad, 
+            T.Codigo_Postal AS Direccion_CodigoPostal, 
+            T.Estado AS Direccion_Estado, 
+            T.Localidad AS Direccion_Localidad, 
+            T.Numero AS Direccion_Numero, 
+            T.Pais AS Direccion_Pais, 
+            T.Usr_Creacion AS Direccion_UsrCreacion, 
+            T.Fecha_Creacion AS Direccion_FechaCreacion, 
+            T.Usr_Modificacion AS Direccion_UsrModificacion, 
+            T.Fecha_Modificacion AS Direccion_FechaModificacion, 
+            T.Dato1 AS Direccion_Dato1, 
+            T.Dato2 AS Direccion_Dato2, 
+            T.Dato3 AS Direccion_Dato3, 
+            T.Dato4 AS Direccion_Dato4, 
+            T.Dato5 AS Direccion_Dato5, 
+            T.Dato6 AS Direccion_Dato6, 
+            T.Row_Version AS Direccion_RowVersion, 
+            T.Borrado AS Direccion_Borrado, 
+            True AS _from0
+        FROM MileLioModelStoreContainer.Direccion AS T
+    ) AS T1");
+        }
+    }
+}
