@@ -87,6 +87,9 @@ namespace MileLio.ImpresionFiscal
                 case TiposComprobante.TIQUE_NOTA_CREDITO_C:
                     impr.CloseDNFH();
                     break;
+                case TiposComprobante.GENERICO_NOFIS:
+                    impr.CloseNonFiscalReceipt();
+                    break;
                 default:
                     impr.CloseFiscalReceipt();
                     break;
