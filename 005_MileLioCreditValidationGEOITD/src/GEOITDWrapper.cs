@@ -11,7 +11,6 @@ using MileLio.Commons.Exceptions.CreditValidation;
 using MileLio.Commons.Exceptions;
 using System.Windows.Threading;
 using Commons.GUI;
-using MileLio.Commons.DTO.Sistemas;
 using System.Linq.Expressions;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -434,6 +433,7 @@ namespace MileLio.CreditValidation.GEOITD
 
                 //Analisis Operacion Solicitada
                 Tuple<CreditValidatorResult, bool> result = null;
+                this.purchaseQueryResponse = null;
                 switch (CreditValidatorParams.Operacion){
                     case CreditValidatorParams.TipoOperacion.Venta:
                         result = RealizarVenta(CreditValidatorParams, online);
@@ -504,6 +504,8 @@ namespace MileLio.CreditValidation.GEOITD
 
         private Tuple<CreditValidatorResult, bool> RealizarVenta(CreditValidatorParams data, bool online)
         {
+            if (service == null)
+                service = new GEOITDReference.POSInterfaceServiceClient();
             this.creditValidatorParams = data;
 
             mensaje = new ValidacionFinancieraPopup();
@@ -519,7 +521,7 @@ namespace MileLio.CreditValidation.GEOITD
 
             CreditValidatorResult result = new CreditValidatorResult();
            
-            if (this.purchaseQueryResponse.ResponseCode == 0){
+            if (this.purchaseQueryResponse != null && this.purchaseQueryResponse.ResponseCode == 0){
                 result.Aprobado = true;
 
                 result.NroAutorizacion = purchaseQueryResponse.AuthorizationCode;
@@ -586,7 +588,7 @@ namespace MileLio.CreditValidation.GEOITD
 
             CreditValidatorResult result = new CreditValidatorResult();
            
-            if (this.purchaseQueryResponse.ResponseCode.Equals(0))
+            if (this.purchaseQueryResponse != null && this.purchaseQueryResponse.ResponseCode.Equals(0))
             {
                 result.Aprobado = true;
 
@@ -637,7 +639,7 @@ namespace MileLio.CreditValidation.GEOITD
 
             CreditValidatorResult result = new CreditValidatorResult();
 
-            if (this.purchaseQueryResponse.ResponseCode.Equals(0) && this.purchaseQueryResponse.PosResponseCode.Equals("00"))
+            if (this.purchaseQueryResponse != null && this.purchaseQueryResponse.ResponseCode.Equals(0) && this.purchaseQueryResponse.PosResponseCode.Equals("00"))
             {
                 result.Aprobado = true;
 
@@ -682,7 +684,7 @@ namespace MileLio.CreditValidation.GEOITD
         {
             //Obtiene codigos de tarjetas
             string tarjetaMileLioCode = this.ConvertFromCodTarjetaMilelio( data.TarjetaCod );
-            string aquirente = this.ConvertFromCodTarjetaMilelio( tarjetaMileLioCode);
+            string aquirente = tarjetaMileLioCode;
 
             aquirente = Regex.Replace(aquirente, @"\D", "");
 
