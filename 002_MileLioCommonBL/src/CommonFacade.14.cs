@@ -21,9 +21,6 @@ namespace MileLio.Common.BL
     {
         #region Propiedades
 
-        public Usuario CallerUser { get; set; }
-        public Empresa Empresa { get; set; }
-        public Sucursal Sucursal { get; set; }
 
         #endregion
 

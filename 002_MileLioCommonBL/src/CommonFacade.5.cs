@@ -33,14 +33,6 @@ namespace MileLio.Common.BL
 {
     public partial class CommonFacade
     {
-        public Usuario CallerUser { get; set; }
-        public Empresa Empresa { get; set; }
-        public Sucursal Sucursal { get; set; }
-        /// <summary>
-        /// May be null outside the Sales application; SaveRemito then skips the cash-session link
-        /// and throws if Sales printing is reached.
-        /// </summary>
-        public POS Pos { get; set; }
         
         /// <summary>
         /// Creates or updates a delivery note, links a new one to the POS's open cash session and,

@@ -24,13 +24,6 @@ namespace MileLio.Common.BL
     {
         #region Atributos de instancia
 
-        /// <summary>
-        /// These three values are passed unchanged to the stock manager, so they must be set before
-        /// settling differences.
-        /// </summary>
-        public Usuario CallerUser { get; set; }
-        public Empresa Empresa { get; set; }
-        public Sucursal Sucursal { get; set; }
 
         #endregion
 

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Web.UI;
 using System.Data;
 using System.Data.SqlClient;
 using System.Net.Mail;
@@ -24,12 +23,10 @@ using MileLio.Common.BL.Model;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
 using MileLio.Entities.Utils;
-using MileLio.Common.BL.Local;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 using Facebook;
 using System.Dynamic;
-using MileLio.Commons.Csv;
 
 
 namespace MileLio.Common.BL
@@ -187,7 +184,7 @@ namespace MileLio.Common.BL
         /// given context is reused, or a new one is built through CreateEmptyContext, which does
         /// not copy the session properties.
         /// </summary>
-        protected MileLioEntities GetContext(QueryHelper givenQHelper, MileLioEntities givenContext, string connectionString = null)
+        protected MileLioEntities GetContext(QueryHelper givenQHelper, MileLioEntities givenContext = null, string connectionString = null)
         {
             if (givenQHelper != null)
                 return givenQHelper.GetContext(CallerUser);

@@ -1,0 +1,26 @@
+using System;
+using MileLio.Commons.Exceptions;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Common.BL.Utils
+{
+    /// <summary>
+    /// What the facade rethrows: the program's own exceptions as they are, anything else logged
+    /// and wrapped in a BusinessException of type Error.
+    /// </summary>
+    public static class BLExceptionHandler
+    {
+        public static Exception HandleException(Exception ex)
+        {
+            return HandleExceptionInfo(ex, null);
+        }
+
+        public static Exception HandleExceptionInfo(Exception ex, string info)
+        {
+            if (ex is BusinessException || ex is EntityNotFoundException || ex is ErrorDeProgramacionException)
+                return ex;
+            LogHelper.LogUnhandledException(ex, info);
+            return new BusinessException(info == null ? ex.Message : ex.Message + " - " + info, ex, ExceptionType.Error);
+        }
+    }
+}

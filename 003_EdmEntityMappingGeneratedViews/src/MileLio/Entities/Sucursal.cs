@@ -1,0 +1,442 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(Deposito))]
+    [KnownType(typeof(Empresa))]
+    public partial class Sucursal : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDSucursal; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDSucursal"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDSucursal"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDSucursal' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _codigo;
+
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private string _nombre;
+
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (Empresa != null && Empresa.IDEmpresa != value)
+                        {
+                            Empresa = null;
+                        }
+                    }
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long _iDEmpresa;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empresa;
+                    _empresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEmpresa(previousValue);
+                        OnNavigationPropertyChanged("Empresa");
+                    }
+                }
+            }
+        }
+
+        private Empresa _empresa;
+
+        [DataMember]
+        public TrackableCollection<Deposito> Depositos
+        {
+            get
+            {
+                if (_depositos == null)
+                {
+                    _depositos = new TrackableCollection<Deposito>();
+                    _depositos.CollectionChanged += FixupDepositos;
+                }
+                return _depositos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_depositos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_depositos != null)
+                    {
+                        _depositos.CollectionChanged -= FixupDepositos;
+                    }
+                    _depositos = value;
+                    if (_depositos != null)
+                    {
+                        _depositos.CollectionChanged += FixupDepositos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Depositos");
+                }
+            }
+        }
+
+        private TrackableCollection<Deposito> _depositos;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            Empresa = null;
+            Depositos.Clear();
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Sucursales.Contains(this))
+            {
+                previousValue.Sucursales.Remove(this);
+            }
+            if (Empresa != null)
+            {
+                if (!Empresa.Sucursales.Contains(this))
+                {
+                    Empresa.Sucursales.Add(this);
+                }
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa")
+                    && (((Empresa)ChangeTracker.OriginalValues["Empresa"]) == Empresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                }
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Empresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDepositos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Deposito item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Depositos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Deposito item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Depositos", item);
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for SQL Server (see SqlServerEffortProviderServices): registers Effort's factory and
+// the stand-in's provider services under the provider name System.Data.SqlClient. The machine's
+// own configuration names SQL Server's factory, which would win over a code setting, so the
+// resolvers are added on load, ahead of it. A test or the example names this class in its
+// App.config (<entityFramework codeConfigurationType="...">) and loads it at start with
+// DbConfiguration.LoadConfiguration, since an ObjectContext alone never asks for it.
+using System.Data.Common;
+using System.Data.Entity;
+using System.Data.Entity.Core.Common;
+using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Infrastructure.DependencyResolution;
+using Effort.Provider;
+
+namespace MileLio.Stubs.SqlServerEffort
+{
+    public class SqlServerEffortConfiguration : DbConfiguration
+    {
+        public const string InvariantName = "System.Data.SqlClient";
+
+        public SqlServerEffortConfiguration()
+        {
+            Loaded += (sender, e) =>
+            {
+                e.AddDependencyResolver(new SingletonDependencyResolver<DbProviderFactory>(EffortProviderFactory.Instance, InvariantName), true);
+                e.AddDependencyResolver(new SingletonDependencyResolver<DbProviderServices>(SqlServerEffortProviderServices.Instance, InvariantName), true);
+                e.AddDependencyResolver(new SingletonDependencyResolver<IProviderInvariantName>(new ProviderInvariantName(), EffortProviderFactory.Instance), true);
+            };
+        }
+
+        private class ProviderInvariantName : IProviderInvariantName
+        {
+            public string Name
+            {
+                get { return InvariantName; }
+            }
+        }
+    }
+}
