@@ -13,7 +13,7 @@ using MileLio.Common.BL.Model;
 using MileLio.Commons.Properties;
 using MileLio.Entities.ReportsData;
 using System.ServiceModel;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Branch.BL
 {

@@ -7,7 +7,7 @@ using System.Data.Common;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Commons;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Web.UI.WebControls;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.DataTransfer;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using MileLio.Common.BL.Model;
 using MileLio.Common.BL.ParamObjects;

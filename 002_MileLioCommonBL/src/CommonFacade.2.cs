@@ -20,7 +20,7 @@ using MileLio.Common.BL;
 using MileLio.Entities.Utils;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using MileLio.Entities.Utils.Seguridad;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Data;

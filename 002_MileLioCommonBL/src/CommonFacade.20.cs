@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using MileLio.Entities;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Threading;
 using System.Globalization;
 using MileLio.Common.BL.Utils;

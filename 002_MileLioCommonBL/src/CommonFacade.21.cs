@@ -14,8 +14,8 @@ using MileLio.ReportModel;
 using ZaltaRio;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using System.Data.Objects;
-using ObjectContext = System.Data.Objects.ObjectContext;
+using System.Data.Entity.Core.Objects;
+using ObjectContext = System.Data.Entity.Core.Objects.ObjectContext;
 using MileLio.Entities.Lang;
 
 namespace MileLio.Common.BL

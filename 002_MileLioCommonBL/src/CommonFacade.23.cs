@@ -19,7 +19,7 @@ using System.Text;
 using System.Data;
 using System.Transactions;
 
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 using MileLio.Entities;
 using MileLio.Commons.Utils;

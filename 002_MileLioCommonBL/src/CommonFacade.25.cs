@@ -17,7 +17,7 @@ using MileLio.Entities;
 using MileLio.Common.BL.Utils;
 using MileLio.Common;
 using MileLio.Common.BL.ParamObjects;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;

@@ -7,7 +7,7 @@ using MileLio.Entities;
 using MileLio.Reports.Models;
 using System;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Xml.Serialization;
 

@@ -15,6 +15,11 @@ namespace MileLio.Common.BL
 {
     public partial class DocumentoCommonMgr : BLManager
     {
+        public DocumentoCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
+            : base(context, callerUser, empresa, sucursal)
+        {
+        }
+
         public List<RemitoSelectionData> GetRemitosByFilter(
             EntityID<Remito> remitoID,
             EntityID<Sucursal> idSucursalOrigen = null,

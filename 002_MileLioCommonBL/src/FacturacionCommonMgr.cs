@@ -12,6 +12,11 @@ namespace MileLio.Common.BL
 {
     public partial class FacturacionCommonMgr : BLManager
     {
+        public FacturacionCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
+            : base(context, callerUser, empresa, sucursal)
+        {
+        }
+
         internal void EliminarFacturaCompra(EntityID<FacturaCompra> factura, bool borrarFacturaOtraCaja = true)
         {
             FacturaCompra facturaRemove = Context.EmptyFacturaCompraSet.Include(x=>x.Formularios).Include(x => x.Lineas).Include(x => x.MediosPago).Include(x => x.Termino_Pago).Include(x => x.Vencimientos).Include(x => x.Orden).Include(x => x.POS).Include(x => x.Sucursal.Empresa).Where(x => x.IDDocumento == factura.ID).SingleOrDefault();

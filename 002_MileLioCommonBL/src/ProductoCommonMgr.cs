@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -17,6 +17,11 @@ namespace MileLio.Common.BL
 {
     public partial class ProductoCommonMgr : BLManager
     {     
+        public ProductoCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
+            : base(context, callerUser, empresa, sucursal)
+        {
+        }
+
         /// <summary>
         /// Busca los SKUs-Empresa que coincidan con el filtro. El filtro permite búsquedas contiene (funciona como CONTAINS de SQL).
         /// </summary>

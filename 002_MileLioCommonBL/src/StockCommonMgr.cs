@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 
 using MileLio.Entities;
@@ -18,6 +18,11 @@ namespace MileLio.Common.BL
 {
     public partial class StockCommonMgr : BLManager
     {
+        public StockCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
+            : base(context, callerUser, empresa, sucursal)
+        {
+        }
+
         internal List<Remito> ImportRemitos(List<RemitoSelectionData> remitosToImport, EstadoRemito estadoADejarRemitos, EntityID<TipoDocumento> tipoDocumento)
         {
             if (remitosToImport == null || !remitosToImport.Any())

@@ -8,7 +8,7 @@ namespace MileLio.Commons.Utils
     /// <summary>
     /// String helpers used across the program, most of them as extensions.
     /// </summary>
-    public static class StringUtils
+    public static partial class StringUtils
     {
         public static string FormatString(this string format, params object[] args)
         {

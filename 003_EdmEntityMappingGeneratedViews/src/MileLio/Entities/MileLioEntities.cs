@@ -87,6 +87,40 @@ namespace MileLio.Entities
         }
 
         /// <summary>
+        /// Brings a self-tracking graph into the context: what is not tracked yet comes in, and each
+        /// entity then takes the state its own tracker holds (new, unchanged, modified, deleted).
+        /// </summary>
+        public void ApplyChanges<T>(T entity) where T : class, IObjectWithChangeTracker
+        {
+            ObjectStateEntry entry;
+            if (ObjectStateManager.TryGetObjectStateEntry(entity, out entry))
+                DetectChanges();
+            else
+                AddObject(this.GetEntitySet(entity.GetType()).Name, entity);
+            foreach (ObjectStateEntry e in ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Unchanged | EntityState.Modified).ToList())
+            {
+                var tracked = e.Entity as IObjectWithChangeTracker;
+                if (e.IsRelationship || tracked == null)
+                    continue;
+                switch (tracked.ChangeTracker.State)
+                {
+                    case ObjectState.Unchanged:
+                        if (e.State == EntityState.Added)
+                            e.ChangeState(EntityState.Unchanged);
+                        break;
+                    case ObjectState.Modified:
+                        e.ChangeState(EntityState.Modified);
+                        break;
+                    case ObjectState.Deleted:
+                        if (e.State == EntityState.Added)
+                            e.ChangeState(EntityState.Unchanged);
+                        DeleteObject(e.Entity);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs the text on the database and hands back what it read, disconnected.
         /// </summary>
         public DataTable ExecuteQuery(string sql, params StoredProcedureParameter[] parameters)

@@ -193,5 +193,20 @@ namespace MileLio.Entities
         {
             trackingItem.ChangeTracker.AcceptChanges();
         }
+
+        /// <summary>
+        /// Copies the scalar values (not the navigations, nor the tracker) of one entity onto
+        /// another of the same type.
+        /// </summary>
+        public static void CopyTo<T>(this T source, T target) where T : IObjectWithChangeTracker
+        {
+            foreach (var property in typeof(T).GetProperties())
+            {
+                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                if (property.CanWrite && property.GetIndexParameters().Length == 0
+                    && (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(byte[])))
+                    property.SetValue(target, property.GetValue(source, null), null);
+            }
+        }
     }
 }
