@@ -13,7 +13,7 @@ namespace MileLio.Common.BL
     /// Loads of any entity type: the set is found from the type, and rows marked Borrado are
     /// left out where the type has that column.
     /// </summary>
-    public class GenericCommonMgr : BLManager
+    public partial class GenericCommonMgr : BLManager
     {
         public GenericCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
             : base(context, callerUser, empresa, sucursal)

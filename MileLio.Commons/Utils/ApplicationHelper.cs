@@ -3,7 +3,7 @@ using System.IO;
 
 namespace MileLio.Commons.Utils
 {
-    public static class ApplicationHelper
+    public static partial class ApplicationHelper
     {
         /// <summary>
         /// The folder of the program's own logs: Logs under the application's base directory.

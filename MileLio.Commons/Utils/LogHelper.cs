@@ -6,7 +6,7 @@ namespace MileLio.Commons.Utils
     /// <summary>
     /// The program's log, written through System.Diagnostics.Trace.
     /// </summary>
-    public static class LogHelper
+    public static partial class LogHelper
     {
         public static void LogUnhandledException(Exception ex, object info)
         {

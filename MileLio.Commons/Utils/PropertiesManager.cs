@@ -5,7 +5,7 @@ namespace MileLio.Commons.Utils
     /// <summary>
     /// The application's settings, from its configuration file.
     /// </summary>
-    public static class PropertiesManager
+    public static partial class PropertiesManager
     {
         public const string ConnectionStringName = "MileLioEntities";
 

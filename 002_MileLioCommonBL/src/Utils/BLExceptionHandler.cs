@@ -8,7 +8,7 @@ namespace MileLio.Common.BL.Utils
     /// What the facade rethrows: the program's own exceptions as they are, anything else logged
     /// and wrapped in a BusinessException of type Error.
     /// </summary>
-    public static class BLExceptionHandler
+    public static partial class BLExceptionHandler
     {
         public static Exception HandleException(Exception ex)
         {

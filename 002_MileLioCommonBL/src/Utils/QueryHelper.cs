@@ -7,7 +7,7 @@ namespace MileLio.Common.BL.Utils
     /// Keeps one context open across several facade calls, so that what one call loads the next
     /// can extend; the caller disposes it.
     /// </summary>
-    public class QueryHelper : IDisposable
+    public partial class QueryHelper : IDisposable
     {
         private MileLioEntities _context;
 

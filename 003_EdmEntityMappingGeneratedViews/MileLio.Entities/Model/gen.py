@@ -70,7 +70,11 @@ def parse(paths):
         elif words[0] in ('ref', 'many'):
             opts = dict(w.partition('=')[::2] for w in words[4:])
             src, tgt = words[1].split('.'), words[3].split('.')
-            if any(a['src'] == src[0] and a['nav'] == src[1] for a in assocs):
+            same = [a for a in assocs if a['src'] == src[0] and a['nav'] == src[1]]
+            if same:
+                # Named again: an inverse navigation the first line lacked is taken.
+                if same[0]['inv'] is None and len(tgt) > 1:
+                    same[0]['inv'] = tgt[1]
                 continue
             assocs.append(dict(kind=words[0], src=src[0], nav=src[1], tgt=tgt[0], inv=tgt[1] if len(tgt) > 1 else None, **opts))
         else:

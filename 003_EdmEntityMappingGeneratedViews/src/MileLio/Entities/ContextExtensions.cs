@@ -14,7 +14,7 @@ namespace MileLio.Entities
     /// Includes and loads of navigation properties named by expressions or dotted paths; a path
     /// through a collection ("SKUs.Valores") reaches every item of it.
     /// </summary>
-    public static class ContextExtensions
+    public static partial class ContextExtensions
     {
         public static ObjectQuery<T> Include<T>(this ObjectQuery<T> query, Expression<Func<T, object>> property)
         {

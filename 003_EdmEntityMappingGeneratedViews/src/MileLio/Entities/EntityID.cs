@@ -28,7 +28,7 @@ namespace MileLio.Entities
         }
     }
 
-    public static class IDsHelper
+    public static partial class IDsHelper
     {
         /// <summary>
         /// The typed ID of the entity; null for no entity.

@@ -168,7 +168,7 @@ namespace MileLio.Entities
         }
     }
 
-    public static class ObjectWithChangeTrackerExtensions
+    public static partial class ObjectWithChangeTrackerExtensions
     {
         public static T MarkAsDeleted<T>(this T trackingItem) where T : IObjectWithChangeTracker
         {
