@@ -3,7 +3,7 @@ namespace MileLio.Commons.Properties
     /// <summary>
     /// The texts of the program's exceptions; {n} marks what the caller fills in.
     /// </summary>
-    public static class ExceptionsMsgs
+    public static partial class ExceptionsMsgs
     {
         public const string AnulacionFactura_CajaCerrada = "No se puede anular la factura: la caja está cerrada.";
         public const string Caja_Cerrada = "La caja está cerrada.";

@@ -3,7 +3,7 @@ namespace MileLio.Commons.Properties
     /// <summary>
     /// The program's messages to the user; {n} marks what the caller fills in.
     /// </summary>
-    public static class Messages
+    public static partial class Messages
     {
         public const string BadPrinterConfiguration_MapeoNotFound = "No hay una impresora configurada en esta terminal para el tipo de documento {0}.";
         public const string ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting = "El tipo de documento {0} no está configurado para imprimirse.";

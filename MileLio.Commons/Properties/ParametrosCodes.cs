@@ -3,7 +3,7 @@ namespace MileLio.Commons.Properties
     /// <summary>
     /// The codes of the hierarchical parameters the program reads.
     /// </summary>
-    public static class ParametrosCodes
+    public static partial class ParametrosCodes
     {
         public const string ART_FACTURAR_POR_MORA = "ART_FACTURAR_POR_MORA";
         public const string PRODUCT_DATA_EXPORT_SQL_QUERY = "PRODUCT_DATA_EXPORT_SQL_QUERY";
