@@ -30,6 +30,14 @@ namespace MileLio.Commons.Utils
             return string.IsNullOrEmpty(value);
         }
 
+        /// <summary>
+        /// The text without spaces, dots and dashes ("1.234.567-8" gives "12345678"); null stays null.
+        /// </summary>
+        public static string QuitSpaces_Dots_Dash(this string value)
+        {
+            return value == null ? null : value.Replace(" ", "").Replace(".", "").Replace("-", "");
+        }
+
         public static string TrimOrEmpty(this string value)
         {
             return value == null ? "" : value.Trim();
