@@ -70,6 +70,10 @@ def parse(paths):
         elif words[0] in ('ref', 'many'):
             opts = dict(w.partition('=')[::2] for w in words[4:])
             src, tgt = words[1].split('.'), words[3].split('.')
+            fk = opts.get('fk')
+            clash = [a for a in assocs if fk and a['src'] == src[0] and a.get('fk') == fk and a['nav'] != src[1]]
+            if clash:
+                sys.exit('%s.%s and %s.%s are one foreign key (%s): name it once' % (src[0], src[1], src[0], clash[0]['nav'], fk))
             same = [a for a in assocs if a['src'] == src[0] and a['nav'] == src[1]]
             if same:
                 # Named again: an inverse navigation the first line lacked is taken.
