@@ -66,7 +66,7 @@ namespace ZaltaRio
                 FEcabezal.FETOTTpoCambio = doc.ValorCotizacion;
             }
 
-            if (!doc.NumRegImpositivo.IsNullOrWhiteSpace() && !EsExportación)
+            if (!doc.ClienteRUT.IsNullOrWhiteSpace() && !EsExportación)
                 FEcabezal.FERECTipoDocRecep = 2; //RUC
             else if (doc.ClienteTipoDocIdentidad != null)
                 FEcabezal.FERECTipoDocRecep = doc.ClienteTipoDocIdentidad.ToUpper().Equals("CI-UY") ? (short)3 : (short)4;
@@ -229,7 +229,7 @@ namespace ZaltaRio
                     ds.FEDetalleDetSubDescuentos.AddFEDetalleDetSubDescuentosRow(renglonDescuento);
                 }
 
-                if (doc.DescuentoTotalPorcentajeSinConsiderarVales != 0) //Descuento Total
+                if (doc.DescuentoTotalPorcentajeSinConsiderarVales != 0 && !(factLinea.IsValeAutoGenerado || factLinea.IsValeMedioPago)) //Descuento Total
                 {
                     DETDescId++;
                     var renglonDescuento = ds.FEDetalleDetSubDescuentos.NewFEDetalleDetSubDescuentosRow();
