@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -120,12 +121,22 @@ namespace ZaltaRio
         public static string GetCodigoPais(string pais)
         {
             string nombre = Normalizar(pais);
+            string codigo;
+            if (nombre.Length == 0)
+                return "99";
+            if (NombresEnEspanol.TryGetValue(nombre, out codigo))
+                return codigo;
             var region = CultureInfo.GetCultures(CultureTypes.SpecificCultures)
                 .Select(c => { try { return new RegionInfo(c.Name); } catch { return null; } })
                 .FirstOrDefault(r => r != null && (Normalizar(r.EnglishName) == nombre || Normalizar(r.NativeName) == nombre || Normalizar(r.DisplayName) == nombre
                     || r.TwoLetterISORegionName.Equals(nombre, StringComparison.OrdinalIgnoreCase)));
             return region == null ? "99" : region.TwoLetterISORegionName;
         }
+
+        private static readonly Dictionary<string, string> NombresEnEspanol = new Dictionary<string, string>
+        {
+            { "ESPANA", "ES" }, { "ESTADOS UNIDOS", "US" }, { "ALEMANIA", "DE" }, { "FRANCIA", "FR" }, { "REINO UNIDO", "GB" }, { "JAPON", "JP" }
+        };
 
         private static string Normalizar(string texto)
         {
