@@ -22,7 +22,7 @@ namespace ZaltaRio.Tests
             return new EFactura(Empresa, "efactura@milelio.test", 2, cs, "/opt/firmador", "/opt/instalador", "210000000012", false, false, redondeoConIVA);
         }
 
-        public static EfacturaRZ_DataSet Guardado(EFactura firmador, string baseEfactura, long idDocumento)
+        public static EfacturaRZ_DataSet Guardado(string baseEfactura, long idDocumento)
         {
             return (EfacturaRZ_DataSet)BaseEfactura.Obtener("Data Source=efactura;Initial Catalog=" + baseEfactura, Empresa, idDocumento).Datos;
         }

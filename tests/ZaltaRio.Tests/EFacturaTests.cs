@@ -32,7 +32,7 @@ namespace ZaltaRio.Tests
             Assert.Equal(6, firma.CodSeguridad.Length);
             Assert.Equal(1002, firmador.FirmarFactura(EFacturaDatos.Factura(502)).NumeroLong);
 
-            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado(firmador, "EFactura1", 501);
+            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado("EFactura1", 501);
             Assert.Single(ds.FEFactura.Rows);
             var cab = ds.FEFactura[0];
             Assert.Equal("R2B#501", cab.FEFacturaIdUnico);
@@ -77,7 +77,7 @@ namespace ZaltaRio.Tests
             factura.TotalFinalIVAIncl = 109.8m;
             EFacturaDatos.Firmador("EFactura11", redondeoConIVA: true).FirmarFactura(factura);
 
-            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado(null, "EFactura11", 511);
+            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado("EFactura11", 511);
             Assert.Equal(0m, ds.FEFactura[0].FETOTMontoNF);
             Assert.Equal(109.8m, ds.FEFactura[0].FETOTMntTotal);
             var redondeo = ds.FEDetalle[1];
@@ -94,7 +94,7 @@ namespace ZaltaRio.Tests
             devolucion.TipoDocumentoEsDevolucion = true;
             devolucion.FacturaAnulacion = new FacturaSelectionData { TipoDocCFE = 111, SerieInterna = "A", NumeroInterno = 1001, FechaDocumento = new DateTime(2026, 12, 1, 9, 0, 0) };
             Assert.Equal(112, firmador.FirmarFactura(devolucion).TipoCFE);
-            var referencia = EFacturaDatos.Guardado(firmador, "EFactura2", 521).FEReferencia.Rows.Cast<EfacturaRZ_DataSet.FEReferenciaRow>().Single();
+            var referencia = EFacturaDatos.Guardado("EFactura2", 521).FEReferencia.Rows.Cast<EfacturaRZ_DataSet.FEReferenciaRow>().Single();
             Assert.Equal(111, referencia.REFTpoDocRef);
             Assert.Equal("A", referencia.REFSerie);
             Assert.Equal(1001, referencia.REFNroCFERef);
@@ -104,7 +104,7 @@ namespace ZaltaRio.Tests
             FacturaSelectionData sinReferencia = EFacturaDatos.Factura(522);
             sinReferencia.TipoDocumentoEsDevolucion = true;
             firmador.FirmarFactura(sinReferencia);
-            var global = EFacturaDatos.Guardado(firmador, "EFactura2", 522).FEReferencia[0];
+            var global = EFacturaDatos.Guardado("EFactura2", 522).FEReferencia[0];
             Assert.Equal(1, global.REFIndGlobal);
             Assert.True(global.IsNull("REFTpoDocRef"));
         }
@@ -116,7 +116,7 @@ namespace ZaltaRio.Tests
             RetornoFirmaFactura firma = firmador.FirmarFactura(EFacturaDatos.Remito(531));
             Assert.Equal(181, firma.TipoCFE);
             Assert.Equal(1001, firma.NumeroLong);
-            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado(firmador, "EFactura3", 531);
+            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado("EFactura3", 531);
             var cab = ds.FEFactura[0];
             Assert.Equal(1, cab.FEIDDocTipoTraslado);
             Assert.Equal("000021000001", cab.FERECDocRecep);
@@ -131,7 +131,7 @@ namespace ZaltaRio.Tests
             RemitoSelectionData traslado = EFacturaDatos.Remito(532);
             traslado.SucursalDestino = "EFactura Norte";
             firmador.FirmarFactura(traslado);
-            cab = EFacturaDatos.Guardado(firmador, "EFactura3", 532).FEFactura[0];
+            cab = EFacturaDatos.Guardado("EFactura3", 532).FEFactura[0];
             Assert.Equal(2, cab.FEIDDocTipoTraslado);
             Assert.Equal("210000000012", cab.FERECDocRecep);
             Assert.Equal("EFactura SA", cab.FERECRznSocRecep);
@@ -184,7 +184,7 @@ namespace ZaltaRio.Tests
             factura.ClienteNroDocumento = "1.234.567-8";
             EFactura firmador = EFacturaDatos.Firmador("EFactura6");
             Assert.Equal(101, firmador.FirmarFactura(factura).TipoCFE);
-            var cab = EFacturaDatos.Guardado(firmador, "EFactura6", 561).FEFactura[0];
+            var cab = EFacturaDatos.Guardado("EFactura6", 561).FEFactura[0];
             Assert.Equal(3, cab.FERECTipoDocRecep);
             Assert.Equal("12345678", cab.FERECDocRecep);
         }
@@ -197,7 +197,7 @@ namespace ZaltaRio.Tests
             factura.Lineas.Add(new Linea { CodigoSKU = "EFAC-V", TextoLinea = "Vale", Cantidad = 1, PrecioUnitarioImpuestoInc = 100, Impuesto = 22, TotalLinea = 100, IsValeAutoGenerado = true });
             EFactura firmador = EFacturaDatos.Firmador("EFactura7");
             firmador.FirmarFactura(factura);
-            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado(firmador, "EFactura7", 571);
+            EfacturaRZ_DataSet ds = EFacturaDatos.Guardado("EFactura7", 571);
             Assert.Equal(100m, ds.FEDetalle[1].DETMontoItem);
             Assert.Equal(0m, ds.FEDetalle[1].DETDescuentoPct);
             Assert.Equal(new short[] { 1 }, ds.FEDetalleDetSubDescuentos.Rows.Cast<EfacturaRZ_DataSet.FEDetalleDetSubDescuentosRow>().Select(x => x.DETNroLinDet));
