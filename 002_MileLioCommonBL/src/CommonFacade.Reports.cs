@@ -53,7 +53,7 @@ namespace MileLio.Common.BL
                     var recibo = factMgr.GetRecibosByFilter(reciboID).FirstOrDefault();
 
                     if (recibo == null)
-                        throw new EntityNotFoundException(typeof(Remito), idRecibo);
+                        throw new EntityNotFoundException(typeof(Recibo), idRecibo);
 
                     if (recibo.ClienteID != null)
                     {

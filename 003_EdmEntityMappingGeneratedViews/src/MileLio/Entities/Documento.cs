@@ -7,12 +7,16 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DocumentoFormulario))]
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
     [KnownType(typeof(HojaRuta))]
+    [KnownType(typeof(POS))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
     [KnownType(typeof(Remito))]
+    [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(TipoDocumento))]
     [KnownType(typeof(Vale))]
     public partial class Documento : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -153,9 +157,248 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocumento != null && TipoDocumento.IDTipoDocumento != value)
+                        {
+                            TipoDocumento = null;
+                        }
+                    }
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing)
+                    {
+                        if (Sucursal != null && Sucursal.IDSucursal != value)
+                        {
+                            Sucursal = null;
+                        }
+                    }
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDPOS
+        {
+            get { return _iDPOS; }
+            set
+            {
+                if (_iDPOS != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    if (!IsDeserializing)
+                    {
+                        if (POS != null && POS.IDPOS != value)
+                        {
+                            POS = null;
+                        }
+                    }
+                    _iDPOS = value;
+                    OnPropertyChanged("IDPOS");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPOS;
+
+        [DataMember]
+        public string SerieInterna
+        {
+            get { return _serieInterna; }
+            set
+            {
+                if (_serieInterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieInterna", _serieInterna);
+                    _serieInterna = value;
+                    OnPropertyChanged("SerieInterna");
+                }
+            }
+        }
+
+        private string _serieInterna;
+
+        [DataMember]
+        public long NumeroInterno
+        {
+            get { return _numeroInterno; }
+            set
+            {
+                if (_numeroInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroInterno", _numeroInterno);
+                    _numeroInterno = value;
+                    OnPropertyChanged("NumeroInterno");
+                }
+            }
+        }
+
+        private long _numeroInterno;
+
+        [DataMember]
+        public global::System.DateTime FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaDocumento;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaImpresion
+        {
+            get { return _fechaImpresion; }
+            set
+            {
+                if (_fechaImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaImpresion", _fechaImpresion);
+                    _fechaImpresion = value;
+                    OnPropertyChanged("FechaImpresion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaImpresion;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TipoDocumento TipoDocumento
+        {
+            get { return _tipoDocumento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocumento;
+                    _tipoDocumento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocumento(previousValue);
+                        OnNavigationPropertyChanged("TipoDocumento");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumento _tipoDocumento;
+
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
+                    _sucursal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursal(previousValue);
+                        OnNavigationPropertyChanged("Sucursal");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+
+        [DataMember]
+        public POS POS
+        {
+            get { return _pOS; }
+            set
+            {
+                if (!ReferenceEquals(_pOS, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _pOS;
+                    _pOS = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupPOS(previousValue);
+                        OnNavigationPropertyChanged("POS");
+                    }
+                }
+            }
+        }
+
+        private POS _pOS;
+
+        [DataMember]
+        public TrackableCollection<DocumentoFormulario> Formularios
+        {
+            get
+            {
+                if (_formularios == null)
+                {
+                    _formularios = new TrackableCollection<DocumentoFormulario>();
+                    _formularios.CollectionChanged += FixupFormularios;
+                }
+                return _formularios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_formularios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged -= FixupFormularios;
+                    }
+                    _formularios = value;
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged += FixupFormularios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Formularios");
+                }
+            }
+        }
+
+        private TrackableCollection<DocumentoFormulario> _formularios;
 
         #endregion
 
@@ -241,11 +484,136 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoDocumento = null;
+            Sucursal = null;
+            POS = null;
+            Formularios.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTipoDocumento(TipoDocumento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocumento != null)
+            {
+                IDTipoDocumento = TipoDocumento.IDTipoDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumento")
+                    && (((TipoDocumento)ChangeTracker.OriginalValues["TipoDocumento"]) == TipoDocumento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocumento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
+                }
+                if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocumento.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Sucursal != null)
+            {
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal")
+                    && (((Sucursal)ChangeTracker.OriginalValues["Sucursal"]) == Sucursal))
+                {
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                }
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Sucursal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupPOS(POS previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (POS != null)
+            {
+                IDPOS = POS.IDPOS;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("POS")
+                    && (((POS)ChangeTracker.OriginalValues["POS"]) == POS))
+                {
+                    ChangeTracker.OriginalValues.Remove("POS");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("POS", previousValue);
+                }
+                if (POS != null && !POS.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    POS.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFormularios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (DocumentoFormulario item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (DocumentoFormulario item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this))
+                    {
+                        item.Documento = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

@@ -11,6 +11,40 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
+        [DataMember]
+        public Nullable<long> IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCliente;
+
+        [DataMember]
+        public decimal ImportePendiente
+        {
+            get { return _importePendiente; }
+            set
+            {
+                if (_importePendiente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ImportePendiente", _importePendiente);
+                    _importePendiente = value;
+                    OnPropertyChanged("ImportePendiente");
+                }
+            }
+        }
+
+        private decimal _importePendiente;
+
         #endregion
 
         #region Navigation Properties

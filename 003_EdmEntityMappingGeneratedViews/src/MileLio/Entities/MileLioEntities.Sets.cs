@@ -4,32 +4,206 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
-        public ObjectQuery<Usuario> EmptyUsuarioSet
+        public ObjectQuery<Documento> EmptyDocumentoSet
         {
             get
             {
-                if (_emptyUsuario == null)
+                if (_emptyDocumento == null)
                 {
-                    _emptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
-                    _emptyUsuario = _emptyUsuario.Where("it.Borrado = false");
+                    _emptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                    _emptyDocumento = _emptyDocumento.Where("it.Borrado = false");
                 }
-                return _emptyUsuario;
+                return _emptyDocumento;
             }
         }
-        private ObjectQuery<Usuario> _emptyUsuario;
+        private ObjectQuery<Documento> _emptyDocumento;
 
-        public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
+        public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
         {
             get
             {
-                if (_emptyGrupoComercial == null)
+                if (_emptyReciboDocumentoPago == null)
                 {
-                    _emptyGrupoComercial = CreateObjectSet<GrupoComercial>("GrupoComercialSet");
+                    _emptyReciboDocumentoPago = CreateObjectSet<ReciboDocumentoPago>("ReciboDocumentoPagoSet");
                 }
-                return _emptyGrupoComercial;
+                return _emptyReciboDocumentoPago;
             }
         }
-        private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
+        private ObjectQuery<ReciboDocumentoPago> _emptyReciboDocumentoPago;
+
+        public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
+        {
+            get
+            {
+                if (_emptyTipoDocumento == null)
+                {
+                    _emptyTipoDocumento = CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
+                    _emptyTipoDocumento = _emptyTipoDocumento.Where("it.Borrado = false");
+                }
+                return _emptyTipoDocumento;
+            }
+        }
+        private ObjectQuery<TipoDocumento> _emptyTipoDocumento;
+
+        public ObjectQuery<POS> EmptyPOSSet
+        {
+            get
+            {
+                if (_emptyPOS == null)
+                {
+                    _emptyPOS = CreateObjectSet<POS>("POSSet");
+                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                }
+                return _emptyPOS;
+            }
+        }
+        private ObjectQuery<POS> _emptyPOS;
+
+        public ObjectQuery<Sucursal> SucursalSet
+        {
+            get
+            {
+                if (_sucursalSet == null)
+                {
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Empresa");
+                    _sucursalSet = _sucursalSet.Where("it.Borrado = false");
+                }
+                return _sucursalSet;
+            }
+        }
+        private ObjectQuery<Sucursal> _sucursalSet;
+
+        public ObjectQuery<Sucursal> EmptySucursalSet
+        {
+            get
+            {
+                if (_emptySucursal == null)
+                {
+                    _emptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                    _emptySucursal = _emptySucursal.Where("it.Borrado = false");
+                }
+                return _emptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<SucursalNumeradorDoc> EmptySucursalNumeradorDocSet
+        {
+            get
+            {
+                if (_emptySucursalNumeradorDoc == null)
+                {
+                    _emptySucursalNumeradorDoc = CreateObjectSet<SucursalNumeradorDoc>("SucursalNumeradorDocSet");
+                }
+                return _emptySucursalNumeradorDoc;
+            }
+        }
+        private ObjectQuery<SucursalNumeradorDoc> _emptySucursalNumeradorDoc;
+
+        public ObjectQuery<DocumentoFormulario> EmptyDocumentoFormularioSet
+        {
+            get
+            {
+                if (_emptyDocumentoFormulario == null)
+                {
+                    _emptyDocumentoFormulario = CreateObjectSet<DocumentoFormulario>("DocumentoFormularioSet");
+                }
+                return _emptyDocumentoFormulario;
+            }
+        }
+        private ObjectQuery<DocumentoFormulario> _emptyDocumentoFormulario;
+
+        public ObjectQuery<FormularioNumerador> EmptyFormularioNumeradorSet
+        {
+            get
+            {
+                if (_emptyFormularioNumerador == null)
+                {
+                    _emptyFormularioNumerador = CreateObjectSet<FormularioNumerador>("FormularioNumeradorSet");
+                }
+                return _emptyFormularioNumerador;
+            }
+        }
+        private ObjectQuery<FormularioNumerador> _emptyFormularioNumerador;
+
+        public ObjectQuery<ReporteLayout> EmptyReporteLayoutSet
+        {
+            get
+            {
+                if (_emptyReporteLayout == null)
+                {
+                    _emptyReporteLayout = CreateObjectSet<ReporteLayout>("ReporteLayoutSet");
+                }
+                return _emptyReporteLayout;
+            }
+        }
+        private ObjectQuery<ReporteLayout> _emptyReporteLayout;
+
+        public ObjectQuery<Parametro> EmptyParametroSet
+        {
+            get
+            {
+                if (_emptyParametro == null)
+                {
+                    _emptyParametro = CreateObjectSet<Parametro>("ParametroSet");
+                }
+                return _emptyParametro;
+            }
+        }
+        private ObjectQuery<Parametro> _emptyParametro;
+
+        public ObjectQuery<ParametroInst> EmptyParametroInstSet
+        {
+            get
+            {
+                if (_emptyParametroInst == null)
+                {
+                    _emptyParametroInst = CreateObjectSet<ParametroInst>("ParametroInstSet");
+                }
+                return _emptyParametroInst;
+            }
+        }
+        private ObjectQuery<ParametroInst> _emptyParametroInst;
+
+        public ObjectQuery<TipoEmpleado> EmptyTipoEmpleadoSet
+        {
+            get
+            {
+                if (_emptyTipoEmpleado == null)
+                {
+                    _emptyTipoEmpleado = CreateObjectSet<TipoEmpleado>("TipoEmpleadoSet");
+                    _emptyTipoEmpleado = _emptyTipoEmpleado.Where("it.Borrado = false");
+                }
+                return _emptyTipoEmpleado;
+            }
+        }
+        private ObjectQuery<TipoEmpleado> _emptyTipoEmpleado;
+
+        public ObjectQuery<SucursalEmpleadosFijos> EmptySucursalEmpleadosFijosSet
+        {
+            get
+            {
+                if (_emptySucursalEmpleadosFijos == null)
+                {
+                    _emptySucursalEmpleadosFijos = CreateObjectSet<SucursalEmpleadosFijos>("SucursalEmpleadosFijosSet");
+                }
+                return _emptySucursalEmpleadosFijos;
+            }
+        }
+        private ObjectQuery<SucursalEmpleadosFijos> _emptySucursalEmpleadosFijos;
+
+        public ObjectQuery<SucursalEmpleadosVar> EmptySucursalEmpleadosVarSet
+        {
+            get
+            {
+                if (_emptySucursalEmpleadosVar == null)
+                {
+                    _emptySucursalEmpleadosVar = CreateObjectSet<SucursalEmpleadosVar>("SucursalEmpleadosVarSet");
+                }
+                return _emptySucursalEmpleadosVar;
+            }
+        }
+        private ObjectQuery<SucursalEmpleadosVar> _emptySucursalEmpleadosVar;
 
         public ObjectQuery<Empresa> EmpresaSet
         {
@@ -59,33 +233,32 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Empresa> _emptyEmpresa;
 
-        public ObjectQuery<Sucursal> SucursalSet
+        public ObjectQuery<Usuario> EmptyUsuarioSet
         {
             get
             {
-                if (_sucursalSet == null)
+                if (_emptyUsuario == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
-                    _sucursalSet = _sucursalSet.Where("it.Borrado = false");
+                    _emptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
+                    _emptyUsuario = _emptyUsuario.Where("it.Borrado = false");
                 }
-                return _sucursalSet;
+                return _emptyUsuario;
             }
         }
-        private ObjectQuery<Sucursal> _sucursalSet;
+        private ObjectQuery<Usuario> _emptyUsuario;
 
-        public ObjectQuery<Sucursal> EmptySucursalSet
+        public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
             get
             {
-                if (_emptySucursal == null)
+                if (_emptyGrupoComercial == null)
                 {
-                    _emptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
-                    _emptySucursal = _emptySucursal.Where("it.Borrado = false");
+                    _emptyGrupoComercial = CreateObjectSet<GrupoComercial>("GrupoComercialSet");
                 }
-                return _emptySucursal;
+                return _emptyGrupoComercial;
             }
         }
-        private ObjectQuery<Sucursal> _emptySucursal;
+        private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
 
     }
 }

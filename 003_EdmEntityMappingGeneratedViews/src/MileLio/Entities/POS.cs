@@ -62,6 +62,91 @@ namespace MileLio.Entities
         private long _iDPOS;
 
         [DataMember]
+        public int Numero
+        {
+            get { return _numero; }
+            set
+            {
+                if (_numero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Numero", _numero);
+                    _numero = value;
+                    OnPropertyChanged("Numero");
+                }
+            }
+        }
+
+        private int _numero;
+
+        [DataMember]
+        public Nullable<long> IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDImpresoraFacturas
+        {
+            get { return _iDImpresoraFacturas; }
+            set
+            {
+                if (_iDImpresoraFacturas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpresoraFacturas", _iDImpresoraFacturas);
+                    _iDImpresoraFacturas = value;
+                    OnPropertyChanged("IDImpresoraFacturas");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpresoraFacturas;
+
+        [DataMember]
+        public Nullable<long> IDImpresoraRemitos
+        {
+            get { return _iDImpresoraRemitos; }
+            set
+            {
+                if (_iDImpresoraRemitos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpresoraRemitos", _iDImpresoraRemitos);
+                    _iDImpresoraRemitos = value;
+                    OnPropertyChanged("IDImpresoraRemitos");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpresoraRemitos;
+
+        [DataMember]
+        public Nullable<int> NumeroFiscal
+        {
+            get { return _numeroFiscal; }
+            set
+            {
+                if (_numeroFiscal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroFiscal", _numeroFiscal);
+                    _numeroFiscal = value;
+                    OnPropertyChanged("NumeroFiscal");
+                }
+            }
+        }
+
+        private Nullable<int> _numeroFiscal;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }

@@ -9,6 +9,9 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(Deposito))]
     [KnownType(typeof(Empresa))]
+    [KnownType(typeof(Imagen))]
+    [KnownType(typeof(SucursalEmpleadosFijos))]
+    [KnownType(typeof(SucursalEmpleadosVar))]
     public partial class Sucursal : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -62,6 +65,30 @@ namespace MileLio.Entities
         }
 
         private long _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDImagenReportes
+        {
+            get { return _iDImagenReportes; }
+            set
+            {
+                if (_iDImagenReportes != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenReportes", _iDImagenReportes);
+                    if (!IsDeserializing)
+                    {
+                        if (ImagenReportes != null && ImagenReportes.IDImagen != value)
+                        {
+                            ImagenReportes = null;
+                        }
+                    }
+                    _iDImagenReportes = value;
+                    OnPropertyChanged("IDImagenReportes");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagenReportes;
 
         [DataMember]
         public string Codigo
@@ -211,6 +238,99 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public Imagen ImagenReportes
+        {
+            get { return _imagenReportes; }
+            set
+            {
+                if (!ReferenceEquals(_imagenReportes, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenReportes;
+                    _imagenReportes = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagenReportes(previousValue);
+                        OnNavigationPropertyChanged("ImagenReportes");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagenReportes;
+
+        [DataMember]
+        public TrackableCollection<SucursalEmpleadosFijos> EmpleadosFijos
+        {
+            get
+            {
+                if (_empleadosFijos == null)
+                {
+                    _empleadosFijos = new TrackableCollection<SucursalEmpleadosFijos>();
+                    _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                }
+                return _empleadosFijos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosFijos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_empleadosFijos != null)
+                    {
+                        _empleadosFijos.CollectionChanged -= FixupEmpleadosFijos;
+                    }
+                    _empleadosFijos = value;
+                    if (_empleadosFijos != null)
+                    {
+                        _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosFijos");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosFijos> _empleadosFijos;
+
+        [DataMember]
+        public TrackableCollection<SucursalEmpleadosVar> EmpleadosVar
+        {
+            get
+            {
+                if (_empleadosVar == null)
+                {
+                    _empleadosVar = new TrackableCollection<SucursalEmpleadosVar>();
+                    _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                }
+                return _empleadosVar;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosVar, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_empleadosVar != null)
+                    {
+                        _empleadosVar.CollectionChanged -= FixupEmpleadosVar;
+                    }
+                    _empleadosVar = value;
+                    if (_empleadosVar != null)
+                    {
+                        _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosVar");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosVar> _empleadosVar;
+
+        [DataMember]
         public Empresa Empresa
         {
             get { return _empresa; }
@@ -351,6 +471,9 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ImagenReportes = null;
+            EmpleadosFijos.Clear();
+            EmpleadosVar.Clear();
             Empresa = null;
             Depositos.Clear();
         }
@@ -358,6 +481,108 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagenReportes(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ImagenReportes != null)
+            {
+                IDImagenReportes = ImagenReportes.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenReportes")
+                    && (((Imagen)ChangeTracker.OriginalValues["ImagenReportes"]) == ImagenReportes))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImagenReportes");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImagenReportes", previousValue);
+                }
+                if (ImagenReportes != null && !ImagenReportes.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImagenReportes.StartTracking();
+                }
+            }
+        }
+
+        private void FixupEmpleadosFijos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SucursalEmpleadosFijos item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosFijos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SucursalEmpleadosFijos item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosFijos", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupEmpleadosVar(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SucursalEmpleadosVar item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosVar", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SucursalEmpleadosVar item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
+                    }
+                }
+            }
+        }
 
         private void FixupEmpresa(Empresa previousValue)
         {

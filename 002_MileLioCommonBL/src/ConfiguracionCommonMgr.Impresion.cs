@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using MileLio.Common.BL.Model;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Properties;
+using MileLio.Commons.Utils;
+using MileLio.Entities;
+
+namespace MileLio.Common.BL
+{
+    public partial class ConfiguracionCommonMgr
+    {
+        public ParametroInst GetValorParametro(ISTEntity entity, string codParametro, bool recursivo)
+        {
+            Parametro param = Context.EmptyParametroSet.Where(x => x.Codigo == codParametro).FirstOrDefault();
+            if (param == null) return null;
+            return GetValorParametro(param, entity, recursivo);
+        }
+
+        /// <summary>
+        /// El valor dado en el nivel de la entidad (null: global); recursivo sigue por los niveles
+        /// superiores: POS, Sucursal, Empresa, Grupo Comercial y global. Sin contexto abre uno propio.
+        /// </summary>
+        public ParametroInst GetValorParametro(Parametro param, ISTEntity entity, bool recursivo)
+        {
+            MileLioEntities ctx = Context ?? CommonFacade.CreateEmptyContext();
+            try
+            {
+                List<ParametroInst> valores = ctx.EmptyParametroInstSet.Where(x => x.IDParametro == param.IDParametro).ToList();
+                foreach (Tuple<Entidad, long?> nivel in GetNivelesParametro(ctx, entity, recursivo))
+                {
+                    ParametroInst valor = valores.FirstOrDefault(x => x.tEntidad == (int)nivel.Item1 && x.IDEntidadSistema == nivel.Item2);
+                    if (valor != null) return valor;
+                }
+                return null;
+            }
+            finally
+            {
+                if (Context == null) ctx.Dispose();
+            }
+        }
+
+        private static List<Tuple<Entidad, long?>> GetNivelesParametro(MileLioEntities ctx, ISTEntity entity, bool recursivo)
+        {
+            var niveles = new List<Tuple<Entidad, long?>>();
+            long? idSucursal = null, idEmpresa = null, idGrupo = null;
+            if (entity is POS)
+            {
+                niveles.Add(Tuple.Create(Entidad.POS, (long?)entity.ID));
+                idSucursal = ctx.EmptyPOSSet.Where(x => x.IDPOS == entity.ID).Select(x => x.IDSucursal).FirstOrDefault();
+            }
+            else if (entity is Sucursal) idSucursal = entity.ID;
+            else if (entity is Empresa) idEmpresa = entity.ID;
+            else if (entity is GrupoComercial) idGrupo = entity.ID;
+            else if (entity != null) throw new ArgumentException(entity.GetType().Name, "entity");
+
+            if (idSucursal.HasValue)
+            {
+                niveles.Add(Tuple.Create(Entidad.Sucursal, idSucursal));
+                idEmpresa = ctx.EmptySucursalSet.Where(x => x.IDSucursal == idSucursal.Value).Select(x => (long?)x.IDEmpresa).FirstOrDefault();
+            }
+            if (idEmpresa.HasValue)
+            {
+                niveles.Add(Tuple.Create(Entidad.Empresa, idEmpresa));
+                idGrupo = ctx.EmptyEmpresaSet.Where(x => x.IDEmpresa == idEmpresa.Value).Select(x => x.IDGrupoComercial).FirstOrDefault();
+            }
+            if (idGrupo.HasValue)
+                niveles.Add(Tuple.Create(Entidad.GrupoComercial, idGrupo));
+            niveles.Add(Tuple.Create(Entidad.Global, (long?)null));
+
+            return recursivo ? niveles : niveles.Take(1).ToList();
+        }
+
+        /// <summary>
+        /// La impresora del POS para el tipo de documento, o null si el POS no la tiene.
+        /// </summary>
+        public MapeoImpresoraLocal FindMapeoImpresoraLocal(EntityID<TipoDocumento> idTipoDocumento, EntityID<POS> idPos)
+        {
+            Parametro param = Context.EmptyParametroSet.Where(x => x.Codigo == ParametrosCodes.MAPEO_IMPRESORAS_LOCAL).FirstOrDefault();
+            if (param == null) return null;
+            ParametroInst valor = GetValorParametro(param, new POS { IDPOS = idPos.ID }, false);
+            if (valor == null || StringUtils.IsNullOrWhiteSpace(valor.ValorPrimitivo)) return null;
+
+            List<MapeoImpresoraLocal> mapeos;
+            using (var reader = new StringReader(valor.ValorPrimitivo))
+                mapeos = (List<MapeoImpresoraLocal>)new XmlSerializer(typeof(List<MapeoImpresoraLocal>)).Deserialize(reader);
+            return mapeos.FirstOrDefault(x => x.IDTipoDocumento == idTipoDocumento.ID);
+        }
+    }
+}

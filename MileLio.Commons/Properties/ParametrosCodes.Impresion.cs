@@ -1,0 +1,7 @@
+namespace MileLio.Commons.Properties
+{
+    public static partial class ParametrosCodes
+    {
+        public const string MAPEO_IMPRESORAS_LOCAL = "MAPEO_IMPRESORAS_LOCAL";
+    }
+}

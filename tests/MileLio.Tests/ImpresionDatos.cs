@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using MileLio.Common.BL.Model;
+using MileLio.Commons.Properties;
+using MileLio.Commons.Utils;
+using MileLio.Entities;
+
+namespace MileLio.Tests
+{
+    /// <summary>
+    /// Datos de las pruebas de impresión (etiqueta I8): tipos de documento, terminales con su mapeo
+    /// de impresoras y documentos, puestos a través del contexto del programa.
+    /// </summary>
+    public static class ImpresionDatos
+    {
+        public static long TipoDocumento(string codigo, ModoImpresion modo)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var td = new TipoDocumento { Codigo = codigo, Nombre = "Tipo " + codigo, ModoImpresion = modo };
+                ctx.AddObject("TipoDocumentoSet", td);
+                ctx.SaveChanges();
+                return td.IDTipoDocumento;
+            }
+        }
+
+        /// <summary>
+        /// Un POS de la sucursal que imprime los tipos dados en "Impresora I8" (mapeo en el
+        /// parámetro MAPEO_IMPRESORAS_LOCAL del POS).
+        /// </summary>
+        public static long POS(long idSucursal, params MapeoImpresoraLocal[] mapeos)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var pos = new POS { Numero = 1, IDSucursal = idSucursal };
+                ctx.AddObject("POSSet", pos);
+                ctx.SaveChanges();
+                var texto = new StringWriter();
+                foreach (var m in mapeos) m.IDPOS = pos.IDPOS;
+                new XmlSerializer(typeof(List<MapeoImpresoraLocal>)).Serialize(texto, mapeos.ToList());
+                ctx.AddObject("ParametroInstSet", new ParametroInst { IDParametro = Parametro(ctx, ParametrosCodes.MAPEO_IMPRESORAS_LOCAL), tEntidad = (int)Entidad.POS, IDEntidadSistema = pos.IDPOS, ValorPrimitivo = texto.ToString() });
+                ctx.SaveChanges();
+                return pos.IDPOS;
+            }
+        }
+
+        public static MapeoImpresoraLocal Mapeo(long idTipoDocumento, long? idFormulario = null)
+        {
+            return new MapeoImpresoraLocal { IDTipoDocumento = idTipoDocumento, NombreImpresoraSistema = "Impresora I8", IDImpresoraVirtual = idFormulario };
+        }
+
+        public static long Parametro(MileLioEntities ctx, string codigo)
+        {
+            Parametro p = ctx.EmptyParametroSet.Where(x => x.Codigo == codigo).FirstOrDefault();
+            if (p == null)
+            {
+                p = new Parametro { Codigo = codigo, Nombre = codigo };
+                ctx.AddObject("ParametroSet", p);
+                ctx.SaveChanges();
+            }
+            return p.IDParametro;
+        }
+
+        public static long Recibo(long idTipoDocumento, long idSucursal, DateTime? fechaImpresion = null)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var recibo = new Recibo { IDTipoDocumento = idTipoDocumento, IDSucursal = idSucursal, SerieInterna = "R", NumeroInterno = 7, FechaDocumento = DateTime.Today, FechaImpresion = fechaImpresion, MontoTotal = 150 };
+                recibo.DocumentosPagos.Add(new ReciboDocumentoPago { IDDocumentoPago = 1, MontoPago = 100 });
+                recibo.DocumentosPagos.Add(new ReciboDocumentoPago { IDDocumentoPago = 2, MontoPago = 50 });
+                ctx.AddObject("DocumentoSet", recibo);
+                ctx.SaveChanges();
+                return recibo.IDDocumento;
+            }
+        }
+    }
+}
