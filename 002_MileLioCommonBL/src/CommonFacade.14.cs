@@ -1,16 +1,12 @@
 using System;
 
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Parameters;
 
 using MileLio.Entities;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Interfaces;
-using MileLio.Entities.Reports.ActaNacimiento;
 using MileLio.Commons;
-using MileLio.Common.BL.Utils.Files;
-using MileLio.Common.BL.Utils.Images;
 
 namespace MileLio.Common.BL
 {

@@ -4,16 +4,12 @@ using System.Data;
 using System.Linq;
 
 using MileLio.Common.BL;
-using MileLio.Common.BL.Exceptions;
-using MileLio.Common.BL.FacturacionElectronica;
-using MileLio.Common.BL.Jerarquia;
 using MileLio.Common.BL.Model;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using MileLio.Entities.ExtensionMethods;
 using MileLio.Common.BL.ParamObjects;
 
 namespace MileLio.Common.BL

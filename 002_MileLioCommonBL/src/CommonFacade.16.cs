@@ -1,21 +1,15 @@
 using System;
 using System.Linq;
 using MileLio.Entities;
-using MileLio.Common.BL.Proxies;
 using System.Data;
 using System.Data.Common;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Commons;
 using System.Data.Entity.Core.Objects;
-using System.Web.UI.WebControls;
 using MileLio.Common.BL.Utils;
-using MileLio.Commons.DataTransfer;
-using MileLio.BL.Commons;
 using MileLio.Commons.Interfaces;
-using MileLio.Common.BL.Settings;
 using MileLio.Commons.Properties;
-using MileLio.Commons.TareasPendientes;
 using ZaltaRio;
 using MileLio.Common.BL.Model;
 

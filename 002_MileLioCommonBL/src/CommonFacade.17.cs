@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using MileLio.Entities;
 using DevExpress.XtraReports.UI;
-using MileLio.Commons.Logging;
 using System.Data.Entity.Core.Objects;
-using System.Transactions;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons;
 using System.Data.Entity.Core.Objects.DataClasses;
-using MileLio.Common.Commons.Utils;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using DevExpress.XtraReports.UI;
 using MileLio.Common.BL.Model;
+using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
@@ -85,7 +86,19 @@ namespace MileLio.Common.BL
         /// </summary>
         public void RealPrintDocument(IDocumentoSelectionData documento, TipoDocumento tipoDoc, MapeoImpresoraLocal mapeo)
         {
-            long? idLayout = mapeo.IDReporteLayout ?? tipoDoc.ID_Reporte_Layout;
+            Imprimir(new List<IDocumentoSelectionData> { documento }, mapeo.IDReporteLayout ?? tipoDoc.ID_Reporte_Layout, mapeo.NombreImpresoraSistema);
+        }
+
+        public void RealPrintDocument(Documento documento, MapeoImpresoraLocal mapeo)
+        {
+            long? idLayout = mapeo.IDReporteLayout;
+            if (!idLayout.HasValue)
+                idLayout = Context.EmptyTipoDocumentoSet.Where(x => x.IDTipoDocumento == documento.IDTipoDocumento).Select(x => x.ID_Reporte_Layout).FirstOrDefault();
+            Imprimir(new List<Documento> { documento }, idLayout, mapeo.NombreImpresoraSistema);
+        }
+
+        private void Imprimir(object datos, long? idLayout, string impresora)
+        {
             string layout = idLayout.HasValue ? Context.EmptyReporteLayoutSet.Where(x => x.IDReporteLayout == idLayout.Value).Select(x => x.Layout).FirstOrDefault() : null;
 
             XtraReport report = new XtraReport();
@@ -93,9 +106,9 @@ namespace MileLio.Common.BL
                 using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(layout)))
                     report.LoadLayout(stream);
 
-            report.DataSource = new List<IDocumentoSelectionData> { documento };
+            report.DataSource = datos;
             report.CreateDocument();
-            report.Print(mapeo.NombreImpresoraSistema);
+            report.Print(impresora);
         }
 
         /// <summary>
@@ -106,6 +119,130 @@ namespace MileLio.Common.BL
             return Context.EmptySucursalNumeradorDocSet
                 .Where(x => x.IDTipoDocumento == idTipoDocumento.ID && x.IDSucursal == Sucursal.IDSucursal)
                 .FirstOrDefault();
+        }
+
+        /// <summary>
+        /// El siguiente número interno del tipo de documento en la sucursal de la sesión (el
+        /// numerador guarda el último usado); null si la sucursal no numera ese tipo.
+        /// </summary>
+        public SerieNumero GetSiguienteNumeroDocumento(EntityID<TipoDocumento> idTipoDocumento)
+        {
+            SucursalNumeradorDoc numerador = GetSucursalNumeradorDocumento(idTipoDocumento);
+            if (numerador == null) return null;
+            return new SerieNumero { Serie = numerador.SerieInt, Numero = numerador.NumeroInt + 1 };
+        }
+
+        /// <summary>
+        /// El siguiente formulario preimpreso de la impresora del POS para el tipo de documento; los
+        /// tipos de modo Tiquet se imprimen en rollo.
+        /// </summary>
+        public SerieNumero GetSiguienteNumeroPreimpreso(EntityID<TipoDocumento> idTipoDocumento, EntityID<POS> idPos)
+        {
+            TipoDocumento tipoDoc = Context.EmptyTipoDocumentoSet.Where(x => x.IDTipoDocumento == idTipoDocumento.ID).FirstOrDefault();
+            if (tipoDoc == null) throw new EntityNotFoundException(typeof(TipoDocumento), idTipoDocumento.ID);
+
+            MapeoImpresoraLocal mapeo = new ConfiguracionCommonMgr(Context, CallerUser, Empresa, Sucursal).FindMapeoImpresoraLocal(idTipoDocumento, idPos);
+            if (mapeo == null || !mapeo.IDImpresoraVirtual.HasValue)
+                throw new BusinessException(StringUtils.FormatString(Messages.BadPrinterConfiguration_MapeoNotFound, tipoDoc.Nombre), ExceptionType.Configuration);
+
+            return GetSiguienteNumeroPreimpreso(new EntityID<FormularioNumerador>(mapeo.IDImpresoraVirtual.Value), tipoDoc.tModo == (int)ModoTipoDocumento.Tiquet, false);
+        }
+
+        /// <summary>
+        /// El siguiente formulario preimpreso del numerador (procedimiento GetSiguienteNumeroPreimpreso
+        /// de la base); doUpdate lo toma.
+        /// </summary>
+        public SerieNumero GetSiguienteNumeroPreimpreso(EntityID<FormularioNumerador> idFormulario, bool impresionEnRollo, bool doUpdate)
+        {
+            var serie = new ObjectParameter("Serie", typeof(string));
+            var numero = new ObjectParameter("Numero", typeof(long));
+            Context.GetSiguienteNumeroPreimpreso(idFormulario.ID, impresionEnRollo, doUpdate, serie, numero).ToList();
+            return new SerieNumero { Serie = serie.Value as string, Numero = Convert.ToInt64(numero.Value), IDFormulario = idFormulario.ID };
+        }
+
+        /// <summary>
+        /// Los diseños de reporte guardados, por nombre (contiene) y tipo; includeXMLLayout false
+        /// los devuelve sin el diseño. Los diseños están todos en la base, así que soloDB no cambia
+        /// el resultado.
+        /// </summary>
+        public List<IReporteLayout> GetAllReprteLayout(string nombre, TipoReporte? tipoReporte, bool soloDB, bool includeXMLLayout)
+        {
+            IQueryable<ReporteLayout> query = Context.EmptyReporteLayoutSet;
+            if (!StringUtils.IsNullOrWhiteSpace(nombre)) query = query.Where(x => x.Nombre.Contains(nombre));
+            if (tipoReporte.HasValue)
+            {
+                int tipo = (int)tipoReporte.Value;
+                query = query.Where(x => x.tTipo == tipo);
+            }
+            List<ReporteLayout> layouts = query.OrderBy(x => x.Nombre).ToList();
+            if (!includeXMLLayout)
+                foreach (ReporteLayout l in layouts)
+                {
+                    Context.Detach(l);
+                    l.Layout = null;
+                    l.AcceptChanges();
+                }
+            return layouts.Cast<IReporteLayout>().ToList();
+        }
+
+        public void DeleteReporteLayout(ReporteLayout reporte)
+        {
+            ReporteLayout entity = Context.EmptyReporteLayoutSet.Where(x => x.IDReporteLayout == reporte.IDReporteLayout).FirstOrDefault();
+            if (entity == null) throw new EntityNotFoundException(typeof(ReporteLayout), reporte.IDReporteLayout);
+            Context.DeleteObject(entity);
+        }
+
+        /// <summary>
+        /// Registra la reimpresión del documento por el motivo dado, una por cada formulario (vía)
+        /// con su serie y número preimpresos originales; si el POS imprime el tipo en formularios
+        /// preimpresos, cada formulario toma uno nuevo. Devuelve el documento (con su tipo, sus
+        /// formularios y su POS) y el mapeo de la impresora, null si el POS no tiene uno.
+        /// </summary>
+        public Tuple<Documento, MapeoImpresoraLocal> ReimprimirDocumento(long idDocumento, long idMotivo, long idPos, string comentarios)
+        {
+            Documento doc = Context.EmptyDocumentoSet.Include("TipoDocumento").Include("Formularios").Include("POS")
+                .Where(x => x.IDDocumento == idDocumento).FirstOrDefault();
+            if (doc == null) throw new EntityNotFoundException(typeof(Documento), idDocumento);
+            if (!Context.EmptyMotivoReimpresionDocumentoSet.Any(x => x.IDMotivoReimpDoc == idMotivo))
+                throw new EntityNotFoundException(typeof(MotivoReimpresionDocumento), idMotivo);
+
+            MapeoImpresoraLocal mapeo = new ConfiguracionCommonMgr(Context, CallerUser, Empresa, Sucursal)
+                .FindMapeoImpresoraLocal(new EntityID<TipoDocumento>(doc.IDTipoDocumento), new EntityID<POS>(idPos));
+
+            DateTime ahora = DateTime.Now;
+            doc.StartTracking();
+            doc.UltimaReimpresion = ahora;
+
+            List<DocumentoFormulario> formularios = doc.Formularios.OrderBy(x => x.NroVia).ThenBy(x => x.NroHoja).ToList();
+            if (!formularios.Any())
+                doc.ReimpresionesDocumentos.Add(new ReimpresionDocumento { IDMotivo = idMotivo, IDPos = idPos, FechaHora = ahora, Comentario = comentarios });
+
+            foreach (DocumentoFormulario formulario in formularios)
+            {
+                doc.ReimpresionesDocumentos.Add(new ReimpresionDocumento
+                {
+                    IDMotivo = idMotivo,
+                    IDPos = idPos,
+                    FechaHora = ahora,
+                    Comentario = comentarios,
+                    Via = formulario.NroVia,
+                    SeriePreImpOriginal = formulario.SeriePreImp,
+                    NumeroPreImpOriginal = formulario.NumeroPreImp
+                });
+
+                if (mapeo != null && mapeo.IDImpresoraVirtual.HasValue)
+                {
+                    SerieNumero nuevo = GetSiguienteNumeroPreimpreso(new EntityID<FormularioNumerador>(mapeo.IDImpresoraVirtual.Value),
+                        doc.TipoDocumento.tModo == (int)ModoTipoDocumento.Tiquet, true);
+                    formulario.StartTracking();
+                    formulario.SeriePreImp = nuevo.Serie;
+                    formulario.NumeroPreImp = nuevo.Numero;
+                    formulario.IDFormulario = mapeo.IDImpresoraVirtual;
+                }
+            }
+
+            Context.ApplyChanges(doc);
+            return Tuple.Create(doc, mapeo);
         }
     }
 }

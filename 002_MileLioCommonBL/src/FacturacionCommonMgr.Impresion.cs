@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
+using DevExpress.XtraReports.UI;
+using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using MileLio.Reports.Models;
@@ -52,6 +56,26 @@ namespace MileLio.Common.BL
                 .Select(g => new SaldoClienteSucursal { IDSucursal = g.Key.IDSucursal, Sucursal = g.Key.Nombre, Saldo = g.Sum(x => x.ImportePendiente) })
                 .OrderBy(x => x.Sucursal)
                 .ToList();
+        }
+
+        /// <summary>
+        /// El reporte del cierre de caja: el arqueo con sus valores, con el diseño de cierre de caja.
+        /// </summary>
+        public XtraReport CreateCierreCajaReport(EntityID<ArqueoCaja> idArqueo)
+        {
+            ArqueoCaja arqueo = Context.EmptyArqueoCajaSet.Include("Valores.Moneda").Where(x => x.IDArqueoCaja == idArqueo.ID).FirstOrDefault();
+            if (arqueo == null) throw new EntityNotFoundException(typeof(ArqueoCaja), idArqueo.ID);
+
+            int tipo = (int)TipoReporte.CierreCaja;
+            string layout = Context.EmptyReporteLayoutSet.Where(x => x.tTipo == tipo).OrderBy(x => x.Nombre).Select(x => x.Layout).FirstOrDefault();
+
+            XtraReport report = new XtraReport();
+            if (layout != null)
+                using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(layout)))
+                    report.LoadLayout(stream);
+            report.DataSource = new List<ArqueoCaja> { arqueo };
+            report.CreateDocument();
+            return report;
         }
     }
 }

@@ -76,5 +76,27 @@ namespace MileLio.Tests
                 return recibo.IDDocumento;
             }
         }
+
+        public static long FormularioNumerador(long idSucursal, long ultimoNumero)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var f = new FormularioNumerador { Nombre = "I8 formulario", IDSucursal = idSucursal, UltimaSerieImpresa = "F", UltimoNumeroImpreso = ultimoNumero };
+                ctx.AddObject("FormularioNumeradorSet", f);
+                ctx.SaveChanges();
+                return f.IDImpresora;
+            }
+        }
+
+        public static long ReporteLayout(string nombre, TipoReporte tipo, string layout)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var r = new ReporteLayout { Nombre = nombre, Tipo = tipo, Layout = layout };
+                ctx.AddObject("ReporteLayoutSet", r);
+                ctx.SaveChanges();
+                return r.IDReporteLayout;
+            }
+        }
     }
 }

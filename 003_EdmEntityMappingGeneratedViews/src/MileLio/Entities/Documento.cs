@@ -14,6 +14,7 @@ namespace MileLio.Entities
     [KnownType(typeof(POS))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
+    [KnownType(typeof(ReimpresionDocumento))]
     [KnownType(typeof(Remito))]
     [KnownType(typeof(Sucursal))]
     [KnownType(typeof(TipoDocumento))]
@@ -297,6 +298,23 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaImpresion;
 
+        [DataMember]
+        public Nullable<global::System.DateTime> UltimaReimpresion
+        {
+            get { return _ultimaReimpresion; }
+            set
+            {
+                if (_ultimaReimpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UltimaReimpresion", _ultimaReimpresion);
+                    _ultimaReimpresion = value;
+                    OnPropertyChanged("UltimaReimpresion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _ultimaReimpresion;
+
         #endregion
 
         #region Navigation Properties
@@ -400,6 +418,42 @@ namespace MileLio.Entities
 
         private TrackableCollection<DocumentoFormulario> _formularios;
 
+        [DataMember]
+        public TrackableCollection<ReimpresionDocumento> ReimpresionesDocumentos
+        {
+            get
+            {
+                if (_reimpresionesDocumentos == null)
+                {
+                    _reimpresionesDocumentos = new TrackableCollection<ReimpresionDocumento>();
+                    _reimpresionesDocumentos.CollectionChanged += FixupReimpresionesDocumentos;
+                }
+                return _reimpresionesDocumentos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_reimpresionesDocumentos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_reimpresionesDocumentos != null)
+                    {
+                        _reimpresionesDocumentos.CollectionChanged -= FixupReimpresionesDocumentos;
+                    }
+                    _reimpresionesDocumentos = value;
+                    if (_reimpresionesDocumentos != null)
+                    {
+                        _reimpresionesDocumentos.CollectionChanged += FixupReimpresionesDocumentos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ReimpresionesDocumentos");
+                }
+            }
+        }
+
+        private TrackableCollection<ReimpresionDocumento> _reimpresionesDocumentos;
+
         #endregion
 
         #region Change Tracking
@@ -488,6 +542,7 @@ namespace MileLio.Entities
             Sucursal = null;
             POS = null;
             Formularios.Clear();
+            ReimpresionesDocumentos.Clear();
         }
 
         #endregion
@@ -610,6 +665,43 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupReimpresionesDocumentos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ReimpresionDocumento item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("ReimpresionesDocumentos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ReimpresionDocumento item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this))
+                    {
+                        item.Documento = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("ReimpresionesDocumentos", item);
                     }
                 }
             }

@@ -233,6 +233,33 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Empresa> _emptyEmpresa;
 
+        public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
+        {
+            get
+            {
+                if (_emptyArqueoCaja == null)
+                {
+                    _emptyArqueoCaja = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet");
+                }
+                return _emptyArqueoCaja;
+            }
+        }
+        private ObjectQuery<ArqueoCaja> _emptyArqueoCaja;
+
+        public ObjectQuery<MotivoReimpresionDocumento> EmptyMotivoReimpresionDocumentoSet
+        {
+            get
+            {
+                if (_emptyMotivoReimpresionDocumento == null)
+                {
+                    _emptyMotivoReimpresionDocumento = CreateObjectSet<MotivoReimpresionDocumento>("MotivoReimpresionDocumentoSet");
+                    _emptyMotivoReimpresionDocumento = _emptyMotivoReimpresionDocumento.Where("it.Borrado = false");
+                }
+                return _emptyMotivoReimpresionDocumento;
+            }
+        }
+        private ObjectQuery<MotivoReimpresionDocumento> _emptyMotivoReimpresionDocumento;
+
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {
             get
