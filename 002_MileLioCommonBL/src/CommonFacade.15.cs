@@ -34,7 +34,7 @@ namespace MileLio.Common.BL
 
             var tipoDoc = (from x in ctx.EmptyTipoDocumentoSet where x.IDTipoDocumento == facturaSel.IDTipoDocumento select x).SingleOrDefault();
 
-            if (tipoDoc.ModoImpresion != default(ModoImpresion) && !tipoDoc.EsCFE)
+            if (tipoDoc.ModoImpresion == default(ModoImpresion) && !tipoDoc.EsCFE)
                 throw new BusinessException(
                     string.Format(Messages.ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting, tipoDoc.Nombre)
                     , ExceptionType.Warning);

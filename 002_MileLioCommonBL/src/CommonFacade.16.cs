@@ -81,16 +81,16 @@ namespace MileLio.Common.BL
 
                         DocumentoCommonMgr docMgr = new DocumentoCommonMgr(ctx, CallerUser, Empresa, Sucursal);
 
-                        Vale vale = ctx.EmptyValeSet.Single(x => x.IDDocumento == idVale);
+                        Vale vale = ctx.EmptyValeSet.SingleOrDefault(x => x.IDDocumento == idVale);
                         if (vale == null) throw new EntityNotFoundException(typeof(Vale), idVale);
 
-                        LoadDocumentoPropertiesForImpresion(ctx, vale);
+                        LoadDocumentoPropertiesForImpresion<Vale>(ctx, vale);
 
                         vale.IsValeVendido = vale.FacturasVendido.Any();
                         vale.IsValeAutoGenerado = !vale.IsValeVendido;
 
                         TipoDocumento oTipoDoc = vale.TipoDocumento;
-                        if (oTipoDoc.ModoImpresion != ModoImpresion.No_Imprimir)
+                        if (oTipoDoc.ModoImpresion == ModoImpresion.No_Imprimir)
                             throw new BusinessException(String.Format(Messages.ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting,
                                                     oTipoDoc.Nombre), ExceptionType.Business);
 
@@ -173,7 +173,7 @@ namespace MileLio.Common.BL
 
             //Control de que la impresora exista y el tipo de documento lo permita
             oTipoDoc = ctx.EmptyTipoDocumentoSet.SingleOrDefault(x => x.IDTipoDocumento == remitoSel.IDTipoDocumento);
-            if (oTipoDoc.ModoImpresion != ModoImpresion.No_Imprimir && oTipoDoc.EsCFE == false)
+            if (oTipoDoc.ModoImpresion == ModoImpresion.No_Imprimir && oTipoDoc.EsCFE == false)
                 throw new BusinessException(String.Format(Messages.ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting, oTipoDoc.Nombre), ExceptionType.Business);
 
             ConfiguracionCommonMgr confMgr = new ConfiguracionCommonMgr(ctx, CallerUser, Empresa, Sucursal);
@@ -254,14 +254,14 @@ namespace MileLio.Common.BL
 
                         DocumentoCommonMgr docMgr = new DocumentoCommonMgr(ctx, CallerUser, Empresa, Sucursal);
 
-                        Pedido pedido = ctx.EmptyPedidoSet.Single(x => x.IDDocumento == idPedido.ID);
-                        if (pedido == null) throw new EntityNotFoundException(typeof(Pedido), idPos.ID);
+                        Pedido pedido = ctx.EmptyPedidoSet.SingleOrDefault(x => x.IDDocumento == idPedido.ID);
+                        if (pedido == null) throw new EntityNotFoundException(typeof(Pedido), idPedido.ID);
 
 
-                        LoadDocumentoPropertiesForImpresion(ctx, pedido);
+                        LoadDocumentoPropertiesForImpresion<Pedido>(ctx, pedido);
 
                         TipoDocumento oTipoDoc = pedido.TipoDocumento;
-                        if (oTipoDoc.ModoImpresion != ModoImpresion.No_Imprimir)
+                        if (oTipoDoc.ModoImpresion == ModoImpresion.No_Imprimir)
                             throw new BusinessException(String.Format(Messages.ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting,
                                                     oTipoDoc.Nombre), ExceptionType.Business);
 

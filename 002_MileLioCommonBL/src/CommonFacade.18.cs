@@ -66,7 +66,7 @@ namespace MileLio.Common.BL
                                 if (mapeoImpresora == null) mapeoImpresora = new ConfiguracionCommonMgr(milelioEntities, CallerUser, Empresa, Sucursal).FindMapeoImpresoraLocal(new EntityID<MileLio.Entities.TipoDocumento>(doc.TipoDocumento.ID), new EntityID<POS>(idPos));
                                 if (mapeoImpresora == null) throw new BusinessException(StringUtils.FormatString(Messages.BadPrinterConfiguration_MapeoNotFound, doc.TipoDocumento.Nombre), ExceptionType.NoSpecific);
 
-                                Factura fact = new FacturacionCommonMgr(milelioEntities, CallerUser, Empresa, Sucursal).GetFactura(new EntityID<Factura>(doc.ID));
+                                FacturaSelectionData fact = new FacturacionCommonMgr(milelioEntities, CallerUser, Empresa, Sucursal).GetFactura(new EntityID<Factura>(doc.ID));
                                 result = fact;
                                                                                                 
                                 if (doc.TipoDocumento.EsCFE)
@@ -140,7 +140,7 @@ namespace MileLio.Common.BL
                                                 }
 
                                                 mapeoImpresora = mgr.PreparePrintDocument( 
-                                                    doc.GetEntityID(), doc.GetReferenceEntityID<Documento, TipoDocumento>(x => x.TipoDocumento),
+                                                    doc.GetEntityID(), IDsHelper.GetReferenceEntityID<Documento, TipoDocumento>(doc, x => x.TipoDocumento),
                                                     new EntityID<POS>(idPos), doc.CantLineas, null, retPrint.Serie, retPrint.NumeroLong, false);
                                             }
 

@@ -89,5 +89,16 @@ namespace MileLio.Common.BL
                 mapeos = (List<MapeoImpresoraLocal>)new XmlSerializer(typeof(List<MapeoImpresoraLocal>)).Deserialize(reader);
             return mapeos.FirstOrDefault(x => x.IDTipoDocumento == idTipoDocumento.ID);
         }
+
+        /// <summary>
+        /// Las líneas del pie de las facturas: el parámetro FACTURA_FOOTER de la sucursal (o de
+        /// sus niveles superiores), una línea por cada parte separada por #.
+        /// </summary>
+        public List<string> GetFacturaFooterLines()
+        {
+            ParametroInst valor = GetValorParametro(Sucursal, ParametrosCodes.FACTURA_FOOTER, true);
+            if (valor == null || valor.ValorPrimitivo == null) return new List<string>();
+            return valor.ValorPrimitivo.Split(new[] { "#" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+        }
     }
 }

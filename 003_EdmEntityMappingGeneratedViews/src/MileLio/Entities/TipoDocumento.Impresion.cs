@@ -12,5 +12,29 @@ namespace MileLio.Entities
             get { return (ModoImpresion)(tModoImpresion ?? 0); }
             set { tModoImpresion = (int)value; }
         }
+
+        /// <summary>
+        /// An electronic document (CFE): the type has the kind of CFE it issues (Modo).
+        /// </summary>
+        public bool EsCFE
+        {
+            get { return tModo.HasValue; }
+        }
+
+        public bool Fiscal
+        {
+            get { return ModoImpresion == ModoImpresion.Fiscal; }
+        }
+
+        public bool Manual
+        {
+            get { return ModoImpresion == ModoImpresion.Manual; }
+        }
+
+        public TipoDoc Tipo
+        {
+            get { return (TipoDoc)tTipo; }
+            set { tTipo = (int)value; }
+        }
     }
 }
