@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity.Core.Objects;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using DevExpress.XtraReports.UI;
 using MileLio.Common.BL.Model;
@@ -243,6 +244,44 @@ namespace MileLio.Common.BL
 
             Context.ApplyChanges(doc);
             return Tuple.Create(doc, mapeo);
+        }
+
+        /// <summary>
+        /// Los plug-ins de impresión: las clases que implementan Imprimible en los ensamblados del
+        /// programa (su carpeta), una instancia de cada una por su ID.
+        /// </summary>
+        public List<Imprimible> GetImprimibleInterfaces()
+        {
+            var ensamblados = AppDomain.CurrentDomain.GetAssemblies().ToList();
+            foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            {
+                try
+                {
+                    Assembly a = Assembly.LoadFrom(dll);
+                    if (!ensamblados.Contains(a)) ensamblados.Add(a);
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            var tipos = new List<Type>();
+            foreach (Assembly a in ensamblados)
+            {
+                try { tipos.AddRange(a.GetTypes()); }
+                catch (ReflectionTypeLoadException ex) { tipos.AddRange(ex.Types.Where(t => t != null)); }
+            }
+
+            return tipos.Where(t => typeof(Imprimible).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
+                .Distinct()
+                .Select(t => (Imprimible)Activator.CreateInstance(t))
+                .OrderBy(x => x.ID)
+                .ToList();
+        }
+
+        public Imprimible GetImprimible(long id)
+        {
+            return GetImprimibleInterfaces().FirstOrDefault(x => x.ID == id);
         }
     }
 }

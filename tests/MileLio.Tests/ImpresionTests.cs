@@ -9,6 +9,7 @@ using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
+using MileLio.Stubs.ImpresoraFiscal;
 using Xunit;
 
 namespace MileLio.Tests
@@ -277,6 +278,19 @@ namespace MileLio.Tests
                 Assert.Equal(new long?[] { 500, 501 }, doc.ReimpresionesDocumentos.OrderBy(x => x.Via).Select(x => x.NumeroPreImpOriginal));
                 Assert.All(doc.ReimpresionesDocumentos, x => Assert.Equal("papel atascado", x.Comentario));
                 Assert.Equal(new long[] { 500, 501 }, doc.Formularios.OrderBy(x => x.NroVia).Select(x => x.NumeroPreImp));
+            }
+        }
+
+        [Fact]
+        public void ElPluginDeImpresionSeEncuentraPorSuIDEntreLosDelPrograma()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("I8I1");
+            CommonFacade facade = s.Abrir();
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var mgr = new DocumentoCommonMgr(ctx, facade.CallerUser, facade.Empresa, facade.Sucursal);
+                Assert.IsType<ImpresoraFiscalRegistro>(mgr.GetImprimible(ImpresoraFiscalRegistro.IDImprimible));
+                Assert.Null(mgr.GetImprimible(-8));
             }
         }
     }

@@ -31,6 +31,14 @@ namespace MileLio.Entities
             get { return ModoImpresion == ModoImpresion.Manual; }
         }
 
+        /// <summary>
+        /// The VAT condition the type is issued under, as print plug-ins take it.
+        /// </summary>
+        public int CondicionIVA
+        {
+            get { return tCondicionIVA; }
+        }
+
         public TipoDoc Tipo
         {
             get { return (TipoDoc)tTipo; }

@@ -164,6 +164,23 @@ namespace MileLio.Entities
         private bool _esDevolucion;
 
         [DataMember]
+        public int tCondicionIVA
+        {
+            get { return _tCondicionIVA; }
+            set
+            {
+                if (_tCondicionIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tCondicionIVA", _tCondicionIVA);
+                    _tCondicionIVA = value;
+                    OnPropertyChanged("tCondicionIVA");
+                }
+            }
+        }
+
+        private int _tCondicionIVA;
+
+        [DataMember]
         public Nullable<long> ID_Reporte_Layout
         {
             get { return _iD_Reporte_Layout; }
