@@ -19,4 +19,27 @@ namespace MileLio.Entities
             get { return DocumentosPagos.Count; }
         }
     }
+
+    public partial class Pedido
+    {
+        public override int CantLineas
+        {
+            get { return SKUs.Count; }
+        }
+    }
+
+    public partial class Vale
+    {
+        /// <summary>
+        /// Set before printing: a voucher sold on an invoice, or one an invoice generated.
+        /// </summary>
+        public bool IsValeVendido { get; set; }
+
+        public bool IsValeAutoGenerado { get; set; }
+
+        public override int CantLineas
+        {
+            get { return 1; }
+        }
+    }
 }

@@ -11,6 +11,8 @@ namespace MileLio.Entities
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
     [KnownType(typeof(HojaRuta))]
+    [KnownType(typeof(Impuesto))]
+    [KnownType(typeof(Moneda))]
     [KnownType(typeof(POS))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
@@ -315,6 +317,54 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _ultimaReimpresion;
 
+        [DataMember]
+        public Nullable<long> IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing)
+                    {
+                        if (Moneda != null && Moneda.IDMoneda != value)
+                        {
+                            Moneda = null;
+                        }
+                    }
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private Nullable<long> _iDMoneda;
+
+        [DataMember]
+        public Nullable<long> IDImpuestoIVA
+        {
+            get { return _iDImpuestoIVA; }
+            set
+            {
+                if (_iDImpuestoIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuestoIVA", _iDImpuestoIVA);
+                    if (!IsDeserializing)
+                    {
+                        if (ImpuestoIVA != null && ImpuestoIVA.IDImpuesto != value)
+                        {
+                            ImpuestoIVA = null;
+                        }
+                    }
+                    _iDImpuestoIVA = value;
+                    OnPropertyChanged("IDImpuestoIVA");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpuestoIVA;
+
         #endregion
 
         #region Navigation Properties
@@ -454,6 +504,48 @@ namespace MileLio.Entities
 
         private TrackableCollection<ReimpresionDocumento> _reimpresionesDocumentos;
 
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _moneda;
+                    _moneda = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupMoneda(previousValue);
+                        OnNavigationPropertyChanged("Moneda");
+                    }
+                }
+            }
+        }
+
+        private Moneda _moneda;
+
+        [DataMember]
+        public Impuesto ImpuestoIVA
+        {
+            get { return _impuestoIVA; }
+            set
+            {
+                if (!ReferenceEquals(_impuestoIVA, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _impuestoIVA;
+                    _impuestoIVA = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImpuestoIVA(previousValue);
+                        OnNavigationPropertyChanged("ImpuestoIVA");
+                    }
+                }
+            }
+        }
+
+        private Impuesto _impuestoIVA;
+
         #endregion
 
         #region Change Tracking
@@ -543,6 +635,8 @@ namespace MileLio.Entities
             POS = null;
             Formularios.Clear();
             ReimpresionesDocumentos.Clear();
+            Moneda = null;
+            ImpuestoIVA = null;
         }
 
         #endregion
@@ -703,6 +797,62 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("ReimpresionesDocumentos", item);
                     }
+                }
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda")
+                    && (((Moneda)ChangeTracker.OriginalValues["Moneda"]) == Moneda))
+                {
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                }
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Moneda.StartTracking();
+                }
+            }
+        }
+
+        private void FixupImpuestoIVA(Impuesto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ImpuestoIVA != null)
+            {
+                IDImpuestoIVA = ImpuestoIVA.IDImpuesto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImpuestoIVA")
+                    && (((Impuesto)ChangeTracker.OriginalValues["ImpuestoIVA"]) == ImpuestoIVA))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImpuestoIVA");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImpuestoIVA", previousValue);
+                }
+                if (ImpuestoIVA != null && !ImpuestoIVA.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImpuestoIVA.StartTracking();
                 }
             }
         }

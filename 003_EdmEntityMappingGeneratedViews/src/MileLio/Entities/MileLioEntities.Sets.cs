@@ -65,7 +65,7 @@ namespace MileLio.Entities
             {
                 if (_sucursalSet == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Empresa");
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa");
                     _sucursalSet = _sucursalSet.Where("it.Borrado = false");
                 }
                 return _sucursalSet;
@@ -259,6 +259,62 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<MotivoReimpresionDocumento> _emptyMotivoReimpresionDocumento;
+
+        public ObjectQuery<CategoriaProducto> EmptyCategoriaProductoSet
+        {
+            get
+            {
+                if (_emptyCategoriaProducto == null)
+                {
+                    _emptyCategoriaProducto = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                    _emptyCategoriaProducto = _emptyCategoriaProducto.Where("it.Borrado = false");
+                }
+                return _emptyCategoriaProducto;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _emptyCategoriaProducto;
+
+        public ObjectQuery<ValorCategoria> EmptyValorCategoriaSet
+        {
+            get
+            {
+                if (_emptyValorCategoria == null)
+                {
+                    _emptyValorCategoria = CreateObjectSet<ValorCategoria>("ValorCategoriaSet");
+                    _emptyValorCategoria = _emptyValorCategoria.Where("it.Borrado = false");
+                }
+                return _emptyValorCategoria;
+            }
+        }
+        private ObjectQuery<ValorCategoria> _emptyValorCategoria;
+
+        public ObjectQuery<Talle> EmptyTalleSet
+        {
+            get
+            {
+                if (_emptyTalle == null)
+                {
+                    _emptyTalle = CreateObjectSet<Talle>("TalleSet");
+                    _emptyTalle = _emptyTalle.Where("it.Borrado = false");
+                }
+                return _emptyTalle;
+            }
+        }
+        private ObjectQuery<Talle> _emptyTalle;
+
+        public ObjectQuery<Calidad> EmptyCalidadSet
+        {
+            get
+            {
+                if (_emptyCalidad == null)
+                {
+                    _emptyCalidad = CreateObjectSet<Calidad>("CalidadSet");
+                    _emptyCalidad = _emptyCalidad.Where("it.Borrado = false");
+                }
+                return _emptyCalidad;
+            }
+        }
+        private ObjectQuery<Calidad> _emptyCalidad;
 
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {

@@ -7,13 +7,325 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Cliente))]
+    [KnownType(typeof(Direccion))]
+    [KnownType(typeof(PedidoSKU))]
+    [KnownType(typeof(Proveedor))]
+    [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(VendedorMayorista))]
     public partial class Pedido : Documento
     {
         #region Primitive Properties
 
+        [DataMember]
+        public Nullable<long> IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing)
+                    {
+                        if (Cliente != null && Cliente.IDCliente != value)
+                        {
+                            Cliente = null;
+                        }
+                    }
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCliente;
+
+        [DataMember]
+        public Nullable<long> IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    if (!IsDeserializing)
+                    {
+                        if (Direccion != null && Direccion.IDDireccion != value)
+                        {
+                            Direccion = null;
+                        }
+                    }
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccion;
+
+        [DataMember]
+        public Nullable<long> IDProveedor
+        {
+            get { return _iDProveedor; }
+            set
+            {
+                if (_iDProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing)
+                    {
+                        if (Proveedor != null && Proveedor.IDProveedor != value)
+                        {
+                            Proveedor = null;
+                        }
+                    }
+                    _iDProveedor = value;
+                    OnPropertyChanged("IDProveedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDProveedor;
+
+        [DataMember]
+        public Nullable<long> IDSucursalOrigen
+        {
+            get { return _iDSucursalOrigen; }
+            set
+            {
+                if (_iDSucursalOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalOrigen", _iDSucursalOrigen);
+                    if (!IsDeserializing)
+                    {
+                        if (SucursalOrigen != null && SucursalOrigen.IDSucursal != value)
+                        {
+                            SucursalOrigen = null;
+                        }
+                    }
+                    _iDSucursalOrigen = value;
+                    OnPropertyChanged("IDSucursalOrigen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursalOrigen;
+
+        [DataMember]
+        public Nullable<long> IDSucursalDestino
+        {
+            get { return _iDSucursalDestino; }
+            set
+            {
+                if (_iDSucursalDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalDestino", _iDSucursalDestino);
+                    if (!IsDeserializing)
+                    {
+                        if (SucursalDestino != null && SucursalDestino.IDSucursal != value)
+                        {
+                            SucursalDestino = null;
+                        }
+                    }
+                    _iDSucursalDestino = value;
+                    OnPropertyChanged("IDSucursalDestino");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursalDestino;
+
+        [DataMember]
+        public Nullable<long> IDVendedorMayorista
+        {
+            get { return _iDVendedorMayorista; }
+            set
+            {
+                if (_iDVendedorMayorista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDVendedorMayorista", _iDVendedorMayorista);
+                    if (!IsDeserializing)
+                    {
+                        if (VendedorMayorista != null && VendedorMayorista.IDVendedorMayorista != value)
+                        {
+                            VendedorMayorista = null;
+                        }
+                    }
+                    _iDVendedorMayorista = value;
+                    OnPropertyChanged("IDVendedorMayorista");
+                }
+            }
+        }
+
+        private Nullable<long> _iDVendedorMayorista;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _cliente;
+                    _cliente = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCliente(previousValue);
+                        OnNavigationPropertyChanged("Cliente");
+                    }
+                }
+            }
+        }
+
+        private Cliente _cliente;
+
+        [DataMember]
+        public Direccion Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (!ReferenceEquals(_direccion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _direccion;
+                    _direccion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDireccion(previousValue);
+                        OnNavigationPropertyChanged("Direccion");
+                    }
+                }
+            }
+        }
+
+        private Direccion _direccion;
+
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _proveedor;
+                    _proveedor = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupProveedor(previousValue);
+                        OnNavigationPropertyChanged("Proveedor");
+                    }
+                }
+            }
+        }
+
+        private Proveedor _proveedor;
+
+        [DataMember]
+        public Sucursal SucursalOrigen
+        {
+            get { return _sucursalOrigen; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalOrigen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursalOrigen;
+                    _sucursalOrigen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursalOrigen(previousValue);
+                        OnNavigationPropertyChanged("SucursalOrigen");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursalOrigen;
+
+        [DataMember]
+        public Sucursal SucursalDestino
+        {
+            get { return _sucursalDestino; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalDestino, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursalDestino;
+                    _sucursalDestino = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursalDestino(previousValue);
+                        OnNavigationPropertyChanged("SucursalDestino");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursalDestino;
+
+        [DataMember]
+        public VendedorMayorista VendedorMayorista
+        {
+            get { return _vendedorMayorista; }
+            set
+            {
+                if (!ReferenceEquals(_vendedorMayorista, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _vendedorMayorista;
+                    _vendedorMayorista = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupVendedorMayorista(previousValue);
+                        OnNavigationPropertyChanged("VendedorMayorista");
+                    }
+                }
+            }
+        }
+
+        private VendedorMayorista _vendedorMayorista;
+
+        [DataMember]
+        public TrackableCollection<PedidoSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<PedidoSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged -= FixupSKUs;
+                    }
+                    _sKUs = value;
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged += FixupSKUs;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
+                }
+            }
+        }
+
+        private TrackableCollection<PedidoSKU> _sKUs;
 
         #endregion
 
@@ -22,11 +334,223 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Cliente = null;
+            Direccion = null;
+            Proveedor = null;
+            SucursalOrigen = null;
+            SucursalDestino = null;
+            VendedorMayorista = null;
+            SKUs.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente")
+                    && (((Cliente)ChangeTracker.OriginalValues["Cliente"]) == Cliente))
+                {
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                }
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Cliente.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDireccion(Direccion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Direccion != null)
+            {
+                IDDireccion = Direccion.IDDireccion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Direccion")
+                    && (((Direccion)ChangeTracker.OriginalValues["Direccion"]) == Direccion))
+                {
+                    ChangeTracker.OriginalValues.Remove("Direccion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Direccion", previousValue);
+                }
+                if (Direccion != null && !Direccion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Direccion.StartTracking();
+                }
+            }
+        }
+
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor")
+                    && (((Proveedor)ChangeTracker.OriginalValues["Proveedor"]) == Proveedor))
+                {
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                }
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Proveedor.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursalOrigen(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (SucursalOrigen != null)
+            {
+                IDSucursalOrigen = SucursalOrigen.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalOrigen")
+                    && (((Sucursal)ChangeTracker.OriginalValues["SucursalOrigen"]) == SucursalOrigen))
+                {
+                    ChangeTracker.OriginalValues.Remove("SucursalOrigen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SucursalOrigen", previousValue);
+                }
+                if (SucursalOrigen != null && !SucursalOrigen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SucursalOrigen.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursalDestino(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (SucursalDestino != null)
+            {
+                IDSucursalDestino = SucursalDestino.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalDestino")
+                    && (((Sucursal)ChangeTracker.OriginalValues["SucursalDestino"]) == SucursalDestino))
+                {
+                    ChangeTracker.OriginalValues.Remove("SucursalDestino");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SucursalDestino", previousValue);
+                }
+                if (SucursalDestino != null && !SucursalDestino.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SucursalDestino.StartTracking();
+                }
+            }
+        }
+
+        private void FixupVendedorMayorista(VendedorMayorista previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (VendedorMayorista != null)
+            {
+                IDVendedorMayorista = VendedorMayorista.IDVendedorMayorista;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("VendedorMayorista")
+                    && (((VendedorMayorista)ChangeTracker.OriginalValues["VendedorMayorista"]) == VendedorMayorista))
+                {
+                    ChangeTracker.OriginalValues.Remove("VendedorMayorista");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("VendedorMayorista", previousValue);
+                }
+                if (VendedorMayorista != null && !VendedorMayorista.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    VendedorMayorista.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PedidoSKU item in e.NewItems)
+                {
+                    item.Pedido = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PedidoSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Pedido, this))
+                    {
+                        item.Pedido = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                    }
+                }
+            }
+        }
 
         #endregion
     }

@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Deposito))]
+    [KnownType(typeof(Direccion))]
     [KnownType(typeof(Empresa))]
     [KnownType(typeof(Imagen))]
     [KnownType(typeof(SucursalEmpleadosFijos))]
@@ -89,6 +90,30 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDImagenReportes;
+
+        [DataMember]
+        public Nullable<long> IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    if (!IsDeserializing)
+                    {
+                        if (Direccion != null && Direccion.IDDireccion != value)
+                        {
+                            Direccion = null;
+                        }
+                    }
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccion;
 
         [DataMember]
         public string Codigo
@@ -331,6 +356,27 @@ namespace MileLio.Entities
         private TrackableCollection<SucursalEmpleadosVar> _empleadosVar;
 
         [DataMember]
+        public Direccion Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (!ReferenceEquals(_direccion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _direccion;
+                    _direccion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDireccion(previousValue);
+                        OnNavigationPropertyChanged("Direccion");
+                    }
+                }
+            }
+        }
+
+        private Direccion _direccion;
+
+        [DataMember]
         public Empresa Empresa
         {
             get { return _empresa; }
@@ -474,6 +520,7 @@ namespace MileLio.Entities
             ImagenReportes = null;
             EmpleadosFijos.Clear();
             EmpleadosVar.Clear();
+            Direccion = null;
             Empresa = null;
             Depositos.Clear();
         }
@@ -580,6 +627,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
                     }
+                }
+            }
+        }
+
+        private void FixupDireccion(Direccion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Direccion != null)
+            {
+                IDDireccion = Direccion.IDDireccion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Direccion")
+                    && (((Direccion)ChangeTracker.OriginalValues["Direccion"]) == Direccion))
+                {
+                    ChangeTracker.OriginalValues.Remove("Direccion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Direccion", previousValue);
+                }
+                if (Direccion != null && !Direccion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Direccion.StartTracking();
                 }
             }
         }
