@@ -293,5 +293,31 @@ namespace MileLio.Tests
                 Assert.Null(mgr.GetImprimible(-8));
             }
         }
+
+        [Fact]
+        public void ElSaldoDelClienteEsElImportePendienteDeSusFacturasPorSucursal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("I8S1");
+            Sesion otra = BaseDeDatos.NuevaSesion("I8S2");
+            CommonFacade facade = s.Abrir();
+            long td = ImpresionDatos.TipoDocumento("I8S1", ModoImpresion.Interna);
+            long cliente;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var c = new Cliente { Nombre = "I8S1 cliente" };
+                ctx.AddObject("ClienteSet", c);
+                ctx.SaveChanges();
+                cliente = c.IDCliente;
+                foreach (var f in new[] { Tuple.Create(s.Sucursal, 100m), Tuple.Create(s.Sucursal, 50m), Tuple.Create(otra.Sucursal, 30m), Tuple.Create(otra.Sucursal, 0m) })
+                    ctx.AddObject("DocumentoSet", new Factura { IDTipoDocumento = td, IDSucursal = f.Item1, IDCliente = cliente, ImportePendiente = f.Item2, SerieInterna = "F", FechaDocumento = DateTime.Today });
+                ctx.SaveChanges();
+            }
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var saldos = new FacturacionCommonMgr(ctx, facade.CallerUser, facade.Empresa, facade.Sucursal).GetSaldoClientePorSucursal(new EntityID<Cliente>(cliente)).ToList();
+                Assert.Equal(new[] { "Sucursal I8S1:150", "Sucursal I8S2:30" }, saldos.Select(x => x.Sucursal + ":" + x.Saldo.ToString("0")));
+            }
+        }
     }
 }
