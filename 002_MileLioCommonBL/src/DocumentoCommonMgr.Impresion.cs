@@ -22,11 +22,11 @@ namespace MileLio.Common.BL
         /// Prepara el documento para imprimirse en la impresora del POS para su tipo: le da número
         /// interno, formularios preimpresos (por vía y hoja, según las líneas) y fecha de impresión.
         /// Con serie y número dados (impresora fiscal, firma electrónica, documento ya numerado)
-        /// se registran éstos; si no, los asigna el procedimiento PrepareForPrint de la base.
-        /// controlarImpreso: un documento ya impreso no se vuelve a preparar.
+        /// se registran éstos como formulario y, con actualizarNumeroInterno, como número interno
+        /// del documento; si no, los asigna el procedimiento PrepareForPrint de la base.
         /// </summary>
         public MapeoImpresoraLocal PreparePrintDocument(EntityID<Documento> idDocumento, EntityID<TipoDocumento> idTipoDocumento,
-            EntityID<POS> idPos, int cantLineas, DateTime? fechaDocumento = null, string serie = null, long numero = 0, bool controlarImpreso = true)
+            EntityID<POS> idPos, int cantLineas, DateTime? fechaDocumento = null, string serie = null, long numero = 0, bool actualizarNumeroInterno = true)
         {
             TipoDocumento tipoDoc = Context.EmptyTipoDocumentoSet.Where(x => x.IDTipoDocumento == idTipoDocumento.ID).FirstOrDefault();
             if (tipoDoc == null) throw new EntityNotFoundException(typeof(TipoDocumento), idTipoDocumento.ID);
@@ -38,9 +38,6 @@ namespace MileLio.Common.BL
             Documento doc = Context.EmptyDocumentoSet.Where(x => x.IDDocumento == idDocumento.ID).FirstOrDefault();
             if (doc == null) throw new EntityNotFoundException(typeof(Documento), idDocumento.ID);
 
-            if (controlarImpreso && doc.FechaImpresion.HasValue)
-                throw new BusinessException(StringUtils.FormatString(Messages.ImpresionDocumento_DocumentoYaImpreso, tipoDoc.Nombre), ExceptionType.Warning);
-
             DateTime ahora = DateTime.Now;
             if (serie == null)
             {
@@ -51,10 +48,13 @@ namespace MileLio.Common.BL
             }
 
             doc.StartTracking();
-            doc.SerieInterna = serie;
-            doc.NumeroInterno = numero;
+            if (actualizarNumeroInterno)
+            {
+                doc.SerieInterna = serie;
+                doc.NumeroInterno = numero;
+            }
             doc.IDPOS = idPos.ID;
-            doc.FechaImpresion = ahora;
+            if (actualizarNumeroInterno || !doc.FechaImpresion.HasValue) doc.FechaImpresion = ahora;
             if (fechaDocumento.HasValue) doc.FechaDocumento = fechaDocumento.Value;
             Context.ApplyChanges(doc);
 

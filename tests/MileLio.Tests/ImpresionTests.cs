@@ -31,7 +31,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void UnReciboQueNoExisteNoConfiguradoSinImpresoraOYaImpresoNoSeImprime()
+        public void UnReciboQueNoExisteNoConfiguradoOSinImpresoraNoSeImprime()
         {
             Sesion s = BaseDeDatos.NuevaSesion("I8R2");
             CommonFacade facade = s.Abrir();
@@ -48,11 +48,8 @@ namespace MileLio.Tests
 
             long recibo = ImpresionDatos.Recibo(interna, s.Sucursal);
             var sinMapeo = Assert.Throws<BusinessException>(() => facade.PrintRecibo(new EntityID<Recibo>(recibo), posSinMapeo, TipoConexion.Local));
+            Assert.Equal(string.Format(Messages.BadPrinterConfiguration_MapeoNotFound, "Tipo I8R2"), sinMapeo.Message);
             Assert.Equal(ExceptionType.Configuration, sinMapeo.ExceptionType);
-
-            long impreso = ImpresionDatos.Recibo(interna, s.Sucursal, DateTime.Today);
-            var yaImpreso = Assert.Throws<BusinessException>(() => facade.PrintRecibo(new EntityID<Recibo>(impreso), pos, TipoConexion.Local));
-            Assert.Equal(string.Format(Messages.ImpresionDocumento_DocumentoYaImpreso, "Tipo I8R2"), yaImpreso.Message);
         }
 
         [Fact]
@@ -71,9 +68,24 @@ namespace MileLio.Tests
                 MapeoImpresoraLocal mapeo = mgr.PreparePrintDocument(new EntityID<Documento>(recibo), new EntityID<TipoDocumento>(td), new EntityID<POS>(pos), 2, null, "F", 11);
                 ctx.SaveChanges();
                 Assert.Equal("Impresora I8", mapeo.NombreImpresoraSistema);
+            }
 
-                Assert.Throws<BusinessException>(() => mgr.PreparePrintDocument(new EntityID<Documento>(recibo), new EntityID<TipoDocumento>(td), new EntityID<POS>(pos), 2, null, "F", 11));
-                mgr.PreparePrintDocument(new EntityID<Documento>(recibo), new EntityID<TipoDocumento>(td), new EntityID<POS>(pos), 2, null, "F", 11, false);
+            DateTime? impreso;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Documento doc = ctx.EmptyDocumentoSet.Include("Formularios").Single(x => x.IDDocumento == recibo);
+                Assert.Equal("F-11", Documento.GetSerieYNumero(doc.SerieInterna, doc.NumeroInterno));
+                Assert.Equal(pos, doc.IDPOS);
+                Assert.NotNull(doc.FechaImpresion);
+                impreso = doc.FechaImpresion;
+                DocumentoFormulario form = doc.Formularios.Single();
+                Assert.Equal(formulario, form.IDFormulario);
+                Assert.Equal("F-11", Documento.GetSerieYNumero(form.SeriePreImp, form.NumeroPreImp));
+                Assert.Equal(11, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
+
+                // Sin actualizar el número interno (reimpresión fiscal): sólo un formulario más.
+                var mgr = new DocumentoCommonMgr(ctx, facade.CallerUser, facade.Empresa, facade.Sucursal);
+                mgr.PreparePrintDocument(new EntityID<Documento>(recibo), new EntityID<TipoDocumento>(td), new EntityID<POS>(pos), 2, null, "F", 12, false);
                 ctx.SaveChanges();
             }
 
@@ -81,12 +93,9 @@ namespace MileLio.Tests
             {
                 Documento doc = ctx.EmptyDocumentoSet.Include("Formularios").Single(x => x.IDDocumento == recibo);
                 Assert.Equal("F-11", Documento.GetSerieYNumero(doc.SerieInterna, doc.NumeroInterno));
-                Assert.Equal(pos, doc.IDPOS);
-                Assert.NotNull(doc.FechaImpresion);
-                DocumentoFormulario form = doc.Formularios.Single();
-                Assert.Equal(formulario, form.IDFormulario);
-                Assert.Equal("F-11", Documento.GetSerieYNumero(form.SeriePreImp, form.NumeroPreImp));
-                Assert.Equal(11, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
+                Assert.Equal(impreso, doc.FechaImpresion);
+                Assert.Equal(new long[] { 11, 12 }, doc.Formularios.Select(x => x.NumeroPreImp).OrderBy(x => x));
+                Assert.Equal(12, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
             }
         }
 
