@@ -7,12 +7,19 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DocumentoFormulario))]
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
     [KnownType(typeof(HojaRuta))]
+    [KnownType(typeof(Impuesto))]
+    [KnownType(typeof(Moneda))]
+    [KnownType(typeof(POS))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
+    [KnownType(typeof(ReimpresionDocumento))]
     [KnownType(typeof(Remito))]
+    [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(TipoDocumento))]
     [KnownType(typeof(Vale))]
     public partial class Documento : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -153,9 +160,391 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocumento != null && TipoDocumento.IDTipoDocumento != value)
+                        {
+                            TipoDocumento = null;
+                        }
+                    }
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing)
+                    {
+                        if (Sucursal != null && Sucursal.IDSucursal != value)
+                        {
+                            Sucursal = null;
+                        }
+                    }
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDPOS
+        {
+            get { return _iDPOS; }
+            set
+            {
+                if (_iDPOS != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    if (!IsDeserializing)
+                    {
+                        if (POS != null && POS.IDPOS != value)
+                        {
+                            POS = null;
+                        }
+                    }
+                    _iDPOS = value;
+                    OnPropertyChanged("IDPOS");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPOS;
+
+        [DataMember]
+        public string SerieInterna
+        {
+            get { return _serieInterna; }
+            set
+            {
+                if (_serieInterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieInterna", _serieInterna);
+                    _serieInterna = value;
+                    OnPropertyChanged("SerieInterna");
+                }
+            }
+        }
+
+        private string _serieInterna;
+
+        [DataMember]
+        public long NumeroInterno
+        {
+            get { return _numeroInterno; }
+            set
+            {
+                if (_numeroInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroInterno", _numeroInterno);
+                    _numeroInterno = value;
+                    OnPropertyChanged("NumeroInterno");
+                }
+            }
+        }
+
+        private long _numeroInterno;
+
+        [DataMember]
+        public global::System.DateTime FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaDocumento;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaImpresion
+        {
+            get { return _fechaImpresion; }
+            set
+            {
+                if (_fechaImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaImpresion", _fechaImpresion);
+                    _fechaImpresion = value;
+                    OnPropertyChanged("FechaImpresion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaImpresion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> UltimaReimpresion
+        {
+            get { return _ultimaReimpresion; }
+            set
+            {
+                if (_ultimaReimpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UltimaReimpresion", _ultimaReimpresion);
+                    _ultimaReimpresion = value;
+                    OnPropertyChanged("UltimaReimpresion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _ultimaReimpresion;
+
+        [DataMember]
+        public Nullable<long> IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing)
+                    {
+                        if (Moneda != null && Moneda.IDMoneda != value)
+                        {
+                            Moneda = null;
+                        }
+                    }
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private Nullable<long> _iDMoneda;
+
+        [DataMember]
+        public Nullable<long> IDImpuestoIVA
+        {
+            get { return _iDImpuestoIVA; }
+            set
+            {
+                if (_iDImpuestoIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuestoIVA", _iDImpuestoIVA);
+                    if (!IsDeserializing)
+                    {
+                        if (ImpuestoIVA != null && ImpuestoIVA.IDImpuesto != value)
+                        {
+                            ImpuestoIVA = null;
+                        }
+                    }
+                    _iDImpuestoIVA = value;
+                    OnPropertyChanged("IDImpuestoIVA");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpuestoIVA;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TipoDocumento TipoDocumento
+        {
+            get { return _tipoDocumento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocumento;
+                    _tipoDocumento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocumento(previousValue);
+                        OnNavigationPropertyChanged("TipoDocumento");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumento _tipoDocumento;
+
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
+                    _sucursal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursal(previousValue);
+                        OnNavigationPropertyChanged("Sucursal");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+
+        [DataMember]
+        public POS POS
+        {
+            get { return _pOS; }
+            set
+            {
+                if (!ReferenceEquals(_pOS, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _pOS;
+                    _pOS = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupPOS(previousValue);
+                        OnNavigationPropertyChanged("POS");
+                    }
+                }
+            }
+        }
+
+        private POS _pOS;
+
+        [DataMember]
+        public TrackableCollection<DocumentoFormulario> Formularios
+        {
+            get
+            {
+                if (_formularios == null)
+                {
+                    _formularios = new TrackableCollection<DocumentoFormulario>();
+                    _formularios.CollectionChanged += FixupFormularios;
+                }
+                return _formularios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_formularios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged -= FixupFormularios;
+                    }
+                    _formularios = value;
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged += FixupFormularios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Formularios");
+                }
+            }
+        }
+
+        private TrackableCollection<DocumentoFormulario> _formularios;
+
+        [DataMember]
+        public TrackableCollection<ReimpresionDocumento> ReimpresionesDocumentos
+        {
+            get
+            {
+                if (_reimpresionesDocumentos == null)
+                {
+                    _reimpresionesDocumentos = new TrackableCollection<ReimpresionDocumento>();
+                    _reimpresionesDocumentos.CollectionChanged += FixupReimpresionesDocumentos;
+                }
+                return _reimpresionesDocumentos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_reimpresionesDocumentos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_reimpresionesDocumentos != null)
+                    {
+                        _reimpresionesDocumentos.CollectionChanged -= FixupReimpresionesDocumentos;
+                    }
+                    _reimpresionesDocumentos = value;
+                    if (_reimpresionesDocumentos != null)
+                    {
+                        _reimpresionesDocumentos.CollectionChanged += FixupReimpresionesDocumentos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ReimpresionesDocumentos");
+                }
+            }
+        }
+
+        private TrackableCollection<ReimpresionDocumento> _reimpresionesDocumentos;
+
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _moneda;
+                    _moneda = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupMoneda(previousValue);
+                        OnNavigationPropertyChanged("Moneda");
+                    }
+                }
+            }
+        }
+
+        private Moneda _moneda;
+
+        [DataMember]
+        public Impuesto ImpuestoIVA
+        {
+            get { return _impuestoIVA; }
+            set
+            {
+                if (!ReferenceEquals(_impuestoIVA, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _impuestoIVA;
+                    _impuestoIVA = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImpuestoIVA(previousValue);
+                        OnNavigationPropertyChanged("ImpuestoIVA");
+                    }
+                }
+            }
+        }
+
+        private Impuesto _impuestoIVA;
 
         #endregion
 
@@ -241,11 +630,232 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoDocumento = null;
+            Sucursal = null;
+            POS = null;
+            Formularios.Clear();
+            ReimpresionesDocumentos.Clear();
+            Moneda = null;
+            ImpuestoIVA = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTipoDocumento(TipoDocumento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocumento != null)
+            {
+                IDTipoDocumento = TipoDocumento.IDTipoDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumento")
+                    && (((TipoDocumento)ChangeTracker.OriginalValues["TipoDocumento"]) == TipoDocumento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocumento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
+                }
+                if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocumento.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Sucursal != null)
+            {
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal")
+                    && (((Sucursal)ChangeTracker.OriginalValues["Sucursal"]) == Sucursal))
+                {
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                }
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Sucursal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupPOS(POS previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (POS != null)
+            {
+                IDPOS = POS.IDPOS;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("POS")
+                    && (((POS)ChangeTracker.OriginalValues["POS"]) == POS))
+                {
+                    ChangeTracker.OriginalValues.Remove("POS");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("POS", previousValue);
+                }
+                if (POS != null && !POS.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    POS.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFormularios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (DocumentoFormulario item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (DocumentoFormulario item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this))
+                    {
+                        item.Documento = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupReimpresionesDocumentos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ReimpresionDocumento item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("ReimpresionesDocumentos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ReimpresionDocumento item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this))
+                    {
+                        item.Documento = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("ReimpresionesDocumentos", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda")
+                    && (((Moneda)ChangeTracker.OriginalValues["Moneda"]) == Moneda))
+                {
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                }
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Moneda.StartTracking();
+                }
+            }
+        }
+
+        private void FixupImpuestoIVA(Impuesto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ImpuestoIVA != null)
+            {
+                IDImpuestoIVA = ImpuestoIVA.IDImpuesto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImpuestoIVA")
+                    && (((Impuesto)ChangeTracker.OriginalValues["ImpuestoIVA"]) == ImpuestoIVA))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImpuestoIVA");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImpuestoIVA", previousValue);
+                }
+                if (ImpuestoIVA != null && !ImpuestoIVA.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImpuestoIVA.StartTracking();
+                }
+            }
+        }
 
         #endregion
 
