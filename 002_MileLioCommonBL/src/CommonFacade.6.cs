@@ -182,7 +182,7 @@ namespace MileLio.Common.BL
 
                         var lists = remitoUI.CopyTo(remitoToSave);
 
-                        lists.Item1.ForEach(x => ctx.AddObject("RemitoLinea", x));
+                        lists.Item1.ForEach(x => ctx.AddObject("RemitoLineaSet", x));
                         lists.Item2.ForEach(x => ctx.DeleteObject(x));
                         
                         if ( lists.Item3 != null )

@@ -61,7 +61,7 @@ namespace MileLio.Common.BL
                 }
                 foreach (var r in remitos)
                 {
-                    EntregarRemito(r);
+                    EntregarRemito(r, null);
                 }
             }
             catch (Exception ex)

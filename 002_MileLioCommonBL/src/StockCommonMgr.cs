@@ -8,11 +8,9 @@ using System.Data.SqlClient;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Extensions;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Interfaces;
 
-using MileLio.Common.BL.Helpers;
 
 namespace MileLio.Common.BL
 {

@@ -6,7 +6,7 @@ Run it after changing a spec: python3 gen.py
 
 A spec, one statement a line ('#' starts a comment); an entity named in several specs gets the
 properties and sets of all of them (its first line fixes base, set and table):
-  entity Name [base=Base] set=XSet table=Store_Table [sets=XSet,EmptyXSet,...] [nocode]
+  entity Name [base=Base] set=XSet table=Store_Table [sets=XSet,EmptyXSet,...] [nocode] [idset: ID settable]
       Property Type Column [key]      (Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
   ref Entity.Nav -> Target[.Inverse] fk=FkProperty [name=AssocName] [optional]   (many to one, foreign key)
   ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName           (many to one, independent)
@@ -32,6 +32,7 @@ class Entity:
         self.name, self.base, self.set, self.table = name, opts.get('base'), opts.get('set'), opts['table']
         self.sets = [s for s in opts.get('sets', '').split(',') if s]
         self.nocode = 'nocode' in opts
+        self.idset = 'idset' in opts
         self.props, self.navs = [], []
 
     def key(self, ents):
@@ -239,7 +240,7 @@ def entity_code(e, ents):
     o += ['    [KnownType(typeof(%s))]' % k for k in known]
     o += ['    public %sclass %s : %s' % ('partial ', e.name, ', '.join(bases)), '    {', '        #region Primitive Properties', '']
     if not e.base:
-        o += ['        [DataMember]', '        public long ID', '        {', '            get { return %s; }' % field(key['name']), '        }', '',
+        o += ['        [DataMember]', '        public long ID', '        {', '            get { return %s; }' % field(key['name'])] + (['            set { %s = value; }' % key['name']] if e.idset else []) + ['        }', '',
               '        [DataMember]', '        public static string StaticIDPropertyName', '        {', '            get { return "%s"; }' % key['name'], '        }', '',
               '        [DataMember]', '        public string IDPropertyName', '        {', '            get { return "%s"; }' % key['name'], '        }', '',
               '        [DataMember]', '        public static bool StaticHasOnePropertyID', '        {', '            get { return true; }', '        }', '',

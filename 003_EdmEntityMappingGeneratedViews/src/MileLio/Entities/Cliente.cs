@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ClienteMayorista))]
     [KnownType(typeof(ClienteRetail))]
     public partial class Cliente : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DepositoUbicacion))]
     [KnownType(typeof(Sucursal))]
     public partial class Deposito : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -205,6 +206,47 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccion;
+
+        [DataMember]
+        public Nullable<long> IDUbicacionDefault
+        {
+            get { return _iDUbicacionDefault; }
+            set
+            {
+                if (_iDUbicacionDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUbicacionDefault", _iDUbicacionDefault);
+                    if (!IsDeserializing)
+                    {
+                        if (UbicacionDefault != null && UbicacionDefault.IDDepositoUbicacion != value)
+                        {
+                            UbicacionDefault = null;
+                        }
+                    }
+                    _iDUbicacionDefault = value;
+                    OnPropertyChanged("IDUbicacionDefault");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUbicacionDefault;
+
         #endregion
 
         #region Navigation Properties
@@ -229,6 +271,63 @@ namespace MileLio.Entities
         }
 
         private Sucursal _sucursal;
+
+        [DataMember]
+        public DepositoUbicacion UbicacionDefault
+        {
+            get { return _ubicacionDefault; }
+            set
+            {
+                if (!ReferenceEquals(_ubicacionDefault, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _ubicacionDefault;
+                    _ubicacionDefault = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupUbicacionDefault(previousValue);
+                        OnNavigationPropertyChanged("UbicacionDefault");
+                    }
+                }
+            }
+        }
+
+        private DepositoUbicacion _ubicacionDefault;
+
+        [DataMember]
+        public TrackableCollection<DepositoUbicacion> Ubicaciones
+        {
+            get
+            {
+                if (_ubicaciones == null)
+                {
+                    _ubicaciones = new TrackableCollection<DepositoUbicacion>();
+                    _ubicaciones.CollectionChanged += FixupUbicaciones;
+                }
+                return _ubicaciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_ubicaciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_ubicaciones != null)
+                    {
+                        _ubicaciones.CollectionChanged -= FixupUbicaciones;
+                    }
+                    _ubicaciones = value;
+                    if (_ubicaciones != null)
+                    {
+                        _ubicaciones.CollectionChanged += FixupUbicaciones;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Ubicaciones");
+                }
+            }
+        }
+
+        private TrackableCollection<DepositoUbicacion> _ubicaciones;
 
         #endregion
 
@@ -315,6 +414,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Sucursal = null;
+            UbicacionDefault = null;
+            Ubicaciones.Clear();
         }
 
         #endregion
@@ -353,6 +454,71 @@ namespace MileLio.Entities
                 if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Sucursal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUbicacionDefault(DepositoUbicacion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (UbicacionDefault != null)
+            {
+                IDUbicacionDefault = UbicacionDefault.IDDepositoUbicacion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UbicacionDefault")
+                    && (((DepositoUbicacion)ChangeTracker.OriginalValues["UbicacionDefault"]) == UbicacionDefault))
+                {
+                    ChangeTracker.OriginalValues.Remove("UbicacionDefault");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("UbicacionDefault", previousValue);
+                }
+                if (UbicacionDefault != null && !UbicacionDefault.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    UbicacionDefault.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUbicaciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (DepositoUbicacion item in e.NewItems)
+                {
+                    item.Deposito = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Ubicaciones", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (DepositoUbicacion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Deposito, this))
+                    {
+                        item.Deposito = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Ubicaciones", item);
+                    }
                 }
             }
         }

@@ -7,12 +7,15 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Empresa))]
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
     [KnownType(typeof(HojaRuta))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
     [KnownType(typeof(Remito))]
+    [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(TipoDocumento))]
     [KnownType(typeof(Vale))]
     public partial class Documento : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -153,9 +156,229 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public global::System.DateTime FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaDocumento;
+
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocumento != null && TipoDocumento.IDTipoDocumento != value)
+                        {
+                            TipoDocumento = null;
+                        }
+                    }
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (Empresa != null && Empresa.IDEmpresa != value)
+                        {
+                            Empresa = null;
+                        }
+                    }
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long _iDEmpresa;
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing)
+                    {
+                        if (Sucursal != null && Sucursal.IDSucursal != value)
+                        {
+                            Sucursal = null;
+                        }
+                    }
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDPOS
+        {
+            get { return _iDPOS; }
+            set
+            {
+                if (_iDPOS != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    _iDPOS = value;
+                    OnPropertyChanged("IDPOS");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPOS;
+
+        [DataMember]
+        public string SerieInterna
+        {
+            get { return _serieInterna; }
+            set
+            {
+                if (_serieInterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieInterna", _serieInterna);
+                    _serieInterna = value;
+                    OnPropertyChanged("SerieInterna");
+                }
+            }
+        }
+
+        private string _serieInterna;
+
+        [DataMember]
+        public long NumeroInterno
+        {
+            get { return _numeroInterno; }
+            set
+            {
+                if (_numeroInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroInterno", _numeroInterno);
+                    _numeroInterno = value;
+                    OnPropertyChanged("NumeroInterno");
+                }
+            }
+        }
+
+        private long _numeroInterno;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaImpresion
+        {
+            get { return _fechaImpresion; }
+            set
+            {
+                if (_fechaImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaImpresion", _fechaImpresion);
+                    _fechaImpresion = value;
+                    OnPropertyChanged("FechaImpresion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaImpresion;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empresa;
+                    _empresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEmpresa(previousValue);
+                        OnNavigationPropertyChanged("Empresa");
+                    }
+                }
+            }
+        }
+
+        private Empresa _empresa;
+
+        [DataMember]
+        public TipoDocumento TipoDocumento
+        {
+            get { return _tipoDocumento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocumento;
+                    _tipoDocumento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocumento(previousValue);
+                        OnNavigationPropertyChanged("TipoDocumento");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumento _tipoDocumento;
+
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
+                    _sucursal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursal(previousValue);
+                        OnNavigationPropertyChanged("Sucursal");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
 
         #endregion
 
@@ -241,11 +464,98 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empresa = null;
+            TipoDocumento = null;
+            Sucursal = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa")
+                    && (((Empresa)ChangeTracker.OriginalValues["Empresa"]) == Empresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                }
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Empresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTipoDocumento(TipoDocumento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocumento != null)
+            {
+                IDTipoDocumento = TipoDocumento.IDTipoDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumento")
+                    && (((TipoDocumento)ChangeTracker.OriginalValues["TipoDocumento"]) == TipoDocumento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocumento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
+                }
+                if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocumento.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Sucursal != null)
+            {
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal")
+                    && (((Sucursal)ChangeTracker.OriginalValues["Sucursal"]) == Sucursal))
+                {
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                }
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Sucursal.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

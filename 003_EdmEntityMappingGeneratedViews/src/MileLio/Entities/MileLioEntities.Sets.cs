@@ -4,6 +4,19 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
+        public ObjectQuery<Documento> _EmptyDocumentoSet
+        {
+            get
+            {
+                if (_allEmptyDocumento == null)
+                {
+                    _allEmptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                }
+                return _allEmptyDocumento;
+            }
+        }
+        private ObjectQuery<Documento> _allEmptyDocumento;
+
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {
             get
@@ -65,7 +78,7 @@ namespace MileLio.Entities
             {
                 if (_sucursalSet == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa").Include("DepositoTransferencias");
                     _sucursalSet = _sucursalSet.Where("it.Borrado = false");
                 }
                 return _sucursalSet;
@@ -86,6 +99,100 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<Deposito> EmptyDepositoSet
+        {
+            get
+            {
+                if (_emptyDeposito == null)
+                {
+                    _emptyDeposito = CreateObjectSet<Deposito>("DepositoSet");
+                    _emptyDeposito = _emptyDeposito.Where("it.Borrado = false");
+                }
+                return _emptyDeposito;
+            }
+        }
+        private ObjectQuery<Deposito> _emptyDeposito;
+
+        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        {
+            get
+            {
+                if (_emptyRemitoLinea == null)
+                {
+                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                }
+                return _emptyRemitoLinea;
+            }
+        }
+        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
+
+        public ObjectQuery<PedidoSKU> EmptyPedidoSKUSet
+        {
+            get
+            {
+                if (_emptyPedidoSKU == null)
+                {
+                    _emptyPedidoSKU = CreateObjectSet<PedidoSKU>("PedidoSKUSet");
+                }
+                return _emptyPedidoSKU;
+            }
+        }
+        private ObjectQuery<PedidoSKU> _emptyPedidoSKU;
+
+        public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
+        {
+            get
+            {
+                if (_emptyTipoDocumento == null)
+                {
+                    _emptyTipoDocumento = CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
+                    _emptyTipoDocumento = _emptyTipoDocumento.Where("it.Borrado = false");
+                }
+                return _emptyTipoDocumento;
+            }
+        }
+        private ObjectQuery<TipoDocumento> _emptyTipoDocumento;
+
+        public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
+        {
+            get
+            {
+                if (_emptyDepositoUbicacion == null)
+                {
+                    _emptyDepositoUbicacion = CreateObjectSet<DepositoUbicacion>("DepositoUbicacionSet");
+                    _emptyDepositoUbicacion = _emptyDepositoUbicacion.Where("it.Borrado = false");
+                }
+                return _emptyDepositoUbicacion;
+            }
+        }
+        private ObjectQuery<DepositoUbicacion> _emptyDepositoUbicacion;
+
+        public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyMovimientoStock == null)
+                {
+                    _emptyMovimientoStock = CreateObjectSet<MovimientoStock>("MovimientoStockSet");
+                }
+                return _emptyMovimientoStock;
+            }
+        }
+        private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
+
+        public ObjectQuery<CodigoBarra> EmptyCodigoBarraSet
+        {
+            get
+            {
+                if (_emptyCodigoBarra == null)
+                {
+                    _emptyCodigoBarra = CreateObjectSet<CodigoBarra>("CodigoBarraSet");
+                }
+                return _emptyCodigoBarra;
+            }
+        }
+        private ObjectQuery<CodigoBarra> _emptyCodigoBarra;
 
     }
 }

@@ -7,13 +7,360 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Direccion))]
+    [KnownType(typeof(PedidoSKU))]
+    [KnownType(typeof(Remito))]
+    [KnownType(typeof(Sucursal))]
     public partial class Pedido : Documento
     {
         #region Primitive Properties
 
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tEstado;
+
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaPedido
+        {
+            get { return _fechaPedido; }
+            set
+            {
+                if (_fechaPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaPedido", _fechaPedido);
+                    _fechaPedido = value;
+                    OnPropertyChanged("FechaPedido");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaPedido;
+
+        [DataMember]
+        public long IDSucursalOrigen
+        {
+            get { return _iDSucursalOrigen; }
+            set
+            {
+                if (_iDSucursalOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalOrigen", _iDSucursalOrigen);
+                    if (!IsDeserializing)
+                    {
+                        if (SucursalOrigen != null && SucursalOrigen.IDSucursal != value)
+                        {
+                            SucursalOrigen = null;
+                        }
+                    }
+                    _iDSucursalOrigen = value;
+                    OnPropertyChanged("IDSucursalOrigen");
+                }
+            }
+        }
+
+        private long _iDSucursalOrigen;
+
+        [DataMember]
+        public Nullable<long> IDSucursalDestino
+        {
+            get { return _iDSucursalDestino; }
+            set
+            {
+                if (_iDSucursalDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalDestino", _iDSucursalDestino);
+                    if (!IsDeserializing)
+                    {
+                        if (SucursalDestino != null && SucursalDestino.IDSucursal != value)
+                        {
+                            SucursalDestino = null;
+                        }
+                    }
+                    _iDSucursalDestino = value;
+                    OnPropertyChanged("IDSucursalDestino");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursalDestino;
+
+        [DataMember]
+        public Nullable<long> IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCliente;
+
+        [DataMember]
+        public Nullable<long> IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    if (!IsDeserializing)
+                    {
+                        if (Direccion != null && Direccion.IDDireccion != value)
+                        {
+                            Direccion = null;
+                        }
+                    }
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccion;
+
+        [DataMember]
+        public Nullable<bool> CreadoEnDestino
+        {
+            get { return _creadoEnDestino; }
+            set
+            {
+                if (_creadoEnDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreadoEnDestino", _creadoEnDestino);
+                    _creadoEnDestino = value;
+                    OnPropertyChanged("CreadoEnDestino");
+                }
+            }
+        }
+
+        private Nullable<bool> _creadoEnDestino;
+
+        [DataMember]
+        public string NroPedidoExterno
+        {
+            get { return _nroPedidoExterno; }
+            set
+            {
+                if (_nroPedidoExterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroPedidoExterno", _nroPedidoExterno);
+                    _nroPedidoExterno = value;
+                    OnPropertyChanged("NroPedidoExterno");
+                }
+            }
+        }
+
+        private string _nroPedidoExterno;
+
+        [DataMember]
+        public Nullable<long> IDDepositoOrigen
+        {
+            get { return _iDDepositoOrigen; }
+            set
+            {
+                if (_iDDepositoOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
+                    _iDDepositoOrigen = value;
+                    OnPropertyChanged("IDDepositoOrigen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDepositoOrigen;
+
+        [DataMember]
+        public Nullable<long> IDDepositoDestino
+        {
+            get { return _iDDepositoDestino; }
+            set
+            {
+                if (_iDDepositoDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoDestino", _iDDepositoDestino);
+                    _iDDepositoDestino = value;
+                    OnPropertyChanged("IDDepositoDestino");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDepositoDestino;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<Remito> Remitos
+        {
+            get
+            {
+                if (_remitos == null)
+                {
+                    _remitos = new TrackableCollection<Remito>();
+                    _remitos.CollectionChanged += FixupRemitos;
+                }
+                return _remitos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_remitos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_remitos != null)
+                    {
+                        _remitos.CollectionChanged -= FixupRemitos;
+                    }
+                    _remitos = value;
+                    if (_remitos != null)
+                    {
+                        _remitos.CollectionChanged += FixupRemitos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Remitos");
+                }
+            }
+        }
+
+        private TrackableCollection<Remito> _remitos;
+
+        [DataMember]
+        public Sucursal SucursalOrigen
+        {
+            get { return _sucursalOrigen; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalOrigen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursalOrigen;
+                    _sucursalOrigen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursalOrigen(previousValue);
+                        OnNavigationPropertyChanged("SucursalOrigen");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursalOrigen;
+
+        [DataMember]
+        public Sucursal SucursalDestino
+        {
+            get { return _sucursalDestino; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalDestino, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursalDestino;
+                    _sucursalDestino = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursalDestino(previousValue);
+                        OnNavigationPropertyChanged("SucursalDestino");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursalDestino;
+
+        [DataMember]
+        public Direccion Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (!ReferenceEquals(_direccion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _direccion;
+                    _direccion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDireccion(previousValue);
+                        OnNavigationPropertyChanged("Direccion");
+                    }
+                }
+            }
+        }
+
+        private Direccion _direccion;
+
+        [DataMember]
+        public TrackableCollection<PedidoSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<PedidoSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged -= FixupSKUs;
+                    }
+                    _sKUs = value;
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged += FixupSKUs;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
+                }
+            }
+        }
+
+        private TrackableCollection<PedidoSKU> _sKUs;
 
         #endregion
 
@@ -22,11 +369,174 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Remitos.Clear();
+            SucursalOrigen = null;
+            SucursalDestino = null;
+            Direccion = null;
+            SKUs.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupRemitos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Remito item in e.NewItems)
+                {
+                    item.Pedido = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Remitos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Remito item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Pedido, this))
+                    {
+                        item.Pedido = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Remitos", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupSucursalOrigen(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (SucursalOrigen != null)
+            {
+                IDSucursalOrigen = SucursalOrigen.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalOrigen")
+                    && (((Sucursal)ChangeTracker.OriginalValues["SucursalOrigen"]) == SucursalOrigen))
+                {
+                    ChangeTracker.OriginalValues.Remove("SucursalOrigen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SucursalOrigen", previousValue);
+                }
+                if (SucursalOrigen != null && !SucursalOrigen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SucursalOrigen.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursalDestino(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (SucursalDestino != null)
+            {
+                IDSucursalDestino = SucursalDestino.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalDestino")
+                    && (((Sucursal)ChangeTracker.OriginalValues["SucursalDestino"]) == SucursalDestino))
+                {
+                    ChangeTracker.OriginalValues.Remove("SucursalDestino");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SucursalDestino", previousValue);
+                }
+                if (SucursalDestino != null && !SucursalDestino.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SucursalDestino.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDireccion(Direccion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Direccion != null)
+            {
+                IDDireccion = Direccion.IDDireccion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Direccion")
+                    && (((Direccion)ChangeTracker.OriginalValues["Direccion"]) == Direccion))
+                {
+                    ChangeTracker.OriginalValues.Remove("Direccion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Direccion", previousValue);
+                }
+                if (Direccion != null && !Direccion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Direccion.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PedidoSKU item in e.NewItems)
+                {
+                    item.Pedido = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PedidoSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Pedido, this))
+                    {
+                        item.Pedido = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                    }
+                }
+            }
+        }
 
         #endregion
     }

@@ -206,6 +206,47 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccion;
+
+        [DataMember]
+        public Nullable<long> IDDepositoTransferencias
+        {
+            get { return _iDDepositoTransferencias; }
+            set
+            {
+                if (_iDDepositoTransferencias != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoTransferencias", _iDDepositoTransferencias);
+                    if (!IsDeserializing)
+                    {
+                        if (DepositoTransferencias != null && DepositoTransferencias.IDDeposito != value)
+                        {
+                            DepositoTransferencias = null;
+                        }
+                    }
+                    _iDDepositoTransferencias = value;
+                    OnPropertyChanged("IDDepositoTransferencias");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDepositoTransferencias;
+
         #endregion
 
         #region Navigation Properties
@@ -266,6 +307,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<Deposito> _depositos;
+
+        [DataMember]
+        public Deposito DepositoTransferencias
+        {
+            get { return _depositoTransferencias; }
+            set
+            {
+                if (!ReferenceEquals(_depositoTransferencias, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _depositoTransferencias;
+                    _depositoTransferencias = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDepositoTransferencias(previousValue);
+                        OnNavigationPropertyChanged("DepositoTransferencias");
+                    }
+                }
+            }
+        }
+
+        private Deposito _depositoTransferencias;
 
         #endregion
 
@@ -353,6 +415,7 @@ namespace MileLio.Entities
         {
             Empresa = null;
             Depositos.Clear();
+            DepositoTransferencias = null;
         }
 
         #endregion
@@ -428,6 +491,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Depositos", item);
                     }
+                }
+            }
+        }
+
+        private void FixupDepositoTransferencias(Deposito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DepositoTransferencias != null)
+            {
+                IDDepositoTransferencias = DepositoTransferencias.IDDeposito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoTransferencias")
+                    && (((Deposito)ChangeTracker.OriginalValues["DepositoTransferencias"]) == DepositoTransferencias))
+                {
+                    ChangeTracker.OriginalValues.Remove("DepositoTransferencias");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DepositoTransferencias", previousValue);
+                }
+                if (DepositoTransferencias != null && !DepositoTransferencias.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DepositoTransferencias.StartTracking();
                 }
             }
         }

@@ -1,0 +1,15 @@
+using System;
+using System.Data.Entity.Core.Objects;
+using System.Linq.Expressions;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    public static partial class ContextExtensions
+    {
+        public static void LoadPropertiesIfNull<T>(this ObjectContext context, T entity, params Expression<Func<T, object>>[] properties) where T : class
+        {
+            LoadPropertiesIfNull(context, entity, StringUtils.ParamsAsString(properties));
+        }
+    }
+}

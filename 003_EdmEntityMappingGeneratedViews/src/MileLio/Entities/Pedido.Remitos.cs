@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    public partial class Pedido
+    {
+        public EstadoPedido EstadoPedido
+        {
+            get { return (EstadoPedido)tEstado; }
+            set { tEstado = (int)value; }
+        }
+
+        /// <summary>
+        /// Copia los datos y los SKUs sobre target. Item1: SKUs nuevos (ya agregados a target), Item2: SKUs
+        /// de target que ya no están o no se grabaron (quitados de target), Item3: la dirección de envío
+        /// cuando es nueva.
+        /// </summary>
+        public Tuple<List<PedidoSKU>, List<PedidoSKU>, Direccion> CopyTo(Pedido target)
+        {
+            ObjectWithChangeTrackerExtensions.CopyTo(this, target);
+            var nuevos = new List<PedidoSKU>();
+            foreach (var sku in SKUs.ToList())
+            {
+                var destino = sku.IsNewEntity() ? null : target.SKUs.FirstOrDefault(x => x.IDPedidoProducto == sku.IDPedidoProducto);
+                if (destino == null)
+                {
+                    destino = new PedidoSKU();
+                    ObjectWithChangeTrackerExtensions.CopyTo(sku, destino);
+                    destino.SKU = sku.SKU;
+                    target.SKUs.Add(destino);
+                    nuevos.Add(destino);
+                }
+                else
+                {
+                    ObjectWithChangeTrackerExtensions.CopyTo(sku, destino);
+                    if (destino.SKU == null) destino.SKU = sku.SKU;
+                }
+            }
+            var quitados = target.SKUs.Where(x => !nuevos.Contains(x) && !SKUs.Any(y => !y.IsNewEntity() && y.IDPedidoProducto == x.IDPedidoProducto)).ToList();
+            quitados.ForEach(x => target.SKUs.Remove(x));
+            return new Tuple<List<PedidoSKU>, List<PedidoSKU>, Direccion>(nuevos, quitados,
+                Direccion != null && Direccion.IsNewEntity() ? Direccion : null);
+        }
+    }
+}

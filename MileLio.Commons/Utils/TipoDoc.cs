@@ -1,0 +1,23 @@
+namespace MileLio.Commons.Utils
+{
+    /// <summary>
+    /// The kind of document of a document type (stored in TipoDocumento.Tipo).
+    /// </summary>
+    public enum TipoDoc
+    {
+        Factura,
+        NotaCreditoAutomatica,
+        Remito,
+        Pedido,
+        PedidoVenta,
+        Vale,
+        Compra,
+        Exceptuacion,
+        Desactivacion,
+        DocAnticipo,
+        FondoFijoCajero,
+        FondoFijoCajeroCierre,
+        DocActCtaBancaria,
+        LiquidacionSueldo
+    }
+}
