@@ -1,0 +1,29 @@
+// Stand-in for SQL Server's IN: Effort (the stand-in database) cannot translate the IN expression that
+// EF6 builds from a list's Contains (x => ids.Contains(x.ID)), which SQL Server runs. Query trees are
+// rewritten before they reach Effort: "a IN (1, 2)" becomes "a = 1 OR a = 2" (an empty list, false).
+using System.Data.Entity.Core.Common.CommandTrees;
+using System.Data.Entity.Core.Common.CommandTrees.ExpressionBuilder;
+using System.Linq;
+
+namespace MileLio.Stubs.SqlServerEffort
+{
+    internal class InExpressionRewriter : DefaultExpressionVisitor
+    {
+        public static DbCommandTree Rewrite(DbCommandTree commandTree)
+        {
+            var query = commandTree as DbQueryCommandTree;
+            if (query == null)
+                return commandTree;
+            return new DbQueryCommandTree(query.MetadataWorkspace, query.DataSpace, query.Query.Accept(new InExpressionRewriter()), false);
+        }
+
+        public override DbExpression Visit(DbInExpression expression)
+        {
+            DbExpression item = VisitExpression(expression.Item);
+            var comparaciones = expression.List.Select(x => (DbExpression)item.Equal(VisitExpression(x))).ToList();
+            if (comparaciones.Count == 0)
+                return DbExpressionBuilder.False;
+            return comparaciones.Aggregate((a, b) => a.Or(b));
+        }
+    }
+}
