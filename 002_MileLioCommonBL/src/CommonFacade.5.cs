@@ -23,11 +23,6 @@ using MileLio.Common.BL.Utils;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Interfaces;
 using System.Linq.Expressions;
-using System.Web.Script.Serialization;
-using System.Transactions;
-using IsolationLevel = System.Transactions.IsolationLevel;
-using Microsoft.ApplicationBlocks.ExceptionManagement;
-using MileLio.Entities.Other;
 
 namespace MileLio.Common.BL
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity.Core.Objects;
 using System.Linq;
+using MileLio.Common.BL.Model;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
@@ -95,6 +96,22 @@ namespace MileLio.Common.BL
                 .Where(x => x.Vigente && x.Pedido.IDCliente == idCliente && x.Pedido.tEstado == aceptado && !x.Pedido.Borrado
                     && x.CantidadPedida - (x.CantidadAbastecida ?? 0) - (x.CantidadNoAbastecer ?? 0) > 0)
                 .ToList();
+        }
+    
+        /// <summary>
+        /// Prepara la impresión del documento en el POS: la función PrepareForPrint de la base le pone fecha de
+        /// impresión, POS y formularios, con la impresora del POS para su tipo (remitos o facturas).
+        /// </summary>
+        public MapeoImpresoraLocal PreparePrintDocument(EntityID<Documento> idDocumento, EntityID<TipoDocumento> idTipoDocumento, EntityID<POS> idPos,
+            int cantLineas, DateTime? fechaDocumento = null, string serie = null, long? numero = null, bool reimpresion = false)
+        {
+            var pos = Context.EmptyPOSSet.Single(x => x.IDPOS == idPos.ID);
+            int remito = (int)TipoDoc.Remito;
+            bool esRemito = idTipoDocumento != null && Context.EmptyTipoDocumentoSet.Any(x => x.IDTipoDocumento == idTipoDocumento.ID && x.tTipo == remito);
+            long? idImpresora = esRemito ? pos.IDImpresoraRemitos : pos.IDImpresoraFacturas;
+            DateTime ahora = DateTime.Now;
+            Context.PrepareForPrint(idDocumento.ID, idPos.ID, ahora, fechaDocumento, idImpresora, CallerUser == null ? (long?)null : CallerUser.IDUsuario, ahora, cantLineas).ToList();
+            return new MapeoImpresoraLocal { IDImpresoraVirtual = idImpresora };
         }
     }
 }

@@ -223,6 +223,129 @@ namespace MileLio.Tests
 
         #endregion
 
+        #region Guardar y recepcionar
+
+        [Fact]
+        public void GuardarRemitoNuevoLoNumeraYDevuelveLoGuardado()
+        {
+            var d = RemitosDatos.Nuevos("R5A1");
+            var facade = d.Abrir();
+            var remitoUI = NuevoRemitoUI(d, 3);
+
+            facade.SaveRemito(remitoUI);
+            var segundo = NuevoRemitoUI(d, 1);
+            facade.SaveRemito(segundo);
+
+            Assert.True(remitoUI.IDDocumento > 0);
+            Assert.Equal("R", remitoUI.SerieInterna);
+            Assert.Equal(remitoUI.NumeroInterno + 1, segundo.NumeroInterno);
+            var guardado = RemitosDatos.Leer(remitoUI.IDDocumento);
+            Assert.Equal(d.Sesion.Sucursal, guardado.IDSucursal);
+            Assert.Equal(3, guardado.Lineas.Single().CantidadEnviar);
+            Assert.Null(guardado.IDArqueoApertura);
+        }
+
+        [Fact]
+        public void GuardarRemitoEditadoCambiaYQuitaLineas()
+        {
+            var d = RemitosDatos.Nuevos("R5A2");
+            long id = d.Remito(EstadoRemito.PendientesDeConfirmar, 3, 2);
+            var remitoUI = RemitosDatos.Leer(id);
+            remitoUI.Lineas.Single(x => x.IDSKUEmpresa == d.Sku1).CantidadEnviar = 5;
+            remitoUI.Lineas.Remove(remitoUI.Lineas.Single(x => x.IDSKUEmpresa == d.Sku2));
+            remitoUI.Descripcion = "editado";
+
+            d.Abrir().SaveRemito(remitoUI);
+
+            var guardado = RemitosDatos.Leer(id);
+            Assert.Equal("editado", guardado.Descripcion);
+            Assert.Equal(5, guardado.Lineas.Single().CantidadEnviar);
+        }
+
+        [Fact]
+        public void GuardarRemitoNuevoEnUnPOSLoAtaALaCajaAbiertaYConLaCajaCerradaNoGrabaNada()
+        {
+            var d = RemitosDatos.Nuevos("R5A3");
+            var pos = new POS { IDCajaAcumula = 5030 };
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("POSSet", pos);
+                ctx.SaveChanges();
+            }
+            var facade = d.Abrir();
+            facade.Pos = pos;
+
+            var cerrada = Assert.Throws<BusinessException>(() => facade.SaveRemito(NuevoRemitoUI(d, 1)));
+            Assert.Equal(ExceptionsMsgs.Caja_Cerrada, cerrada.Message);
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.False(ctx.EmptyRemitoSet.Any(x => x.IDDepositoOrigen == d.Origen));
+
+            var apertura = new ArqueoCaja { IDCaja = 5030, Fecha = DateTime.Today, tTipoArqueo = (int)TipoArqueo.Apertura };
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("ArqueoCajaSet", apertura);
+                ctx.SaveChanges();
+            }
+            var remitoUI = NuevoRemitoUI(d, 1);
+            facade.SaveRemito(remitoUI);
+
+            Assert.Equal(apertura.IDArqueoCaja, RemitosDatos.Leer(remitoUI.IDDocumento).IDArqueoApertura);
+        }
+
+        [Fact]
+        public void RecepcionarRemitoEntraLoRecibidoEnLaUbicacionYMarcaLasDiferencias()
+        {
+            var d = RemitosDatos.Nuevos("R5A4");
+            long id = d.Remito(EstadoRemito.PendientesDeReceptor, 3);
+            var remitoUI = RemitosDatos.Leer(id);
+            remitoUI.Lineas.Single().CantidadRecibida = 2;
+
+            d.Abrir().RecepcionarRemito(remitoUI, new EntityID<DepositoUbicacion>(d.UbicacionDestino));
+
+            Assert.Equal(2, RemitosDatos.Stock(d.Sku1, d.UbicacionDestino));
+            var guardado = RemitosDatos.Leer(id);
+            Assert.Equal(EstadoRemito.Recibido, guardado.EstadoRemito);
+            Assert.True(guardado.HuboDiferenciasSKU);
+            Assert.Equal(1, guardado.Lineas.Single().CantidadNoEncontrada);
+        }
+
+        [Fact]
+        public void RecepcionarRechazaElRemitoNuevoElNoEntregadoYUnaUbicacionDeOtroDeposito()
+        {
+            var d = RemitosDatos.Nuevos("R5A5");
+            var facade = d.Abrir();
+            var ubicacion = new EntityID<DepositoUbicacion>(d.UbicacionDestino);
+            long pendiente = d.Remito(EstadoRemito.PendientesDeConfirmar, 3);
+            long entregado = d.Remito(EstadoRemito.PendientesDeReceptor, 3);
+
+            Assert.Throws<ErrorDeProgramacionException>(() => facade.RecepcionarRemito(NuevoRemitoUI(d, 1), ubicacion));
+            Assert.Throws<BusinessException>(() => facade.RecepcionarRemito(RemitosDatos.Leer(pendiente), ubicacion));
+            Assert.Throws<BusinessException>(() => facade.RecepcionarRemito(RemitosDatos.Leer(entregado), new EntityID<DepositoUbicacion>(d.UbicacionOrigen)));
+            Assert.Equal(EstadoRemito.PendientesDeReceptor, RemitosDatos.Leer(entregado).EstadoRemito);
+        }
+
+        [Fact]
+        public void RecepcionarRemitoCompletoEntraTodoEnLaUbicacionPorDefecto()
+        {
+            var d = RemitosDatos.Nuevos("R5A6");
+            long id = d.Remito(EstadoRemito.PendientesDeReceptor, 3, 2);
+
+            d.Abrir().RecepcionarRemitoCompleto(new EntityID<Remito>(id));
+
+            Assert.Equal(3, RemitosDatos.Stock(d.Sku1, d.UbicacionDestino));
+            Assert.Equal(2, RemitosDatos.Stock(d.Sku2, d.UbicacionDestino));
+            Assert.False(RemitosDatos.Leer(id).HuboDiferenciasSKU);
+        }
+
+        private static Remito NuevoRemitoUI(RemitosDatos d, double cantidad)
+        {
+            var remito = new Remito { IDTipoDocumento = d.TipoRemito, IDDepositoOrigen = d.Origen, IDDepositoDestino = d.Destino, FechaDocumento = DateTime.Today };
+            remito.Lineas.Add(new RemitoLinea { IDSKUEmpresa = d.Sku1, CantidadEnviar = cantidad });
+            return remito;
+        }
+
+        #endregion
+
         #region Remitos de pedidos
 
         [Fact]

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DocumentoFormulario))]
     [KnownType(typeof(Empresa))]
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
@@ -380,6 +381,42 @@ namespace MileLio.Entities
 
         private Sucursal _sucursal;
 
+        [DataMember]
+        public TrackableCollection<DocumentoFormulario> Formularios
+        {
+            get
+            {
+                if (_formularios == null)
+                {
+                    _formularios = new TrackableCollection<DocumentoFormulario>();
+                    _formularios.CollectionChanged += FixupFormularios;
+                }
+                return _formularios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_formularios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged -= FixupFormularios;
+                    }
+                    _formularios = value;
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged += FixupFormularios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Formularios");
+                }
+            }
+        }
+
+        private TrackableCollection<DocumentoFormulario> _formularios;
+
         #endregion
 
         #region Change Tracking
@@ -467,6 +504,7 @@ namespace MileLio.Entities
             Empresa = null;
             TipoDocumento = null;
             Sucursal = null;
+            Formularios.Clear();
         }
 
         #endregion
@@ -553,6 +591,43 @@ namespace MileLio.Entities
                 if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Sucursal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFormularios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (DocumentoFormulario item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (DocumentoFormulario item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this))
+                    {
+                        item.Documento = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Formularios", item);
+                    }
                 }
             }
         }

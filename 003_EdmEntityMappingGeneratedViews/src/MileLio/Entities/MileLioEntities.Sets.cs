@@ -114,6 +114,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Deposito> _emptyDeposito;
 
+        public ObjectQuery<POS> EmptyPOSSet
+        {
+            get
+            {
+                if (_emptyPOS == null)
+                {
+                    _emptyPOS = CreateObjectSet<POS>("POSSet");
+                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                }
+                return _emptyPOS;
+            }
+        }
+        private ObjectQuery<POS> _emptyPOS;
+
         public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
         {
             get
@@ -193,6 +207,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<CodigoBarra> _emptyCodigoBarra;
+
+        public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
+        {
+            get
+            {
+                if (_emptyArqueoCaja == null)
+                {
+                    _emptyArqueoCaja = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet");
+                }
+                return _emptyArqueoCaja;
+            }
+        }
+        private ObjectQuery<ArqueoCaja> _emptyArqueoCaja;
 
     }
 }

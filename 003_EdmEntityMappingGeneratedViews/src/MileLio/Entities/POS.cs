@@ -146,6 +146,57 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDCajaAcumula
+        {
+            get { return _iDCajaAcumula; }
+            set
+            {
+                if (_iDCajaAcumula != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCajaAcumula", _iDCajaAcumula);
+                    _iDCajaAcumula = value;
+                    OnPropertyChanged("IDCajaAcumula");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCajaAcumula;
+
+        [DataMember]
+        public Nullable<long> IDImpresoraFacturas
+        {
+            get { return _iDImpresoraFacturas; }
+            set
+            {
+                if (_iDImpresoraFacturas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpresoraFacturas", _iDImpresoraFacturas);
+                    _iDImpresoraFacturas = value;
+                    OnPropertyChanged("IDImpresoraFacturas");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpresoraFacturas;
+
+        [DataMember]
+        public Nullable<long> IDImpresoraRemitos
+        {
+            get { return _iDImpresoraRemitos; }
+            set
+            {
+                if (_iDImpresoraRemitos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpresoraRemitos", _iDImpresoraRemitos);
+                    _iDImpresoraRemitos = value;
+                    OnPropertyChanged("IDImpresoraRemitos");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpresoraRemitos;
+
         #endregion
 
         #region Navigation Properties

@@ -13,6 +13,11 @@ namespace MileLio.Entities
             set { tEstado = (int)value; }
         }
 
+        public int CantLineas
+        {
+            get { return Lineas.Count; }
+        }
+
         /// <summary>
         /// Copia los datos y las líneas sobre target. Item1: líneas nuevas (ya agregadas a target),
         /// Item2: líneas de target que ya no están o no se grabaron (quitadas de target), Item3: siempre null (el remito no

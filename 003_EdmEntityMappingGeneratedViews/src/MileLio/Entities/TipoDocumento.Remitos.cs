@@ -11,3 +11,15 @@ namespace MileLio.Entities
         }
     }
 }
+
+namespace MileLio.Entities
+{
+    public partial class TipoDocumento
+    {
+        public ModoTipoDocumento? Modo
+        {
+            get { return (ModoTipoDocumento?)tModo; }
+            set { tModo = (int?)value; }
+        }
+    }
+}
