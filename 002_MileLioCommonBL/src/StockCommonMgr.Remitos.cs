@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MileLio.Common.BL.Model;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
@@ -103,6 +104,48 @@ namespace MileLio.Common.BL
             var remito = CargarRemito(remitoID.ID);
             foreach (var linea in remito.Lineas) linea.CantidadRecibida = linea.CantidadEnviar;
             RecepcionarRemito(remito, null);
+        }
+
+        /// <summary>
+        /// Resuelve las diferencias de un remito recibido, línea a línea: dadas por perdidas quedan como no
+        /// encontradas; devueltas entran de nuevo en el origen (y se dejan de enviar); ingresadas entran en el
+        /// destino (y se dan por recibidas). Sin ubicación, la por defecto del depósito.
+        /// </summary>
+        public void ResolverDiferenciasRemito(Remito remito, List<ArticuloRemito> acciones)
+        {
+            ValidarEstado(remito, "resolver diferencias", EstadoRemito.Recibido);
+            foreach (var accion in acciones.Where(x => x.AccionDiferencia.HasValue))
+            {
+                var linea = remito.Lineas.Single(x => x.IDRemitoLinea == accion.Linea.ID);
+                double diferencia = linea.Diferencia;
+                if (diferencia == 0)
+                    continue;
+                switch (accion.AccionDiferencia.Value)
+                {
+                    case AccionDiferenciaRemito.DarPorPerdidas:
+                        linea.CantidadNoEncontrada = diferencia;
+                        break;
+                    case AccionDiferenciaRemito.DevolverAOrigen:
+                        Ingresar(remito, linea, accion.Ubicacion, remito.IDDepositoOrigen, diferencia);
+                        linea.CantidadEnviar = linea.CantidadEnviar - diferencia;
+                        linea.CantidadNoEncontrada = 0;
+                        break;
+                    case AccionDiferenciaRemito.IngresarEnDestino:
+                        Ingresar(remito, linea, accion.Ubicacion, remito.IDDepositoDestino.Value, diferencia);
+                        linea.CantidadRecibida = linea.CantidadRecibida + diferencia;
+                        linea.CantidadNoEncontrada = 0;
+                        break;
+                }
+            }
+        }
+
+        private void Ingresar(Remito remito, RemitoLinea linea, DepositoUbicacion ubicacion, long idDeposito, double cantidad)
+        {
+            long idUbicacion = ubicacion != null ? ubicacion.ID : UbicacionDefault(idDeposito);
+            ValidarUbicacion(idUbicacion, idDeposito);
+            long? sucursal = Context.EmptyDepositoSet.Where(x => x.IDDeposito == idDeposito).Select(x => x.IDSucursal).Single();
+            if (MueveStock(remito))
+                Mover(remito, linea, idUbicacion, cantidad, sucursal);
         }
 
         /// <summary>

@@ -337,6 +337,71 @@ namespace MileLio.Tests
             Assert.False(RemitosDatos.Leer(id).HuboDiferenciasSKU);
         }
 
+        [Fact]
+        public void ResolverDiferenciasIngresaEnDestinoODevuelveAlOrigenLoQueFalto()
+        {
+            var d = RemitosDatos.Nuevos("R5D1");
+            long id = d.Remito(EstadoRemito.PendientesDeReceptor, 3, 2);
+            var facade = d.Abrir();
+            var recibido = RemitosDatos.Leer(id);
+            recibido.Lineas.Single(x => x.IDSKUEmpresa == d.Sku1).CantidadRecibida = 1;
+            recibido.Lineas.Single(x => x.IDSKUEmpresa == d.Sku2).CantidadRecibida = 0;
+            facade.RecepcionarRemito(recibido, null);
+
+            var remitoUI = RemitosDatos.Leer(id);
+            var acciones = new List<ArticuloRemito>
+            {
+                new ArticuloRemito { Linea = remitoUI.Lineas.Single(x => x.IDSKUEmpresa == d.Sku1), AccionDiferencia = AccionDiferenciaRemito.IngresarEnDestino },
+                new ArticuloRemito { Linea = remitoUI.Lineas.Single(x => x.IDSKUEmpresa == d.Sku2), AccionDiferencia = AccionDiferenciaRemito.DevolverAOrigen }
+            };
+            facade.ResolverDiferenciasRemito(remitoUI, acciones);
+
+            Assert.Equal(3, RemitosDatos.Stock(d.Sku1, d.UbicacionDestino));
+            Assert.Equal(2, RemitosDatos.Stock(d.Sku2, d.UbicacionOrigen));
+            var guardado = RemitosDatos.Leer(id);
+            Assert.All(guardado.Lineas, x => Assert.Equal(0, x.Diferencia));
+            Assert.All(guardado.Lineas, x => Assert.Equal(0, x.CantidadNoEncontrada));
+        }
+
+        [Fact]
+        public void ResolverDiferenciasPideUnaAccionPorDiferenciaYUnRemitoRecibido()
+        {
+            var d = RemitosDatos.Nuevos("R5D2");
+            long id = d.Remito(EstadoRemito.PendientesDeReceptor, 3);
+            var facade = d.Abrir();
+            var remitoUI = RemitosDatos.Leer(id);
+            var linea = remitoUI.Lineas.Single();
+
+            Assert.Throws<BusinessException>(() => facade.ResolverDiferenciasRemito(remitoUI, new List<ArticuloRemito> { new ArticuloRemito { Linea = linea, AccionDiferencia = AccionDiferenciaRemito.DarPorPerdidas } }));
+            linea.CantidadRecibida = 1;
+            var sinAccion = Assert.Throws<BusinessException>(() => facade.ResolverDiferenciasRemito(remitoUI, new List<ArticuloRemito> { new ArticuloRemito { Linea = linea } }));
+            Assert.Equal(ExceptionsMsgs.ResolverDiferenciaRemito_DiferenciaSinResolver, sinAccion.Message);
+            Assert.Null(RemitosDatos.Leer(id).Lineas.Single().CantidadRecibida);
+        }
+
+        [Fact]
+        public void ObtenerRemitoParaEditarCargaSusLineasConSKUYCodigosEnElContextoDelQueryHelper()
+        {
+            var d = RemitosDatos.Nuevos("R5F1");
+            long id = d.Remito(EstadoRemito.PendientesDeConfirmar, 3, 2);
+            var facade = d.Abrir();
+
+            using (var qHelper = new Common.BL.Utils.QueryHelper())
+            {
+                Assert.Null(facade.GetRemitoForEdit(new EntityID<Remito>(-1), qHelper));
+                var remito = facade.GetRemitoForEdit(new EntityID<Remito>(id), qHelper);
+
+                Assert.Equal(d.UbicacionOrigen, remito.DepositoOrigen.UbicacionDefault.ID);
+                Assert.Equal(d.UbicacionDestino, remito.DepositoDestino.UbicacionDefault.ID);
+                Assert.Equal(d.Sesion.Sucursal, remito.Sucursal.ID);
+                Assert.Equal(2, remito.Lineas.Count);
+                var linea = remito.Lineas.Single(x => x.IDSKUEmpresa == d.Sku1);
+                Assert.Equal("R5F1-1", linea.SKUEmpresa.CodigosBarras.Single().CodigoBarras);
+                Assert.Equal("R5F1-1", linea.SKUEmpresa.SKU.Talle.Codigo);
+            }
+            Assert.Throws<ErrorDeProgramacionException>(() => facade.GetRemitoForEdit(new EntityID<Remito>(id), null));
+        }
+
         private static Remito NuevoRemitoUI(RemitosDatos d, double cantidad)
         {
             var remito = new Remito { IDTipoDocumento = d.TipoRemito, IDDepositoOrigen = d.Origen, IDDepositoDestino = d.Destino, FechaDocumento = DateTime.Today };

@@ -7,7 +7,7 @@ Run it after changing a spec: python3 gen.py
 A spec, one statement a line ('#' starts a comment); an entity named in several specs gets the
 properties and sets of all of them (its first line fixes base, set and table):
   entity Name [base=Base] set=XSet table=Store_Table [sets=XSet,EmptyXSet,...] [nocode] [idset: ID settable]
-      Property Type Column [key]      (Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
+      Property Type Column [key]      (several key lines: a composite key, not store-generated; Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
   ref Entity.Nav -> Target[.Inverse] fk=FkProperty [name=AssocName] [optional]   (many to one, foreign key)
   ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName           (many to one, independent)
   many Entity.Nav <-> Target[.Inverse] table=Link_Table cols=Col_Entity,Col_Target name=AssocName
@@ -113,7 +113,7 @@ def csdl(ents, assocs):
     for e in ents.values():
         o.append('  <EntityType Name="%s"%s>' % (e.name, ' BaseType="%s.%s"' % (NS, e.base) if e.base else ''))
         if not e.base:
-            o.append('    <Key><PropertyRef Name="%s" /></Key>' % e.props[0]['name'])
+            o.append('    <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % p['name'] for p in e.props if p['key']))
         for p in e.props:
             if e.base and p['key']:
                 continue
@@ -165,11 +165,12 @@ def ssdl(ents, assocs):
     for e in ents.values():
         key = e.key(ents)
         o.append('  <EntityType Name="%s">' % e.table)
-        o.append('    <Key><PropertyRef Name="%s" /></Key>' % key['col'])
+        keys = [p for p in e.props if p['key']] if not e.base else [key]
+        o.append('    <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % p['col'] for p in keys))
         cols = [key] + [p for p in e.props if not p['key']] if e.base else e.props
         for p in cols:
             line = store_col(p)
-            if p['key'] and not e.base:
+            if p['key'] and not e.base and len(keys) == 1:
                 line = line.replace(' />', ' StoreGeneratedPattern="Identity" />')
             o.append('    ' + line)
         for a in assocs:

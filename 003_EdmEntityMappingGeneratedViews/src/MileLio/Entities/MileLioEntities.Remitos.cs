@@ -16,6 +16,29 @@ namespace MileLio.Entities
         }
         private ObjectSet<RemitoLinea> _remitoLineaObjectSet;
 
+        public void AddToRemitoLineaSet(RemitoLinea linea)
+        {
+            RemitoLineaSet.AddObject(linea);
+        }
+
+        /// <summary>
+        /// La entidad toma en el contexto el estado que su propio seguimiento indica, sin recorrer sus
+        /// relaciones; una que el contexto no tiene se adjunta antes.
+        /// </summary>
+        public void ApplyReferenceChanges(IObjectWithChangeTracker entity)
+        {
+            ObjectStateEntry entry;
+            if (!ObjectStateManager.TryGetObjectStateEntry(entity, out entry))
+            {
+                AttachTo(this.GetEntitySet(entity.GetType()).Name, entity);
+                entry = ObjectStateManager.GetObjectStateEntry(entity);
+            }
+            if (entity.ChangeTracker.State == ObjectState.Modified)
+                entry.ChangeState(System.Data.Entity.EntityState.Modified);
+            else if (entity.ChangeTracker.State == ObjectState.Deleted)
+                DeleteObject(entity);
+        }
+
         /// <summary>
         /// Ejecuta el procedimiento almacenado en la base, dentro de la transacción abierta en la conexión del
         /// contexto si la hay; timeout en segundos.

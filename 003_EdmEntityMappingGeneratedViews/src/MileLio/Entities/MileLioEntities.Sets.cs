@@ -208,6 +208,33 @@ namespace MileLio.Entities
         }
         private ObjectQuery<CodigoBarra> _emptyCodigoBarra;
 
+        public ObjectQuery<SKU> _EmptySKUSet
+        {
+            get
+            {
+                if (_allEmptySKU == null)
+                {
+                    _allEmptySKU = CreateObjectSet<SKU>("SKUSet");
+                }
+                return _allEmptySKU;
+            }
+        }
+        private ObjectQuery<SKU> _allEmptySKU;
+
+        public ObjectQuery<Talle> EmptyTalleSet
+        {
+            get
+            {
+                if (_emptyTalle == null)
+                {
+                    _emptyTalle = CreateObjectSet<Talle>("TalleSet");
+                    _emptyTalle = _emptyTalle.Where("it.Borrado = false");
+                }
+                return _emptyTalle;
+            }
+        }
+        private ObjectQuery<Talle> _emptyTalle;
+
         public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
         {
             get
@@ -220,6 +247,47 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<ArqueoCaja> _emptyArqueoCaja;
+
+        public ObjectQuery<Calidad> EmptyCalidadSet
+        {
+            get
+            {
+                if (_emptyCalidad == null)
+                {
+                    _emptyCalidad = CreateObjectSet<Calidad>("CalidadSet");
+                    _emptyCalidad = _emptyCalidad.Where("it.Borrado = false");
+                }
+                return _emptyCalidad;
+            }
+        }
+        private ObjectQuery<Calidad> _emptyCalidad;
+
+        public ObjectQuery<Impuesto> EmptyImpuestoSet
+        {
+            get
+            {
+                if (_emptyImpuesto == null)
+                {
+                    _emptyImpuesto = CreateObjectSet<Impuesto>("ImpuestoSet");
+                    _emptyImpuesto = _emptyImpuesto.Where("it.Borrado = false");
+                }
+                return _emptyImpuesto;
+            }
+        }
+        private ObjectQuery<Impuesto> _emptyImpuesto;
+
+        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_allEmptyProductoEmpresa == null)
+                {
+                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                }
+                return _allEmptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
 
     }
 }

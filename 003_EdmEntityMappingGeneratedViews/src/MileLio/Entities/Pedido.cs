@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Cliente))]
     [KnownType(typeof(Direccion))]
     [KnownType(typeof(PedidoSKU))]
     [KnownType(typeof(Remito))]
@@ -123,6 +124,13 @@ namespace MileLio.Entities
                 if (_iDCliente != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing)
+                    {
+                        if (Cliente != null && Cliente.IDCliente != value)
+                        {
+                            Cliente = null;
+                        }
+                    }
                     _iDCliente = value;
                     OnPropertyChanged("IDCliente");
                 }
@@ -362,6 +370,27 @@ namespace MileLio.Entities
 
         private TrackableCollection<PedidoSKU> _sKUs;
 
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _cliente;
+                    _cliente = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCliente(previousValue);
+                        OnNavigationPropertyChanged("Cliente");
+                    }
+                }
+            }
+        }
+
+        private Cliente _cliente;
+
         #endregion
 
         #region Change Tracking
@@ -374,6 +403,7 @@ namespace MileLio.Entities
             SucursalDestino = null;
             Direccion = null;
             SKUs.Clear();
+            Cliente = null;
         }
 
         #endregion
@@ -534,6 +564,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
                     }
+                }
+            }
+        }
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente")
+                    && (((Cliente)ChangeTracker.OriginalValues["Cliente"]) == Cliente))
+                {
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                }
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Cliente.StartTracking();
                 }
             }
         }

@@ -7,7 +7,9 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Cliente))]
     [KnownType(typeof(Deposito))]
+    [KnownType(typeof(Direccion))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(RemitoLinea))]
     public partial class Remito : Documento
@@ -129,6 +131,13 @@ namespace MileLio.Entities
                 if (_iDCliente != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing)
+                    {
+                        if (Cliente != null && Cliente.IDCliente != value)
+                        {
+                            Cliente = null;
+                        }
+                    }
                     _iDCliente = value;
                     OnPropertyChanged("IDCliente");
                 }
@@ -282,6 +291,13 @@ namespace MileLio.Entities
                 if (_iDDireccionDestino != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDDireccionDestino", _iDDireccionDestino);
+                    if (!IsDeserializing)
+                    {
+                        if (DireccionDestino != null && DireccionDestino.IDDireccion != value)
+                        {
+                            DireccionDestino = null;
+                        }
+                    }
                     _iDDireccionDestino = value;
                     OnPropertyChanged("IDDireccionDestino");
                 }
@@ -444,6 +460,48 @@ namespace MileLio.Entities
 
         private TrackableCollection<RemitoLinea> _lineas;
 
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _cliente;
+                    _cliente = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCliente(previousValue);
+                        OnNavigationPropertyChanged("Cliente");
+                    }
+                }
+            }
+        }
+
+        private Cliente _cliente;
+
+        [DataMember]
+        public Direccion DireccionDestino
+        {
+            get { return _direccionDestino; }
+            set
+            {
+                if (!ReferenceEquals(_direccionDestino, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _direccionDestino;
+                    _direccionDestino = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDireccionDestino(previousValue);
+                        OnNavigationPropertyChanged("DireccionDestino");
+                    }
+                }
+            }
+        }
+
+        private Direccion _direccionDestino;
+
         #endregion
 
         #region Change Tracking
@@ -455,6 +513,8 @@ namespace MileLio.Entities
             DepositoDestino = null;
             Pedido = null;
             Lineas.Clear();
+            Cliente = null;
+            DireccionDestino = null;
         }
 
         #endregion
@@ -586,6 +646,62 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Lineas", item);
                     }
+                }
+            }
+        }
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente")
+                    && (((Cliente)ChangeTracker.OriginalValues["Cliente"]) == Cliente))
+                {
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                }
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Cliente.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDireccionDestino(Direccion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DireccionDestino != null)
+            {
+                IDDireccionDestino = DireccionDestino.IDDireccion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DireccionDestino")
+                    && (((Direccion)ChangeTracker.OriginalValues["DireccionDestino"]) == DireccionDestino))
+                {
+                    ChangeTracker.OriginalValues.Remove("DireccionDestino");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DireccionDestino", previousValue);
+                }
+                if (DireccionDestino != null && !DireccionDestino.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DireccionDestino.StartTracking();
                 }
             }
         }

@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(PedidoSKU))]
     [KnownType(typeof(Remito))]
+    [KnownType(typeof(RemitoLineaUF))]
     [KnownType(typeof(SKUEmpresa))]
     public partial class RemitoLinea : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -339,6 +340,42 @@ namespace MileLio.Entities
 
         private PedidoSKU _pedidoSKUAbastece;
 
+        [DataMember]
+        public TrackableCollection<RemitoLineaUF> RemitoLineaUnidadFisica
+        {
+            get
+            {
+                if (_remitoLineaUnidadFisica == null)
+                {
+                    _remitoLineaUnidadFisica = new TrackableCollection<RemitoLineaUF>();
+                    _remitoLineaUnidadFisica.CollectionChanged += FixupRemitoLineaUnidadFisica;
+                }
+                return _remitoLineaUnidadFisica;
+            }
+            set
+            {
+                if (!ReferenceEquals(_remitoLineaUnidadFisica, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_remitoLineaUnidadFisica != null)
+                    {
+                        _remitoLineaUnidadFisica.CollectionChanged -= FixupRemitoLineaUnidadFisica;
+                    }
+                    _remitoLineaUnidadFisica = value;
+                    if (_remitoLineaUnidadFisica != null)
+                    {
+                        _remitoLineaUnidadFisica.CollectionChanged += FixupRemitoLineaUnidadFisica;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("RemitoLineaUnidadFisica");
+                }
+            }
+        }
+
+        private TrackableCollection<RemitoLineaUF> _remitoLineaUnidadFisica;
+
         #endregion
 
         #region Change Tracking
@@ -426,6 +463,7 @@ namespace MileLio.Entities
             Remito = null;
             SKUEmpresa = null;
             PedidoSKUAbastece = null;
+            RemitoLineaUnidadFisica.Clear();
         }
 
         #endregion
@@ -528,6 +566,43 @@ namespace MileLio.Entities
                 if (PedidoSKUAbastece != null && !PedidoSKUAbastece.ChangeTracker.ChangeTrackingEnabled)
                 {
                     PedidoSKUAbastece.StartTracking();
+                }
+            }
+        }
+
+        private void FixupRemitoLineaUnidadFisica(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (RemitoLineaUF item in e.NewItems)
+                {
+                    item.RemitoLinea = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("RemitoLineaUnidadFisica", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (RemitoLineaUF item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.RemitoLinea, this))
+                    {
+                        item.RemitoLinea = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("RemitoLineaUnidadFisica", item);
+                    }
                 }
             }
         }

@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Talle))]
+    [KnownType(typeof(ValorCategoria))]
     public partial class SKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -196,6 +197,42 @@ namespace MileLio.Entities
 
         private Talle _talle;
 
+        [DataMember]
+        public TrackableCollection<ValorCategoria> Valores
+        {
+            get
+            {
+                if (_valores == null)
+                {
+                    _valores = new TrackableCollection<ValorCategoria>();
+                    _valores.CollectionChanged += FixupValores;
+                }
+                return _valores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged -= FixupValores;
+                    }
+                    _valores = value;
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged += FixupValores;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Valores");
+                }
+            }
+        }
+
+        private TrackableCollection<ValorCategoria> _valores;
+
         #endregion
 
         #region Change Tracking
@@ -281,6 +318,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Talle = null;
+            Valores.Clear();
         }
 
         #endregion
@@ -311,6 +349,38 @@ namespace MileLio.Entities
                 if (Talle != null && !Talle.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Talle.StartTracking();
+                }
+            }
+        }
+
+        private void FixupValores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Valores", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ValorCategoria item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
+                    }
                 }
             }
         }

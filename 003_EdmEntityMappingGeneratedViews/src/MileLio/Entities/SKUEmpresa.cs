@@ -8,6 +8,8 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(CodigoBarra))]
+    [KnownType(typeof(Costo))]
+    [KnownType(typeof(ProductoEmpresa))]
     [KnownType(typeof(SKU))]
     public partial class SKUEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -206,6 +208,54 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDCosto
+        {
+            get { return _iDCosto; }
+            set
+            {
+                if (_iDCosto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCosto", _iDCosto);
+                    if (!IsDeserializing)
+                    {
+                        if (Costo != null && Costo.IDCosto != value)
+                        {
+                            Costo = null;
+                        }
+                    }
+                    _iDCosto = value;
+                    OnPropertyChanged("IDCosto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCosto;
+
+        [DataMember]
+        public Nullable<long> IDProductoEmpresa
+        {
+            get { return _iDProductoEmpresa; }
+            set
+            {
+                if (_iDProductoEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProductoEmpresa", _iDProductoEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (ProductoEmpresa != null && ProductoEmpresa.IDProductoEmpresa != value)
+                        {
+                            ProductoEmpresa = null;
+                        }
+                    }
+                    _iDProductoEmpresa = value;
+                    OnPropertyChanged("IDProductoEmpresa");
+                }
+            }
+        }
+
+        private Nullable<long> _iDProductoEmpresa;
+
         #endregion
 
         #region Navigation Properties
@@ -266,6 +316,48 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<CodigoBarra> _codigosBarras;
+
+        [DataMember]
+        public Costo Costo
+        {
+            get { return _costo; }
+            set
+            {
+                if (!ReferenceEquals(_costo, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _costo;
+                    _costo = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCosto(previousValue);
+                        OnNavigationPropertyChanged("Costo");
+                    }
+                }
+            }
+        }
+
+        private Costo _costo;
+
+        [DataMember]
+        public ProductoEmpresa ProductoEmpresa
+        {
+            get { return _productoEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_productoEmpresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _productoEmpresa;
+                    _productoEmpresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupProductoEmpresa(previousValue);
+                        OnNavigationPropertyChanged("ProductoEmpresa");
+                    }
+                }
+            }
+        }
+
+        private ProductoEmpresa _productoEmpresa;
 
         #endregion
 
@@ -353,6 +445,8 @@ namespace MileLio.Entities
         {
             SKU = null;
             CodigosBarras.Clear();
+            Costo = null;
+            ProductoEmpresa = null;
         }
 
         #endregion
@@ -420,6 +514,62 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("CodigosBarras", item);
                     }
+                }
+            }
+        }
+
+        private void FixupCosto(Costo previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Costo != null)
+            {
+                IDCosto = Costo.IDCosto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Costo")
+                    && (((Costo)ChangeTracker.OriginalValues["Costo"]) == Costo))
+                {
+                    ChangeTracker.OriginalValues.Remove("Costo");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Costo", previousValue);
+                }
+                if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Costo.StartTracking();
+                }
+            }
+        }
+
+        private void FixupProductoEmpresa(ProductoEmpresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ProductoEmpresa != null)
+            {
+                IDProductoEmpresa = ProductoEmpresa.IDProductoEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ProductoEmpresa")
+                    && (((ProductoEmpresa)ChangeTracker.OriginalValues["ProductoEmpresa"]) == ProductoEmpresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("ProductoEmpresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ProductoEmpresa", previousValue);
+                }
+                if (ProductoEmpresa != null && !ProductoEmpresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ProductoEmpresa.StartTracking();
                 }
             }
         }
