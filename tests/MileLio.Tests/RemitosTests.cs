@@ -526,6 +526,25 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void GuardarPedidoExistenteAgregaYQuitaLineas()
+        {
+            var d = RemitosDatos.Nuevos("R5G4");
+            long id = d.Pedido(EstadoPedido.PendienteConfirmacion, null, 4);
+            Pedido pedidoUI;
+            using (var ctx = BaseDeDatos.Contexto())
+                pedidoUI = ctx.EmptyPedidoSet.Include("SKUs.SKU").Single(x => x.IDDocumento == id);
+            pedidoUI.SKUs.Remove(pedidoUI.SKUs.Single());
+            pedidoUI.SKUs.Add(new PedidoSKU { SKU = Sku(d.Sku2), CantidadPedida = 7, Vigente = true });
+
+            d.Abrir().SavePedido(pedidoUI);
+
+            var guardado = RemitosDatos.LeerPedido(id);
+            Assert.Equal(d.Sku2, guardado.SKUs.Single().IDSKUEmpresa);
+            Assert.Equal(7, guardado.SKUs.Single().CantidadPedida);
+            Assert.Equal(guardado.SKUs.Single().IDPedidoProducto, pedidoUI.SKUs.Single().IDPedidoProducto);
+        }
+
+        [Fact]
         public void GuardarPedidoConUnNumeroManualRepetidoSeRechaza()
         {
             var d = RemitosDatos.Nuevos("R5G2");
