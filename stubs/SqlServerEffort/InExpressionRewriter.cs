@@ -14,7 +14,10 @@ namespace MileLio.Stubs.SqlServerEffort
             var query = commandTree as DbQueryCommandTree;
             if (query == null)
                 return commandTree;
-            return new DbQueryCommandTree(query.MetadataWorkspace, query.DataSpace, query.Query.Accept(new InExpressionRewriter()), false);
+            DbExpression reescrita = query.Query.Accept(new InExpressionRewriter());
+            if (ReferenceEquals(reescrita, query.Query))
+                return commandTree;
+            return new DbQueryCommandTree(query.MetadataWorkspace, query.DataSpace, reescrita);
         }
 
         public override DbExpression Visit(DbInExpression expression)
