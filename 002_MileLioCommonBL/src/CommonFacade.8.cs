@@ -61,7 +61,7 @@ namespace MileLio.Common.BL
                 }
                 foreach (var r in remitos)
                 {
-                    EntregarRemito(r);
+                    EntregarRemito(r, null);
                 }
             }
             catch (Exception ex)
@@ -168,7 +168,7 @@ namespace MileLio.Common.BL
                     if (pedidoUI.IsNewEntity()) pedidoUI.IDDocumento = pedidoNew.IDDocumento;
                     foreach (PedidoSKU l in pedidoNew.SKUs)
                     {
-                        var pedidoSKU = pedidoUI.SKUs.Where(x => x.SKU.ID == l.SKU.ID).FirstOrDefault();
+                        var pedidoSKU = pedidoUI.SKUs.Where(x => x.SKUEmpresa.ID == l.SKUEmpresa.ID).FirstOrDefault();
                         if (pedidoSKU != null)
                         {
                             pedidoSKU.IDPedidoProducto = l.ID;
@@ -203,7 +203,7 @@ namespace MileLio.Common.BL
                     if (pedidoUI.IsNewEntity()) pedidoUI.IDDocumento = pedido.IDDocumento;
                     foreach (PedidoSKU l in pedido.SKUs)
                     {
-                        var pedidoSKU = pedidoUI.SKUs.Where(x => x.SKU.ID == l.SKU.ID).FirstOrDefault();
+                        var pedidoSKU = pedidoUI.SKUs.Where(x => x.SKUEmpresa.ID == l.SKUEmpresa.ID).FirstOrDefault();
                         if (pedidoSKU != null)
                         {
                             pedidoSKU.IDPedidoProducto = l.ID;

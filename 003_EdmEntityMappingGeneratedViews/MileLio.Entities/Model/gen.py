@@ -6,8 +6,8 @@ Run it after changing a spec: python3 gen.py
 
 A spec, one statement a line ('#' starts a comment); an entity named in several specs gets the
 properties and sets of all of them (its first line fixes base, set and table):
-  entity Name [base=Base] set=XSet table=Store_Table [sets=XSet,EmptyXSet,...] [nocode]
-      Property Type Column [key]      (Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
+  entity Name [base=Base] set=XSet table=Store_Table [sets=XSet,EmptyXSet,...] [nocode] [idset: ID settable]
+      Property Type Column [key]      (several key lines: a composite key, not store-generated; Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
   ref Entity.Nav -> Target[.Inverse] fk=FkProperty [name=AssocName] [optional]   (many to one, foreign key)
   ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName           (many to one, independent)
   many Entity.Nav <-> Target[.Inverse] table=Link_Table cols=Col_Entity,Col_Target name=AssocName
@@ -32,6 +32,7 @@ class Entity:
         self.name, self.base, self.set, self.table = name, opts.get('base'), opts.get('set'), opts['table']
         self.sets = [s for s in opts.get('sets', '').split(',') if s]
         self.nocode = 'nocode' in opts
+        self.idset = 'idset' in opts
         self.props, self.navs = [], []
 
     def key(self, ents):
@@ -67,6 +68,7 @@ def parse(paths):
                 cur = ents[words[1]] = Entity(words[1], opts)
             else:
                 cur.sets += [x for x in opts.get('sets', '').split(',') if x and x not in cur.sets]
+                cur.idset = cur.idset or 'idset' in opts
         elif words[0] in ('ref', 'many'):
             opts = dict(w.partition('=')[::2] for w in words[4:])
             src, tgt = words[1].split('.'), words[3].split('.')
@@ -116,7 +118,7 @@ def csdl(ents, assocs):
     for e in ents.values():
         o.append('  <EntityType Name="%s"%s>' % (e.name, ' BaseType="%s.%s"' % (NS, e.base) if e.base else ''))
         if not e.base:
-            o.append('    <Key><PropertyRef Name="%s" /></Key>' % e.props[0]['name'])
+            o.append('    <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % p['name'] for p in e.props if p['key']))
         for p in e.props:
             if e.base and p['key']:
                 continue
@@ -133,7 +135,8 @@ def csdl(ents, assocs):
             o.append('    <End Role="%s" Type="%s.%s" Multiplicity="*" />' % (role_tgt(a), NS, a['tgt']))
         else:
             fk = a.get('fk')
-            optional = 'column' in a or 'optional' in a
+            fkprop = [p for p in ents[a['src']].all_props(ents) if p['name'] == fk]
+            optional = 'column' in a or (fkprop[0]['optional'] if fkprop else 'optional' in a)
             o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (role_tgt(a), NS, a['tgt'], '0..1' if optional else '1'))
             o.append('    <End Role="%s" Type="%s.%s" Multiplicity="*" />' % (a['src'], NS, a['src']))
             if fk:
@@ -168,11 +171,12 @@ def ssdl(ents, assocs):
     for e in ents.values():
         key = e.key(ents)
         o.append('  <EntityType Name="%s">' % e.table)
-        o.append('    <Key><PropertyRef Name="%s" /></Key>' % key['col'])
+        keys = [p for p in e.props if p['key']] if not e.base else [key]
+        o.append('    <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % p['col'] for p in keys))
         cols = [key] + [p for p in e.props if not p['key']] if e.base else e.props
         for p in cols:
             line = store_col(p)
-            if p['key'] and not e.base:
+            if p['key'] and not e.base and len(keys) == 1:
                 line = line.replace(' />', ' StoreGeneratedPattern="Identity" />')
             o.append('    ' + line)
         for a in assocs:
@@ -243,7 +247,7 @@ def entity_code(e, ents):
     o += ['    [KnownType(typeof(%s))]' % k for k in known]
     o += ['    public %sclass %s : %s' % ('partial ', e.name, ', '.join(bases)), '    {', '        #region Primitive Properties', '']
     if not e.base:
-        o += ['        [DataMember]', '        public long ID', '        {', '            get { return %s; }' % field(key['name']), '        }', '',
+        o += ['        [DataMember]', '        public long ID', '        {', '            get { return %s; }' % field(key['name'])] + (['            set { %s = value; }' % key['name']] if e.idset else []) + ['        }', '',
               '        [DataMember]', '        public static string StaticIDPropertyName', '        {', '            get { return "%s"; }' % key['name'], '        }', '',
               '        [DataMember]', '        public string IDPropertyName', '        {', '            get { return "%s"; }' % key['name'], '        }', '',
               '        [DataMember]', '        public static bool StaticHasOnePropertyID', '        {', '            get { return true; }', '        }', '',

@@ -198,6 +198,40 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public long IDCaja
+        {
+            get { return _iDCaja; }
+            set
+            {
+                if (_iDCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCaja", _iDCaja);
+                    _iDCaja = value;
+                    OnPropertyChanged("IDCaja");
+                }
+            }
+        }
+
+        private long _iDCaja;
+
+        [DataMember]
+        public Nullable<long> IDAperturaCaja
+        {
+            get { return _iDAperturaCaja; }
+            set
+            {
+                if (_iDAperturaCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDAperturaCaja", _iDAperturaCaja);
+                    _iDAperturaCaja = value;
+                    OnPropertyChanged("IDAperturaCaja");
+                }
+            }
+        }
+
+        private Nullable<long> _iDAperturaCaja;
+
         #endregion
 
         #region Navigation Properties

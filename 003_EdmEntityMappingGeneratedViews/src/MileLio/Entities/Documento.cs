@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(DocumentoFormulario))]
+    [KnownType(typeof(Empresa))]
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
     [KnownType(typeof(HojaRuta))]
@@ -365,6 +366,30 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDImpuestoIVA;
 
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (Empresa != null && Empresa.IDEmpresa != value)
+                        {
+                            Empresa = null;
+                        }
+                    }
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long _iDEmpresa;
+
         #endregion
 
         #region Navigation Properties
@@ -546,6 +571,27 @@ namespace MileLio.Entities
 
         private Impuesto _impuestoIVA;
 
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empresa;
+                    _empresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEmpresa(previousValue);
+                        OnNavigationPropertyChanged("Empresa");
+                    }
+                }
+            }
+        }
+
+        private Empresa _empresa;
+
         #endregion
 
         #region Change Tracking
@@ -637,6 +683,7 @@ namespace MileLio.Entities
             ReimpresionesDocumentos.Clear();
             Moneda = null;
             ImpuestoIVA = null;
+            Empresa = null;
         }
 
         #endregion
@@ -853,6 +900,34 @@ namespace MileLio.Entities
                 if (ImpuestoIVA != null && !ImpuestoIVA.ChangeTracker.ChangeTrackingEnabled)
                 {
                     ImpuestoIVA.StartTracking();
+                }
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa")
+                    && (((Empresa)ChangeTracker.OriginalValues["Empresa"]) == Empresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                }
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Empresa.StartTracking();
                 }
             }
         }

@@ -18,6 +18,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Documento> _emptyDocumento;
 
+        public ObjectQuery<Documento> _EmptyDocumentoSet
+        {
+            get
+            {
+                if (_allEmptyDocumento == null)
+                {
+                    _allEmptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                }
+                return _allEmptyDocumento;
+            }
+        }
+        private ObjectQuery<Documento> _allEmptyDocumento;
+
         public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
         {
             get
@@ -65,7 +78,7 @@ namespace MileLio.Entities
             {
                 if (_sucursalSet == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa");
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("DepositoTransferencias");
                     _sucursalSet = _sucursalSet.Where("it.Borrado = false");
                 }
                 return _sucursalSet;
@@ -260,6 +273,59 @@ namespace MileLio.Entities
         }
         private ObjectQuery<MotivoReimpresionDocumento> _emptyMotivoReimpresionDocumento;
 
+        public ObjectQuery<Impuesto> EmptyImpuestoSet
+        {
+            get
+            {
+                if (_emptyImpuesto == null)
+                {
+                    _emptyImpuesto = CreateObjectSet<Impuesto>("ImpuestoSet");
+                    _emptyImpuesto = _emptyImpuesto.Where("it.Borrado = false");
+                }
+                return _emptyImpuesto;
+            }
+        }
+        private ObjectQuery<Impuesto> _emptyImpuesto;
+
+        public ObjectQuery<PedidoSKU> EmptyPedidoSKUSet
+        {
+            get
+            {
+                if (_emptyPedidoSKU == null)
+                {
+                    _emptyPedidoSKU = CreateObjectSet<PedidoSKU>("PedidoSKUSet");
+                }
+                return _emptyPedidoSKU;
+            }
+        }
+        private ObjectQuery<PedidoSKU> _emptyPedidoSKU;
+
+        public ObjectQuery<SKU> _EmptySKUSet
+        {
+            get
+            {
+                if (_allEmptySKU == null)
+                {
+                    _allEmptySKU = CreateObjectSet<SKU>("SKUSet");
+                }
+                return _allEmptySKU;
+            }
+        }
+        private ObjectQuery<SKU> _allEmptySKU;
+
+        public ObjectQuery<CodigoBarra> EmptyCodigoBarraSet
+        {
+            get
+            {
+                if (_emptyCodigoBarra == null)
+                {
+                    _emptyCodigoBarra = CreateObjectSet<CodigoBarra>("CodigoBarraSet");
+                }
+                return _emptyCodigoBarra;
+            }
+        }
+        private ObjectQuery<CodigoBarra> _emptyCodigoBarra;
+
         public ObjectQuery<CategoriaProducto> EmptyCategoriaProductoSet
         {
             get
@@ -342,6 +408,73 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
+
+        public ObjectQuery<Deposito> EmptyDepositoSet
+        {
+            get
+            {
+                if (_emptyDeposito == null)
+                {
+                    _emptyDeposito = CreateObjectSet<Deposito>("DepositoSet");
+                    _emptyDeposito = _emptyDeposito.Where("it.Borrado = false");
+                }
+                return _emptyDeposito;
+            }
+        }
+        private ObjectQuery<Deposito> _emptyDeposito;
+
+        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        {
+            get
+            {
+                if (_emptyRemitoLinea == null)
+                {
+                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                }
+                return _emptyRemitoLinea;
+            }
+        }
+        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
+
+        public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
+        {
+            get
+            {
+                if (_emptyDepositoUbicacion == null)
+                {
+                    _emptyDepositoUbicacion = CreateObjectSet<DepositoUbicacion>("DepositoUbicacionSet");
+                    _emptyDepositoUbicacion = _emptyDepositoUbicacion.Where("it.Borrado = false");
+                }
+                return _emptyDepositoUbicacion;
+            }
+        }
+        private ObjectQuery<DepositoUbicacion> _emptyDepositoUbicacion;
+
+        public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyMovimientoStock == null)
+                {
+                    _emptyMovimientoStock = CreateObjectSet<MovimientoStock>("MovimientoStockSet");
+                }
+                return _emptyMovimientoStock;
+            }
+        }
+        private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
+
+        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_allEmptyProductoEmpresa == null)
+                {
+                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                }
+                return _allEmptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
 
     }
 }

@@ -231,6 +231,23 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDCajaAcumula
+        {
+            get { return _iDCajaAcumula; }
+            set
+            {
+                if (_iDCajaAcumula != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCajaAcumula", _iDCajaAcumula);
+                    _iDCajaAcumula = value;
+                    OnPropertyChanged("IDCajaAcumula");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCajaAcumula;
+
         #endregion
 
         #region Navigation Properties

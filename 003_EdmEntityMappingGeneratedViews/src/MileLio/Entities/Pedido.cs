@@ -11,6 +11,7 @@ namespace MileLio.Entities
     [KnownType(typeof(Direccion))]
     [KnownType(typeof(PedidoSKU))]
     [KnownType(typeof(Proveedor))]
+    [KnownType(typeof(Remito))]
     [KnownType(typeof(Sucursal))]
     [KnownType(typeof(VendedorMayorista))]
     public partial class Pedido : Documento
@@ -90,7 +91,7 @@ namespace MileLio.Entities
         private Nullable<long> _iDProveedor;
 
         [DataMember]
-        public Nullable<long> IDSucursalOrigen
+        public long IDSucursalOrigen
         {
             get { return _iDSucursalOrigen; }
             set
@@ -111,7 +112,7 @@ namespace MileLio.Entities
             }
         }
 
-        private Nullable<long> _iDSucursalOrigen;
+        private long _iDSucursalOrigen;
 
         [DataMember]
         public Nullable<long> IDSucursalDestino
@@ -160,6 +161,125 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDVendedorMayorista;
+
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tEstado;
+
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaPedido
+        {
+            get { return _fechaPedido; }
+            set
+            {
+                if (_fechaPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaPedido", _fechaPedido);
+                    _fechaPedido = value;
+                    OnPropertyChanged("FechaPedido");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaPedido;
+
+        [DataMember]
+        public Nullable<bool> CreadoEnDestino
+        {
+            get { return _creadoEnDestino; }
+            set
+            {
+                if (_creadoEnDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreadoEnDestino", _creadoEnDestino);
+                    _creadoEnDestino = value;
+                    OnPropertyChanged("CreadoEnDestino");
+                }
+            }
+        }
+
+        private Nullable<bool> _creadoEnDestino;
+
+        [DataMember]
+        public string NroPedidoExterno
+        {
+            get { return _nroPedidoExterno; }
+            set
+            {
+                if (_nroPedidoExterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroPedidoExterno", _nroPedidoExterno);
+                    _nroPedidoExterno = value;
+                    OnPropertyChanged("NroPedidoExterno");
+                }
+            }
+        }
+
+        private string _nroPedidoExterno;
+
+        [DataMember]
+        public Nullable<long> IDDepositoOrigen
+        {
+            get { return _iDDepositoOrigen; }
+            set
+            {
+                if (_iDDepositoOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
+                    _iDDepositoOrigen = value;
+                    OnPropertyChanged("IDDepositoOrigen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDepositoOrigen;
+
+        [DataMember]
+        public Nullable<long> IDDepositoDestino
+        {
+            get { return _iDDepositoDestino; }
+            set
+            {
+                if (_iDDepositoDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoDestino", _iDDepositoDestino);
+                    _iDDepositoDestino = value;
+                    OnPropertyChanged("IDDepositoDestino");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDepositoDestino;
 
         #endregion
 
@@ -327,6 +447,42 @@ namespace MileLio.Entities
 
         private TrackableCollection<PedidoSKU> _sKUs;
 
+        [DataMember]
+        public TrackableCollection<Remito> Remitos
+        {
+            get
+            {
+                if (_remitos == null)
+                {
+                    _remitos = new TrackableCollection<Remito>();
+                    _remitos.CollectionChanged += FixupRemitos;
+                }
+                return _remitos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_remitos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_remitos != null)
+                    {
+                        _remitos.CollectionChanged -= FixupRemitos;
+                    }
+                    _remitos = value;
+                    if (_remitos != null)
+                    {
+                        _remitos.CollectionChanged += FixupRemitos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Remitos");
+                }
+            }
+        }
+
+        private TrackableCollection<Remito> _remitos;
+
         #endregion
 
         #region Change Tracking
@@ -341,6 +497,7 @@ namespace MileLio.Entities
             SucursalDestino = null;
             VendedorMayorista = null;
             SKUs.Clear();
+            Remitos.Clear();
         }
 
         #endregion
@@ -547,6 +704,43 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupRemitos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Remito item in e.NewItems)
+                {
+                    item.Pedido = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Remitos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Remito item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Pedido, this))
+                    {
+                        item.Pedido = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Remitos", item);
                     }
                 }
             }

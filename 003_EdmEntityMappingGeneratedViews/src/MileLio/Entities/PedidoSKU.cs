@@ -8,8 +8,9 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Pedido))]
+    [KnownType(typeof(RemitoLinea))]
     [KnownType(typeof(SKUEmpresa))]
-    public partial class PedidoSKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTEntity
+    public partial class PedidoSKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
 
@@ -17,6 +18,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDPedidoProducto; }
+            set { IDPedidoProducto = value; }
         }
 
         [DataMember]
@@ -111,6 +113,176 @@ namespace MileLio.Entities
 
         private long _iDSKUEmpresa;
 
+        [DataMember]
+        public double CantidadPedida
+        {
+            get { return _cantidadPedida; }
+            set
+            {
+                if (_cantidadPedida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadPedida", _cantidadPedida);
+                    _cantidadPedida = value;
+                    OnPropertyChanged("CantidadPedida");
+                }
+            }
+        }
+
+        private double _cantidadPedida;
+
+        [DataMember]
+        public Nullable<double> CantidadReservadaDB
+        {
+            get { return _cantidadReservadaDB; }
+            set
+            {
+                if (_cantidadReservadaDB != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadReservadaDB", _cantidadReservadaDB);
+                    _cantidadReservadaDB = value;
+                    OnPropertyChanged("CantidadReservadaDB");
+                }
+            }
+        }
+
+        private Nullable<double> _cantidadReservadaDB;
+
+        [DataMember]
+        public Nullable<double> CantidadAbastecida
+        {
+            get { return _cantidadAbastecida; }
+            set
+            {
+                if (_cantidadAbastecida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadAbastecida", _cantidadAbastecida);
+                    _cantidadAbastecida = value;
+                    OnPropertyChanged("CantidadAbastecida");
+                }
+            }
+        }
+
+        private Nullable<double> _cantidadAbastecida;
+
+        [DataMember]
+        public Nullable<double> CantidadNoAbastecer
+        {
+            get { return _cantidadNoAbastecer; }
+            set
+            {
+                if (_cantidadNoAbastecer != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadNoAbastecer", _cantidadNoAbastecer);
+                    _cantidadNoAbastecer = value;
+                    OnPropertyChanged("CantidadNoAbastecer");
+                }
+            }
+        }
+
+        private Nullable<double> _cantidadNoAbastecer;
+
+        [DataMember]
+        public bool Vigente
+        {
+            get { return _vigente; }
+            set
+            {
+                if (_vigente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Vigente", _vigente);
+                    _vigente = value;
+                    OnPropertyChanged("Vigente");
+                }
+            }
+        }
+
+        private bool _vigente;
+
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
         #endregion
 
         #region Navigation Properties
@@ -156,6 +328,42 @@ namespace MileLio.Entities
         }
 
         private SKUEmpresa _sKUEmpresa;
+
+        [DataMember]
+        public TrackableCollection<RemitoLinea> RemitoLineasAbastecidas
+        {
+            get
+            {
+                if (_remitoLineasAbastecidas == null)
+                {
+                    _remitoLineasAbastecidas = new TrackableCollection<RemitoLinea>();
+                    _remitoLineasAbastecidas.CollectionChanged += FixupRemitoLineasAbastecidas;
+                }
+                return _remitoLineasAbastecidas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_remitoLineasAbastecidas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_remitoLineasAbastecidas != null)
+                    {
+                        _remitoLineasAbastecidas.CollectionChanged -= FixupRemitoLineasAbastecidas;
+                    }
+                    _remitoLineasAbastecidas = value;
+                    if (_remitoLineasAbastecidas != null)
+                    {
+                        _remitoLineasAbastecidas.CollectionChanged += FixupRemitoLineasAbastecidas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("RemitoLineasAbastecidas");
+                }
+            }
+        }
+
+        private TrackableCollection<RemitoLinea> _remitoLineasAbastecidas;
 
         #endregion
 
@@ -243,6 +451,7 @@ namespace MileLio.Entities
         {
             Pedido = null;
             SKUEmpresa = null;
+            RemitoLineasAbastecidas.Clear();
         }
 
         #endregion
@@ -309,6 +518,43 @@ namespace MileLio.Entities
                 if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled)
                 {
                     SKUEmpresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupRemitoLineasAbastecidas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (RemitoLinea item in e.NewItems)
+                {
+                    item.PedidoSKUAbastece = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("RemitoLineasAbastecidas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (RemitoLinea item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.PedidoSKUAbastece, this))
+                    {
+                        item.PedidoSKUAbastece = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("RemitoLineasAbastecidas", item);
+                    }
                 }
             }
         }

@@ -7,7 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
-    public partial class Producto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTEntity
+    [KnownType(typeof(ValorCategoria))]
+    public partial class Producto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
 
@@ -95,9 +96,130 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public string CodigoInterno
+        {
+            get { return _codigoInterno; }
+            set
+            {
+                if (_codigoInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoInterno", _codigoInterno);
+                    _codigoInterno = value;
+                    OnPropertyChanged("CodigoInterno");
+                }
+            }
+        }
+
+        private string _codigoInterno;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<ValorCategoria> ValoresCategoria
+        {
+            get
+            {
+                if (_valoresCategoria == null)
+                {
+                    _valoresCategoria = new TrackableCollection<ValorCategoria>();
+                    _valoresCategoria.CollectionChanged += FixupValoresCategoria;
+                }
+                return _valoresCategoria;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valoresCategoria, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_valoresCategoria != null)
+                    {
+                        _valoresCategoria.CollectionChanged -= FixupValoresCategoria;
+                    }
+                    _valoresCategoria = value;
+                    if (_valoresCategoria != null)
+                    {
+                        _valoresCategoria.CollectionChanged += FixupValoresCategoria;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ValoresCategoria");
+                }
+            }
+        }
+
+        private TrackableCollection<ValorCategoria> _valoresCategoria;
 
         #endregion
 
@@ -183,11 +305,44 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ValoresCategoria.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupValoresCategoria(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("ValoresCategoria", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ValorCategoria item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("ValoresCategoria", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

@@ -8,7 +8,9 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Producto))]
-    public partial class SKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTEntity
+    [KnownType(typeof(Talle))]
+    [KnownType(typeof(ValorCategoria))]
+    public partial class SKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
 
@@ -103,6 +105,98 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDTalle
+        {
+            get { return _iDTalle; }
+            set
+            {
+                if (_iDTalle != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTalle", _iDTalle);
+                    if (!IsDeserializing)
+                    {
+                        if (Talle != null && Talle.IDTalle != value)
+                        {
+                            Talle = null;
+                        }
+                    }
+                    _iDTalle = value;
+                    OnPropertyChanged("IDTalle");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTalle;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
         #endregion
 
         #region Navigation Properties
@@ -127,6 +221,63 @@ namespace MileLio.Entities
         }
 
         private Producto _producto;
+
+        [DataMember]
+        public Talle Talle
+        {
+            get { return _talle; }
+            set
+            {
+                if (!ReferenceEquals(_talle, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _talle;
+                    _talle = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTalle(previousValue);
+                        OnNavigationPropertyChanged("Talle");
+                    }
+                }
+            }
+        }
+
+        private Talle _talle;
+
+        [DataMember]
+        public TrackableCollection<ValorCategoria> Valores
+        {
+            get
+            {
+                if (_valores == null)
+                {
+                    _valores = new TrackableCollection<ValorCategoria>();
+                    _valores.CollectionChanged += FixupValores;
+                }
+                return _valores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged -= FixupValores;
+                    }
+                    _valores = value;
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged += FixupValores;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Valores");
+                }
+            }
+        }
+
+        private TrackableCollection<ValorCategoria> _valores;
 
         #endregion
 
@@ -213,6 +364,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Producto = null;
+            Talle = null;
+            Valores.Clear();
         }
 
         #endregion
@@ -243,6 +396,66 @@ namespace MileLio.Entities
                 if (Producto != null && !Producto.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Producto.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTalle(Talle previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Talle != null)
+            {
+                IDTalle = Talle.IDTalle;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Talle")
+                    && (((Talle)ChangeTracker.OriginalValues["Talle"]) == Talle))
+                {
+                    ChangeTracker.OriginalValues.Remove("Talle");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Talle", previousValue);
+                }
+                if (Talle != null && !Talle.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Talle.StartTracking();
+                }
+            }
+        }
+
+        private void FixupValores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Valores", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ValorCategoria item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
+                    }
                 }
             }
         }

@@ -8,8 +8,10 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(CodigoBarra))]
+    [KnownType(typeof(Costo))]
+    [KnownType(typeof(ProductoEmpresa))]
     [KnownType(typeof(SKU))]
-    public partial class SKUEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTEntity
+    public partial class SKUEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
 
@@ -121,6 +123,139 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public Nullable<long> IDCosto
+        {
+            get { return _iDCosto; }
+            set
+            {
+                if (_iDCosto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCosto", _iDCosto);
+                    if (!IsDeserializing)
+                    {
+                        if (Costo != null && Costo.IDCosto != value)
+                        {
+                            Costo = null;
+                        }
+                    }
+                    _iDCosto = value;
+                    OnPropertyChanged("IDCosto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCosto;
+
+        [DataMember]
+        public Nullable<long> IDProductoEmpresa
+        {
+            get { return _iDProductoEmpresa; }
+            set
+            {
+                if (_iDProductoEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProductoEmpresa", _iDProductoEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (ProductoEmpresa != null && ProductoEmpresa.IDProductoEmpresa != value)
+                        {
+                            ProductoEmpresa = null;
+                        }
+                    }
+                    _iDProductoEmpresa = value;
+                    OnPropertyChanged("IDProductoEmpresa");
+                }
+            }
+        }
+
+        private Nullable<long> _iDProductoEmpresa;
+
         #endregion
 
         #region Navigation Properties
@@ -181,6 +316,48 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<CodigoBarra> _codigosBarras;
+
+        [DataMember]
+        public Costo Costo
+        {
+            get { return _costo; }
+            set
+            {
+                if (!ReferenceEquals(_costo, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _costo;
+                    _costo = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCosto(previousValue);
+                        OnNavigationPropertyChanged("Costo");
+                    }
+                }
+            }
+        }
+
+        private Costo _costo;
+
+        [DataMember]
+        public ProductoEmpresa ProductoEmpresa
+        {
+            get { return _productoEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_productoEmpresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _productoEmpresa;
+                    _productoEmpresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupProductoEmpresa(previousValue);
+                        OnNavigationPropertyChanged("ProductoEmpresa");
+                    }
+                }
+            }
+        }
+
+        private ProductoEmpresa _productoEmpresa;
 
         #endregion
 
@@ -268,6 +445,8 @@ namespace MileLio.Entities
         {
             SKU = null;
             CodigosBarras.Clear();
+            Costo = null;
+            ProductoEmpresa = null;
         }
 
         #endregion
@@ -335,6 +514,62 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("CodigosBarras", item);
                     }
+                }
+            }
+        }
+
+        private void FixupCosto(Costo previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Costo != null)
+            {
+                IDCosto = Costo.IDCosto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Costo")
+                    && (((Costo)ChangeTracker.OriginalValues["Costo"]) == Costo))
+                {
+                    ChangeTracker.OriginalValues.Remove("Costo");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Costo", previousValue);
+                }
+                if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Costo.StartTracking();
+                }
+            }
+        }
+
+        private void FixupProductoEmpresa(ProductoEmpresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ProductoEmpresa != null)
+            {
+                IDProductoEmpresa = ProductoEmpresa.IDProductoEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ProductoEmpresa")
+                    && (((ProductoEmpresa)ChangeTracker.OriginalValues["ProductoEmpresa"]) == ProductoEmpresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("ProductoEmpresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ProductoEmpresa", previousValue);
+                }
+                if (ProductoEmpresa != null && !ProductoEmpresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ProductoEmpresa.StartTracking();
                 }
             }
         }

@@ -258,6 +258,30 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDDepositoTransferencias
+        {
+            get { return _iDDepositoTransferencias; }
+            set
+            {
+                if (_iDDepositoTransferencias != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoTransferencias", _iDDepositoTransferencias);
+                    if (!IsDeserializing)
+                    {
+                        if (DepositoTransferencias != null && DepositoTransferencias.IDDeposito != value)
+                        {
+                            DepositoTransferencias = null;
+                        }
+                    }
+                    _iDDepositoTransferencias = value;
+                    OnPropertyChanged("IDDepositoTransferencias");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDepositoTransferencias;
+
         #endregion
 
         #region Navigation Properties
@@ -433,6 +457,27 @@ namespace MileLio.Entities
 
         private TrackableCollection<Deposito> _depositos;
 
+        [DataMember]
+        public Deposito DepositoTransferencias
+        {
+            get { return _depositoTransferencias; }
+            set
+            {
+                if (!ReferenceEquals(_depositoTransferencias, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _depositoTransferencias;
+                    _depositoTransferencias = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDepositoTransferencias(previousValue);
+                        OnNavigationPropertyChanged("DepositoTransferencias");
+                    }
+                }
+            }
+        }
+
+        private Deposito _depositoTransferencias;
+
         #endregion
 
         #region Change Tracking
@@ -523,6 +568,7 @@ namespace MileLio.Entities
             Direccion = null;
             Empresa = null;
             Depositos.Clear();
+            DepositoTransferencias = null;
         }
 
         #endregion
@@ -728,6 +774,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Depositos", item);
                     }
+                }
+            }
+        }
+
+        private void FixupDepositoTransferencias(Deposito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DepositoTransferencias != null)
+            {
+                IDDepositoTransferencias = DepositoTransferencias.IDDeposito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoTransferencias")
+                    && (((Deposito)ChangeTracker.OriginalValues["DepositoTransferencias"]) == DepositoTransferencias))
+                {
+                    ChangeTracker.OriginalValues.Remove("DepositoTransferencias");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DepositoTransferencias", previousValue);
+                }
+                if (DepositoTransferencias != null && !DepositoTransferencias.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DepositoTransferencias.StartTracking();
                 }
             }
         }

@@ -282,6 +282,23 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public bool MueveStock
+        {
+            get { return _mueveStock; }
+            set
+            {
+                if (_mueveStock != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MueveStock", _mueveStock);
+                    _mueveStock = value;
+                    OnPropertyChanged("MueveStock");
+                }
+            }
+        }
+
+        private bool _mueveStock;
+
         #endregion
 
         #region Navigation Properties
