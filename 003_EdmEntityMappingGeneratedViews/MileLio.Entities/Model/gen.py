@@ -9,6 +9,7 @@ properties and sets of all of them (its first line fixes base, set and table):
   entity Name [base=Base] set=XSet table=Store_Table [sets=XSet,EmptyXSet,...] [nocode]
       Property Type Column [key]      (Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
   ref Entity.Nav -> Target[.Inverse] fk=FkProperty [name=AssocName] [optional]   (many to one, foreign key)
+      (an fk that is the key of Entity makes it one to one, the key not store-generated)
   ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName           (many to one, independent)
   many Entity.Nav <-> Target[.Inverse] table=Link_Table cols=Col_Entity,Col_Target name=AssocName
 """
@@ -131,7 +132,7 @@ def csdl(ents, assocs):
             fk = a.get('fk')
             optional = 'column' in a or 'optional' in a
             o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (role_tgt(a), NS, a['tgt'], '0..1' if optional else '1'))
-            o.append('    <End Role="%s" Type="%s.%s" Multiplicity="*" />' % (a['src'], NS, a['src']))
+            o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (a['src'], NS, a['src'], '0..1' if fk and fk == ents[a['src']].key(ents)['name'] else '*'))
             if fk:
                 o.append('    <ReferentialConstraint><Principal Role="%s"><PropertyRef Name="%s" /></Principal>' % (role_tgt(a), ents[a['tgt']].key(ents)['name']))
                 o.append('      <Dependent Role="%s"><PropertyRef Name="%s" /></Dependent></ReferentialConstraint>' % (a['src'], fk))
@@ -168,7 +169,7 @@ def ssdl(ents, assocs):
         cols = [key] + [p for p in e.props if not p['key']] if e.base else e.props
         for p in cols:
             line = store_col(p)
-            if p['key'] and not e.base:
+            if p['key'] and not e.base and not any(a.get('fk') == p['name'] and a['src'] == e.name for a in assocs):
                 line = line.replace(' />', ' StoreGeneratedPattern="Identity" />')
             o.append('    ' + line)
         for a in assocs:

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ClienteMayorista))]
     [KnownType(typeof(ClienteRetail))]
     public partial class Cliente : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -163,6 +164,125 @@ namespace MileLio.Entities
         }
 
         private bool _borrado;
+
+        [DataMember]
+        public string Email
+        {
+            get { return _email; }
+            set
+            {
+                if (_email != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Email", _email);
+                    _email = value;
+                    OnPropertyChanged("Email");
+                }
+            }
+        }
+
+        private string _email;
+
+        [DataMember]
+        public string Telefono1
+        {
+            get { return _telefono1; }
+            set
+            {
+                if (_telefono1 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Telefono1", _telefono1);
+                    _telefono1 = value;
+                    OnPropertyChanged("Telefono1");
+                }
+            }
+        }
+
+        private string _telefono1;
+
+        [DataMember]
+        public string Telefono2
+        {
+            get { return _telefono2; }
+            set
+            {
+                if (_telefono2 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Telefono2", _telefono2);
+                    _telefono2 = value;
+                    OnPropertyChanged("Telefono2");
+                }
+            }
+        }
+
+        private string _telefono2;
+
+        [DataMember]
+        public string NumeroRegistroImpositivo
+        {
+            get { return _numeroRegistroImpositivo; }
+            set
+            {
+                if (_numeroRegistroImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroRegistroImpositivo", _numeroRegistroImpositivo);
+                    _numeroRegistroImpositivo = value;
+                    OnPropertyChanged("NumeroRegistroImpositivo");
+                }
+            }
+        }
+
+        private string _numeroRegistroImpositivo;
+
+        [DataMember]
+        public string EmpresaCliente
+        {
+            get { return _empresaCliente; }
+            set
+            {
+                if (_empresaCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EmpresaCliente", _empresaCliente);
+                    _empresaCliente = value;
+                    OnPropertyChanged("EmpresaCliente");
+                }
+            }
+        }
+
+        private string _empresaCliente;
+
+        [DataMember]
+        public bool Suspendido
+        {
+            get { return _suspendido; }
+            set
+            {
+                if (_suspendido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Suspendido", _suspendido);
+                    _suspendido = value;
+                    OnPropertyChanged("Suspendido");
+                }
+            }
+        }
+
+        private bool _suspendido;
+
+        [DataMember]
+        public Nullable<long> IDSucursalCreacion
+        {
+            get { return _iDSucursalCreacion; }
+            set
+            {
+                if (_iDSucursalCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalCreacion", _iDSucursalCreacion);
+                    _iDSucursalCreacion = value;
+                    OnPropertyChanged("IDSucursalCreacion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursalCreacion;
 
         #endregion
 

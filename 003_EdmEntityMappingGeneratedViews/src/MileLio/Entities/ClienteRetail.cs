@@ -7,7 +7,9 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ClienteFinalRetail))]
     [KnownType(typeof(Empleado))]
+    [KnownType(typeof(FidelizacionCliente))]
     public partial class ClienteRetail : Cliente
     {
         #region Primitive Properties
@@ -29,9 +31,62 @@ namespace MileLio.Entities
 
         private string _apellido;
 
+        [DataMember]
+        public string DocumentoIdentidad
+        {
+            get { return _documentoIdentidad; }
+            set
+            {
+                if (_documentoIdentidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DocumentoIdentidad", _documentoIdentidad);
+                    _documentoIdentidad = value;
+                    OnPropertyChanged("DocumentoIdentidad");
+                }
+            }
+        }
+
+        private string _documentoIdentidad;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<FidelizacionCliente> Fidelizaciones
+        {
+            get
+            {
+                if (_fidelizaciones == null)
+                {
+                    _fidelizaciones = new TrackableCollection<FidelizacionCliente>();
+                    _fidelizaciones.CollectionChanged += FixupFidelizaciones;
+                }
+                return _fidelizaciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_fidelizaciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_fidelizaciones != null)
+                    {
+                        _fidelizaciones.CollectionChanged -= FixupFidelizaciones;
+                    }
+                    _fidelizaciones = value;
+                    if (_fidelizaciones != null)
+                    {
+                        _fidelizaciones.CollectionChanged += FixupFidelizaciones;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Fidelizaciones");
+                }
+            }
+        }
+
+        private TrackableCollection<FidelizacionCliente> _fidelizaciones;
 
         #endregion
 
@@ -40,11 +95,49 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Fidelizaciones.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupFidelizaciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FidelizacionCliente item in e.NewItems)
+                {
+                    item.ClienteRetail = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Fidelizaciones", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FidelizacionCliente item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ClienteRetail, this))
+                    {
+                        item.ClienteRetail = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Fidelizaciones", item);
+                    }
+                }
+            }
+        }
 
         #endregion
     }

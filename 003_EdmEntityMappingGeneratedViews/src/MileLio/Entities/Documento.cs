@@ -13,6 +13,8 @@ namespace MileLio.Entities
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
     [KnownType(typeof(Remito))]
+    [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(TipoDocumento))]
     [KnownType(typeof(Vale))]
     public partial class Documento : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -153,9 +155,99 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing)
+                    {
+                        if (Sucursal != null && Sucursal.IDSucursal != value)
+                        {
+                            Sucursal = null;
+                        }
+                    }
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocumento != null && TipoDocumento.IDTipoDocumento != value)
+                        {
+                            TipoDocumento = null;
+                        }
+                    }
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
+                    _sucursal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursal(previousValue);
+                        OnNavigationPropertyChanged("Sucursal");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+
+        [DataMember]
+        public TipoDocumento TipoDocumento
+        {
+            get { return _tipoDocumento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocumento;
+                    _tipoDocumento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocumento(previousValue);
+                        OnNavigationPropertyChanged("TipoDocumento");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumento _tipoDocumento;
 
         #endregion
 
@@ -241,11 +333,69 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Sucursal = null;
+            TipoDocumento = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Sucursal != null)
+            {
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal")
+                    && (((Sucursal)ChangeTracker.OriginalValues["Sucursal"]) == Sucursal))
+                {
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                }
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Sucursal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTipoDocumento(TipoDocumento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocumento != null)
+            {
+                IDTipoDocumento = TipoDocumento.IDTipoDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumento")
+                    && (((TipoDocumento)ChangeTracker.OriginalValues["TipoDocumento"]) == TipoDocumento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocumento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
+                }
+                if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocumento.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

@@ -18,6 +18,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Usuario> _emptyUsuario;
 
+        public ObjectQuery<Cliente> EmptyClienteSet
+        {
+            get
+            {
+                if (_emptyCliente == null)
+                {
+                    _emptyCliente = CreateObjectSet<Cliente>("ClienteSet");
+                    _emptyCliente = _emptyCliente.Where("it.Borrado = false");
+                }
+                return _emptyCliente;
+            }
+        }
+        private ObjectQuery<Cliente> _emptyCliente;
+
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
             get
@@ -86,6 +100,89 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
+        {
+            get
+            {
+                if (_emptyTipoDocumento == null)
+                {
+                    _emptyTipoDocumento = CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
+                    _emptyTipoDocumento = _emptyTipoDocumento.Where("it.Borrado = false");
+                }
+                return _emptyTipoDocumento;
+            }
+        }
+        private ObjectQuery<TipoDocumento> _emptyTipoDocumento;
+
+        public ObjectQuery<PedidoSKU> EmptyPedidoSKUSet
+        {
+            get
+            {
+                if (_emptyPedidoSKU == null)
+                {
+                    _emptyPedidoSKU = CreateObjectSet<PedidoSKU>("PedidoSKUSet");
+                }
+                return _emptyPedidoSKU;
+            }
+        }
+        private ObjectQuery<PedidoSKU> _emptyPedidoSKU;
+
+        public ObjectQuery<Calidad> CalidadSet
+        {
+            get
+            {
+                if (_calidadSet == null)
+                {
+                    _calidadSet = CreateObjectSet<Calidad>("CalidadSet");
+                    _calidadSet = _calidadSet.Where("it.Borrado = false");
+                }
+                return _calidadSet;
+            }
+        }
+        private ObjectQuery<Calidad> _calidadSet;
+
+        public ObjectQuery<Talle> TalleSet
+        {
+            get
+            {
+                if (_talleSet == null)
+                {
+                    _talleSet = CreateObjectSet<Talle>("TalleSet");
+                    _talleSet = _talleSet.Where("it.Borrado = false");
+                }
+                return _talleSet;
+            }
+        }
+        private ObjectQuery<Talle> _talleSet;
+
+        public ObjectQuery<Impuesto> EmptyImpuestoSet
+        {
+            get
+            {
+                if (_emptyImpuesto == null)
+                {
+                    _emptyImpuesto = CreateObjectSet<Impuesto>("ImpuestoSet");
+                    _emptyImpuesto = _emptyImpuesto.Where("it.Borrado = false");
+                }
+                return _emptyImpuesto;
+            }
+        }
+        private ObjectQuery<Impuesto> _emptyImpuesto;
+
+        public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
+        {
+            get
+            {
+                if (_emptyFidelizacionCliente == null)
+                {
+                    _emptyFidelizacionCliente = CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet");
+                    _emptyFidelizacionCliente = _emptyFidelizacionCliente.Where("it.Borrado = false");
+                }
+                return _emptyFidelizacionCliente;
+            }
+        }
+        private ObjectQuery<FidelizacionCliente> _emptyFidelizacionCliente;
 
     }
 }
