@@ -150,7 +150,8 @@ namespace MileLio.Tests
             facade.DeleteCliente(id);
             Assert.Empty(facade.GetClientesRetailByFilters(null, "V6C4-1", null, null, null, true, true));
             Assert.Equal(typeof(Cliente), Assert.Throws<EntityNotFoundException>(() => facade.DeleteCliente(id)).EntityType);
-            Assert.Throws<BusinessException>(() => facade.UpdateMailCliente(id, "otro@v6c4.uy"));
+            var ex = Assert.Throws<BusinessException>(() => facade.UpdateMailCliente(new EntityID<Cliente>(-1), "otro@v6c4.uy"));
+            Assert.EndsWith("Entity: Cliente", ex.Message);
         }
 
         private static double CantidadNoAbastecer(long idLinea)
