@@ -54,10 +54,10 @@ namespace MileLio.Common.BL
                     // SKUs are included so that CopyTo can compare the stored SKU rows with the
                     // caller's and report which ones to add and which to delete.
                     var pedidoToSave = ctx.EmptyPedidoSet.Include(x => x.SKUs).
-                        Single(x => x.IDDocumento == pedidoUI.ID);
+                        SingleOrDefault(x => x.IDDocumento == pedidoUI.ID);
 
                     if (pedidoToSave == null)
-                        throw new EntityNotFoundException(typeof(Remito), pedidoUI.ID);
+                        throw new EntityNotFoundException(typeof(Pedido), pedidoUI.ID);
 
                     //le copio lo moficiado del parametro
                     var colecciones = pedidoUI.CopyTo(pedidoToSave);

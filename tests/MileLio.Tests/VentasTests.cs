@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Common.BL;
+using MileLio.Common.BL.ParamObjects;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Entities;
@@ -152,6 +153,207 @@ namespace MileLio.Tests
             Assert.Equal(typeof(Cliente), Assert.Throws<EntityNotFoundException>(() => facade.DeleteCliente(id)).EntityType);
             var ex = Assert.Throws<BusinessException>(() => facade.UpdateMailCliente(new EntityID<Cliente>(-1), "otro@v6c4.uy"));
             Assert.EndsWith("Entity: Cliente", ex.Message);
+        }
+
+        [Fact]
+        public void LaBusquedaDePedidosFiltraYDejaFueraCanceladosYSinConfirmarSalvoQueSePidan()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("V6B1");
+            long aceptado, cancelado, sinConfirmar;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var tipo = new TipoDocumento { Nombre = "V6B1-PED" };
+                aceptado = Pedido(ctx, s, tipo, EstadoPedido.Aceptado, "V6B1-A", new DateTime(2026, 3, 10, 18, 0, 0)).IDDocumento;
+                cancelado = Pedido(ctx, s, tipo, EstadoPedido.Cancelado, "V6B1-C", new DateTime(2026, 3, 11)).IDDocumento;
+                sinConfirmar = Pedido(ctx, s, tipo, EstadoPedido.SinConfirmarPorSolicitante, "V6B1-S", new DateTime(2026, 3, 12)).IDDocumento;
+            }
+            CommonFacade facade = s.Abrir();
+            var origen = new EntityID<Sucursal>(s.Sucursal);
+            Func<EstadoPedido?, DateTime?, bool, string, bool, List<long>> buscar = (estado, hasta, cancelados, nro, sinAceptar) =>
+                facade.GetPedidosByFilter(null, origen, null, null, estado, null, hasta, null, null, cancelados, nro, sinAceptar, null).Select(x => x.ID).ToList();
+
+            var pedido = facade.GetPedidosByFilter(null, origen, null, null, null, null, null, null, null, false, null, false, null).Single();
+            Assert.Equal(aceptado, pedido.ID);
+            Assert.Equal("V6B1-PED", pedido.TipoDocumentoNombre);
+            Assert.Equal("Sucursal V6B1", pedido.SucursalOrigenNombre);
+            Assert.Equal(1, pedido.CantLineas);
+            Assert.Equal(new[] { sinConfirmar, cancelado, aceptado }, buscar(null, null, true, null, true));
+            Assert.Equal(new[] { cancelado }, buscar(EstadoPedido.Cancelado, null, false, null, false));
+            Assert.Equal(new[] { aceptado }, buscar(null, new DateTime(2026, 3, 10), true, null, true));
+            Assert.Equal(new[] { cancelado }, buscar(null, null, true, "B1-C", true));
+        }
+
+        [Fact]
+        public void LosItemsAServirJuntanPorPedidoProductoYCalidadLoPendienteYElStockPorTalle()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("V6B2");
+            long idPedido, idS, idM;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var tipo = new TipoDocumento { Nombre = "V6B2-PED" };
+                var talleS = new Talle { Codigo = "V6B2-S" };
+                var talleM = new Talle { Codigo = "V6B2-M" };
+                var producto = new Producto { Nombre = "Buzo", CodigoInterno = "V6B2" };
+                var skuS = new SKUEmpresa { IDEmpresa = s.Empresa, IDCalidad = 1, SKU = new SKU { Producto = producto, Talle = talleS } };
+                var skuM = new SKUEmpresa { IDEmpresa = s.Empresa, IDCalidad = 1, SKU = new SKU { Producto = producto, Talle = talleM } };
+                var destino = new Sucursal { Codigo = "V6B2-D", Nombre = "Destino", IDEmpresa = s.Empresa, PrioridadEntrega = 3 };
+
+                var pedido = Pedido(ctx, s, tipo, EstadoPedido.Aceptado, "V6B2-1", new DateTime(2026, 3, 1), skuS, 5);
+                pedido.SucursalDestino = destino;
+                pedido.Fechalimite = new DateTime(2026, 4, 1);
+                pedido.SKUs.Single().CantidadAbastecida = 2;
+                pedido.SKUs.Add(new PedidoSKU { SKUEmpresa = skuM, CantidadPedida = 4, CantidadNoAbastecer = 4 });
+                pedido.SKUs.Add(new PedidoSKU { SKUEmpresa = skuM, CantidadPedida = 1 });
+                var suspendido = Pedido(ctx, s, tipo, EstadoPedido.Abierto, "V6B2-2", new DateTime(2026, 3, 2), skuM, 6);
+                suspendido.Cliente = new ClienteMayorista { Codigo = "V6B2-M", Nombre = "Mayorista", Suspendido = true, PrioridadEntrega = 9 };
+                Pedido(ctx, s, tipo, EstadoPedido.Cancelado, "V6B2-3", new DateTime(2026, 3, 3), skuM, 7);
+                var vencido = Pedido(ctx, s, tipo, EstadoPedido.Aceptado, "V6B2-4", new DateTime(2026, 3, 4), skuM, 8);
+                vencido.Fechalimite = new DateTime(2026, 2, 1);
+                ctx.SaveChanges();
+
+                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = s.Sucursal, Cantidad = 10, Fecha = new DateTime(2026, 3, 1) });
+                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = s.Sucursal, Cantidad = -4, Fecha = new DateTime(2026, 3, 20) });
+                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = destino.IDSucursal, Cantidad = 50, Fecha = new DateTime(2026, 3, 1) });
+                ctx.SaveChanges();
+                idPedido = pedido.IDDocumento;
+                idS = talleS.IDTalle;
+                idM = talleM.IDTalle;
+            }
+            CommonFacade facade = s.Abrir();
+            var filtro = new ProductoFilterParam();
+
+            var item = facade.GetItemsForServirPedidoPorProducto(filtro, false, new DateTime(2026, 3, 5), new DateTime(2026, 3, 10), null).Single();
+            Assert.Equal(idPedido, item.IDPedido);
+            Assert.Equal("V6B2 Buzo", item.Item);
+            Assert.Equal("Destino", item.Destino);
+            Assert.Equal(3, item.Prioridad);
+            Assert.Equal(3, item.Cantidades[idS]);
+            Assert.Equal(1, item.Cantidades[idM]);
+            Assert.Equal(10, item.Stock[idS]);
+            Assert.Equal(0, item.Stock[idM]);
+
+            var items = facade.GetItemsForServirPedidoPorProducto(filtro, true, new DateTime(2026, 3, 5), null, null);
+            Assert.Equal(2, items.Count);
+            Assert.Equal("Mayorista", items[0].Destino);
+            Assert.True(items[0].ClienteDestinoSuspendido);
+            Assert.Same(items[0].Group, items[1].Group);
+            Assert.Equal(6, items[1].Stock[idS]);
+            Assert.Equal(6, items[1].GroupStock[idS]);
+
+            filtro.Talle = new Talle { IDTalle = idS };
+            Assert.Equal(3, facade.GetItemsForServirPedidoPorProducto(filtro, true, new DateTime(2026, 3, 5), null, null).Single().Cantidades.Single().Value);
+            filtro.Talle = null;
+            filtro.UnidadGestion = new UnidadGestion { IDUnidadGestion = 1 };
+            Assert.Throws<ErrorDeProgramacionException>(() => facade.GetItemsForServirPedidoPorProducto(filtro, true, new DateTime(2026, 3, 5), null, null));
+            Assert.Empty(facade.GetItemsForServirPedidoPorProducto(filtro, true, new DateTime(2026, 3, 5), null, new List<UnidadGestion>()));
+        }
+
+        [Fact]
+        public void ReactivarUnPedidoCanceladoLoAceptaReservaLoPendienteYDevuelveLoGuardado()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("V6B3");
+            Pedido pedidoUI;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var sku = new SKUEmpresa { IDEmpresa = s.Empresa, SKU = new SKU { Producto = new Producto { Nombre = "V6B3" } } };
+                var pedido = Pedido(ctx, s, new TipoDocumento { Nombre = "V6B3-PED" }, EstadoPedido.Cancelado, "V6B3", new DateTime(2026, 3, 1), sku, 5);
+                pedido.SerieInterna = "P";
+                pedido.NumeroInterno = 7;
+                pedido.SKUs.Single().CantidadAbastecida = 1;
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                pedidoUI = ctx.EmptyPedidoSet.Include(x => x.SKUs).Single(x => x.NroPedidoExterno == "V6B3");
+                pedidoUI.StartTracking();
+                pedidoUI.NroPedidoExterno = "V6B3-R";
+                pedidoUI.SKUs.Add(new PedidoSKU { IDSKUEmpresa = pedidoUI.SKUs.Single().IDSKUEmpresa, CantidadPedida = 2 });
+            }
+
+            facade.ReactivarPedido(pedidoUI);
+
+            Assert.Equal(EstadoPedido.Aceptado, pedidoUI.EstadoPedido);
+            Assert.Equal("P", pedidoUI.SerieInterna);
+            Assert.Equal(new[] { 4.0, 2.0 }, pedidoUI.SKUs.Select(x => x.CantidadReservadaDB));
+            Assert.True(pedidoUI.SKUs.All(x => x.IDPedidoProducto > 0));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var guardado = ctx.EmptyPedidoSet.Include(x => x.SKUs).Single(x => x.IDDocumento == pedidoUI.IDDocumento);
+                Assert.Equal("V6B3-R", guardado.NroPedidoExterno);
+                Assert.Equal(EstadoPedido.Aceptado, guardado.EstadoPedido);
+                Assert.Equal(new[] { 4.0, 2.0 }, guardado.SKUs.OrderBy(x => x.IDPedidoProducto).Select(x => x.CantidadReservadaDB));
+            }
+
+            var ex = Assert.Throws<BusinessException>(() => facade.ReactivarPedido(pedidoUI));
+            Assert.Equal("Solo se puede reactivar un pedido cancelado; el pedido P-7 está Aceptado.", ex.Message);
+            Assert.Throws<ErrorDeProgramacionException>(() => facade.ReactivarPedido(new Pedido()));
+            Assert.Throws<ArgumentNullException>(() => facade.ReactivarPedido(null));
+        }
+
+        [Fact]
+        public void ReactivarUnPedidoQueNoEstaGuardadoDiceQueNoExisteElPedido()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("V6B4").Abrir();
+            var pedido = new Pedido();
+            pedido.IDDocumento = 987654321;
+            var ex = Assert.Throws<EntityNotFoundException>(() => facade.ReactivarPedido(pedido));
+            Assert.Equal(typeof(Pedido), ex.EntityType);
+        }
+
+        [Fact]
+        public void ElPrimerRemitoAbiertoDeUnPedidoEsElMasViejoSinConfirmarDelTipoYDeposito()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("V6B5");
+            long idPedido, idDeposito, idTipo, primero, otroDeposito;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var sucursal = ctx.EmptySucursalSet.Include(x => x.Depositos).Single(x => x.IDSucursal == s.Sucursal);
+                var tipo = new TipoDocumento { Nombre = "V6B5-REM" };
+                var pedido = Pedido(ctx, s, tipo, EstadoPedido.Abierto, "V6B5", new DateTime(2026, 3, 1));
+                var otro = new Deposito { Codigo = "V6B5-D2", Nombre = "Otro", Sucursal = sucursal };
+                Func<Deposito, EstadoRemito, Remito> remito = (deposito, estado) =>
+                {
+                    var r = new Remito { Sucursal = sucursal, TipoDocumento = tipo, Pedido = pedido, EstadoRemito = estado };
+                    ctx.AddObject("DocumentoSet", r);
+                    ctx.SaveChanges();
+                    r.IDDepositoOrigen = deposito.IDDeposito;
+                    ctx.SaveChanges();
+                    return r;
+                };
+                ctx.SaveChanges();
+                remito(sucursal.Depositos.First(), EstadoRemito.PendientesDeReceptor);
+                primero = remito(sucursal.Depositos.First(), EstadoRemito.PendientesDeConfirmar).IDDocumento;
+                remito(sucursal.Depositos.First(), EstadoRemito.PendientesDeConfirmar);
+                otroDeposito = remito(otro, EstadoRemito.PendientesDeConfirmar).IDDocumento;
+                idPedido = pedido.IDDocumento;
+                idDeposito = sucursal.Depositos.First().IDDeposito;
+                idTipo = tipo.IDTipoDocumento;
+            }
+            CommonFacade facade = s.Abrir();
+
+            Assert.Equal(primero, facade.GetPrimerRemitoAbiertoDePedido(new EntityID<TipoDocumento>(idTipo), new EntityID<Deposito>(idDeposito), idPedido).IDDocumento);
+            Assert.Equal(otroDeposito, facade.GetPrimerRemitoAbiertoDePedido(null, new EntityID<Deposito>(DepositoDe(otroDeposito)), idPedido).IDDocumento);
+            Assert.Null(facade.GetPrimerRemitoAbiertoDePedido(new EntityID<TipoDocumento>(-1), null, idPedido));
+        }
+
+        private static long DepositoDe(long idRemito)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+                return ctx.EmptyRemitoSet.Single(x => x.IDDocumento == idRemito).IDDepositoOrigen;
+        }
+
+        /// <summary>
+        /// Un pedido de la sucursal de la sesión, con una línea del SKU dado si lo hay; queda agregado y guardado.
+        /// </summary>
+        private static Pedido Pedido(MileLioEntities ctx, Sesion s, TipoDocumento tipo, EstadoPedido estado, string nro, DateTime fecha, SKUEmpresa sku = null, double cantidad = 1)
+        {
+            var sucursal = ctx.EmptySucursalSet.Single(x => x.IDSucursal == s.Sucursal);
+            var pedido = new Pedido { Sucursal = sucursal, SucursalOrigen = sucursal, TipoDocumento = tipo, EstadoPedido = estado, NroPedidoExterno = nro, FechaPedido = fecha, FechaDocumento = fecha };
+            pedido.SKUs.Add(new PedidoSKU { SKUEmpresa = sku ?? new SKUEmpresa { IDEmpresa = s.Empresa, SKU = new SKU { Producto = new Producto { Nombre = nro } } }, CantidadPedida = cantidad });
+            ctx.AddObject("DocumentoSet", pedido);
+            ctx.SaveChanges();
+            return pedido;
         }
 
         private static double CantidadNoAbastecer(long idLinea)

@@ -53,6 +53,40 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDDatosEmpresa;
 
+        [DataMember]
+        public Nullable<int> PrioridadEntrega
+        {
+            get { return _prioridadEntrega; }
+            set
+            {
+                if (_prioridadEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrioridadEntrega", _prioridadEntrega);
+                    _prioridadEntrega = value;
+                    OnPropertyChanged("PrioridadEntrega");
+                }
+            }
+        }
+
+        private Nullable<int> _prioridadEntrega;
+
+        [DataMember]
+        public Nullable<long> IDTipoDoc_RemitoDefault
+        {
+            get { return _iDTipoDoc_RemitoDefault; }
+            set
+            {
+                if (_iDTipoDoc_RemitoDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDoc_RemitoDefault", _iDTipoDoc_RemitoDefault);
+                    _iDTipoDoc_RemitoDefault = value;
+                    OnPropertyChanged("IDTipoDoc_RemitoDefault");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoDoc_RemitoDefault;
+
         #endregion
 
         #region Navigation Properties

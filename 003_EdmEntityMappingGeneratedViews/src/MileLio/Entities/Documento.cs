@@ -203,6 +203,91 @@ namespace MileLio.Entities
 
         private long _iDTipoDocumento;
 
+        [DataMember]
+        public global::System.DateTime FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaDocumento;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaImpresion
+        {
+            get { return _fechaImpresion; }
+            set
+            {
+                if (_fechaImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaImpresion", _fechaImpresion);
+                    _fechaImpresion = value;
+                    OnPropertyChanged("FechaImpresion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaImpresion;
+
+        [DataMember]
+        public string SerieInterna
+        {
+            get { return _serieInterna; }
+            set
+            {
+                if (_serieInterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieInterna", _serieInterna);
+                    _serieInterna = value;
+                    OnPropertyChanged("SerieInterna");
+                }
+            }
+        }
+
+        private string _serieInterna;
+
+        [DataMember]
+        public long NumeroInterno
+        {
+            get { return _numeroInterno; }
+            set
+            {
+                if (_numeroInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroInterno", _numeroInterno);
+                    _numeroInterno = value;
+                    OnPropertyChanged("NumeroInterno");
+                }
+            }
+        }
+
+        private long _numeroInterno;
+
+        [DataMember]
+        public Nullable<long> IDPOS
+        {
+            get { return _iDPOS; }
+            set
+            {
+                if (_iDPOS != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    _iDPOS = value;
+                    OnPropertyChanged("IDPOS");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPOS;
+
         #endregion
 
         #region Navigation Properties

@@ -170,6 +170,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Impuesto> _emptyImpuesto;
 
+        public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyMovimientoStock == null)
+                {
+                    _emptyMovimientoStock = CreateObjectSet<MovimientoStock>("MovimientoStockSet");
+                }
+                return _emptyMovimientoStock;
+            }
+        }
+        private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
+
         public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
         {
             get

@@ -229,6 +229,57 @@ namespace MileLio.Entities
 
         private string _nroPedidoExterno;
 
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tEstado;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaPedido
+        {
+            get { return _fechaPedido; }
+            set
+            {
+                if (_fechaPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaPedido", _fechaPedido);
+                    _fechaPedido = value;
+                    OnPropertyChanged("FechaPedido");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaPedido;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> Fechalimite
+        {
+            get { return _fechalimite; }
+            set
+            {
+                if (_fechalimite != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fechalimite", _fechalimite);
+                    _fechalimite = value;
+                    OnPropertyChanged("Fechalimite");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechalimite;
+
         #endregion
 
         #region Navigation Properties

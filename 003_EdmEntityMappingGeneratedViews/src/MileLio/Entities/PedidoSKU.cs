@@ -147,6 +147,40 @@ namespace MileLio.Entities
         private double _cantidadNoAbastecer;
 
         [DataMember]
+        public double CantidadAbastecida
+        {
+            get { return _cantidadAbastecida; }
+            set
+            {
+                if (_cantidadAbastecida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadAbastecida", _cantidadAbastecida);
+                    _cantidadAbastecida = value;
+                    OnPropertyChanged("CantidadAbastecida");
+                }
+            }
+        }
+
+        private double _cantidadAbastecida;
+
+        [DataMember]
+        public double CantidadReservadaDB
+        {
+            get { return _cantidadReservadaDB; }
+            set
+            {
+                if (_cantidadReservadaDB != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadReservadaDB", _cantidadReservadaDB);
+                    _cantidadReservadaDB = value;
+                    OnPropertyChanged("CantidadReservadaDB");
+                }
+            }
+        }
+
+        private double _cantidadReservadaDB;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }

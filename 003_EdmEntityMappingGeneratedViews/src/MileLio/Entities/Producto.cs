@@ -82,6 +82,23 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
+        public string CodigoInterno
+        {
+            get { return _codigoInterno; }
+            set
+            {
+                if (_codigoInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoInterno", _codigoInterno);
+                    _codigoInterno = value;
+                    OnPropertyChanged("CodigoInterno");
+                }
+            }
+        }
+
+        private string _codigoInterno;
+
+        [DataMember]
         public Nullable<long> IDTemporada
         {
             get { return _iDTemporada; }
@@ -104,6 +121,23 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDTemporada;
+
+        [DataMember]
+        public Nullable<long> IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUnidadGestion;
 
         [DataMember]
         public long UsrCreacion

@@ -37,6 +37,40 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDPedido;
 
+        [DataMember]
+        public long IDDepositoOrigen
+        {
+            get { return _iDDepositoOrigen; }
+            set
+            {
+                if (_iDDepositoOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
+                    _iDDepositoOrigen = value;
+                    OnPropertyChanged("IDDepositoOrigen");
+                }
+            }
+        }
+
+        private long _iDDepositoOrigen;
+
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tEstado;
+
         #endregion
 
         #region Navigation Properties

@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Producto))]
+    [KnownType(typeof(Talle))]
     [KnownType(typeof(ValorCategoria))]
     public partial class SKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -86,6 +87,30 @@ namespace MileLio.Entities
         }
 
         private long _iDProducto;
+
+        [DataMember]
+        public Nullable<long> IDTalle
+        {
+            get { return _iDTalle; }
+            set
+            {
+                if (_iDTalle != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTalle", _iDTalle);
+                    if (!IsDeserializing)
+                    {
+                        if (Talle != null && Talle.IDTalle != value)
+                        {
+                            Talle = null;
+                        }
+                    }
+                    _iDTalle = value;
+                    OnPropertyChanged("IDTalle");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTalle;
 
         [DataMember]
         public long UsrCreacion
@@ -196,6 +221,27 @@ namespace MileLio.Entities
         }
 
         private Producto _producto;
+
+        [DataMember]
+        public Talle Talle
+        {
+            get { return _talle; }
+            set
+            {
+                if (!ReferenceEquals(_talle, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _talle;
+                    _talle = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTalle(previousValue);
+                        OnNavigationPropertyChanged("Talle");
+                    }
+                }
+            }
+        }
+
+        private Talle _talle;
 
         [DataMember]
         public TrackableCollection<ValorCategoria> Valores
@@ -318,6 +364,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Producto = null;
+            Talle = null;
             Valores.Clear();
         }
 
@@ -349,6 +396,34 @@ namespace MileLio.Entities
                 if (Producto != null && !Producto.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Producto.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTalle(Talle previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Talle != null)
+            {
+                IDTalle = Talle.IDTalle;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Talle")
+                    && (((Talle)ChangeTracker.OriginalValues["Talle"]) == Talle))
+                {
+                    ChangeTracker.OriginalValues.Remove("Talle");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Talle", previousValue);
+                }
+                if (Talle != null && !Talle.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Talle.StartTracking();
                 }
             }
         }

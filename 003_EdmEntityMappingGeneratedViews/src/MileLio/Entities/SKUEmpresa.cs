@@ -88,6 +88,23 @@ namespace MileLio.Entities
         private long _iDSKU;
 
         [DataMember]
+        public long IDCalidad
+        {
+            get { return _iDCalidad; }
+            set
+            {
+                if (_iDCalidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCalidad", _iDCalidad);
+                    _iDCalidad = value;
+                    OnPropertyChanged("IDCalidad");
+                }
+            }
+        }
+
+        private long _iDCalidad;
+
+        [DataMember]
         public long IDEmpresa
         {
             get { return _iDEmpresa; }

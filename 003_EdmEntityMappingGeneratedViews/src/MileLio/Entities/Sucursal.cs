@@ -206,6 +206,40 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<int> PrioridadEntrega
+        {
+            get { return _prioridadEntrega; }
+            set
+            {
+                if (_prioridadEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrioridadEntrega", _prioridadEntrega);
+                    _prioridadEntrega = value;
+                    OnPropertyChanged("PrioridadEntrega");
+                }
+            }
+        }
+
+        private Nullable<int> _prioridadEntrega;
+
+        [DataMember]
+        public bool EsConsignacion
+        {
+            get { return _esConsignacion; }
+            set
+            {
+                if (_esConsignacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsConsignacion", _esConsignacion);
+                    _esConsignacion = value;
+                    OnPropertyChanged("EsConsignacion");
+                }
+            }
+        }
+
+        private bool _esConsignacion;
+
         #endregion
 
         #region Navigation Properties

@@ -96,6 +96,23 @@ namespace MileLio.Entities
         private string _valor;
 
         [DataMember]
+        public long IDCategoria
+        {
+            get { return _iDCategoria; }
+            set
+            {
+                if (_iDCategoria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCategoria", _iDCategoria);
+                    _iDCategoria = value;
+                    OnPropertyChanged("IDCategoria");
+                }
+            }
+        }
+
+        private long _iDCategoria;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }

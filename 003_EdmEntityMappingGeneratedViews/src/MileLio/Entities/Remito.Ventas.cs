@@ -1,0 +1,11 @@
+namespace MileLio.Entities
+{
+    public partial class Remito
+    {
+        public EstadoRemito EstadoRemito
+        {
+            get { return (EstadoRemito)tEstado; }
+            set { tEstado = (int)value; }
+        }
+    }
+}
