@@ -94,7 +94,7 @@ namespace MileLio.Common.BL
             int aceptado = (int)EstadoPedido.Aceptado;
             return Context.EmptyPedidoSKUSet.Include("Pedido").Include("SKUEmpresa")
                 .Where(x => x.Vigente && x.Pedido.IDCliente == idCliente && x.Pedido.tEstado == aceptado && !x.Pedido.Borrado
-                    && x.CantidadPedida - (x.CantidadAbastecida ?? 0) - (x.CantidadNoAbastecer ?? 0) > 0)
+                    && x.CantidadPedida - x.CantidadAbastecida - x.CantidadNoAbastecer > 0)
                 .ToList();
         }
     }

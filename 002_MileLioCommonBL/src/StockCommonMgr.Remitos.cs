@@ -266,7 +266,7 @@ namespace MileLio.Common.BL
 
         private static double Pendiente(PedidoSKU sku)
         {
-            return sku.CantidadPedida - (sku.CantidadAbastecida ?? 0) - (sku.CantidadNoAbastecer ?? 0);
+            return sku.CantidadPedida - sku.CantidadAbastecida - sku.CantidadNoAbastecer;
         }
 
         private Remito CargarRemito(long id)

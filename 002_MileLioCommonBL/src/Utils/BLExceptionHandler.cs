@@ -1,5 +1,6 @@
 using System;
 using MileLio.Commons.Exceptions;
+using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL.Utils
@@ -13,6 +14,20 @@ namespace MileLio.Common.BL.Utils
         public static Exception HandleException(Exception ex)
         {
             return HandleExceptionInfo(ex, null);
+        }
+
+        /// <summary>
+        /// As HandleException, naming the entity that was being worked on.
+        /// </summary>
+        public static Exception HandleException(Exception ex, string entityName)
+        {
+            return HandleExceptionInfo(ex, entityName == null ? null : "Entity: " + entityName);
+        }
+
+        public static Exception HandleException(Exception ex, object entity)
+        {
+            var conID = entity as ISTEntity;
+            return HandleException(ex, entity == null ? null : entity.GetType().Name + (conID == null ? "" : " " + conID.ID));
         }
 
         public static Exception HandleExceptionInfo(Exception ex, string info)

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DatosEmpresa))]
     public partial class ClienteMayorista : Cliente
     {
         #region Primitive Properties
@@ -28,9 +29,88 @@ namespace MileLio.Entities
 
         private string _codigo;
 
+        [DataMember]
+        public Nullable<long> IDDatosEmpresa
+        {
+            get { return _iDDatosEmpresa; }
+            set
+            {
+                if (_iDDatosEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDatosEmpresa", _iDDatosEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (DatosEmpresa != null && DatosEmpresa.IDDatosEmpresa != value)
+                        {
+                            DatosEmpresa = null;
+                        }
+                    }
+                    _iDDatosEmpresa = value;
+                    OnPropertyChanged("IDDatosEmpresa");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDatosEmpresa;
+
+        [DataMember]
+        public Nullable<int> PrioridadEntrega
+        {
+            get { return _prioridadEntrega; }
+            set
+            {
+                if (_prioridadEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrioridadEntrega", _prioridadEntrega);
+                    _prioridadEntrega = value;
+                    OnPropertyChanged("PrioridadEntrega");
+                }
+            }
+        }
+
+        private Nullable<int> _prioridadEntrega;
+
+        [DataMember]
+        public Nullable<long> IDTipoDoc_RemitoDefault
+        {
+            get { return _iDTipoDoc_RemitoDefault; }
+            set
+            {
+                if (_iDTipoDoc_RemitoDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDoc_RemitoDefault", _iDTipoDoc_RemitoDefault);
+                    _iDTipoDoc_RemitoDefault = value;
+                    OnPropertyChanged("IDTipoDoc_RemitoDefault");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoDoc_RemitoDefault;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public DatosEmpresa DatosEmpresa
+        {
+            get { return _datosEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_datosEmpresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _datosEmpresa;
+                    _datosEmpresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDatosEmpresa(previousValue);
+                        OnNavigationPropertyChanged("DatosEmpresa");
+                    }
+                }
+            }
+        }
+
+        private DatosEmpresa _datosEmpresa;
 
         #endregion
 
@@ -39,11 +119,40 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            DatosEmpresa = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupDatosEmpresa(DatosEmpresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DatosEmpresa != null)
+            {
+                IDDatosEmpresa = DatosEmpresa.IDDatosEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DatosEmpresa")
+                    && (((DatosEmpresa)ChangeTracker.OriginalValues["DatosEmpresa"]) == DatosEmpresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("DatosEmpresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DatosEmpresa", previousValue);
+                }
+                if (DatosEmpresa != null && !DatosEmpresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DatosEmpresa.StartTracking();
+                }
+            }
+        }
 
         #endregion
     }

@@ -113,7 +113,7 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
-        public decimal Tasa
+        public double Tasa
         {
             get { return _tasa; }
             set
@@ -127,7 +127,7 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _tasa;
+        private double _tasa;
 
         [DataMember]
         public long UsrCreacion

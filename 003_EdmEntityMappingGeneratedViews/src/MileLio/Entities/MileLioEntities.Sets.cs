@@ -368,6 +368,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Talle> _emptyTalle;
 
+        public ObjectQuery<Talle> TalleSet
+        {
+            get
+            {
+                if (_talleSet == null)
+                {
+                    _talleSet = CreateObjectSet<Talle>("TalleSet");
+                    _talleSet = _talleSet.Where("it.Borrado = false");
+                }
+                return _talleSet;
+            }
+        }
+        private ObjectQuery<Talle> _talleSet;
+
         public ObjectQuery<Calidad> EmptyCalidadSet
         {
             get
@@ -382,6 +396,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Calidad> _emptyCalidad;
 
+        public ObjectQuery<Calidad> CalidadSet
+        {
+            get
+            {
+                if (_calidadSet == null)
+                {
+                    _calidadSet = CreateObjectSet<Calidad>("CalidadSet");
+                    _calidadSet = _calidadSet.Where("it.Borrado = false");
+                }
+                return _calidadSet;
+            }
+        }
+        private ObjectQuery<Calidad> _calidadSet;
+
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {
             get
@@ -395,6 +423,20 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Usuario> _emptyUsuario;
+
+        public ObjectQuery<Cliente> EmptyClienteSet
+        {
+            get
+            {
+                if (_emptyCliente == null)
+                {
+                    _emptyCliente = CreateObjectSet<Cliente>("ClienteSet");
+                    _emptyCliente = _emptyCliente.Where("it.Borrado = false");
+                }
+                return _emptyCliente;
+            }
+        }
+        private ObjectQuery<Cliente> _emptyCliente;
 
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
@@ -475,6 +517,20 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
+
+        public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
+        {
+            get
+            {
+                if (_emptyFidelizacionCliente == null)
+                {
+                    _emptyFidelizacionCliente = CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet");
+                    _emptyFidelizacionCliente = _emptyFidelizacionCliente.Where("it.Borrado = false");
+                }
+                return _emptyFidelizacionCliente;
+            }
+        }
+        private ObjectQuery<FidelizacionCliente> _emptyFidelizacionCliente;
 
     }
 }

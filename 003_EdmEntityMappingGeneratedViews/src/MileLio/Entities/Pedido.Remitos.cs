@@ -39,10 +39,17 @@ namespace MileLio.Entities
                     if (destino.SKUEmpresa == null) destino.SKUEmpresa = sku.SKUEmpresa;
                 }
             }
-            var quitados = target.SKUs.Where(x => !nuevos.Contains(x) && !SKUs.Any(y => !y.IsNewEntity() && y.IDPedidoProducto == x.IDPedidoProducto)).ToList();
+            // Sin líneas cargadas, las del destino quedan como están.
+            var quitados = !SKUs.Any() ? new List<PedidoSKU>() :
+                target.SKUs.Where(x => !nuevos.Contains(x) && !SKUs.Any(y => !y.IsNewEntity() && y.IDPedidoProducto == x.IDPedidoProducto)).ToList();
             quitados.ForEach(x => target.SKUs.Remove(x));
-            return new Tuple<List<PedidoSKU>, List<PedidoSKU>, Direccion>(nuevos, quitados,
-                Direccion != null && Direccion.IsNewEntity() ? Direccion : null);
+            Direccion direccion = null;
+            if (Direccion != null && (Direccion.IsNewEntity() || Direccion.ChangeTracker.State == ObjectState.Modified))
+            {
+                direccion = Direccion;
+                target.Direccion = direccion;
+            }
+            return new Tuple<List<PedidoSKU>, List<PedidoSKU>, Direccion>(nuevos, quitados, direccion);
         }
     }
 }

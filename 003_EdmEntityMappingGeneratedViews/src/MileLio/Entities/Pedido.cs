@@ -8,11 +8,14 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Cliente))]
+    [KnownType(typeof(Deposito))]
     [KnownType(typeof(Direccion))]
+    [KnownType(typeof(Documento))]
     [KnownType(typeof(PedidoSKU))]
     [KnownType(typeof(Proveedor))]
     [KnownType(typeof(Remito))]
     [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(Temporada))]
     [KnownType(typeof(VendedorMayorista))]
     public partial class Pedido : Documento
     {
@@ -256,6 +259,13 @@ namespace MileLio.Entities
                 if (_iDDepositoOrigen != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
+                    if (!IsDeserializing)
+                    {
+                        if (DepositoOrigen != null && DepositoOrigen.IDDeposito != value)
+                        {
+                            DepositoOrigen = null;
+                        }
+                    }
                     _iDDepositoOrigen = value;
                     OnPropertyChanged("IDDepositoOrigen");
                 }
@@ -273,6 +283,13 @@ namespace MileLio.Entities
                 if (_iDDepositoDestino != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDDepositoDestino", _iDDepositoDestino);
+                    if (!IsDeserializing)
+                    {
+                        if (DepositoDestino != null && DepositoDestino.IDDeposito != value)
+                        {
+                            DepositoDestino = null;
+                        }
+                    }
                     _iDDepositoDestino = value;
                     OnPropertyChanged("IDDepositoDestino");
                 }
@@ -280,6 +297,47 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDDepositoDestino;
+
+        [DataMember]
+        public Nullable<long> IDTemporada
+        {
+            get { return _iDTemporada; }
+            set
+            {
+                if (_iDTemporada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTemporada", _iDTemporada);
+                    if (!IsDeserializing)
+                    {
+                        if (Temporada != null && Temporada.IDTemporada != value)
+                        {
+                            Temporada = null;
+                        }
+                    }
+                    _iDTemporada = value;
+                    OnPropertyChanged("IDTemporada");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTemporada;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> Fechalimite
+        {
+            get { return _fechalimite; }
+            set
+            {
+                if (_fechalimite != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fechalimite", _fechalimite);
+                    _fechalimite = value;
+                    OnPropertyChanged("Fechalimite");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechalimite;
 
         #endregion
 
@@ -483,6 +541,90 @@ namespace MileLio.Entities
 
         private TrackableCollection<Remito> _remitos;
 
+        [DataMember]
+        public Documento DocumentoDevuelto
+        {
+            get { return _documentoDevuelto; }
+            set
+            {
+                if (!ReferenceEquals(_documentoDevuelto, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _documentoDevuelto;
+                    _documentoDevuelto = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDocumentoDevuelto(previousValue);
+                        OnNavigationPropertyChanged("DocumentoDevuelto");
+                    }
+                }
+            }
+        }
+
+        private Documento _documentoDevuelto;
+
+        [DataMember]
+        public Deposito DepositoOrigen
+        {
+            get { return _depositoOrigen; }
+            set
+            {
+                if (!ReferenceEquals(_depositoOrigen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _depositoOrigen;
+                    _depositoOrigen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDepositoOrigen(previousValue);
+                        OnNavigationPropertyChanged("DepositoOrigen");
+                    }
+                }
+            }
+        }
+
+        private Deposito _depositoOrigen;
+
+        [DataMember]
+        public Deposito DepositoDestino
+        {
+            get { return _depositoDestino; }
+            set
+            {
+                if (!ReferenceEquals(_depositoDestino, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _depositoDestino;
+                    _depositoDestino = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDepositoDestino(previousValue);
+                        OnNavigationPropertyChanged("DepositoDestino");
+                    }
+                }
+            }
+        }
+
+        private Deposito _depositoDestino;
+
+        [DataMember]
+        public Temporada Temporada
+        {
+            get { return _temporada; }
+            set
+            {
+                if (!ReferenceEquals(_temporada, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _temporada;
+                    _temporada = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTemporada(previousValue);
+                        OnNavigationPropertyChanged("Temporada");
+                    }
+                }
+            }
+        }
+
+        private Temporada _temporada;
+
         #endregion
 
         #region Change Tracking
@@ -498,6 +640,10 @@ namespace MileLio.Entities
             VendedorMayorista = null;
             SKUs.Clear();
             Remitos.Clear();
+            DocumentoDevuelto = null;
+            DepositoOrigen = null;
+            DepositoDestino = null;
+            Temporada = null;
         }
 
         #endregion
@@ -742,6 +888,117 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Remitos", item);
                     }
+                }
+            }
+        }
+
+        private void FixupDocumentoDevuelto(Documento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DocumentoDevuelto != null)
+            {
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DocumentoDevuelto")
+                    && (((Documento)ChangeTracker.OriginalValues["DocumentoDevuelto"]) == DocumentoDevuelto))
+                {
+                    ChangeTracker.OriginalValues.Remove("DocumentoDevuelto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DocumentoDevuelto", previousValue);
+                }
+                if (DocumentoDevuelto != null && !DocumentoDevuelto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DocumentoDevuelto.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDepositoOrigen(Deposito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DepositoOrigen != null)
+            {
+                IDDepositoOrigen = DepositoOrigen.IDDeposito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoOrigen")
+                    && (((Deposito)ChangeTracker.OriginalValues["DepositoOrigen"]) == DepositoOrigen))
+                {
+                    ChangeTracker.OriginalValues.Remove("DepositoOrigen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DepositoOrigen", previousValue);
+                }
+                if (DepositoOrigen != null && !DepositoOrigen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DepositoOrigen.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDepositoDestino(Deposito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DepositoDestino != null)
+            {
+                IDDepositoDestino = DepositoDestino.IDDeposito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoDestino")
+                    && (((Deposito)ChangeTracker.OriginalValues["DepositoDestino"]) == DepositoDestino))
+                {
+                    ChangeTracker.OriginalValues.Remove("DepositoDestino");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DepositoDestino", previousValue);
+                }
+                if (DepositoDestino != null && !DepositoDestino.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DepositoDestino.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTemporada(Temporada previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Temporada != null)
+            {
+                IDTemporada = Temporada.IDTemporada;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Temporada")
+                    && (((Temporada)ChangeTracker.OriginalValues["Temporada"]) == Temporada))
+                {
+                    ChangeTracker.OriginalValues.Remove("Temporada");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Temporada", previousValue);
+                }
+                if (Temporada != null && !Temporada.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Temporada.StartTracking();
                 }
             }
         }

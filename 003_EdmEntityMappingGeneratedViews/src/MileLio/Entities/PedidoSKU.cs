@@ -131,7 +131,7 @@ namespace MileLio.Entities
         private double _cantidadPedida;
 
         [DataMember]
-        public Nullable<double> CantidadReservadaDB
+        public double CantidadReservadaDB
         {
             get { return _cantidadReservadaDB; }
             set
@@ -145,10 +145,10 @@ namespace MileLio.Entities
             }
         }
 
-        private Nullable<double> _cantidadReservadaDB;
+        private double _cantidadReservadaDB;
 
         [DataMember]
-        public Nullable<double> CantidadAbastecida
+        public double CantidadAbastecida
         {
             get { return _cantidadAbastecida; }
             set
@@ -162,10 +162,10 @@ namespace MileLio.Entities
             }
         }
 
-        private Nullable<double> _cantidadAbastecida;
+        private double _cantidadAbastecida;
 
         [DataMember]
-        public Nullable<double> CantidadNoAbastecer
+        public double CantidadNoAbastecer
         {
             get { return _cantidadNoAbastecer; }
             set
@@ -179,7 +179,7 @@ namespace MileLio.Entities
             }
         }
 
-        private Nullable<double> _cantidadNoAbastecer;
+        private double _cantidadNoAbastecer;
 
         [DataMember]
         public bool Vigente

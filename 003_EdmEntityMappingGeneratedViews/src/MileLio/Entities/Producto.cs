@@ -7,6 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ProductoEmpresa))]
+    [KnownType(typeof(Temporada))]
     [KnownType(typeof(ValorCategoria))]
     public partial class Producto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -181,9 +183,86 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public Nullable<long> IDTemporada
+        {
+            get { return _iDTemporada; }
+            set
+            {
+                if (_iDTemporada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTemporada", _iDTemporada);
+                    if (!IsDeserializing)
+                    {
+                        if (Temporada != null && Temporada.IDTemporada != value)
+                        {
+                            Temporada = null;
+                        }
+                    }
+                    _iDTemporada = value;
+                    OnPropertyChanged("IDTemporada");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTemporada;
+
+        [DataMember]
+        public Nullable<long> IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUnidadGestion;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<ProductoEmpresa> ProductosEmpresa
+        {
+            get
+            {
+                if (_productosEmpresa == null)
+                {
+                    _productosEmpresa = new TrackableCollection<ProductoEmpresa>();
+                    _productosEmpresa.CollectionChanged += FixupProductosEmpresa;
+                }
+                return _productosEmpresa;
+            }
+            set
+            {
+                if (!ReferenceEquals(_productosEmpresa, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_productosEmpresa != null)
+                    {
+                        _productosEmpresa.CollectionChanged -= FixupProductosEmpresa;
+                    }
+                    _productosEmpresa = value;
+                    if (_productosEmpresa != null)
+                    {
+                        _productosEmpresa.CollectionChanged += FixupProductosEmpresa;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ProductosEmpresa");
+                }
+            }
+        }
+
+        private TrackableCollection<ProductoEmpresa> _productosEmpresa;
 
         [DataMember]
         public TrackableCollection<ValorCategoria> ValoresCategoria
@@ -220,6 +299,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<ValorCategoria> _valoresCategoria;
+
+        [DataMember]
+        public Temporada Temporada
+        {
+            get { return _temporada; }
+            set
+            {
+                if (!ReferenceEquals(_temporada, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _temporada;
+                    _temporada = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTemporada(previousValue);
+                        OnNavigationPropertyChanged("Temporada");
+                    }
+                }
+            }
+        }
+
+        private Temporada _temporada;
 
         #endregion
 
@@ -305,12 +405,51 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ProductosEmpresa.Clear();
             ValoresCategoria.Clear();
+            Temporada = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupProductosEmpresa(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ProductoEmpresa item in e.NewItems)
+                {
+                    item.Producto = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("ProductosEmpresa", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ProductoEmpresa item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Producto, this))
+                    {
+                        item.Producto = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("ProductosEmpresa", item);
+                    }
+                }
+            }
+        }
 
         private void FixupValoresCategoria(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -340,6 +479,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("ValoresCategoria", item);
                     }
+                }
+            }
+        }
+
+        private void FixupTemporada(Temporada previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Temporada != null)
+            {
+                IDTemporada = Temporada.IDTemporada;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Temporada")
+                    && (((Temporada)ChangeTracker.OriginalValues["Temporada"]) == Temporada))
+                {
+                    ChangeTracker.OriginalValues.Remove("Temporada");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Temporada", previousValue);
+                }
+                if (Temporada != null && !Temporada.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Temporada.StartTracking();
                 }
             }
         }

@@ -348,8 +348,16 @@ namespace MileLio.Entities
             {
                 return;
             }
+            if (previousValue != null && previousValue.ProductosEmpresa.Contains(this))
+            {
+                previousValue.ProductosEmpresa.Remove(this);
+            }
             if (Producto != null)
             {
+                if (!Producto.ProductosEmpresa.Contains(this))
+                {
+                    Producto.ProductosEmpresa.Add(this);
+                }
                 IDProducto = Producto.IDProducto;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

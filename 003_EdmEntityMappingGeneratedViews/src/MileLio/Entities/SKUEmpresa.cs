@@ -256,6 +256,23 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDProductoEmpresa;
 
+        [DataMember]
+        public long IDCalidad
+        {
+            get { return _iDCalidad; }
+            set
+            {
+                if (_iDCalidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCalidad", _iDCalidad);
+                    _iDCalidad = value;
+                    OnPropertyChanged("IDCalidad");
+                }
+            }
+        }
+
+        private long _iDCalidad;
+
         #endregion
 
         #region Navigation Properties

@@ -1,9 +1,0 @@
-namespace MileLio.Entities
-{
-    /// <summary>
-    /// Una categoría de producto con el valor que toma.
-    /// </summary>
-    public class TuplaCategoriaValor
-    {
-    }
-}
