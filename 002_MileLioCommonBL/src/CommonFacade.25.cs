@@ -23,11 +23,9 @@ using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 using MileLio.Commons.ClassExplorerUtils;
 using Brilania.PromocionesCommons;
-using MileLio.Common.BL.Exceptions;
 using Brilania.PromocionesCommons.Exceptions;
 using System.Web.Script.Serialization;
 using Facebook;
-using MileLio.Commons.BL;
 
 namespace MileLio.Common.BL
 {
@@ -96,7 +94,7 @@ namespace MileLio.Common.BL
 									new ReglaPropiedad("Linea.SKUEmpresa.CodigoInterno", "Código Interno", true),
 									new ReglaPropiedad("Linea.SKUEmpresa.EsSaldo", "Es Saldo", true),	
 
-									new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa", "Prodcuto", false)
+									new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa", "Producto", false)
 									{
 											Hijos =  new List<ReglaPropiedad> 
 											 {
@@ -123,7 +121,7 @@ namespace MileLio.Common.BL
 																   new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.Temporada.Nombre", "Nombre", true),
 																 }
 															},
-															new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion", "Temporada", false) 
+															new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion", "Unidad de Gestión", false) 
 															{
 																Hijos =  new List<ReglaPropiedad> 
 																 {
@@ -135,9 +133,7 @@ namespace MileLio.Common.BL
 														 }
 												}
 										 }
-									}
-									 }
-									 },
+									},
 									 
 									new ReglaPropiedad("Linea.SKUEmpresa.SKU", "Artículo", false) 
 									{
@@ -168,6 +164,8 @@ namespace MileLio.Common.BL
 												}
 												
 										  }
+									 },
+									 }
 									 },
 									new ReglaPropiedad("Linea.TotalImpuesto", "Total Impuestos",   true),
 									new ReglaPropiedad("Linea.TotalLinea", "Total Línea",         true),

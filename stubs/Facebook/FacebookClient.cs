@@ -2,7 +2,7 @@
 // here. It holds only what the program calls.
 namespace Facebook
 {
-    public class FacebookClient
+    public partial class FacebookClient
     {
     }
 }

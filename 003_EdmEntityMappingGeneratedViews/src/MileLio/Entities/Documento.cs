@@ -153,6 +153,40 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public global::System.DateTime FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaDocumento;
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
         #endregion
 
         #region Navigation Properties

@@ -7,13 +7,147 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(PromocionAplicada))]
+    [KnownType(typeof(RecalculoComision))]
     public partial class Factura : Documento
     {
         #region Primitive Properties
 
+        [DataMember]
+        public Nullable<long> IDVendedor
+        {
+            get { return _iDVendedor; }
+            set
+            {
+                if (_iDVendedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDVendedor", _iDVendedor);
+                    _iDVendedor = value;
+                    OnPropertyChanged("IDVendedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDVendedor;
+
+        [DataMember]
+        public Nullable<long> IDTipoEmpleadoVendedor
+        {
+            get { return _iDTipoEmpleadoVendedor; }
+            set
+            {
+                if (_iDTipoEmpleadoVendedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoEmpleadoVendedor", _iDTipoEmpleadoVendedor);
+                    _iDTipoEmpleadoVendedor = value;
+                    OnPropertyChanged("IDTipoEmpleadoVendedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoEmpleadoVendedor;
+
+        [DataMember]
+        public Nullable<long> IDRecalculoComision
+        {
+            get { return _iDRecalculoComision; }
+            set
+            {
+                if (_iDRecalculoComision != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDRecalculoComision", _iDRecalculoComision);
+                    if (!IsDeserializing)
+                    {
+                        if (RecalculoComision != null && RecalculoComision.IDRecalculoComision != value)
+                        {
+                            RecalculoComision = null;
+                        }
+                    }
+                    _iDRecalculoComision = value;
+                    OnPropertyChanged("IDRecalculoComision");
+                }
+            }
+        }
+
+        private Nullable<long> _iDRecalculoComision;
+
+        [DataMember]
+        public decimal TotalNeto
+        {
+            get { return _totalNeto; }
+            set
+            {
+                if (_totalNeto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalNeto", _totalNeto);
+                    _totalNeto = value;
+                    OnPropertyChanged("TotalNeto");
+                }
+            }
+        }
+
+        private decimal _totalNeto;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public RecalculoComision RecalculoComision
+        {
+            get { return _recalculoComision; }
+            set
+            {
+                if (!ReferenceEquals(_recalculoComision, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _recalculoComision;
+                    _recalculoComision = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupRecalculoComision(previousValue);
+                        OnNavigationPropertyChanged("RecalculoComision");
+                    }
+                }
+            }
+        }
+
+        private RecalculoComision _recalculoComision;
+
+        [DataMember]
+        public TrackableCollection<PromocionAplicada> PromocionesAplicadas
+        {
+            get
+            {
+                if (_promocionesAplicadas == null)
+                {
+                    _promocionesAplicadas = new TrackableCollection<PromocionAplicada>();
+                    _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                }
+                return _promocionesAplicadas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesAplicadas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_promocionesAplicadas != null)
+                    {
+                        _promocionesAplicadas.CollectionChanged -= FixupPromocionesAplicadas;
+                    }
+                    _promocionesAplicadas = value;
+                    if (_promocionesAplicadas != null)
+                    {
+                        _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesAplicadas");
+                }
+            }
+        }
+
+        private TrackableCollection<PromocionAplicada> _promocionesAplicadas;
 
         #endregion
 
@@ -22,11 +156,86 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            RecalculoComision = null;
+            PromocionesAplicadas.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupRecalculoComision(RecalculoComision previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Facturas.Contains(this))
+            {
+                previousValue.Facturas.Remove(this);
+            }
+            if (RecalculoComision != null)
+            {
+                if (!RecalculoComision.Facturas.Contains(this))
+                {
+                    RecalculoComision.Facturas.Add(this);
+                }
+                IDRecalculoComision = RecalculoComision.IDRecalculoComision;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("RecalculoComision")
+                    && (((RecalculoComision)ChangeTracker.OriginalValues["RecalculoComision"]) == RecalculoComision))
+                {
+                    ChangeTracker.OriginalValues.Remove("RecalculoComision");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("RecalculoComision", previousValue);
+                }
+                if (RecalculoComision != null && !RecalculoComision.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    RecalculoComision.StartTracking();
+                }
+            }
+        }
+
+        private void FixupPromocionesAplicadas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PromocionAplicada item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("PromocionesAplicadas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PromocionAplicada item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this))
+                    {
+                        item.Factura = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesAplicadas", item);
+                    }
+                }
+            }
+        }
 
         #endregion
     }

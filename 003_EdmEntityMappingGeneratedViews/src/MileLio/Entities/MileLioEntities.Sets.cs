@@ -87,5 +87,165 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Sucursal> _emptySucursal;
 
+        public ObjectQuery<Promocion> EmptyPromocionSet
+        {
+            get
+            {
+                if (_emptyPromocion == null)
+                {
+                    _emptyPromocion = CreateObjectSet<Promocion>("PromocionSet");
+                }
+                return _emptyPromocion;
+            }
+        }
+        private ObjectQuery<Promocion> _emptyPromocion;
+
+        public ObjectQuery<PromocionesGrupo> EmptyPromocionesGrupoSet
+        {
+            get
+            {
+                if (_emptyPromocionesGrupo == null)
+                {
+                    _emptyPromocionesGrupo = CreateObjectSet<PromocionesGrupo>("PromocionesGrupoSet");
+                }
+                return _emptyPromocionesGrupo;
+            }
+        }
+        private ObjectQuery<PromocionesGrupo> _emptyPromocionesGrupo;
+
+        public ObjectQuery<PromocionEnGrupo> EmptyPromocionEnGrupoSet
+        {
+            get
+            {
+                if (_emptyPromocionEnGrupo == null)
+                {
+                    _emptyPromocionEnGrupo = CreateObjectSet<PromocionEnGrupo>("PromocionEnGrupoSet");
+                }
+                return _emptyPromocionEnGrupo;
+            }
+        }
+        private ObjectQuery<PromocionEnGrupo> _emptyPromocionEnGrupo;
+
+        public ObjectQuery<VariableNegocio> EmptyVariableNegocioSet
+        {
+            get
+            {
+                if (_emptyVariableNegocio == null)
+                {
+                    _emptyVariableNegocio = CreateObjectSet<VariableNegocio>("VariableNegocioSet");
+                    _emptyVariableNegocio = _emptyVariableNegocio.Where("it.Borrado = false");
+                }
+                return _emptyVariableNegocio;
+            }
+        }
+        private ObjectQuery<VariableNegocio> _emptyVariableNegocio;
+
+        public ObjectQuery<TipoEmpleado> EmptyTipoEmpleadoSet
+        {
+            get
+            {
+                if (_emptyTipoEmpleado == null)
+                {
+                    _emptyTipoEmpleado = CreateObjectSet<TipoEmpleado>("TipoEmpleadoSet");
+                    _emptyTipoEmpleado = _emptyTipoEmpleado.Where("it.Borrado = false");
+                }
+                return _emptyTipoEmpleado;
+            }
+        }
+        private ObjectQuery<TipoEmpleado> _emptyTipoEmpleado;
+
+        public ObjectQuery<PromocionAplicada> EmptyPromocionAplicadaSet
+        {
+            get
+            {
+                if (_emptyPromocionAplicada == null)
+                {
+                    _emptyPromocionAplicada = CreateObjectSet<PromocionAplicada>("PromocionAplicadaSet");
+                }
+                return _emptyPromocionAplicada;
+            }
+        }
+        private ObjectQuery<PromocionAplicada> _emptyPromocionAplicada;
+
+        public ObjectQuery<RecalculoComision> EmptyRecalculoComisionSet
+        {
+            get
+            {
+                if (_emptyRecalculoComision == null)
+                {
+                    _emptyRecalculoComision = CreateObjectSet<RecalculoComision>("RecalculoComisionSet");
+                }
+                return _emptyRecalculoComision;
+            }
+        }
+        private ObjectQuery<RecalculoComision> _emptyRecalculoComision;
+
+        public ObjectQuery<CategoriaProducto> EmptyCategoriaProductoSet
+        {
+            get
+            {
+                if (_emptyCategoriaProducto == null)
+                {
+                    _emptyCategoriaProducto = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                    _emptyCategoriaProducto = _emptyCategoriaProducto.Where("it.Borrado = false");
+                }
+                return _emptyCategoriaProducto;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _emptyCategoriaProducto;
+
+        public ObjectQuery<PropiedadProducto> EmptyPropiedadProductoSet
+        {
+            get
+            {
+                if (_emptyPropiedadProducto == null)
+                {
+                    _emptyPropiedadProducto = CreateObjectSet<PropiedadProducto>("PropiedadProductoSet");
+                }
+                return _emptyPropiedadProducto;
+            }
+        }
+        private ObjectQuery<PropiedadProducto> _emptyPropiedadProducto;
+
+        public ObjectQuery<Calidad> EmptyCalidadSet
+        {
+            get
+            {
+                if (_emptyCalidad == null)
+                {
+                    _emptyCalidad = CreateObjectSet<Calidad>("CalidadSet");
+                    _emptyCalidad = _emptyCalidad.Where("it.Borrado = false");
+                }
+                return _emptyCalidad;
+            }
+        }
+        private ObjectQuery<Calidad> _emptyCalidad;
+
+        public ObjectQuery<UnidadGestion> EmptyUnidadGestionSet
+        {
+            get
+            {
+                if (_emptyUnidadGestion == null)
+                {
+                    _emptyUnidadGestion = CreateObjectSet<UnidadGestion>("UnidadGestionSet");
+                }
+                return _emptyUnidadGestion;
+            }
+        }
+        private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
+
+        public ObjectQuery<SistemaExterno> SistemaExternoSet
+        {
+            get
+            {
+                if (_sistemaExternoSet == null)
+                {
+                    _sistemaExternoSet = CreateObjectSet<SistemaExterno>("SistemaExternoSet");
+                }
+                return _sistemaExternoSet;
+            }
+        }
+        private ObjectQuery<SistemaExterno> _sistemaExternoSet;
+
     }
 }

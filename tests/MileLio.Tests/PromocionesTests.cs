@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brilania.PromocionesCommons;
+using MileLio.Common.BL;
+using MileLio.Common.BL.Utils;
+using MileLio.Commons.Exceptions;
+using MileLio.Entities;
+using Xunit;
+
+namespace MileLio.Tests
+{
+    public class PromocionesTests
+    {
+        private static Promocion Regla(Sesion s, string nombre, string condicion, string accion = "10", TipoPromocionComision tipo = TipoPromocionComision.Promocion)
+        {
+            return new Promocion { Nombre = nombre, TextoCondicion = condicion, TextoAccion = accion, IDEmpresa = s.Empresa, Habilitada = true, MensajePantalla = "Msj " + nombre, TipoPromocionComision = tipo };
+        }
+
+        /// <summary>
+        /// Un grupo del tipo dado, vigente desde ayer en la sucursal de la sesión, con las reglas en ese orden.
+        /// </summary>
+        private static PromocionesGrupo Grupo(Sesion s, string nombre, TipoPromocionComision tipo, params Promocion[] reglas)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var grupo = new PromocionesGrupo { Nombre = nombre, VigenciaDesde = DateTime.Today.AddDays(-1), IDEmpresa = s.Empresa, TipoPromocionComision = tipo };
+                grupo.Sucursales.Add(ctx.SucursalSet.Single(x => x.IDSucursal == s.Sucursal));
+                int orden = 0;
+                foreach (var r in reglas)
+                    grupo.Promociones.Add(new PromocionEnGrupo { Promocion = r, Orden = ++orden, PtajeComision = 5 });
+                ctx.AddObject("PromocionesGrupoSet", grupo);
+                ctx.SaveChanges();
+                return grupo;
+            }
+        }
+
+        [Fact]
+        public void LasPromocionesEnGrupoVienenConSusDeshabilitadasYSoloLasDeLaEmpresa()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10A");
+            Sesion otra = BaseDeDatos.NuevaSesion("PR10A2");
+            var a = Regla(s, "PR10A-1", "VERDADERO");
+            var b = Regla(s, "PR10A-2", "VERDADERO");
+            var grupo = Grupo(s, "PR10A", TipoPromocionComision.Promocion, a, b);
+            Grupo(otra, "PR10A2", TipoPromocionComision.Promocion, Regla(otra, "PR10A2-1", "VERDADERO"));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var pegs = ctx.EmptyPromocionEnGrupoSet.Where(x => x.IDPromocionesGrupo == grupo.IDPromocionesGrupo).OrderBy(x => x.Orden).ToList();
+                pegs[0].PromocionesDeshabilita.Add(pegs[1]);
+                pegs[0].PlanesPagosDeshabilita.Add(new PlanPagos { Nombre = "PR10A-PP", Cuotas = 3 });
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            var todas = facade.GetPromocionesEnGrupo();
+            Assert.Equal(new[] { "PR10A-1", "PR10A-2" }, todas.Select(x => x.Promocion.Nombre).OrderBy(x => x));
+            var primera = todas.Single(x => x.Promocion.Nombre == "PR10A-1");
+            Assert.Equal("PR10A-2", primera.PromocionesDeshabilita.Single().Promocion.Nombre);
+            Assert.Equal("PR10A-PP", primera.PlanesPagosDeshabilita.Single().Nombre);
+
+            var enGrupo = facade.GetPromocionesEnGrupo(grupo.GetEntityID(), new List<EntityID<Promocion>> { b.GetEntityID() }, null);
+            Assert.Equal("PR10A-2", enGrupo.Single().Promocion.Nombre);
+            Assert.Empty(facade.GetPromocionesEnGrupo(grupo.GetEntityID(), new List<EntityID<Promocion>>(), null));
+        }
+
+        [Fact]
+        public void ElGrupoDeLaSucursalEsElVigenteDeSuTipo()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10B");
+            Grupo(s, "PR10B-C", TipoPromocionComision.Comision, Regla(s, "PR10B-C1", "VERDADERO", tipo: TipoPromocionComision.Comision));
+            Grupo(s, "PR10B-P", TipoPromocionComision.Promocion, Regla(s, "PR10B-P1", "VERDADERO"));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var vencido = new PromocionesGrupo { Nombre = "PR10B-V", VigenciaDesde = DateTime.Today.AddDays(-10), VigenciaHasta = DateTime.Today.AddDays(-5), TipoPromocionComision = TipoPromocionComision.Promocion };
+                vencido.Sucursales.Add(ctx.SucursalSet.Single(x => x.IDSucursal == s.Sucursal));
+                ctx.AddObject("PromocionesGrupoSet", vencido);
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            Assert.Equal("PR10B-C", facade.GetGrupoComisionesSucursal(DateTime.Now).Nombre);
+            Assert.Null(facade.GetGrupoComisionesSucursal(DateTime.Today.AddDays(-3)));
+        }
+
+        [Fact]
+        public void LasPromocionesCorrenEnSuOrdenYLaAplicadaDeshabilitaLasQueNombra()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10C");
+            var grupo = Grupo(s, "PR10C", TipoPromocionComision.Promocion, Regla(s, "PR10C-1", "FALSO"), Regla(s, "PR10C-2", "VERDADERO", "15"), Regla(s, "PR10C-3", "VERDADERO"), Regla(s, "PR10C-4", "VERDADERO", "5"));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var pegs = ctx.EmptyPromocionEnGrupoSet.Where(x => x.IDPromocionesGrupo == grupo.IDPromocionesGrupo).OrderBy(x => x.Orden).ToList();
+                pegs[1].PromocionesDeshabilita.Add(pegs[2]);
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+            var promociones = facade.GetPromocionesEnGrupo();
+            var factura = new Factura();
+
+            var res = facade.EjecutarPromociones(factura, promociones, facade.GetEffectiveVariablesNegocio(DateTime.Now));
+
+            var nombres = res.PromocionesAplicadas.Select(x => promociones.Single(p => p.IDPromocion == x.IDPromocion).Promocion.Nombre);
+            Assert.Equal(new[] { "PR10C-2", "PR10C-4" }, nombres);
+            Assert.Equal(new[] { 15m, 5m }, res.PromocionesAplicadas.Select(x => x.DescuentoAplicado));
+            Assert.Equal(new[] { "Msj PR10C-2", "Msj PR10C-4" }, res.Mensajes);
+            Assert.Equal(res.PromocionesAplicadas, factura.PromocionesAplicadas);
+        }
+
+        [Fact]
+        public void UnaReglaQueNoCompilaNoSeGuardaYSeAvisaSegunSuTipo()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10D");
+            CommonFacade facade = s.Abrir();
+
+            var buena = Regla(s, "PR10D-1", "Factura.SumaLineas( [ Linea.Descuento ] , [ ] ) > 10", "DescuentoFactura(5)");
+            facade.SaveReglaPromocion(buena);
+            Assert.True(buena.IDPromocion > 0);
+            Assert.Equal(ObjectState.Unchanged, buena.ChangeTracker.State);
+
+            var sinCerrar = Regla(s, "PR10D-2", "Factura.SumaLineas( [ Linea.Descuento ] > 10");
+            Assert.Equal(ExceptionType.Warning, Assert.Throws<BusinessException>(() => facade.SaveReglaPromocion(sinCerrar)).ExceptionType);
+            var desconocida = Regla(s, "PR10D-3", "Inventada(1)", tipo: TipoPromocionComision.Comision);
+            Assert.Equal(ExceptionType.ObjectValidation, Assert.Throws<BusinessException>(() => facade.SaveReglaComsion(desconocida)).ExceptionType);
+            facade.CompilarComision(desconocida, false);
+            Assert.Throws<BusinessException>(() => facade.CompilarPromocion(Regla(s, "PR10D-4", " "), false));
+
+            facade.SaveReglaComsion(Regla(s, "PR10D-5", "VERDADERO", tipo: TipoPromocionComision.Comision));
+            Assert.Equal(new[] { "PR10D-1" }, facade.GetPromocionesByFilters("PR10D", TipoPromocionComision.Promocion).Select(x => x.Nombre));
+            Assert.Equal(new[] { "PR10D-5" }, facade.GetPromocionesByFilters("PR10D", TipoPromocionComision.Comision).Select(x => x.Nombre));
+        }
+
+        [Fact]
+        public void ElGrupoSeGuardaConSusSucursales()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10E");
+            CommonFacade facade = s.Abrir();
+            var grupo = new PromocionesGrupo { Nombre = "PR10E", VigenciaDesde = DateTime.Today, TipoPromocionComision = TipoPromocionComision.Promocion };
+            grupo.Sucursales.Add(facade.Sucursal);
+            grupo.Promociones.Add(new PromocionEnGrupo { Orden = 1, Promocion = Regla(s, "PR10E-1", "VERDADERO") });
+
+            facade.SaveGrupoPromociones(grupo);
+
+            Assert.Equal(ObjectState.Unchanged, grupo.ChangeTracker.State);
+            Assert.Equal("PR10E-1", facade.GetPromocionesEnGrupo().Single(x => x.IDPromocionesGrupo == grupo.IDPromocionesGrupo).Promocion.Nombre);
+        }
+
+        [Fact]
+        public void LasVariablesDeNegocioSeBuscanPorNombreYRigenEnSuFecha()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10F");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("VariableNegocioSet", new VariableNegocio { Nombre = "PR10FDOLAR", ValorNum = 40, ValidoDesde = DateTime.Today.AddDays(-30), ValidoHasta = DateTime.Today.AddDays(-1) });
+                ctx.AddObject("VariableNegocioSet", new VariableNegocio { Nombre = "PR10FDOLAR", ValorNum = 42, ValidoDesde = DateTime.Today, IDEmpresa = s.Empresa });
+                ctx.AddObject("VariableNegocioSet", new VariableNegocio { Nombre = "PR10FOTRA", ValorStr = "x", ValidoDesde = DateTime.Today, IDEmpresa = -1 });
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            Assert.Equal(new double?[] { 40, 42 }, facade.GetVariablesNegocioByFilters("PR10FDOLAR").Select(x => x.ValorNum));
+            Assert.Equal(42, facade.GetEffectiveVariablesNegocio(DateTime.Now).Single(x => x.Nombre.StartsWith("PR10F")).ValorNum);
+            Assert.Equal(40, facade.GetEffectiveVariablesNegocio(DateTime.Today.AddDays(-2)).Single(x => x.Nombre.StartsWith("PR10F")).ValorNum);
+        }
+
+        [Fact]
+        public void LaComisionEsLaDeLaPrimeraReglaDelTipoDeEmpleadoQueCumple()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10G");
+            long vendedor, cajero;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var tv = new TipoEmpleado { Nombre = "PR10G-V" };
+                var tc = new TipoEmpleado { Nombre = "PR10G-C" };
+                ctx.AddObject("TipoEmpleadoSet", tv);
+                ctx.AddObject("TipoEmpleadoSet", tc);
+                ctx.SaveChanges();
+                vendedor = tv.IDTipoEmpleado;
+                cajero = tc.IDTipoEmpleado;
+            }
+            var grupo = Grupo(s, "PR10G", TipoPromocionComision.Comision, Regla(s, "PR10G-1", "VERDADERO", tipo: TipoPromocionComision.Comision), Regla(s, "PR10G-2", "VERDADERO", tipo: TipoPromocionComision.Comision));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var primera = ctx.EmptyPromocionEnGrupoSet.Single(x => x.IDPromocionesGrupo == grupo.IDPromocionesGrupo && x.Orden == 1);
+                primera.IDTipoEmpleado = cajero;
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+            var vigente = facade.GetGrupoComisionesSucursal(DateTime.Now);
+            var factura = new Factura { TotalNeto = 1000 };
+
+            var paVendedor = facade.GenerateComisionVendedor(factura, new EntityID<TipoEmpleado>(vendedor), vigente, new List<VariableNegocio>(), true);
+            var paCajero = facade.GenerateComisionVendedor(factura, new EntityID<TipoEmpleado>(cajero), vigente, new List<VariableNegocio>(), false);
+
+            Assert.Equal(vigente.Promociones.Single(x => x.Orden == 2).IDPromocion, paVendedor.IDPromocion);
+            Assert.Equal(50m, paVendedor.DescuentoAplicado);
+            Assert.Equal(vigente.Promociones.Single(x => x.Orden == 1).IDPromocion, paCajero.IDPromocion);
+            Assert.Equal(new[] { paCajero }, factura.PromocionesAplicadas);
+            Assert.Null(facade.GenerateComisionVendedor(factura, null, null, null, true));
+        }
+
+        [Fact]
+        public void RegenerarComisionesCambiaElTipoDeEmpleadoReemplazaLasComisionesYQuedaElRecalculo()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10H");
+            var regla = Regla(s, "PR10H-1", "VERDADERO", tipo: TipoPromocionComision.Comision);
+            Grupo(s, "PR10H", TipoPromocionComision.Comision, regla);
+            long idFactura, idFueraDeRango, tipo;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var te = new TipoEmpleado { Nombre = "PR10H" };
+                ctx.AddObject("TipoEmpleadoSet", te);
+                var f = new Factura { FechaDocumento = DateTime.Now, IDSucursal = s.Sucursal, IDVendedor = s.Usuario, TotalNeto = 200 };
+                var fuera = new Factura { FechaDocumento = DateTime.Now.AddDays(-20), IDSucursal = s.Sucursal, IDVendedor = s.Usuario, TotalNeto = 300 };
+                f.PromocionesAplicadas.Add(new PromocionAplicada { IDPromocion = regla.IDPromocion, DescuentoAplicado = 99 });
+                ctx.AddObject("DocumentoSet", f);
+                ctx.AddObject("DocumentoSet", fuera);
+                ctx.SaveChanges();
+                idFactura = f.IDDocumento;
+                idFueraDeRango = fuera.IDDocumento;
+                tipo = te.IDTipoEmpleado;
+            }
+            CommonFacade facade = s.Abrir();
+
+            var res = facade.ReGenerateComisionVendedor(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), new EntityID<Usuario>(s.Usuario), new EntityID<Sucursal>(s.Sucursal), new EntityID<TipoEmpleado>(tipo));
+
+            Assert.Equal(10m, res.Single().DescuentoAplicado);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Assert.Equal(10m, ctx.EmptyPromocionAplicadaSet.Single(x => x.IDFactura == idFactura).DescuentoAplicado);
+                var f = ctx.EmptyFacturaSet.Single(x => x.IDDocumento == idFactura);
+                Assert.Equal(tipo, f.IDTipoEmpleadoVendedor);
+                Assert.Null(ctx.EmptyFacturaSet.Single(x => x.IDDocumento == idFueraDeRango).IDTipoEmpleadoVendedor);
+                var recalculo = facade.GetRecalculoComisiones(f.IDRecalculoComision).Single();
+                Assert.Equal(1, recalculo.CantidadFacturas);
+                Assert.Equal(tipo, recalculo.IDTipoEmpleado);
+                Assert.Contains(facade.GetRecalculoComisiones(null), x => x.ID == recalculo.ID);
+            }
+        }
+
+        [Fact]
+        public void ElEditorDeReglasOfreceOperacionesFuncionesAccionesYSistemasExternos()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("PR10I").Abrir();
+            Assert.Contains(">=", facade.GetPromocionesOperacionesValidas());
+            Assert.Contains(facade.GetPromocionesFunciones(), x => x.Nombre == "SumaLineas");
+            Assert.Contains(facade.GetPromocionesAcciones(), x => x.Nombre == "DescuentoFactura");
+            var sistemas = facade.GetPromocionesPropiedadesSistemasExternos();
+            Assert.Equal("\"Facebook\",\"Page_Fan\"", sistemas[0].Hijos[0].Hijos[0].Path);
+
+            var nodo = facade.GetArbolFuncionesHijos(new CallabeRuleMethod("Factura", "Factura", typeof(Factura)), 2);
+            var cliente = nodo.Hijos.Single(x => x.Nombre == "RecalculoComision");
+            Assert.Equal("Factura.RecalculoComision.FechaDesde", cliente.Hijos.Single(x => x.Nombre == "FechaDesde").Ruta);
+            Assert.Empty(cliente.Hijos.Single(x => x.Nombre == "FechaDesde").Hijos);
+        }
+
+        [Fact]
+        public void LosArbolesDePropiedadesTienenCadaNodoBajoSuPadreSinRepetidos()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10J");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("CategoriaProductoSet", new CategoriaProducto { Codigo = "PR10J", Nombre = "PR10J Color-Base" });
+                ctx.AddObject("PropiedadProductoSet", new PropiedadProducto { Nombre = "PR10J Tela", Valor = "Lino" });
+                ctx.AddObject("PropiedadProductoSet", new PropiedadProducto { Nombre = "PR10J Tela", Valor = "Algodón" });
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            var factura = facade.GetPromocionesPorpiedadesFactura();
+            var articulo = facade.GetPromocionesPorpiedadesArticulo();
+
+            foreach (var arbol in new[] { factura, articulo })
+            {
+                var nodos = Nodos(arbol).ToList();
+                Assert.Equal(nodos.Count, nodos.Select(x => x.Path).Distinct().Count());
+                foreach (var padre in nodos)
+                    foreach (var hijo in padre.Hijos)
+                        Assert.StartsWith(padre.Path + ".", hijo.Path);
+            }
+            var nodosArticulo = Nodos(articulo).ToDictionary(x => x.Path);
+            Assert.Equal("Unidad de Gestión", nodosArticulo["Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion"].Label);
+            Assert.Equal("Producto", nodosArticulo["Linea.SKUEmpresa.ProductoEmpresa"].Label);
+            Assert.Equal("PERMANENTE\nTemporada (De temporada)\nSALDO", nodosArticulo["Linea.SKUEmpresa.ProductoEmpresa.Producto.Temporalidad"].Label);
+            Assert.Equal("PR10J Color-Base código", nodosArticulo["Linea.PR10JColorBase_Codigo"].Label);
+            Assert.Equal("Algodón,Lino", nodosArticulo["Linea.PR10JTela"].Label);
+        }
+
+        private static IEnumerable<ReglaPropiedad> Nodos(ReglaPropiedad raiz)
+        {
+            yield return raiz;
+            foreach (var h in raiz.Hijos)
+                foreach (var n in Nodos(h))
+                    yield return n;
+        }
+
+        [Fact]
+        public void CalidadesYUnidadesDeGestionHabilitadas()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("PR10K").Abrir();
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("CalidadSet", new Calidad { Codigo = "PR10K2", Nombre = "Segunda", Orden = 2 });
+                ctx.AddObject("CalidadSet", new Calidad { Codigo = "PR10K1", Nombre = "Primera", Orden = 1 });
+                ctx.AddObject("CalidadSet", new Calidad { Codigo = "PR10K3", Nombre = "Borrada", Orden = 0, Borrado = true });
+                ctx.AddObject("UnidadGestionSet", new UnidadGestion { Codigo = "PR10K", Nombre = "PR10K Ropa", EsAbstracta = true });
+                ctx.AddObject("UnidadGestionSet", new UnidadGestion { Codigo = "PR10K", Nombre = "PR10K Camisas" });
+                ctx.SaveChanges();
+            }
+            Assert.Equal(new[] { "PR10K1", "PR10K2" }, facade.GetAllCalidadesHabilitadas().Where(x => x.Codigo.StartsWith("PR10K")).Select(x => x.Codigo));
+            var ug = facade.GetAllUnidadGestionYHabilitadas();
+            Assert.Equal(new[] { "PR10K Camisas", "PR10K Ropa" }, ug.Item1.Where(x => x.Codigo == "PR10K").Select(x => x.Nombre));
+            Assert.Equal(new[] { "PR10K Camisas" }, ug.Item2.Where(x => x.Codigo == "PR10K").Select(x => x.Nombre));
+        }
+    }
+}
