@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using MileLio.Commons.Exceptions;
-using MileLio.Common.BL.Reportes;
 using System.Text;
 using System.Data;
 using System.Transactions;
@@ -23,52 +22,23 @@ using System.Data.Entity.Core.Objects;
 
 using MileLio.Entities;
 using MileLio.Commons.Utils;
-using MileLio.Commons.Exceptions.Validation;
-using MileLio.Commons.Productos;
 using MileLio.Commons.Caja;
-using MileLio.Common.BL.CuentaCorriente;
-using MileLio.Common.BL.Consts;
-using DevExpress.XtraPrinting;
-using MileLio.Commons.Utils.Security;
 using ZaltaRio;
-using MileLio.Commons.Utils.StaticValidation;
-using FacturacionElectronica_Entidades;
-using MileLio.Entities.SCM;
-using MileLio.Commons.Reportes;
-using MileLio.Commons.Utils.Reportes;
-using MileLio.Common.BL.Parser2;
 
-using MileLio.Commons.Structs;
-using MileLio.Common.BL.Config;
 using MileLio.Commons.Interfaces;
 using MileLio.Common.BL.ParamObjects;
-using MileLio.Commons.Audit;
-using MileLio.Common.BL.Promociones;
-using MileLio.Common.BL.Collections;
 
-using Facebook.FacebookIntegration;
 
 
 using System.Transactions;
 
-using Infragistics.Win.UltraWinGrid;
 
 using MileLio.Common.BL.Asientos.Contables;
-using MileLio.Commons.Collections;
-using FiscalPrinterLib;
 using AsientosCommon;
-using MileLio.Commons.Utils.Exceptions;
-using CommisionsEngine;
-using MileLio.Common.BL.Precios;
 using System.Xml.Serialization;
 using MileLio.Commons.Enums;
-using PromocionesCommons;
 using System.Data.SqlClient;
-using MileLio.Common.BL.Reportes.FacturaCondicionIVA;
 using ZaltaRio.Enums;
-using MileLio.Common.BL.Devoluciones;
-using MileLio.Common.BL.PreciosCalculator;
-using MileLio.Common.BL.Security;
 
 namespace MileLio.Common.BL
 {
@@ -108,7 +78,7 @@ namespace MileLio.Common.BL
                 }
                 // The trimmed text is stored in the cache field, so later calls return it without
                 // touching the database.
-                _CodigosColumnsStringForConsultaSQL = sb.ToString().Remove(sb.Length - 3, 3);
+                _CodigosColumnsStringForConsultaSQL = sb.Length == 0 ? "" : sb.ToString().Remove(sb.Length - 4, 4);
             }
 
             return _CodigosColumnsStringForConsultaSQL;

@@ -7,6 +7,11 @@ using MileLio.Common.BL.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Entities;
 using Xunit;
+using System.IO;
+using System.Reflection;
+using MileLio.Commons.Enums;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Tests
 {
@@ -79,6 +84,9 @@ namespace MileLio.Tests
             }
             CommonFacade facade = s.Abrir();
 
+            var promo = facade.GetGrupoPromocionesSucursal(facade.Sucursal);
+            Assert.Equal("PR10B-P", promo.Nombre);
+            Assert.Equal("PR10B-P1", promo.Promociones.Single().Promocion.Nombre);
             Assert.Equal("PR10B-C", facade.GetGrupoComisionesSucursal(DateTime.Now).Nombre);
             Assert.Null(facade.GetGrupoComisionesSucursal(DateTime.Today.AddDays(-3)));
         }
@@ -312,5 +320,295 @@ namespace MileLio.Tests
             Assert.Equal(new[] { "PR10K Camisas", "PR10K Ropa" }, ug.Item1.Where(x => x.Codigo == "PR10K").Select(x => x.Nombre));
             Assert.Equal(new[] { "PR10K Camisas" }, ug.Item2.Where(x => x.Codigo == "PR10K").Select(x => x.Nombre));
         }
+    }
+
+    /// <summary>
+    /// Lo de CommonFacade.23: vistas de consultas SQL, grillas, interfaz de shopping, inventarios,
+    /// asientos y consultas de pagos.
+    /// </summary>
+    public class PromocionesConsultasTests
+    {
+        [Fact]
+        public void LasVistasDeUnaConsultaSeGuardanSeCambianYSeBorran()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("PR10L").Abrir();
+            ConsultaSQL consulta;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("ConsultaSQLSet", new ConsultaSQL { Nombre = "PR10L", Query = "SELECT 1" });
+                ctx.SaveChanges();
+            }
+            using (var ctx = BaseDeDatos.Contexto())
+                consulta = ctx.EmptyConsultaSQLSet.Single(x => x.Nombre == "PR10L");
+
+            var vista = facade.SaveConsultaSQLView(consulta, null, "<layout/>", "PR10L-V", TipoViewConsultaSQL.Pivot);
+            Assert.True(vista.IDConsultaSQLView > 0);
+            Assert.Equal(ObjectState.Unchanged, vista.ChangeTracker.State);
+            Assert.Equal(ObjectState.Unchanged, consulta.ChangeTracker.State);
+            facade.SaveConsultaSQLView(consulta, vista, "<otro/>", "PR10L-V2", TipoViewConsultaSQL.Grafico);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var guardada = ctx.EmptyConsultaSQLViewSet.Single(x => x.IDConsultaSQL == consulta.IDConsultaSQL);
+                Assert.Equal(new object[] { "PR10L-V2", "<otro/>", TipoViewConsultaSQL.Grafico }, new object[] { guardada.Nombre, guardada.Layout, guardada.TipoView });
+            }
+
+            facade.DeleteConsultaSQLView(vista.GetEntityID());
+            facade.DeleteConsultaSQLView(vista.GetEntityID());
+            facade.DeleteConsultaSQL(consulta);
+            facade.DeleteConsultaSQL(consulta);
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.False(ctx.EmptyConsultaSQLSet.Any(x => x.Nombre == "PR10L"));
+            Assert.Throws<BusinessException>(() => facade.SaveConsultaSQLView(null, null, "", "", TipoViewConsultaSQL.Grilla));
+        }
+
+        [Fact]
+        public void LasColumnasDeCodigosDeCategoriaNoDejanComaFinalNiFallanSinCategorias()
+        {
+            BaseDeDatos.Contexto().Dispose();
+            var campo = typeof(CommonFacade).GetField("_CodigosColumnsStringForConsultaSQL", BindingFlags.NonPublic | BindingFlags.Static);
+            var metodo = typeof(CommonFacade).GetMethod("GetCategoriaCodigosColumnsStringForConsultaSQL", BindingFlags.NonPublic | BindingFlags.Static);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                campo.SetValue(null, null);
+                bool sinEstructura = !ctx.EmptyCategoriaProductoSet.Any(x => x.EstructurasUnidadGestion.Any());
+                if (sinEstructura)
+                    Assert.Equal("", metodo.Invoke(null, new object[] { ctx }));
+
+                var cat = new CategoriaProducto { Codigo = "PR10M", Nombre = "PR10M" };
+                cat.EstructurasUnidadGestion.Add(new EstructuraUnidadGestion { IDUnidadGestion = 1 });
+                ctx.AddObject("CategoriaProductoSet", cat);
+                ctx.AddObject("CategoriaProductoSet", new CategoriaProducto { Codigo = "PR10M2", Nombre = "PR10M2" });
+                ctx.SaveChanges();
+                campo.SetValue(null, null);
+                string columnas = (string)metodo.Invoke(null, new object[] { ctx });
+                Assert.EndsWith("COD_CAT_" + cat.IDCategoriaProducto + " [PR10M_cod]", columnas);
+                Assert.DoesNotContain("PR10M2", columnas);
+                campo.SetValue(null, null);
+            }
+        }
+
+        [Fact]
+        public void LasGrillasDelUsuarioYLasPublicasSeGuardanCambianYBorran()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10N");
+            Sesion otro = BaseDeDatos.NuevaSesion("PR10N2");
+            CommonFacade facade = s.Abrir();
+            CommonFacade facadeOtro = otro.Abrir();
+            facade.SaveCasoUsoGridView(null, "pr10n-clientes", "Mia", false, "L1", s.Usuario);
+            facadeOtro.SaveCasoUsoGridView(null, "PR10N-Clientes", "Privada", false, "L2", otro.Usuario);
+            facadeOtro.SaveCasoUsoGridView(null, "PR10N-Clientes", "Publica", true, "L3", otro.Usuario);
+
+            var vistas = facade.GetAllCasosDeUsoGridView(s.Usuario, "pr10N-CLIENTES");
+            Assert.Equal(new[] { "Mia", "Publica" }, vistas.Select(x => x.NombreVista).OrderBy(x => x));
+
+            var mia = vistas.Single(x => x.NombreVista == "Mia");
+            facade.SaveCasoUsoGridView(mia.GetEntityID(), "ignorado", "ignorado", true, "L1b", s.Usuario);
+            facade.UpdateCasoUsoGridViewVisibilidad(mia.IDCasoUsoGridView, true);
+            var cambiada = facadeOtro.GetAllCasosDeUsoGridView(otro.Usuario, "PR10N-CLIENTES").Single(x => x.NombreVista == "Mia");
+            Assert.Equal("L1b", cambiada.Layout);
+            Assert.Equal(s.Usuario, cambiada.UsrModificacion);
+
+            facade.DeleteCasoUsoGridView(mia);
+            facade.DeleteCasoUsoGridView(mia);
+            Assert.Equal(new[] { "Publica" }, facade.GetAllCasosDeUsoGridView(s.Usuario, "PR10N-CLIENTES").Select(x => x.NombreVista));
+        }
+
+        public class ShoppingDePrueba : IShopping
+        {
+            public static readonly List<string> Recibido = new List<string>();
+
+            public string CodeName
+            {
+                get { return "PR10-MALL"; }
+            }
+
+            public string ProcesarFactura(IDocumentoSelectionData factura, bool esRollback)
+            {
+                Recibido.Add("F" + factura.ID);
+                return "OK";
+            }
+
+            public string ProcesarAnulacion(long idDocumento, string serieInterna, long numeroInterno)
+            {
+                return "ANULADO";
+            }
+
+            public void ProcesarCierreCaja(long idArqueoCaja)
+            {
+                Recibido.Add("C" + idArqueoCaja);
+            }
+        }
+
+        [Fact]
+        public void LaInterfazDeShoppingSeBuscaPorSuCodigoYSoloLaUsaUnaSucursalDeShopping()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10O");
+            CommonFacade facade = s.Abrir();
+            Assert.IsType<ShoppingDePrueba>(facade.GetInterfazShopping("pr10-mall"));
+            Assert.Null(facade.GetInterfazShopping("PR10-OTRO"));
+
+            Assert.Null(facade.ExecuteAfterFactura(new FacturaSelectionData()));
+            Assert.Null(facade.ExecuteAfterAnulacionFormulario(new AnulacionFormularioSelectionData()));
+            facade.ExecuteAfterCierreCaja(new EntityID<ArqueoCaja>(1));
+            Assert.Empty(ShoppingDePrueba.Recibido);
+
+            // En un shopping, el nombre de su interfaz sale de la configuración de la base (SQL directo).
+            facade.Sucursal.EsShopping = true;
+            var ex = Assert.Throws<BusinessException>(() => facade.ExecuteAfterFactura(new FacturaSelectionData()));
+            Assert.Equal(ExceptionType.Error, ex.ExceptionType);
+        }
+
+        private static long Ubicacion(Sesion s, out long deposito)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                deposito = ctx.EmptyDepositoSet.Single(x => x.IDSucursal == s.Sucursal).IDDeposito;
+                var u = new DepositoUbicacion { IDDeposito = deposito, CodigoBarras = "U" + s.Sucursal };
+                ctx.AddObject("DepositoUbicacionSet", u);
+                if (!ctx.EmptyTipoMovimientoStockSet.Any(x => x.Codigo == StockCommonMgr.CodigoTipoMovimientoRegularizacion))
+                    ctx.AddObject("TipoMovimientoStockSet", new TipoMovimientoStock { Codigo = StockCommonMgr.CodigoTipoMovimientoRegularizacion, Nombre = "Regularización" });
+                ctx.SaveChanges();
+                return u.IDDepositoUbicacion;
+            }
+        }
+
+        [Fact]
+        public void UnInventarioSeCuentaSeBuscaYAlRegularizarMueveElStockDeLasDiferenciasYSeFinaliza()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10P");
+            long deposito;
+            long ubicacion = Ubicacion(s, out deposito);
+            CommonFacade facade = s.Abrir();
+            var inventario = new Inventario { IDDeposito = deposito };
+
+            facade.SaveInventarioNoFinalizado(inventario, new List<InventarioSKUSelectionData> { new InventarioSKUSelectionData { IDSKUEmpresa = 7, CantidadContada = 3, CantidadTeorica = 5 } });
+            Assert.Equal(ObjectState.Unchanged, inventario.ChangeTracker.State);
+            Assert.True(facade.ExisteInventarioNoFinalizado(new EntityID<Deposito>(deposito)));
+            facade.SaveInventarioNoFinalizado(inventario, new List<InventarioSKUSelectionData>
+            {
+                new InventarioSKUSelectionData { IDSKUEmpresa = 7, CantidadContada = 4, CantidadTeorica = 5 },
+                new InventarioSKUSelectionData { IDSKUEmpresa = 8, CantidadContada = 2, CantidadTeorica = 2 }
+            });
+            var lineas = facade.GetInvetarioSKUs(inventario.GetEntityID());
+            Assert.Equal(new[] { -1.0, 0.0 }, lineas.Select(x => x.Diferencia));
+            var encontrado = facade.GetInventariosByFilter("PR10P", new EntityID<Sucursal>(s.Sucursal), null, true).Single();
+            Assert.Equal(new object[] { inventario.IDInventario, 2, "Depósito PR10P" }, new object[] { encontrado.ID, encontrado.CantidadLineas, encontrado.Deposito });
+
+            facade.RegularizarInventario(inventario.GetEntityID(), lineas, "PR10P conteo");
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var mov = ctx.EmptyMovimientoStockSet.Single(x => x.Observaciones == "PR10P conteo");
+                Assert.Equal(new object[] { 7L, -1.0, ubicacion, s.Sucursal }, new object[] { mov.IDSKUEmpresa, mov.Cantidad, mov.IDUbicacion, mov.IDSucursal.Value });
+            }
+            Assert.False(facade.ExisteInventarioNoFinalizado(new EntityID<Deposito>(deposito)));
+            Assert.Empty(facade.GetInventariosByFilter("PR10P", null, null, true));
+            Assert.Equal(EstadoInventario.Finalizado, facade.GetInventariosByFilter(null, null, new EntityID<Deposito>(deposito), false).Single().Estado);
+            Assert.Throws<BusinessException>(() => facade.RegularizarInventario(inventario.GetEntityID(), lineas, ""));
+            Assert.Throws<BusinessException>(() => facade.SaveInventarioNoFinalizado(inventario, lineas));
+            Assert.Throws<EntityNotFoundException>(() => facade.RegularizarInventario(new EntityID<Inventario>(-1), lineas, ""));
+        }
+
+        [Fact]
+        public void BorrarUnInventarioQueNoEstaEsUnError()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10Q");
+            long deposito;
+            Ubicacion(s, out deposito);
+            CommonFacade facade = s.Abrir();
+            var inventario = new Inventario { IDDeposito = deposito };
+            facade.SaveInventarioNoFinalizado(inventario, null);
+
+            facade.DeleteInventario(inventario.GetEntityID());
+
+            Assert.False(facade.ExisteInventarioNoFinalizado(new EntityID<Deposito>(deposito)));
+            Assert.Equal(typeof(Inventario), Assert.Throws<EntityNotFoundException>(() => facade.DeleteInventario(inventario.GetEntityID())).EntityType);
+        }
+
+        /// <summary>
+        /// Una caja de la sucursal abierta y cerrada hoy, con una factura pagada en efectivo, con
+        /// tarjeta en promoción y con cheque.
+        /// </summary>
+        private static ArqueoCaja CierreConVentas(Sesion s, string codigo, out long caja)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var c = new Caja { NombreCaja = codigo, IDSucursal = s.Sucursal };
+                var apertura = new ArqueoCaja { Fecha = DateTime.Now, Caja = c };
+                ctx.AddObject("ArqueoCajaSet", apertura);
+                ctx.SaveChanges();
+                var cierre = new ArqueoCaja { Fecha = DateTime.Now, Caja = c, IDAperturaCaja = apertura.IDArqueoCaja };
+                ctx.AddObject("ArqueoCajaSet", cierre);
+                var factura = new Factura { FechaDocumento = DateTime.Now, IDSucursal = s.Sucursal, IDArqueoApertura = apertura.IDArqueoCaja, TotalNeto = 30 };
+                var plan = new PlanPagos { Nombre = codigo, TarjetaCredito = new TarjetaCredito { Nombre = codigo + " Visa" } };
+                factura.MediosPago.Add(new FacturaMedioPago { Monto = 10.005m, TipoMedioPago = new TipoMedioPago { Nombre = codigo + " Efectivo", tMedioPago = (int)TipoMPago.Efectivo } });
+                factura.MediosPago.Add(new FacturaMedioPago { Monto = 20.004m, PlanPagos = plan, PromocionFinanciera = new PromocionFinanciera { Nombre = codigo + " Promo" },
+                    TipoMedioPago = new TipoMedioPago { Nombre = codigo + " Tarjeta", tMedioPago = (int)TipoMPago.Plastico } });
+                factura.MediosPago.Add(new FacturaMedioPago { Monto = 0, ChequeNumero = "123", TipoMedioPago = new TipoMedioPago { Nombre = codigo + " Cheque", tMedioPago = (int)TipoMPago.Cheques } });
+                ctx.AddObject("DocumentoSet", factura);
+                ctx.SaveChanges();
+                caja = c.IDCaja;
+                return cierre;
+            }
+        }
+
+        [Fact]
+        public void LosAsientosDeUnCierreLlevanCadaMedioDePagoAlDebeYLasVentasAlHaberConSuRedondeo()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10R");
+            long caja;
+            var cierre = CierreConVentas(s, "PR10R", out caja);
+            CommonFacade facade = s.Abrir();
+            string dir = Path.Combine(Path.GetTempPath(), "PR10R" + Guid.NewGuid().ToString("N"));
+            string log = Path.Combine(dir, "asientos.log");
+            Directory.CreateDirectory(dir);
+
+            Assert.Equal(AsientosMgrCodigos.ERROR, facade.GenerarAsientos(cierre.GetEntityID(), false, dir, log, true, ';', true, 0).Item1);
+            var res = facade.GenerarAsientos(cierre.GetEntityID(), false, dir, log, true, ';', true, 1);
+
+            string fecha = cierre.Fecha.ToString("yyyyMMdd"), concepto = "Cierre de caja " + cierre.IDArqueoCaja;
+            Assert.Equal(AsientosMgrCodigos.OK, res.Item1);
+            Assert.Equal(5, res.Item2);
+            Assert.Equal(new[] { "FECHA;CUENTA;DEBE;HABER;CONCEPTO",
+                fecha + ";PR10R Cheque;0.00;0.00;" + concepto, fecha + ";PR10R Efectivo;10.00;0.00;" + concepto, fecha + ";PR10R Tarjeta;20.00;0.00;" + concepto,
+                fecha + ";VENTAS;0.00;30.01;" + concepto, fecha + ";REDONDEO;0.01;0.00;" + concepto }, res.Item3.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+            Assert.Equal(res.Item3, File.ReadAllText(Path.Combine(dir, "ASIENTOS_" + cierre.IDArqueoCaja + ".txt")));
+            Assert.Contains("no cuadra", File.ReadAllText(log));
+
+            Assert.Equal(AsientosMgrCodigos.NADA_QUE_GENERAR, facade.GenerarAsientos(cierre.GetEntityID(), false, dir, log, true, ';', false, 1).Item1);
+            Assert.True(facade.GenerarAsiento(cierre.GetEntityID(), dir, log, true, ';', false, 1));
+            Assert.Equal(AsientosMgrCodigos.NADA_QUE_GENERAR, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), null, false, dir, log, false, ';', false, 1).Item1);
+            facade.MarcarAsientoPendienteGeneracion(cierre.GetEntityID());
+            Assert.Equal(5, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), null, false, dir, log, false, ',', false, 1).Item2);
+            Assert.Equal(5, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), DateTime.Today, false, dir, log, true, ',', false, 1).Item2);
+            Assert.Throws<EntityNotFoundException>(() => facade.MarcarAsientoPendienteGeneracion(new EntityID<ArqueoCaja>(-1)));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void LaConsultaDeMediosDePagoFiltraPorCajaTarjetaPromocionYTipoYLosChequesAparte()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("PR10S");
+            long caja;
+            CierreConVentas(s, "PR10S", out caja);
+            CommonFacade facade = s.Abrir();
+            var suc = new EntityID<Sucursal>(s.Sucursal);
+            DateTime desde = DateTime.Today, hasta = DateTime.Today.AddDays(1);
+
+            Assert.Equal(3, facade.ConsultaMediosPago(desde, hasta, suc, new EntityID<Caja>(caja), null, null, null, false, null, null).Count);
+            Assert.Empty(facade.ConsultaMediosPago(desde, hasta, suc, new EntityID<Caja>(-1), null, null, null, false, null, null));
+            var conTarjeta = facade.ConsultaMediosPago(desde, hasta, suc, null, null, null, null, false, new List<string> { "PR10S Promo" }, null).Single();
+            Assert.Equal(new object[] { "PR10S Tarjeta", "PR10S Visa", 20.004m }, new object[] { conTarjeta.TipoMedioPago, conTarjeta.TarjetaCredito, conTarjeta.Monto });
+            Assert.Equal("PR10S Promo", facade.ConsultaMediosPagoPromociones(desde, hasta, suc, null, null, null, null, true).Single().PromocionFinanciera);
+            Assert.Equal("123", facade.GetChequesRecibidos(desde, hasta, suc, null).Single().ChequeNumero);
+            Assert.Empty(facade.GetChequesRecibidos(desde.AddDays(-3), desde.AddDays(-1), suc, null));
+        }
+    }
+
+    internal static class AsientosMgrCodigos
+    {
+        public const int OK = MileLio.Common.BL.Asientos.Contables.AsientosMgr.OK;
+        public const int ERROR = MileLio.Common.BL.Asientos.Contables.AsientosMgr.ERROR;
+        public const int NADA_QUE_GENERAR = MileLio.Common.BL.Asientos.Contables.AsientosMgr.NADA_QUE_GENERAR;
     }
 }

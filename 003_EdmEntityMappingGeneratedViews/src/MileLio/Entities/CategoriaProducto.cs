@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(EstructuraUnidadGestion))]
     public partial class CategoriaProducto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -184,6 +185,42 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public TrackableCollection<EstructuraUnidadGestion> EstructurasUnidadGestion
+        {
+            get
+            {
+                if (_estructurasUnidadGestion == null)
+                {
+                    _estructurasUnidadGestion = new TrackableCollection<EstructuraUnidadGestion>();
+                    _estructurasUnidadGestion.CollectionChanged += FixupEstructurasUnidadGestion;
+                }
+                return _estructurasUnidadGestion;
+            }
+            set
+            {
+                if (!ReferenceEquals(_estructurasUnidadGestion, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_estructurasUnidadGestion != null)
+                    {
+                        _estructurasUnidadGestion.CollectionChanged -= FixupEstructurasUnidadGestion;
+                    }
+                    _estructurasUnidadGestion = value;
+                    if (_estructurasUnidadGestion != null)
+                    {
+                        _estructurasUnidadGestion.CollectionChanged += FixupEstructurasUnidadGestion;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EstructurasUnidadGestion");
+                }
+            }
+        }
+
+        private TrackableCollection<EstructuraUnidadGestion> _estructurasUnidadGestion;
+
         #endregion
 
         #region Change Tracking
@@ -268,11 +305,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            EstructurasUnidadGestion.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupEstructurasUnidadGestion(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (EstructuraUnidadGestion item in e.NewItems)
+                {
+                    item.Categoria = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EstructurasUnidadGestion", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (EstructuraUnidadGestion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Categoria, this))
+                    {
+                        item.Categoria = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EstructurasUnidadGestion", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

@@ -7,6 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ArqueoCaja))]
+    [KnownType(typeof(FacturaMedioPago))]
     [KnownType(typeof(PromocionAplicada))]
     [KnownType(typeof(RecalculoComision))]
     public partial class Factura : Documento
@@ -88,9 +90,107 @@ namespace MileLio.Entities
 
         private decimal _totalNeto;
 
+        [DataMember]
+        public Nullable<long> IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCliente;
+
+        [DataMember]
+        public Nullable<long> IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    if (!IsDeserializing)
+                    {
+                        if (ArqueoApertura != null && ArqueoApertura.IDArqueoCaja != value)
+                        {
+                            ArqueoApertura = null;
+                        }
+                    }
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
+        private Nullable<long> _iDArqueoApertura;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public ArqueoCaja ArqueoApertura
+        {
+            get { return _arqueoApertura; }
+            set
+            {
+                if (!ReferenceEquals(_arqueoApertura, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _arqueoApertura;
+                    _arqueoApertura = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupArqueoApertura(previousValue);
+                        OnNavigationPropertyChanged("ArqueoApertura");
+                    }
+                }
+            }
+        }
+
+        private ArqueoCaja _arqueoApertura;
+
+        [DataMember]
+        public TrackableCollection<FacturaMedioPago> MediosPago
+        {
+            get
+            {
+                if (_mediosPago == null)
+                {
+                    _mediosPago = new TrackableCollection<FacturaMedioPago>();
+                    _mediosPago.CollectionChanged += FixupMediosPago;
+                }
+                return _mediosPago;
+            }
+            set
+            {
+                if (!ReferenceEquals(_mediosPago, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_mediosPago != null)
+                    {
+                        _mediosPago.CollectionChanged -= FixupMediosPago;
+                    }
+                    _mediosPago = value;
+                    if (_mediosPago != null)
+                    {
+                        _mediosPago.CollectionChanged += FixupMediosPago;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("MediosPago");
+                }
+            }
+        }
+
+        private TrackableCollection<FacturaMedioPago> _mediosPago;
 
         [DataMember]
         public RecalculoComision RecalculoComision
@@ -156,6 +256,8 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            ArqueoApertura = null;
+            MediosPago.Clear();
             RecalculoComision = null;
             PromocionesAplicadas.Clear();
         }
@@ -163,6 +265,71 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupArqueoApertura(ArqueoCaja previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ArqueoApertura != null)
+            {
+                IDArqueoApertura = ArqueoApertura.IDArqueoCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ArqueoApertura")
+                    && (((ArqueoCaja)ChangeTracker.OriginalValues["ArqueoApertura"]) == ArqueoApertura))
+                {
+                    ChangeTracker.OriginalValues.Remove("ArqueoApertura");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ArqueoApertura", previousValue);
+                }
+                if (ArqueoApertura != null && !ArqueoApertura.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ArqueoApertura.StartTracking();
+                }
+            }
+        }
+
+        private void FixupMediosPago(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FacturaMedioPago item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("MediosPago", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FacturaMedioPago item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this))
+                    {
+                        item.Factura = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("MediosPago", item);
+                    }
+                }
+            }
+        }
 
         private void FixupRecalculoComision(RecalculoComision previousValue)
         {

@@ -87,6 +87,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Sucursal> _emptySucursal;
 
+        public ObjectQuery<Deposito> EmptyDepositoSet
+        {
+            get
+            {
+                if (_emptyDeposito == null)
+                {
+                    _emptyDeposito = CreateObjectSet<Deposito>("DepositoSet");
+                    _emptyDeposito = _emptyDeposito.Where("it.Borrado = false");
+                }
+                return _emptyDeposito;
+            }
+        }
+        private ObjectQuery<Deposito> _emptyDeposito;
+
         public ObjectQuery<Promocion> EmptyPromocionSet
         {
             get
@@ -246,6 +260,206 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<SistemaExterno> _sistemaExternoSet;
+
+        public ObjectQuery<ConsultaSQL> EmptyConsultaSQLSet
+        {
+            get
+            {
+                if (_emptyConsultaSQL == null)
+                {
+                    _emptyConsultaSQL = CreateObjectSet<ConsultaSQL>("ConsultaSQLSet");
+                }
+                return _emptyConsultaSQL;
+            }
+        }
+        private ObjectQuery<ConsultaSQL> _emptyConsultaSQL;
+
+        public ObjectQuery<ConsultaSQLView> EmptyConsultaSQLViewSet
+        {
+            get
+            {
+                if (_emptyConsultaSQLView == null)
+                {
+                    _emptyConsultaSQLView = CreateObjectSet<ConsultaSQLView>("ConsultaSQLViewSet");
+                }
+                return _emptyConsultaSQLView;
+            }
+        }
+        private ObjectQuery<ConsultaSQLView> _emptyConsultaSQLView;
+
+        public ObjectQuery<CasoUsoGridView> CasoUsoGridViewSet
+        {
+            get
+            {
+                if (_casoUsoGridViewSet == null)
+                {
+                    _casoUsoGridViewSet = CreateObjectSet<CasoUsoGridView>("CasoUsoGridViewSet");
+                }
+                return _casoUsoGridViewSet;
+            }
+        }
+        private ObjectQuery<CasoUsoGridView> _casoUsoGridViewSet;
+
+        public ObjectQuery<CasoUsoGridView> EmptyCasoUsoGridViewSet
+        {
+            get
+            {
+                if (_emptyCasoUsoGridView == null)
+                {
+                    _emptyCasoUsoGridView = CreateObjectSet<CasoUsoGridView>("CasoUsoGridViewSet");
+                }
+                return _emptyCasoUsoGridView;
+            }
+        }
+        private ObjectQuery<CasoUsoGridView> _emptyCasoUsoGridView;
+
+        public ObjectQuery<Inventario> EmptyInventarioSet
+        {
+            get
+            {
+                if (_emptyInventario == null)
+                {
+                    _emptyInventario = CreateObjectSet<Inventario>("InventarioSet");
+                }
+                return _emptyInventario;
+            }
+        }
+        private ObjectQuery<Inventario> _emptyInventario;
+
+        public ObjectQuery<InventarioSKU> EmptyInventarioSKUSet
+        {
+            get
+            {
+                if (_emptyInventarioSKU == null)
+                {
+                    _emptyInventarioSKU = CreateObjectSet<InventarioSKU>("InventarioSKUSet");
+                }
+                return _emptyInventarioSKU;
+            }
+        }
+        private ObjectQuery<InventarioSKU> _emptyInventarioSKU;
+
+        public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
+        {
+            get
+            {
+                if (_emptyDepositoUbicacion == null)
+                {
+                    _emptyDepositoUbicacion = CreateObjectSet<DepositoUbicacion>("DepositoUbicacionSet");
+                    _emptyDepositoUbicacion = _emptyDepositoUbicacion.Where("it.Borrado = false");
+                }
+                return _emptyDepositoUbicacion;
+            }
+        }
+        private ObjectQuery<DepositoUbicacion> _emptyDepositoUbicacion;
+
+        public ObjectQuery<TipoMovimientoStock> EmptyTipoMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyTipoMovimientoStock == null)
+                {
+                    _emptyTipoMovimientoStock = CreateObjectSet<TipoMovimientoStock>("TipoMovimientoStockSet");
+                    _emptyTipoMovimientoStock = _emptyTipoMovimientoStock.Where("it.Borrado = false");
+                }
+                return _emptyTipoMovimientoStock;
+            }
+        }
+        private ObjectQuery<TipoMovimientoStock> _emptyTipoMovimientoStock;
+
+        public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyMovimientoStock == null)
+                {
+                    _emptyMovimientoStock = CreateObjectSet<MovimientoStock>("MovimientoStockSet");
+                }
+                return _emptyMovimientoStock;
+            }
+        }
+        private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
+
+        public ObjectQuery<Caja> EmptyCajaSet
+        {
+            get
+            {
+                if (_emptyCaja == null)
+                {
+                    _emptyCaja = CreateObjectSet<Caja>("CajaSet");
+                    _emptyCaja = _emptyCaja.Where("it.Borrado = false");
+                }
+                return _emptyCaja;
+            }
+        }
+        private ObjectQuery<Caja> _emptyCaja;
+
+        public ObjectQuery<ArqueoCaja> ArqueoCajaSet
+        {
+            get
+            {
+                if (_arqueoCajaSet == null)
+                {
+                    _arqueoCajaSet = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet").Include("Caja");
+                }
+                return _arqueoCajaSet;
+            }
+        }
+        private ObjectQuery<ArqueoCaja> _arqueoCajaSet;
+
+        public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
+        {
+            get
+            {
+                if (_emptyArqueoCaja == null)
+                {
+                    _emptyArqueoCaja = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet");
+                }
+                return _emptyArqueoCaja;
+            }
+        }
+        private ObjectQuery<ArqueoCaja> _emptyArqueoCaja;
+
+        public ObjectQuery<TipoMedioPago> EmptyTipoMedioPagoSet
+        {
+            get
+            {
+                if (_emptyTipoMedioPago == null)
+                {
+                    _emptyTipoMedioPago = CreateObjectSet<TipoMedioPago>("TipoMedioPagoSet");
+                    _emptyTipoMedioPago = _emptyTipoMedioPago.Where("it.Borrado = false");
+                }
+                return _emptyTipoMedioPago;
+            }
+        }
+        private ObjectQuery<TipoMedioPago> _emptyTipoMedioPago;
+
+        public ObjectQuery<TarjetaCredito> EmptyTarjetaCreditoSet
+        {
+            get
+            {
+                if (_emptyTarjetaCredito == null)
+                {
+                    _emptyTarjetaCredito = CreateObjectSet<TarjetaCredito>("TarjetaCreditoSet");
+                    _emptyTarjetaCredito = _emptyTarjetaCredito.Where("it.Borrado = false");
+                }
+                return _emptyTarjetaCredito;
+            }
+        }
+        private ObjectQuery<TarjetaCredito> _emptyTarjetaCredito;
+
+        public ObjectQuery<FacturaMedioPago> EmptyFacturaMedioPagoSet
+        {
+            get
+            {
+                if (_emptyFacturaMedioPago == null)
+                {
+                    _emptyFacturaMedioPago = CreateObjectSet<FacturaMedioPago>("FacturaMedioPagoSet");
+                }
+                return _emptyFacturaMedioPago;
+            }
+        }
+        private ObjectQuery<FacturaMedioPago> _emptyFacturaMedioPago;
 
     }
 }

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(TarjetaCredito))]
     public partial class PlanPagos : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -180,9 +181,54 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDTarjetaCredito
+        {
+            get { return _iDTarjetaCredito; }
+            set
+            {
+                if (_iDTarjetaCredito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTarjetaCredito", _iDTarjetaCredito);
+                    if (!IsDeserializing)
+                    {
+                        if (TarjetaCredito != null && TarjetaCredito.IDTarjetaCredito != value)
+                        {
+                            TarjetaCredito = null;
+                        }
+                    }
+                    _iDTarjetaCredito = value;
+                    OnPropertyChanged("IDTarjetaCredito");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTarjetaCredito;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TarjetaCredito TarjetaCredito
+        {
+            get { return _tarjetaCredito; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaCredito, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tarjetaCredito;
+                    _tarjetaCredito = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTarjetaCredito(previousValue);
+                        OnNavigationPropertyChanged("TarjetaCredito");
+                    }
+                }
+            }
+        }
+
+        private TarjetaCredito _tarjetaCredito;
 
         #endregion
 
@@ -268,11 +314,40 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TarjetaCredito = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTarjetaCredito(TarjetaCredito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TarjetaCredito != null)
+            {
+                IDTarjetaCredito = TarjetaCredito.IDTarjetaCredito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaCredito")
+                    && (((TarjetaCredito)ChangeTracker.OriginalValues["TarjetaCredito"]) == TarjetaCredito))
+                {
+                    ChangeTracker.OriginalValues.Remove("TarjetaCredito");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCredito", previousValue);
+                }
+                if (TarjetaCredito != null && !TarjetaCredito.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TarjetaCredito.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

@@ -206,6 +206,23 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public bool EsShopping
+        {
+            get { return _esShopping; }
+            set
+            {
+                if (_esShopping != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsShopping", _esShopping);
+                    _esShopping = value;
+                    OnPropertyChanged("EsShopping");
+                }
+            }
+        }
+
+        private bool _esShopping;
+
         #endregion
 
         #region Navigation Properties

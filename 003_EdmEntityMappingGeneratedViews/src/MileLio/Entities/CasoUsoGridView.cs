@@ -1,0 +1,301 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    public partial class CasoUsoGridView : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDCasoUsoGridView; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDCasoUsoGridView"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDCasoUsoGridView"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDCasoUsoGridView
+        {
+            get { return _iDCasoUsoGridView; }
+            set
+            {
+                if (_iDCasoUsoGridView != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDCasoUsoGridView' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDCasoUsoGridView = value;
+                    OnPropertyChanged("IDCasoUsoGridView");
+                }
+            }
+        }
+
+        private long _iDCasoUsoGridView;
+
+        [DataMember]
+        public string NombrePantallaGrilla
+        {
+            get { return _nombrePantallaGrilla; }
+            set
+            {
+                if (_nombrePantallaGrilla != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NombrePantallaGrilla", _nombrePantallaGrilla);
+                    _nombrePantallaGrilla = value;
+                    OnPropertyChanged("NombrePantallaGrilla");
+                }
+            }
+        }
+
+        private string _nombrePantallaGrilla;
+
+        [DataMember]
+        public string NombreVista
+        {
+            get { return _nombreVista; }
+            set
+            {
+                if (_nombreVista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NombreVista", _nombreVista);
+                    _nombreVista = value;
+                    OnPropertyChanged("NombreVista");
+                }
+            }
+        }
+
+        private string _nombreVista;
+
+        [DataMember]
+        public bool Publica
+        {
+            get { return _publica; }
+            set
+            {
+                if (_publica != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Publica", _publica);
+                    _publica = value;
+                    OnPropertyChanged("Publica");
+                }
+            }
+        }
+
+        private bool _publica;
+
+        [DataMember]
+        public string Layout
+        {
+            get { return _layout; }
+            set
+            {
+                if (_layout != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Layout", _layout);
+                    _layout = value;
+                    OnPropertyChanged("Layout");
+                }
+            }
+        }
+
+        private string _layout;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        #endregion
+
+        #region Navigation Properties
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,427 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(TipoMovimientoStock))]
+    public partial class MovimientoStock : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDMovimientoStock; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDMovimientoStock"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDMovimientoStock"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDMovimientoStock
+        {
+            get { return _iDMovimientoStock; }
+            set
+            {
+                if (_iDMovimientoStock != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDMovimientoStock' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDMovimientoStock = value;
+                    OnPropertyChanged("IDMovimientoStock");
+                }
+            }
+        }
+
+        private long _iDMovimientoStock;
+
+        [DataMember]
+        public global::System.DateTime Fecha
+        {
+            get { return _fecha; }
+            set
+            {
+                if (_fecha != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fecha", _fecha);
+                    _fecha = value;
+                    OnPropertyChanged("Fecha");
+                }
+            }
+        }
+
+        private global::System.DateTime _fecha;
+
+        [DataMember]
+        public long IDSKUEmpresa
+        {
+            get { return _iDSKUEmpresa; }
+            set
+            {
+                if (_iDSKUEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    _iDSKUEmpresa = value;
+                    OnPropertyChanged("IDSKUEmpresa");
+                }
+            }
+        }
+
+        private long _iDSKUEmpresa;
+
+        [DataMember]
+        public double Cantidad
+        {
+            get { return _cantidad; }
+            set
+            {
+                if (_cantidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cantidad", _cantidad);
+                    _cantidad = value;
+                    OnPropertyChanged("Cantidad");
+                }
+            }
+        }
+
+        private double _cantidad;
+
+        [DataMember]
+        public long IDUbicacion
+        {
+            get { return _iDUbicacion; }
+            set
+            {
+                if (_iDUbicacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUbicacion", _iDUbicacion);
+                    _iDUbicacion = value;
+                    OnPropertyChanged("IDUbicacion");
+                }
+            }
+        }
+
+        private long _iDUbicacion;
+
+        [DataMember]
+        public long IDTipoMovimiento
+        {
+            get { return _iDTipoMovimiento; }
+            set
+            {
+                if (_iDTipoMovimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimiento", _iDTipoMovimiento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoMovimiento != null && TipoMovimiento.IDTipoMovimientoStock != value)
+                        {
+                            TipoMovimiento = null;
+                        }
+                    }
+                    _iDTipoMovimiento = value;
+                    OnPropertyChanged("IDTipoMovimiento");
+                }
+            }
+        }
+
+        private long _iDTipoMovimiento;
+
+        [DataMember]
+        public long IDUsrResponsable
+        {
+            get { return _iDUsrResponsable; }
+            set
+            {
+                if (_iDUsrResponsable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsrResponsable", _iDUsrResponsable);
+                    _iDUsrResponsable = value;
+                    OnPropertyChanged("IDUsrResponsable");
+                }
+            }
+        }
+
+        private long _iDUsrResponsable;
+
+        [DataMember]
+        public string Observaciones
+        {
+            get { return _observaciones; }
+            set
+            {
+                if (_observaciones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Observaciones", _observaciones);
+                    _observaciones = value;
+                    OnPropertyChanged("Observaciones");
+                }
+            }
+        }
+
+        private string _observaciones;
+
+        [DataMember]
+        public Nullable<long> IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursal;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public TipoMovimientoStock TipoMovimiento
+        {
+            get { return _tipoMovimiento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMovimiento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoMovimiento;
+                    _tipoMovimiento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoMovimiento(previousValue);
+                        OnNavigationPropertyChanged("TipoMovimiento");
+                    }
+                }
+            }
+        }
+
+        private TipoMovimientoStock _tipoMovimiento;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            TipoMovimiento = null;
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupTipoMovimiento(TipoMovimientoStock previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoMovimiento != null)
+            {
+                IDTipoMovimiento = TipoMovimiento.IDTipoMovimientoStock;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovimiento")
+                    && (((TipoMovimientoStock)ChangeTracker.OriginalValues["TipoMovimiento"]) == TipoMovimiento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoMovimiento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoMovimiento", previousValue);
+                }
+                if (TipoMovimiento != null && !TipoMovimiento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoMovimiento.StartTracking();
+                }
+            }
+        }
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MileLio.Commons.Properties
+{
+    public static partial class ParametrosCodes
+    {
+        public const string INTERFAZ_SHOPPING = "INTERFAZ_SHOPPING";
+    }
+}
