@@ -374,14 +374,14 @@ namespace MileLio.Tests
                 if (sinEstructura)
                     Assert.Equal("", metodo.Invoke(null, new object[] { ctx }));
 
-                var cat = new CategoriaProducto { Codigo = "PR10M", Nombre = "PR10M" };
+                var cat = new CategoriaProducto { Codigo = "PR10M]", Nombre = "PR10M" };
                 cat.EstructurasUnidadGestion.Add(new EstructuraUnidadGestion { IDUnidadGestion = 1 });
                 ctx.AddObject("CategoriaProductoSet", cat);
                 ctx.AddObject("CategoriaProductoSet", new CategoriaProducto { Codigo = "PR10M2", Nombre = "PR10M2" });
                 ctx.SaveChanges();
                 campo.SetValue(null, null);
                 string columnas = (string)metodo.Invoke(null, new object[] { ctx });
-                Assert.EndsWith("COD_CAT_" + cat.IDCategoriaProducto + " [PR10M_cod]", columnas);
+                Assert.EndsWith("COD_CAT_" + cat.IDCategoriaProducto + " [PR10M]]_cod]", columnas);
                 Assert.DoesNotContain("PR10M2", columnas);
                 campo.SetValue(null, null);
             }
