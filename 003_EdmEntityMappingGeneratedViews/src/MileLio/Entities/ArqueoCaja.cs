@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(ArqueoValorCaja))]
+    [KnownType(typeof(Caja))]
     public partial class ArqueoCaja : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -207,6 +208,13 @@ namespace MileLio.Entities
                 if (_iDCaja != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCaja", _iDCaja);
+                    if (!IsDeserializing)
+                    {
+                        if (Caja != null && Caja.IDCaja != value)
+                        {
+                            Caja = null;
+                        }
+                    }
                     _iDCaja = value;
                     OnPropertyChanged("IDCaja");
                 }
@@ -214,6 +222,23 @@ namespace MileLio.Entities
         }
 
         private long _iDCaja;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaPasajeContabilidad
+        {
+            get { return _fechaPasajeContabilidad; }
+            set
+            {
+                if (_fechaPasajeContabilidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaPasajeContabilidad", _fechaPasajeContabilidad);
+                    _fechaPasajeContabilidad = value;
+                    OnPropertyChanged("FechaPasajeContabilidad");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaPasajeContabilidad;
 
         [DataMember]
         public Nullable<long> IDAperturaCaja
@@ -271,6 +296,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<ArqueoValorCaja> _valores;
+
+        [DataMember]
+        public Caja Caja
+        {
+            get { return _caja; }
+            set
+            {
+                if (!ReferenceEquals(_caja, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _caja;
+                    _caja = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCaja(previousValue);
+                        OnNavigationPropertyChanged("Caja");
+                    }
+                }
+            }
+        }
+
+        private Caja _caja;
 
         #endregion
 
@@ -357,6 +403,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Valores.Clear();
+            Caja = null;
         }
 
         #endregion
@@ -396,6 +443,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
                     }
+                }
+            }
+        }
+
+        private void FixupCaja(Caja previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Caja != null)
+            {
+                IDCaja = Caja.IDCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Caja")
+                    && (((Caja)ChangeTracker.OriginalValues["Caja"]) == Caja))
+                {
+                    ChangeTracker.OriginalValues.Remove("Caja");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Caja", previousValue);
+                }
+                if (Caja != null && !Caja.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Caja.StartTracking();
                 }
             }
         }

@@ -113,6 +113,23 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
+        public int Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Orden", _orden);
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+
+        private int _orden;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }

@@ -7,7 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
-    public partial class CategoriaProducto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTEntity
+    [KnownType(typeof(EstructuraUnidadGestion))]
+    public partial class CategoriaProducto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
 
@@ -112,9 +113,113 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<EstructuraUnidadGestion> EstructurasUnidadGestion
+        {
+            get
+            {
+                if (_estructurasUnidadGestion == null)
+                {
+                    _estructurasUnidadGestion = new TrackableCollection<EstructuraUnidadGestion>();
+                    _estructurasUnidadGestion.CollectionChanged += FixupEstructurasUnidadGestion;
+                }
+                return _estructurasUnidadGestion;
+            }
+            set
+            {
+                if (!ReferenceEquals(_estructurasUnidadGestion, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_estructurasUnidadGestion != null)
+                    {
+                        _estructurasUnidadGestion.CollectionChanged -= FixupEstructurasUnidadGestion;
+                    }
+                    _estructurasUnidadGestion = value;
+                    if (_estructurasUnidadGestion != null)
+                    {
+                        _estructurasUnidadGestion.CollectionChanged += FixupEstructurasUnidadGestion;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EstructurasUnidadGestion");
+                }
+            }
+        }
+
+        private TrackableCollection<EstructuraUnidadGestion> _estructurasUnidadGestion;
 
         #endregion
 
@@ -200,11 +305,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            EstructurasUnidadGestion.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupEstructurasUnidadGestion(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (EstructuraUnidadGestion item in e.NewItems)
+                {
+                    item.Categoria = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EstructurasUnidadGestion", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (EstructuraUnidadGestion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Categoria, this))
+                    {
+                        item.Categoria = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EstructurasUnidadGestion", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

@@ -7,6 +7,10 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ArqueoCaja))]
+    [KnownType(typeof(FacturaMedioPago))]
+    [KnownType(typeof(PromocionAplicada))]
+    [KnownType(typeof(RecalculoComision))]
     [KnownType(typeof(Vale))]
     public partial class Factura : Documento
     {
@@ -111,6 +115,105 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDValeVendido;
 
+        [DataMember]
+        public Nullable<long> IDVendedor
+        {
+            get { return _iDVendedor; }
+            set
+            {
+                if (_iDVendedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDVendedor", _iDVendedor);
+                    _iDVendedor = value;
+                    OnPropertyChanged("IDVendedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDVendedor;
+
+        [DataMember]
+        public Nullable<long> IDTipoEmpleadoVendedor
+        {
+            get { return _iDTipoEmpleadoVendedor; }
+            set
+            {
+                if (_iDTipoEmpleadoVendedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoEmpleadoVendedor", _iDTipoEmpleadoVendedor);
+                    _iDTipoEmpleadoVendedor = value;
+                    OnPropertyChanged("IDTipoEmpleadoVendedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoEmpleadoVendedor;
+
+        [DataMember]
+        public Nullable<long> IDRecalculoComision
+        {
+            get { return _iDRecalculoComision; }
+            set
+            {
+                if (_iDRecalculoComision != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDRecalculoComision", _iDRecalculoComision);
+                    if (!IsDeserializing)
+                    {
+                        if (RecalculoComision != null && RecalculoComision.IDRecalculoComision != value)
+                        {
+                            RecalculoComision = null;
+                        }
+                    }
+                    _iDRecalculoComision = value;
+                    OnPropertyChanged("IDRecalculoComision");
+                }
+            }
+        }
+
+        private Nullable<long> _iDRecalculoComision;
+
+        [DataMember]
+        public decimal TotalNeto
+        {
+            get { return _totalNeto; }
+            set
+            {
+                if (_totalNeto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalNeto", _totalNeto);
+                    _totalNeto = value;
+                    OnPropertyChanged("TotalNeto");
+                }
+            }
+        }
+
+        private decimal _totalNeto;
+
+        [DataMember]
+        public Nullable<long> IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    if (!IsDeserializing)
+                    {
+                        if (ArqueoApertura != null && ArqueoApertura.IDArqueoCaja != value)
+                        {
+                            ArqueoApertura = null;
+                        }
+                    }
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
+        private Nullable<long> _iDArqueoApertura;
+
         #endregion
 
         #region Navigation Properties
@@ -157,6 +260,120 @@ namespace MileLio.Entities
 
         private Vale _valeVendido;
 
+        [DataMember]
+        public ArqueoCaja ArqueoApertura
+        {
+            get { return _arqueoApertura; }
+            set
+            {
+                if (!ReferenceEquals(_arqueoApertura, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _arqueoApertura;
+                    _arqueoApertura = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupArqueoApertura(previousValue);
+                        OnNavigationPropertyChanged("ArqueoApertura");
+                    }
+                }
+            }
+        }
+
+        private ArqueoCaja _arqueoApertura;
+
+        [DataMember]
+        public TrackableCollection<FacturaMedioPago> MediosPago
+        {
+            get
+            {
+                if (_mediosPago == null)
+                {
+                    _mediosPago = new TrackableCollection<FacturaMedioPago>();
+                    _mediosPago.CollectionChanged += FixupMediosPago;
+                }
+                return _mediosPago;
+            }
+            set
+            {
+                if (!ReferenceEquals(_mediosPago, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_mediosPago != null)
+                    {
+                        _mediosPago.CollectionChanged -= FixupMediosPago;
+                    }
+                    _mediosPago = value;
+                    if (_mediosPago != null)
+                    {
+                        _mediosPago.CollectionChanged += FixupMediosPago;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("MediosPago");
+                }
+            }
+        }
+
+        private TrackableCollection<FacturaMedioPago> _mediosPago;
+
+        [DataMember]
+        public RecalculoComision RecalculoComision
+        {
+            get { return _recalculoComision; }
+            set
+            {
+                if (!ReferenceEquals(_recalculoComision, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _recalculoComision;
+                    _recalculoComision = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupRecalculoComision(previousValue);
+                        OnNavigationPropertyChanged("RecalculoComision");
+                    }
+                }
+            }
+        }
+
+        private RecalculoComision _recalculoComision;
+
+        [DataMember]
+        public TrackableCollection<PromocionAplicada> PromocionesAplicadas
+        {
+            get
+            {
+                if (_promocionesAplicadas == null)
+                {
+                    _promocionesAplicadas = new TrackableCollection<PromocionAplicada>();
+                    _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                }
+                return _promocionesAplicadas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesAplicadas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_promocionesAplicadas != null)
+                    {
+                        _promocionesAplicadas.CollectionChanged -= FixupPromocionesAplicadas;
+                    }
+                    _promocionesAplicadas = value;
+                    if (_promocionesAplicadas != null)
+                    {
+                        _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesAplicadas");
+                }
+            }
+        }
+
+        private TrackableCollection<PromocionAplicada> _promocionesAplicadas;
+
         #endregion
 
         #region Change Tracking
@@ -166,6 +383,10 @@ namespace MileLio.Entities
             base.ClearNavigationProperties();
             ValeAutoGenerado = null;
             ValeVendido = null;
+            ArqueoApertura = null;
+            MediosPago.Clear();
+            RecalculoComision = null;
+            PromocionesAplicadas.Clear();
         }
 
         #endregion
@@ -240,6 +461,144 @@ namespace MileLio.Entities
                 if (ValeVendido != null && !ValeVendido.ChangeTracker.ChangeTrackingEnabled)
                 {
                     ValeVendido.StartTracking();
+                }
+            }
+        }
+
+        private void FixupArqueoApertura(ArqueoCaja previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ArqueoApertura != null)
+            {
+                IDArqueoApertura = ArqueoApertura.IDArqueoCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ArqueoApertura")
+                    && (((ArqueoCaja)ChangeTracker.OriginalValues["ArqueoApertura"]) == ArqueoApertura))
+                {
+                    ChangeTracker.OriginalValues.Remove("ArqueoApertura");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ArqueoApertura", previousValue);
+                }
+                if (ArqueoApertura != null && !ArqueoApertura.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ArqueoApertura.StartTracking();
+                }
+            }
+        }
+
+        private void FixupMediosPago(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FacturaMedioPago item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("MediosPago", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FacturaMedioPago item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this))
+                    {
+                        item.Factura = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("MediosPago", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupRecalculoComision(RecalculoComision previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Facturas.Contains(this))
+            {
+                previousValue.Facturas.Remove(this);
+            }
+            if (RecalculoComision != null)
+            {
+                if (!RecalculoComision.Facturas.Contains(this))
+                {
+                    RecalculoComision.Facturas.Add(this);
+                }
+                IDRecalculoComision = RecalculoComision.IDRecalculoComision;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("RecalculoComision")
+                    && (((RecalculoComision)ChangeTracker.OriginalValues["RecalculoComision"]) == RecalculoComision))
+                {
+                    ChangeTracker.OriginalValues.Remove("RecalculoComision");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("RecalculoComision", previousValue);
+                }
+                if (RecalculoComision != null && !RecalculoComision.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    RecalculoComision.StartTracking();
+                }
+            }
+        }
+
+        private void FixupPromocionesAplicadas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PromocionAplicada item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("PromocionesAplicadas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PromocionAplicada item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this))
+                    {
+                        item.Factura = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesAplicadas", item);
+                    }
                 }
             }
         }

@@ -259,6 +259,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<ArqueoCaja> _emptyArqueoCaja;
 
+        public ObjectQuery<ArqueoCaja> ArqueoCajaSet
+        {
+            get
+            {
+                if (_arqueoCajaSet == null)
+                {
+                    _arqueoCajaSet = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet").Include("Caja");
+                }
+                return _arqueoCajaSet;
+            }
+        }
+        private ObjectQuery<ArqueoCaja> _arqueoCajaSet;
+
         public ObjectQuery<MotivoReimpresionDocumento> EmptyMotivoReimpresionDocumentoSet
         {
             get
@@ -465,18 +478,201 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Deposito> _emptyDeposito;
 
-        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        public ObjectQuery<Promocion> EmptyPromocionSet
         {
             get
             {
-                if (_emptyRemitoLinea == null)
+                if (_emptyPromocion == null)
                 {
-                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                    _emptyPromocion = CreateObjectSet<Promocion>("PromocionSet");
                 }
-                return _emptyRemitoLinea;
+                return _emptyPromocion;
             }
         }
-        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
+        private ObjectQuery<Promocion> _emptyPromocion;
+
+        public ObjectQuery<PromocionesGrupo> EmptyPromocionesGrupoSet
+        {
+            get
+            {
+                if (_emptyPromocionesGrupo == null)
+                {
+                    _emptyPromocionesGrupo = CreateObjectSet<PromocionesGrupo>("PromocionesGrupoSet");
+                }
+                return _emptyPromocionesGrupo;
+            }
+        }
+        private ObjectQuery<PromocionesGrupo> _emptyPromocionesGrupo;
+
+        public ObjectQuery<PromocionEnGrupo> EmptyPromocionEnGrupoSet
+        {
+            get
+            {
+                if (_emptyPromocionEnGrupo == null)
+                {
+                    _emptyPromocionEnGrupo = CreateObjectSet<PromocionEnGrupo>("PromocionEnGrupoSet");
+                }
+                return _emptyPromocionEnGrupo;
+            }
+        }
+        private ObjectQuery<PromocionEnGrupo> _emptyPromocionEnGrupo;
+
+        public ObjectQuery<VariableNegocio> EmptyVariableNegocioSet
+        {
+            get
+            {
+                if (_emptyVariableNegocio == null)
+                {
+                    _emptyVariableNegocio = CreateObjectSet<VariableNegocio>("VariableNegocioSet");
+                    _emptyVariableNegocio = _emptyVariableNegocio.Where("it.Borrado = false");
+                }
+                return _emptyVariableNegocio;
+            }
+        }
+        private ObjectQuery<VariableNegocio> _emptyVariableNegocio;
+
+        public ObjectQuery<PromocionAplicada> EmptyPromocionAplicadaSet
+        {
+            get
+            {
+                if (_emptyPromocionAplicada == null)
+                {
+                    _emptyPromocionAplicada = CreateObjectSet<PromocionAplicada>("PromocionAplicadaSet");
+                }
+                return _emptyPromocionAplicada;
+            }
+        }
+        private ObjectQuery<PromocionAplicada> _emptyPromocionAplicada;
+
+        public ObjectQuery<RecalculoComision> EmptyRecalculoComisionSet
+        {
+            get
+            {
+                if (_emptyRecalculoComision == null)
+                {
+                    _emptyRecalculoComision = CreateObjectSet<RecalculoComision>("RecalculoComisionSet");
+                }
+                return _emptyRecalculoComision;
+            }
+        }
+        private ObjectQuery<RecalculoComision> _emptyRecalculoComision;
+
+        public ObjectQuery<PropiedadProducto> EmptyPropiedadProductoSet
+        {
+            get
+            {
+                if (_emptyPropiedadProducto == null)
+                {
+                    _emptyPropiedadProducto = CreateObjectSet<PropiedadProducto>("PropiedadProductoSet");
+                }
+                return _emptyPropiedadProducto;
+            }
+        }
+        private ObjectQuery<PropiedadProducto> _emptyPropiedadProducto;
+
+        public ObjectQuery<UnidadGestion> EmptyUnidadGestionSet
+        {
+            get
+            {
+                if (_emptyUnidadGestion == null)
+                {
+                    _emptyUnidadGestion = CreateObjectSet<UnidadGestion>("UnidadGestionSet");
+                }
+                return _emptyUnidadGestion;
+            }
+        }
+        private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
+
+        public ObjectQuery<SistemaExterno> SistemaExternoSet
+        {
+            get
+            {
+                if (_sistemaExternoSet == null)
+                {
+                    _sistemaExternoSet = CreateObjectSet<SistemaExterno>("SistemaExternoSet");
+                }
+                return _sistemaExternoSet;
+            }
+        }
+        private ObjectQuery<SistemaExterno> _sistemaExternoSet;
+
+        public ObjectQuery<ConsultaSQL> EmptyConsultaSQLSet
+        {
+            get
+            {
+                if (_emptyConsultaSQL == null)
+                {
+                    _emptyConsultaSQL = CreateObjectSet<ConsultaSQL>("ConsultaSQLSet");
+                }
+                return _emptyConsultaSQL;
+            }
+        }
+        private ObjectQuery<ConsultaSQL> _emptyConsultaSQL;
+
+        public ObjectQuery<ConsultaSQLView> EmptyConsultaSQLViewSet
+        {
+            get
+            {
+                if (_emptyConsultaSQLView == null)
+                {
+                    _emptyConsultaSQLView = CreateObjectSet<ConsultaSQLView>("ConsultaSQLViewSet");
+                }
+                return _emptyConsultaSQLView;
+            }
+        }
+        private ObjectQuery<ConsultaSQLView> _emptyConsultaSQLView;
+
+        public ObjectQuery<CasoUsoGridView> CasoUsoGridViewSet
+        {
+            get
+            {
+                if (_casoUsoGridViewSet == null)
+                {
+                    _casoUsoGridViewSet = CreateObjectSet<CasoUsoGridView>("CasoUsoGridViewSet");
+                }
+                return _casoUsoGridViewSet;
+            }
+        }
+        private ObjectQuery<CasoUsoGridView> _casoUsoGridViewSet;
+
+        public ObjectQuery<CasoUsoGridView> EmptyCasoUsoGridViewSet
+        {
+            get
+            {
+                if (_emptyCasoUsoGridView == null)
+                {
+                    _emptyCasoUsoGridView = CreateObjectSet<CasoUsoGridView>("CasoUsoGridViewSet");
+                }
+                return _emptyCasoUsoGridView;
+            }
+        }
+        private ObjectQuery<CasoUsoGridView> _emptyCasoUsoGridView;
+
+        public ObjectQuery<Inventario> EmptyInventarioSet
+        {
+            get
+            {
+                if (_emptyInventario == null)
+                {
+                    _emptyInventario = CreateObjectSet<Inventario>("InventarioSet");
+                }
+                return _emptyInventario;
+            }
+        }
+        private ObjectQuery<Inventario> _emptyInventario;
+
+        public ObjectQuery<InventarioSKU> EmptyInventarioSKUSet
+        {
+            get
+            {
+                if (_emptyInventarioSKU == null)
+                {
+                    _emptyInventarioSKU = CreateObjectSet<InventarioSKU>("InventarioSKUSet");
+                }
+                return _emptyInventarioSKU;
+            }
+        }
+        private ObjectQuery<InventarioSKU> _emptyInventarioSKU;
 
         public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
         {
@@ -492,6 +688,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<DepositoUbicacion> _emptyDepositoUbicacion;
 
+        public ObjectQuery<TipoMovimientoStock> EmptyTipoMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyTipoMovimientoStock == null)
+                {
+                    _emptyTipoMovimientoStock = CreateObjectSet<TipoMovimientoStock>("TipoMovimientoStockSet");
+                    _emptyTipoMovimientoStock = _emptyTipoMovimientoStock.Where("it.Borrado = false");
+                }
+                return _emptyTipoMovimientoStock;
+            }
+        }
+        private ObjectQuery<TipoMovimientoStock> _emptyTipoMovimientoStock;
+
         public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
         {
             get
@@ -504,6 +714,74 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
+
+        public ObjectQuery<Caja> EmptyCajaSet
+        {
+            get
+            {
+                if (_emptyCaja == null)
+                {
+                    _emptyCaja = CreateObjectSet<Caja>("CajaSet");
+                    _emptyCaja = _emptyCaja.Where("it.Borrado = false");
+                }
+                return _emptyCaja;
+            }
+        }
+        private ObjectQuery<Caja> _emptyCaja;
+
+        public ObjectQuery<TipoMedioPago> EmptyTipoMedioPagoSet
+        {
+            get
+            {
+                if (_emptyTipoMedioPago == null)
+                {
+                    _emptyTipoMedioPago = CreateObjectSet<TipoMedioPago>("TipoMedioPagoSet");
+                    _emptyTipoMedioPago = _emptyTipoMedioPago.Where("it.Borrado = false");
+                }
+                return _emptyTipoMedioPago;
+            }
+        }
+        private ObjectQuery<TipoMedioPago> _emptyTipoMedioPago;
+
+        public ObjectQuery<TarjetaCredito> EmptyTarjetaCreditoSet
+        {
+            get
+            {
+                if (_emptyTarjetaCredito == null)
+                {
+                    _emptyTarjetaCredito = CreateObjectSet<TarjetaCredito>("TarjetaCreditoSet");
+                    _emptyTarjetaCredito = _emptyTarjetaCredito.Where("it.Borrado = false");
+                }
+                return _emptyTarjetaCredito;
+            }
+        }
+        private ObjectQuery<TarjetaCredito> _emptyTarjetaCredito;
+
+        public ObjectQuery<FacturaMedioPago> EmptyFacturaMedioPagoSet
+        {
+            get
+            {
+                if (_emptyFacturaMedioPago == null)
+                {
+                    _emptyFacturaMedioPago = CreateObjectSet<FacturaMedioPago>("FacturaMedioPagoSet");
+                }
+                return _emptyFacturaMedioPago;
+            }
+        }
+        private ObjectQuery<FacturaMedioPago> _emptyFacturaMedioPago;
+
+        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        {
+            get
+            {
+                if (_emptyRemitoLinea == null)
+                {
+                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                }
+                return _emptyRemitoLinea;
+            }
+        }
+        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
 
         public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
         {

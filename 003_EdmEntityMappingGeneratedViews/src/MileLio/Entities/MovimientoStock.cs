@@ -11,6 +11,7 @@ namespace MileLio.Entities
     [KnownType(typeof(Documento))]
     [KnownType(typeof(RemitoLinea))]
     [KnownType(typeof(SKUEmpresa))]
+    [KnownType(typeof(TipoMovimientoStock))]
     public partial class MovimientoStock : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -148,6 +149,30 @@ namespace MileLio.Entities
         private long _iDUbicacion;
 
         [DataMember]
+        public long IDTipoMovimiento
+        {
+            get { return _iDTipoMovimiento; }
+            set
+            {
+                if (_iDTipoMovimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimiento", _iDTipoMovimiento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoMovimiento != null && TipoMovimiento.IDTipoMovimientoStock != value)
+                        {
+                            TipoMovimiento = null;
+                        }
+                    }
+                    _iDTipoMovimiento = value;
+                    OnPropertyChanged("IDTipoMovimiento");
+                }
+            }
+        }
+
+        private long _iDTipoMovimiento;
+
+        [DataMember]
         public Nullable<long> IDUsrResponsable
         {
             get { return _iDUsrResponsable; }
@@ -163,54 +188,6 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDUsrResponsable;
-
-        [DataMember]
-        public Nullable<long> IDRemitoLinea
-        {
-            get { return _iDRemitoLinea; }
-            set
-            {
-                if (_iDRemitoLinea != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDRemitoLinea", _iDRemitoLinea);
-                    if (!IsDeserializing)
-                    {
-                        if (RemitoLinea != null && RemitoLinea.IDRemitoLinea != value)
-                        {
-                            RemitoLinea = null;
-                        }
-                    }
-                    _iDRemitoLinea = value;
-                    OnPropertyChanged("IDRemitoLinea");
-                }
-            }
-        }
-
-        private Nullable<long> _iDRemitoLinea;
-
-        [DataMember]
-        public Nullable<long> IDDocumento
-        {
-            get { return _iDDocumento; }
-            set
-            {
-                if (_iDDocumento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
-                    if (!IsDeserializing)
-                    {
-                        if (Documento != null && Documento.IDDocumento != value)
-                        {
-                            Documento = null;
-                        }
-                    }
-                    _iDDocumento = value;
-                    OnPropertyChanged("IDDocumento");
-                }
-            }
-        }
-
-        private Nullable<long> _iDDocumento;
 
         [DataMember]
         public string Observaciones
@@ -314,9 +291,78 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public Nullable<long> IDRemitoLinea
+        {
+            get { return _iDRemitoLinea; }
+            set
+            {
+                if (_iDRemitoLinea != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDRemitoLinea", _iDRemitoLinea);
+                    if (!IsDeserializing)
+                    {
+                        if (RemitoLinea != null && RemitoLinea.IDRemitoLinea != value)
+                        {
+                            RemitoLinea = null;
+                        }
+                    }
+                    _iDRemitoLinea = value;
+                    OnPropertyChanged("IDRemitoLinea");
+                }
+            }
+        }
+
+        private Nullable<long> _iDRemitoLinea;
+
+        [DataMember]
+        public Nullable<long> IDDocumento
+        {
+            get { return _iDDocumento; }
+            set
+            {
+                if (_iDDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
+                    if (!IsDeserializing)
+                    {
+                        if (Documento != null && Documento.IDDocumento != value)
+                        {
+                            Documento = null;
+                        }
+                    }
+                    _iDDocumento = value;
+                    OnPropertyChanged("IDDocumento");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDocumento;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TipoMovimientoStock TipoMovimiento
+        {
+            get { return _tipoMovimiento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMovimiento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoMovimiento;
+                    _tipoMovimiento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoMovimiento(previousValue);
+                        OnNavigationPropertyChanged("TipoMovimiento");
+                    }
+                }
+            }
+        }
+
+        private TipoMovimientoStock _tipoMovimiento;
 
         [DataMember]
         public DepositoUbicacion Ubicacion
@@ -486,6 +532,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoMovimiento = null;
             Ubicacion = null;
             SKUEmpresa = null;
             RemitoLinea = null;
@@ -495,6 +542,34 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupTipoMovimiento(TipoMovimientoStock previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoMovimiento != null)
+            {
+                IDTipoMovimiento = TipoMovimiento.IDTipoMovimientoStock;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovimiento")
+                    && (((TipoMovimientoStock)ChangeTracker.OriginalValues["TipoMovimiento"]) == TipoMovimiento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoMovimiento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoMovimiento", previousValue);
+                }
+                if (TipoMovimiento != null && !TipoMovimiento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoMovimiento.StartTracking();
+                }
+            }
+        }
 
         private void FixupUbicacion(DepositoUbicacion previousValue)
         {

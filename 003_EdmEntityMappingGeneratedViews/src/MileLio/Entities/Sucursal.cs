@@ -259,6 +259,23 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
+        public bool EsShopping
+        {
+            get { return _esShopping; }
+            set
+            {
+                if (_esShopping != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsShopping", _esShopping);
+                    _esShopping = value;
+                    OnPropertyChanged("EsShopping");
+                }
+            }
+        }
+
+        private bool _esShopping;
+
+        [DataMember]
         public Nullable<long> IDDepositoTransferencias
         {
             get { return _iDDepositoTransferencias; }

@@ -96,21 +96,21 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public Nullable<long> IDUnidadGestionPadre
+        public bool EsAbstracta
         {
-            get { return _iDUnidadGestionPadre; }
+            get { return _esAbstracta; }
             set
             {
-                if (_iDUnidadGestionPadre != value)
+                if (_esAbstracta != value)
                 {
-                    ChangeTracker.RecordOriginalValue("IDUnidadGestionPadre", _iDUnidadGestionPadre);
-                    _iDUnidadGestionPadre = value;
-                    OnPropertyChanged("IDUnidadGestionPadre");
+                    ChangeTracker.RecordOriginalValue("EsAbstracta", _esAbstracta);
+                    _esAbstracta = value;
+                    OnPropertyChanged("EsAbstracta");
                 }
             }
         }
 
-        private Nullable<long> _iDUnidadGestionPadre;
+        private bool _esAbstracta;
 
         [DataMember]
         public long UsrCreacion
@@ -179,6 +179,23 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public Nullable<long> IDUnidadGestionPadre
+        {
+            get { return _iDUnidadGestionPadre; }
+            set
+            {
+                if (_iDUnidadGestionPadre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestionPadre", _iDUnidadGestionPadre);
+                    _iDUnidadGestionPadre = value;
+                    OnPropertyChanged("IDUnidadGestionPadre");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUnidadGestionPadre;
 
         #endregion
 

@@ -1,0 +1,359 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(TarjetaCredito))]
+    public partial class PlanPagos : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDPlanPagos; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDPlanPagos"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDPlanPagos"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDPlanPagos
+        {
+            get { return _iDPlanPagos; }
+            set
+            {
+                if (_iDPlanPagos != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDPlanPagos' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDPlanPagos = value;
+                    OnPropertyChanged("IDPlanPagos");
+                }
+            }
+        }
+
+        private long _iDPlanPagos;
+
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private string _nombre;
+
+        [DataMember]
+        public int Cuotas
+        {
+            get { return _cuotas; }
+            set
+            {
+                if (_cuotas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cuotas", _cuotas);
+                    _cuotas = value;
+                    OnPropertyChanged("Cuotas");
+                }
+            }
+        }
+
+        private int _cuotas;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        [DataMember]
+        public Nullable<long> IDTarjetaCredito
+        {
+            get { return _iDTarjetaCredito; }
+            set
+            {
+                if (_iDTarjetaCredito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTarjetaCredito", _iDTarjetaCredito);
+                    if (!IsDeserializing)
+                    {
+                        if (TarjetaCredito != null && TarjetaCredito.IDTarjetaCredito != value)
+                        {
+                            TarjetaCredito = null;
+                        }
+                    }
+                    _iDTarjetaCredito = value;
+                    OnPropertyChanged("IDTarjetaCredito");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTarjetaCredito;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public TarjetaCredito TarjetaCredito
+        {
+            get { return _tarjetaCredito; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaCredito, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tarjetaCredito;
+                    _tarjetaCredito = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTarjetaCredito(previousValue);
+                        OnNavigationPropertyChanged("TarjetaCredito");
+                    }
+                }
+            }
+        }
+
+        private TarjetaCredito _tarjetaCredito;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            TarjetaCredito = null;
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupTarjetaCredito(TarjetaCredito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TarjetaCredito != null)
+            {
+                IDTarjetaCredito = TarjetaCredito.IDTarjetaCredito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaCredito")
+                    && (((TarjetaCredito)ChangeTracker.OriginalValues["TarjetaCredito"]) == TarjetaCredito))
+                {
+                    ChangeTracker.OriginalValues.Remove("TarjetaCredito");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCredito", previousValue);
+                }
+                if (TarjetaCredito != null && !TarjetaCredito.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TarjetaCredito.StartTracking();
+                }
+            }
+        }
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}
