@@ -153,6 +153,108 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
+        [DataMember]
+        public string SerieInterna
+        {
+            get { return _serieInterna; }
+            set
+            {
+                if (_serieInterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieInterna", _serieInterna);
+                    _serieInterna = value;
+                    OnPropertyChanged("SerieInterna");
+                }
+            }
+        }
+
+        private string _serieInterna;
+
+        [DataMember]
+        public long NumeroInterno
+        {
+            get { return _numeroInterno; }
+            set
+            {
+                if (_numeroInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroInterno", _numeroInterno);
+                    _numeroInterno = value;
+                    OnPropertyChanged("NumeroInterno");
+                }
+            }
+        }
+
+        private long _numeroInterno;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaDocumento;
+
+        [DataMember]
+        public Nullable<long> IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDPOS
+        {
+            get { return _iDPOS; }
+            set
+            {
+                if (_iDPOS != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    _iDPOS = value;
+                    OnPropertyChanged("IDPOS");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPOS;
+
         #endregion
 
         #region Navigation Properties

@@ -4,6 +4,20 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
+        public ObjectQuery<Documento> EmptyDocumentoSet
+        {
+            get
+            {
+                if (_emptyDocumento == null)
+                {
+                    _emptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                    _emptyDocumento = _emptyDocumento.Where("it.Borrado = false");
+                }
+                return _emptyDocumento;
+            }
+        }
+        private ObjectQuery<Documento> _emptyDocumento;
+
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {
             get
@@ -18,6 +32,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Usuario> _emptyUsuario;
 
+        public ObjectQuery<Usuario> _EmptyUsuarioSet
+        {
+            get
+            {
+                if (_allEmptyUsuario == null)
+                {
+                    _allEmptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
+                }
+                return _allEmptyUsuario;
+            }
+        }
+        private ObjectQuery<Usuario> _allEmptyUsuario;
+
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
             get
@@ -30,6 +57,20 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
+
+        public ObjectQuery<Moneda> EmptyMonedaSet
+        {
+            get
+            {
+                if (_emptyMoneda == null)
+                {
+                    _emptyMoneda = CreateObjectSet<Moneda>("MonedaSet");
+                    _emptyMoneda = _emptyMoneda.Where("it.Borrado = false");
+                }
+                return _emptyMoneda;
+            }
+        }
+        private ObjectQuery<Moneda> _emptyMoneda;
 
         public ObjectQuery<Empresa> EmpresaSet
         {
@@ -86,6 +127,230 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<POS> EmptyPOSSet
+        {
+            get
+            {
+                if (_emptyPOS == null)
+                {
+                    _emptyPOS = CreateObjectSet<POS>("POSSet");
+                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                }
+                return _emptyPOS;
+            }
+        }
+        private ObjectQuery<POS> _emptyPOS;
+
+        public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
+        {
+            get
+            {
+                if (_emptyTipoDocumento == null)
+                {
+                    _emptyTipoDocumento = CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
+                    _emptyTipoDocumento = _emptyTipoDocumento.Where("it.Borrado = false");
+                }
+                return _emptyTipoDocumento;
+            }
+        }
+        private ObjectQuery<TipoDocumento> _emptyTipoDocumento;
+
+        public ObjectQuery<Caja> EmptyCajaSet
+        {
+            get
+            {
+                if (_emptyCaja == null)
+                {
+                    _emptyCaja = CreateObjectSet<Caja>("CajaSet");
+                    _emptyCaja = _emptyCaja.Where("it.Borrado = false");
+                }
+                return _emptyCaja;
+            }
+        }
+        private ObjectQuery<Caja> _emptyCaja;
+
+        public ObjectQuery<ArqueoCaja> ArqueoCajaSet
+        {
+            get
+            {
+                if (_arqueoCajaSet == null)
+                {
+                    _arqueoCajaSet = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet").Include("Caja").Include("UsuarioResponsable");
+                }
+                return _arqueoCajaSet;
+            }
+        }
+        private ObjectQuery<ArqueoCaja> _arqueoCajaSet;
+
+        public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
+        {
+            get
+            {
+                if (_emptyArqueoCaja == null)
+                {
+                    _emptyArqueoCaja = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet");
+                }
+                return _emptyArqueoCaja;
+            }
+        }
+        private ObjectQuery<ArqueoCaja> _emptyArqueoCaja;
+
+        public ObjectQuery<MonedaCotizacion> EmptyMonedaCotizacionSet
+        {
+            get
+            {
+                if (_emptyMonedaCotizacion == null)
+                {
+                    _emptyMonedaCotizacion = CreateObjectSet<MonedaCotizacion>("MonedaCotizacionSet");
+                }
+                return _emptyMonedaCotizacion;
+            }
+        }
+        private ObjectQuery<MonedaCotizacion> _emptyMonedaCotizacion;
+
+        public ObjectQuery<FormularioNumerador> EmptyFormularioNumeradorSet
+        {
+            get
+            {
+                if (_emptyFormularioNumerador == null)
+                {
+                    _emptyFormularioNumerador = CreateObjectSet<FormularioNumerador>("FormularioNumeradorSet");
+                }
+                return _emptyFormularioNumerador;
+            }
+        }
+        private ObjectQuery<FormularioNumerador> _emptyFormularioNumerador;
+
+        public ObjectQuery<MotivoReimpresionDocumento> EmptyMotivoReimpresionDocumentoSet
+        {
+            get
+            {
+                if (_emptyMotivoReimpresionDocumento == null)
+                {
+                    _emptyMotivoReimpresionDocumento = CreateObjectSet<MotivoReimpresionDocumento>("MotivoReimpresionDocumentoSet");
+                }
+                return _emptyMotivoReimpresionDocumento;
+            }
+        }
+        private ObjectQuery<MotivoReimpresionDocumento> _emptyMotivoReimpresionDocumento;
+
+        public ObjectQuery<AnulacionFormulario> EmptyAnulacionFormularioSet
+        {
+            get
+            {
+                if (_emptyAnulacionFormulario == null)
+                {
+                    _emptyAnulacionFormulario = CreateObjectSet<AnulacionFormulario>("AnulacionFormularioSet");
+                }
+                return _emptyAnulacionFormulario;
+            }
+        }
+        private ObjectQuery<AnulacionFormulario> _emptyAnulacionFormulario;
+
+        public ObjectQuery<ReimpresionDocumento> EmptyReimpresionDocumentoSet
+        {
+            get
+            {
+                if (_emptyReimpresionDocumento == null)
+                {
+                    _emptyReimpresionDocumento = CreateObjectSet<ReimpresionDocumento>("ReimpresionDocumentoSet");
+                }
+                return _emptyReimpresionDocumento;
+            }
+        }
+        private ObjectQuery<ReimpresionDocumento> _emptyReimpresionDocumento;
+
+        public ObjectQuery<DocumentoFormulario> EmptyDocumentoFormularioSet
+        {
+            get
+            {
+                if (_emptyDocumentoFormulario == null)
+                {
+                    _emptyDocumentoFormulario = CreateObjectSet<DocumentoFormulario>("DocumentoFormularioSet");
+                }
+                return _emptyDocumentoFormulario;
+            }
+        }
+        private ObjectQuery<DocumentoFormulario> _emptyDocumentoFormulario;
+
+        public ObjectQuery<ReporteLayout> ReporteLayoutSet
+        {
+            get
+            {
+                if (_reporteLayoutSet == null)
+                {
+                    _reporteLayoutSet = CreateObjectSet<ReporteLayout>("ReporteLayoutSet");
+                }
+                return _reporteLayoutSet;
+            }
+        }
+        private ObjectQuery<ReporteLayout> _reporteLayoutSet;
+
+        public ObjectQuery<Rol> EmptyRolSet
+        {
+            get
+            {
+                if (_emptyRol == null)
+                {
+                    _emptyRol = CreateObjectSet<Rol>("RolSet");
+                }
+                return _emptyRol;
+            }
+        }
+        private ObjectQuery<Rol> _emptyRol;
+
+        public ObjectQuery<Funcion> EmptyFuncionSet
+        {
+            get
+            {
+                if (_emptyFuncion == null)
+                {
+                    _emptyFuncion = CreateObjectSet<Funcion>("FuncionSet");
+                }
+                return _emptyFuncion;
+            }
+        }
+        private ObjectQuery<Funcion> _emptyFuncion;
+
+        public ObjectQuery<PermisoSeguridad> EmptyPermisoSeguridadSet
+        {
+            get
+            {
+                if (_emptyPermisoSeguridad == null)
+                {
+                    _emptyPermisoSeguridad = CreateObjectSet<PermisoSeguridad>("PermisoSeguridadSet");
+                }
+                return _emptyPermisoSeguridad;
+            }
+        }
+        private ObjectQuery<PermisoSeguridad> _emptyPermisoSeguridad;
+
+        public ObjectQuery<EntradaSalida> EmptyEntradaSalidaSet
+        {
+            get
+            {
+                if (_emptyEntradaSalida == null)
+                {
+                    _emptyEntradaSalida = CreateObjectSet<EntradaSalida>("EntradaSalidaSet");
+                }
+                return _emptyEntradaSalida;
+            }
+        }
+        private ObjectQuery<EntradaSalida> _emptyEntradaSalida;
+
+        public ObjectQuery<UnidadGestion> EmptyUnidadGestionSet
+        {
+            get
+            {
+                if (_emptyUnidadGestion == null)
+                {
+                    _emptyUnidadGestion = CreateObjectSet<UnidadGestion>("UnidadGestionSet");
+                }
+                return _emptyUnidadGestion;
+            }
+        }
+        private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
 
     }
 }

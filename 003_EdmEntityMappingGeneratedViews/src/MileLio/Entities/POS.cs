@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Caja))]
     public partial class POS : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -146,9 +147,71 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDCajaAcumula
+        {
+            get { return _iDCajaAcumula; }
+            set
+            {
+                if (_iDCajaAcumula != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCajaAcumula", _iDCajaAcumula);
+                    if (!IsDeserializing)
+                    {
+                        if (CajaAcumula != null && CajaAcumula.IDCaja != value)
+                        {
+                            CajaAcumula = null;
+                        }
+                    }
+                    _iDCajaAcumula = value;
+                    OnPropertyChanged("IDCajaAcumula");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCajaAcumula;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Caja CajaAcumula
+        {
+            get { return _cajaAcumula; }
+            set
+            {
+                if (!ReferenceEquals(_cajaAcumula, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _cajaAcumula;
+                    _cajaAcumula = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCajaAcumula(previousValue);
+                        OnNavigationPropertyChanged("CajaAcumula");
+                    }
+                }
+            }
+        }
+
+        private Caja _cajaAcumula;
 
         #endregion
 
@@ -234,11 +297,40 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            CajaAcumula = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupCajaAcumula(Caja previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (CajaAcumula != null)
+            {
+                IDCajaAcumula = CajaAcumula.IDCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CajaAcumula")
+                    && (((Caja)ChangeTracker.OriginalValues["CajaAcumula"]) == CajaAcumula))
+                {
+                    ChangeTracker.OriginalValues.Remove("CajaAcumula");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("CajaAcumula", previousValue);
+                }
+                if (CajaAcumula != null && !CajaAcumula.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    CajaAcumula.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

@@ -11,6 +11,23 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
+        [DataMember]
+        public string Observaciones
+        {
+            get { return _observaciones; }
+            set
+            {
+                if (_observaciones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Observaciones", _observaciones);
+                    _observaciones = value;
+                    OnPropertyChanged("Observaciones");
+                }
+            }
+        }
+
+        private string _observaciones;
+
         #endregion
 
         #region Navigation Properties

@@ -181,6 +181,23 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public string CodigoBarras
+        {
+            get { return _codigoBarras; }
+            set
+            {
+                if (_codigoBarras != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoBarras", _codigoBarras);
+                    _codigoBarras = value;
+                    OnPropertyChanged("CodigoBarras");
+                }
+            }
+        }
+
+        private string _codigoBarras;
+
         #endregion
 
         #region Navigation Properties
