@@ -11,23 +11,7 @@ using MileLio.Common.BL.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using MileLio.Entities.Config.Enums;
 using MileLio.Entities.Utils;
-using MileLio.Entities.Utils.Filters;
-using MileLio.Entities.Reporting;
-using MileLio.Reports.Infra;
-using MileLio.Entities.Enums;
-using MileLio.Reports.EntitySelectionData;
-using MileLio.Entities.DTO;
-using MileLio.Entities.Facade;
-using MileLio.Commons.BE;
-using MileLio.Commons.Model.DTO.Enum;
-using MileLio.Commons.Model.DTO.Response;
-using MileLio.Entities.SFC.DTO;
-using MileLio.Entities.Endpoint.DTO;
-using MileLio.Framework.Common.Utils;
-using MileLio.Framework.Common.Utils.Log.ExceptionManagement;
-using MileLio.Reports.ClaseSinModeloLista;
 
 #endregion
 
@@ -73,7 +57,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(ListaPrecio).Name);
             }
         }
 

@@ -88,8 +88,9 @@ namespace MileLio.Common.BL
 
         public void AuditarArqueoCaja(EntityID<ArqueoCaja> arqueoID, EstadoAuditoria nuevoEstado, string comentarios)
         {
-            ArqueoCaja arqueo = Context.EmptyArqueoCajaSet.FirstOrDefault(x => x.IDArqueoCaja == arqueoID.ID);
-            if (arqueo == null) throw new EntityNotFoundException(typeof(ArqueoCaja), arqueoID.ID);
+            long id = arqueoID.ID;
+            ArqueoCaja arqueo = Context.EmptyArqueoCajaSet.FirstOrDefault(x => x.IDArqueoCaja == id);
+            if (arqueo == null) throw new EntityNotFoundException(typeof(ArqueoCaja), id);
             arqueo.EstadoAuditoria = nuevoEstado;
             arqueo.ComentariosAuditoría = comentarios;
             arqueo.IDUsuarioAuditoria = CallerUser.IDUsuario;
@@ -126,9 +127,10 @@ namespace MileLio.Common.BL
         /// </summary>
         public void PrintCierreZEPL(EntityID<ArqueoCaja> idArqueo, string nombreImpresoraSistema)
         {
+            long id = idArqueo.ID;
             ArqueoCaja arqueo = ContextExtensions.Include(ContextExtensions.Include(Context.EmptyArqueoCajaSet, x => x.Caja), x => x.UsuarioResponsable)
-                                                 .FirstOrDefault(x => x.IDArqueoCaja == idArqueo.ID);
-            if (arqueo == null) throw new EntityNotFoundException(typeof(ArqueoCaja), idArqueo.ID);
+                                                 .FirstOrDefault(x => x.IDArqueoCaja == id);
+            if (arqueo == null) throw new EntityNotFoundException(typeof(ArqueoCaja), id);
 
             CultureInfo cultura = CultureInfo.InvariantCulture;
             var lineas = new List<string>

@@ -47,5 +47,55 @@ namespace MileLio.Tests
             using (var ctx = BaseDeDatos.Contexto())
                 return ctx.EmptyPOSSet.First(x => x.IDPOS == idPos);
         }
+
+        /// <summary>
+        /// A product of the session's company with two SKUs (qualities A and B), a location in the
+        /// session's depot, and another branch of the company with a depot and a location.
+        /// </summary>
+        public static Stock ProductoConStock(Sesion s, string codigo)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var producto = new Producto { CodigoInterno = codigo, Nombre = "Remera " + codigo };
+                ctx.AddObject("ProductoSet", producto);
+                ctx.SaveChanges();
+                var pe = new ProductoEmpresa { Producto = producto, IDEmpresa = s.Empresa };
+                var a = new SKUEmpresa { ProductoEmpresa = pe, SKU = new SKU { IDProducto = producto.IDProducto }, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "A", Nombre = "A" } };
+                var b = new SKUEmpresa { ProductoEmpresa = pe, SKU = new SKU { IDProducto = producto.IDProducto }, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "B", Nombre = "B" } };
+                ctx.AddObject("SKUEmpresaSet", a);
+                ctx.AddObject("SKUEmpresaSet", b);
+                var deposito = ctx.EmptyDepositoSet.First(x => x.IDSucursal == s.Sucursal);
+                var ubicacion = new DepositoUbicacion { IDDeposito = deposito.IDDeposito, CodigoBarras = codigo + "-U1" };
+                var otra = new Sucursal { Codigo = codigo + "-S2", Nombre = "Otra " + codigo, IDEmpresa = s.Empresa };
+                var otroDeposito = new Deposito { Codigo = codigo + "-D2", Nombre = "Otro", Sucursal = otra };
+                var otraUbicacion = new DepositoUbicacion { Deposito = otroDeposito, CodigoBarras = codigo + "-U2" };
+                ctx.AddObject("DepositoUbicacionSet", ubicacion);
+                ctx.AddObject("DepositoUbicacionSet", otraUbicacion);
+                ctx.SaveChanges();
+                return new Stock
+                {
+                    IDProducto = producto.IDProducto, IDProductoEmpresa = pe.IDProductoEmpresa, A = a.IDSKUEmpresa, B = b.IDSKUEmpresa,
+                    IDDeposito = deposito.IDDeposito, IDUbicacion = ubicacion.IDDepositoUbicacion,
+                    IDOtraSucursal = otra.IDSucursal, IDOtroDeposito = otroDeposito.IDDeposito, IDOtraUbicacion = otraUbicacion.IDDepositoUbicacion
+                };
+            }
+        }
+
+        public static void Mover(long idSKUEmpresa, long idUbicacion, double cantidad, DateTime fecha)
+        {
+            Agregar("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = idSKUEmpresa, IDUbicacion = idUbicacion, Cantidad = cantidad, Fecha = fecha, Observaciones = "L7" });
+        }
+
+        public static Remito RemitoCon(long idSKUEmpresa, double cantidad, long? origen, long? destino, EstadoRemito estado, DateTime fechaEnviar)
+        {
+            var remito = Agregar("DocumentoSet", new Remito { SerieInterna = "L7", NumeroInterno = 1, IDDepositoOrigen = origen, IDDepositoDestino = destino, EstadoRemito = estado, FechaEnviar = fechaEnviar });
+            Agregar("RemitoLineaSet", new RemitoLinea { IDRemito = remito.IDDocumento, IDSKUEmpresa = idSKUEmpresa, CantidadEnviar = cantidad });
+            return remito;
+        }
+    }
+
+    public class Stock
+    {
+        public long IDProducto, IDProductoEmpresa, A, B, IDDeposito, IDUbicacion, IDOtraSucursal, IDOtroDeposito, IDOtraUbicacion;
     }
 }

@@ -5,6 +5,7 @@ using Impresoras;
 using InterfazShopping;
 using MileLio.Common.BL;
 using MileLio.Common.BL.Model;
+using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
@@ -381,6 +382,328 @@ namespace MileLio.Tests
             hoy.Salida = DateTime.Now;
             facade.SaveEntradaSalida(hoy);
             Assert.Empty(facade.GetEntradasSalidasActivas(sucursal, usuario));
+        }
+
+        #endregion
+
+        #region Listas de precios
+
+        private static ListaPrecio Lista(Sesion s, string nombre, TipoListaPrecios tipo, ListaPrecio baseDe = null, bool activa = true)
+        {
+            long moneda;
+            using (var ctx = BaseDeDatos.Contexto())
+                moneda = ctx.EmpresaSet.First(x => x.IDEmpresa == s.Empresa).IDMonedaLocal;
+            return Agregar("ListaPrecioSet", new ListaPrecio { Nombre = nombre, IDEmpresa = s.Empresa, IDMoneda = moneda, TipoPrecios = tipo, IDListaBase = baseDe == null ? (long?)null : baseDe.IDListaPrecio, Activa = activa });
+        }
+
+        [Fact]
+        public void LosPreciosDeUnSKUEnUnaListaSonLosSuyosOLosHeredadosDeSuListaBase()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7P1");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7P1");
+            ListaPrecio general = Lista(s, "L7 General", TipoListaPrecios.MONEDA_IVA_INC);
+            ListaPrecio outlet = Lista(s, "L7 Outlet", TipoListaPrecios.MONEDA_IVA_NO_INC, general);
+            ListaPrecio vacia = Lista(s, "L7 Vacía", TipoListaPrecios.MONEDA_IVA_INC);
+            Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = general.IDListaPrecio, IDSKUEmpresa = st.A, Precio = 500 });
+            PrecioSKU propio = Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = outlet.IDListaPrecio, IDSKUEmpresa = st.B, Precio = 300 });
+            var skus = new[] { st.A, st.B }.Select(x => facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(x))).ToList();
+
+            var precios = facade.GetPreciosSKU(skus, new List<EntityID<ListaPrecio>> { outlet.GetEntityID(), vacia.GetEntityID() });
+
+            SKUPrecioEdit aOutlet = precios.Single(x => x.IDSKUEmpresa == st.A && x.IDListaPrecio == outlet.IDListaPrecio);
+            Assert.True(aOutlet.EsHeredado);
+            Assert.Equal(500, aOutlet.Precio);
+            Assert.Equal(0, aOutlet.IDPrecioSKU);
+            Assert.Equal("+ IVA", aOutlet.StrIVA);
+            SKUPrecioEdit bOutlet = precios.Single(x => x.IDSKUEmpresa == st.B && x.IDListaPrecio == outlet.IDListaPrecio);
+            Assert.False(bOutlet.EsHeredado);
+            Assert.Equal(propio.IDPrecioSKU, bOutlet.IDPrecioSKU);
+            Assert.Equal("Remera L7P1", bOutlet.SKU.Nombre_Producto);
+            Assert.All(precios.Where(x => x.IDListaPrecio == vacia.IDListaPrecio), x => { Assert.Equal(0, x.Precio); Assert.False(x.EsHeredado); Assert.Equal("$", x.SimboloMoneda); });
+        }
+
+        [Fact]
+        public void ActivarUnaListaLaActivaOLaDesactivaYSusErroresNombranLaLista()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7P2");
+            CommonFacade facade = s.Abrir();
+            ListaPrecio lista = Lista(s, "L7 Temporada", TipoListaPrecios.MONEDA_IVA_INC, activa: false);
+
+            facade.ActivarListaDePrecios(lista.GetEntityID(), true);
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.True(ctx.EmptyListaPrecioSet.Single(x => x.IDListaPrecio == lista.IDListaPrecio).Activa);
+            facade.ActivarListaDePrecios(lista.GetEntityID(), false);
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.False(ctx.EmptyListaPrecioSet.Single(x => x.IDListaPrecio == lista.IDListaPrecio).Activa);
+
+            Assert.Equal(typeof(ListaPrecio), Assert.Throws<EntityNotFoundException>(() => facade.ActivarListaDePrecios(new EntityID<ListaPrecio>(-1), true)).EntityType);
+            Assert.EndsWith(" - ListaPrecio", Assert.Throws<BusinessException>(() => facade.ActivarListaDePrecios(null, true)).Message);
+        }
+
+        [Fact]
+        public void AplanarUnaListaLlamaAlProcedimientoDeLaBaseYSuErrorPasaPorElManejador()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("L7P3").Abrir();
+            var ex = Assert.Throws<BusinessException>(() => facade.AplanarListaPreciosExcecute(1, 2, true));
+            Assert.Equal(ExceptionType.Error, ex.ExceptionType);
+            Assert.NotNull(ex.InnerException);
+        }
+
+        #endregion
+
+        #region Impresión y monedas
+
+        [Fact]
+        public void SePuedeImprimirUnTipoDeDocumentoSiTieneImpresoraInstaladaOPersonalizada()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7I2");
+            CommonFacade facade = s.Abrir();
+            POS pos = CajaYPos(s, "L7I2");
+            TipoDocumento factura = Agregar("TipoDocumentoSet", new TipoDocumento { Nombre = "L7 Factura" });
+            TipoDocumento remito = Agregar("TipoDocumentoSet", new TipoDocumento { Nombre = "L7 Remito" });
+            ColaImpresion.Instalar("L7-Tickets");
+            facade.SaveMapeoImpresoraLocal(new List<MapeoImpresoraLocal>
+            {
+                new MapeoImpresoraLocal { IDTipoDocumento = factura.IDTipoDocumento, NombreImpresoraSistema = "L7-Tickets" },
+                new MapeoImpresoraLocal { IDTipoDocumento = MapeoImpresoraLocal.ID_TIPO_DOC_TICKET_CAMBIO, NombreImpresoraSistema = "L7-Apagada" },
+                new MapeoImpresoraLocal { IDTipoDocumento = MapeoImpresoraLocal.ID_TIPO_DOC_VOUCHERS_TC, IsImpresionCustomizada = true }
+            }, pos.GetEntityID());
+
+            string reason;
+            Assert.True(facade.CanPrint(factura, out reason, pos.IDPOS));
+            Assert.Null(reason);
+            Assert.False(facade.CanPrint(remito, out reason, pos.IDPOS));
+            Assert.Contains("L7 Remito", reason);
+            Assert.Equal("L7-Tickets", facade.FindMapeoImpresora(factura.IDTipoDocumento, pos.IDPOS).NombreImpresoraSistema);
+            Assert.False(facade.CanPrintTicketCambio(pos.IDPOS));
+            Assert.Equal("L7-Apagada", facade.GetMapeoImpresoraTicketCambio(pos.IDPOS).NombreImpresoraSistema);
+            Assert.True(facade.CanPrintVoucherTC(pos.IDPOS));
+            Assert.True(facade.GetMapeoImpresoraVouchersTC(pos.IDPOS).IsImpresionCustomizada);
+            Assert.Null(facade.GetMapeoImpresoraEtiquetas(pos.IDPOS));
+        }
+
+        [Fact]
+        public void ElTipoDeUnDocumentoSeLeeDeLaBase()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("L7I3").Abrir();
+            TipoDocumento tipo = Agregar("TipoDocumentoSet", new TipoDocumento { Nombre = "L7 Vale" });
+            Vale vale = Agregar("DocumentoSet", new Vale { SerieInterna = "L7", NumeroInterno = 1, IDTipoDocumento = tipo.IDTipoDocumento });
+            Assert.Equal(tipo.IDTipoDocumento, facade.GetTipoDocumentoIDOfDocumento(new EntityID<Documento>(vale.IDDocumento)).ID);
+            Assert.Null(facade.GetTipoDocumentoIDOfDocumento(new EntityID<Documento>(-1)));
+        }
+
+        [Fact]
+        public void ElCierreZSeImprimeEnEPLEnLaImpresoraNombrada()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7I4");
+            CommonFacade facade = s.Abrir();
+            POS pos = CajaYPos(s, "L7I4 Caja");
+            ArqueoCaja cierre = Agregar("ArqueoCajaSet", new ArqueoCaja { IDCaja = pos.IDCajaAcumula.Value, TipoArqueo = TipoArqueo.Cierre, Fecha = new DateTime(2026, 5, 4, 21, 30, 0), TotalVentasML = 1234.5m, MontoDiferencia = -10, IDUsuarioResponsable = s.Usuario });
+            ColaImpresion.Instalar("L7-Zebra");
+
+            facade.PrintCierreZEPL(cierre.GetEntityID(), "L7-Zebra");
+
+            string epl = ColaImpresion.TrabajosDe("L7-Zebra").Single();
+            Assert.StartsWith("\nN\n", epl);
+            Assert.Contains("\"Caja: L7I4 Caja\"", epl);
+            Assert.Contains("\"Fecha: 04/05/2026 21:30\"", epl);
+            Assert.Contains("\"Responsable: L7I4\"", epl);
+            Assert.Contains("\"Ventas: 1234.50\"", epl);
+            Assert.Contains("\"Diferencia: -10.00\"", epl);
+            Assert.EndsWith("P1\n", epl);
+            Assert.Throws<BusinessException>(() => facade.PrintCierreZEPL(cierre.GetEntityID(), "L7-NoInstalada"));
+            Assert.Throws<EntityNotFoundException>(() => facade.PrintCierreZEPL(new EntityID<ArqueoCaja>(-1), "L7-Zebra"));
+        }
+
+        [Fact]
+        public void LaMonedaLocalEsLaDeLaEmpresaYLasMonedasSeBuscanPorCodigoYNombre()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("L7M2").Abrir();
+            Agregar("MonedaSet", new Moneda { Codigo = "L7M2E", Nombre = "Euro L7M2", Simbolo = "€" });
+            Agregar("MonedaSet", new Moneda { Codigo = "L7M2R", Nombre = "Real L7M2", Simbolo = "R$" });
+            Assert.Equal(facade.Empresa.IDMonedaLocal, facade.GetMonedaLocal().IDMoneda);
+            Assert.Equal(new[] { "L7M2E", "L7M2R" }, facade.GetMonedasByFilters("L7M2", null).Select(x => x.Codigo));
+            Assert.Equal("€", facade.GetMonedasByFilters("L7M2", "Euro").Single().Simbolo);
+        }
+
+        #endregion
+
+        #region Stock
+
+        [Fact]
+        public void LosMovimientosDeStockSeListanPorProductoLugarYDiasUOHoras()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K1");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K1");
+            var dia = new DateTime(2026, 6, 10);
+            Mover(st.A, st.IDUbicacion, 10, dia.AddHours(9));
+            Mover(st.A, st.IDUbicacion, -2, dia.AddHours(18));
+            Mover(st.B, st.IDOtraUbicacion, 5, dia.AddHours(12));
+            Mover(st.A, st.IDUbicacion, 1, dia.AddDays(1));
+            var filtro = new ProductoFilterParam { CodigosInternoProducto = new List<string> { "L7K1" } };
+
+            var delDia = facade.GetAllMovimientosDeStock(filtro, false, null, null, dia.AddHours(12), dia.AddHours(12), null);
+            Assert.Equal(new double[] { 10, 5, -2 }, delDia.Select(x => x.Cantidad));
+            Assert.Equal("L7K1", delDia[0].CodigoProducto);
+            Assert.Equal(new double[] { 10, -2 }, facade.GetAllMovimientosDeStock(filtro, false, new EntityID<Sucursal>(s.Sucursal), null, dia, dia, null).Select(x => x.Cantidad));
+            Assert.Equal(new double[] { 5 }, facade.GetAllMovimientosDeStock(filtro, false, null, new EntityID<Deposito>(st.IDOtroDeposito), dia, dia.AddDays(1), null).Select(x => x.Cantidad));
+            Assert.Equal(new double[] { -2 }, facade.GetAllMovimientosDeStock(new EntityID<SKUEmpresa>(st.A), new EntityID<Deposito>(st.IDDeposito), dia.AddHours(12), dia.AddDays(1).AddHours(-1), null, true).Select(x => x.Cantidad));
+            Assert.Throws<ErrorDeProgramacionException>(() => facade.GetAllMovimientosDeStock(new ProductoFilterParam { UnidadGestion = new UnidadGestion() }, false, null, null, dia, dia, null));
+        }
+
+        [Fact]
+        public void ElStockEnUnDepositoSumaSusMovimientosYReservaLoDeRemitosSinConfirmar()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K2");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K2");
+            Mover(st.A, st.IDUbicacion, 10, DateTime.Today.AddDays(-5));
+            Mover(st.A, st.IDUbicacion, -3, DateTime.Today.AddDays(-1));
+            RemitoCon(st.A, 4, st.IDDeposito, st.IDOtroDeposito, EstadoRemito.PendientesDeConfirmar, DateTime.Today);
+            SKUEmpresaSelectionData a = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(st.A));
+            SKUEmpresaSelectionData b = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(st.B));
+
+            ConsultaStock conReservas = facade.GetConsultaStockSKUEmpresaEnDeposito(new SKUEmpresa { IDSKUEmpresa = st.A }, st.IDDeposito, true);
+            Assert.Equal(7, conReservas.StockReal);
+            Assert.Equal(4, conReservas.StockReservado);
+            Assert.Equal(3, conReservas.StockDisponible);
+            Assert.Equal(0, facade.GetConsultaStockSKUEmpresaEnDeposito(a, st.IDDeposito, false).StockReservado);
+            Assert.Equal(new[] { st.A }, facade.GetConsultaStockSKUEmpresaEnDeposito(new List<SKUEmpresaSelectionData> { a, b }, st.IDDeposito, false, true).Select(x => x.IDSKUEmpresa));
+            Assert.Equal(2, facade.GetConsultaStockSKUEmpresaEnDeposito(new List<SKUEmpresaSelectionData> { a, b }, st.IDDeposito, false, false).Count);
+            Assert.Null(facade.GetConsultaStockSKUEmpresaEnDeposito((SKUEmpresa)null, st.IDDeposito, false));
+        }
+
+        [Fact]
+        public void ElStockRealAUnaFechaCuentaLosMovimientosHastaEsaFecha()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K3");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K3");
+            var deposito = new EntityID<Deposito>(st.IDDeposito);
+            Mover(st.A, st.IDUbicacion, 10, new DateTime(2026, 1, 1));
+            Mover(st.A, st.IDUbicacion, -4, new DateTime(2026, 2, 1));
+            SKUEmpresaSelectionData a = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(st.A));
+            SKUEmpresaSelectionData b = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(st.B));
+
+            Assert.Equal(10, facade.GetStockRealAFecha(new SKUEmpresa { IDSKUEmpresa = st.A }, deposito, new DateTime(2026, 1, 31)).StockReal);
+            Assert.Equal(6, facade.GetStockRealAFecha(a, deposito, new DateTime(2026, 2, 1)).StockReal);
+            Assert.Equal(0, facade.GetStockRealAFecha(a, deposito, new DateTime(2025, 12, 31)).StockReal);
+            Assert.Equal(new[] { st.A }, facade.GetStockRealAFecha(new List<SKUEmpresa> { new SKUEmpresa { IDSKUEmpresa = st.A }, new SKUEmpresa { IDSKUEmpresa = st.B } }, deposito, new DateTime(2026, 3, 1), true).Select(x => x.IDSKUEmpresa));
+            Assert.Equal(2, facade.GetStockRealAFecha(new List<SKUEmpresaSelectionData> { a, b }, deposito, new DateTime(2026, 3, 1)).Count);
+        }
+
+        [Fact]
+        public void ElStockEnUnaUbicacionEsElDeSusMovimientosYSinUbicacionEsUnError()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K4");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K4");
+            Mover(st.A, st.IDUbicacion, 3, DateTime.Today);
+            Mover(st.B, st.IDUbicacion, 8, DateTime.Today);
+            Mover(st.B, st.IDOtraUbicacion, 100, DateTime.Today);
+            var filtro = new ProductoFilterParam { Nombre = "Remera L7K4" };
+            Calidad calidadB;
+            using (var ctx = BaseDeDatos.Contexto())
+                calidadB = ctx.EmptyCalidadSet.Single(x => x.Codigo == "L7K4B");
+
+            var enUbicacion = facade.GetConsultaStockSKUsEmpresaEnUbicacion(filtro, st.IDUbicacion, null, null);
+            Assert.Equal(new double[] { 3, 8 }, enUbicacion.OrderBy(x => x.IDSKUEmpresa).Select(x => x.StockReal));
+            Assert.All(enUbicacion, x => Assert.Equal(st.IDUbicacion, x.IDUbicacion));
+            Assert.Equal(st.B, facade.GetConsultaStockSKUsEmpresaEnUbicacion(filtro, st.IDUbicacion, new List<Calidad> { calidadB }, null).Single().IDSKUEmpresa);
+            var b = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(st.B));
+            Assert.Equal(100, facade.GetConsultaStockSKUEmpresaEnUbicacion(new List<SKUEmpresaSelectionData> { b }, st.IDOtraUbicacion).Single().StockReal);
+            Assert.Throws<ErrorDeProgramacionException>(() => facade.GetConsultaStockSKUEmpresaEnUbicacion(new List<SKUEmpresaSelectionData> { b }, 0));
+        }
+
+        [Fact]
+        public void ElStockPorSucursalSumaSusDepositosYElTeoricoAgregaLoQueVieneEnCamino()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K5");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K5");
+            Mover(st.A, st.IDUbicacion, 6, new DateTime(2026, 1, 5));
+            Mover(st.A, st.IDOtraUbicacion, 2, new DateTime(2026, 3, 5));
+            RemitoCon(st.A, 5, st.IDOtroDeposito, st.IDDeposito, EstadoRemito.PendientesDeReceptor, DateTime.Today);
+            var sucursales = new List<long> { s.Sucursal, st.IDOtraSucursal };
+
+            ConsultaStock teorico = facade.GetConsultaStockSKUEmpresa(new SKUEmpresa { IDSKUEmpresa = st.A }, s.Sucursal, true);
+            Assert.Equal(6, teorico.StockReal);
+            Assert.Equal(11, teorico.StockTeorico);
+            using (var qHelper = new MileLio.Common.BL.Utils.QueryHelper())
+                Assert.Equal(6, facade.GetConsultaStockSKUEmpresa(new SKUEmpresa { IDSKUEmpresa = st.A }, s.Sucursal, false, qHelper).StockTeorico);
+            Assert.Equal(2, facade.GetConsultaStockSKUEmpresa(new SKUEmpresa { IDSKUEmpresa = st.A }, st.IDOtraSucursal, false, null, false).StockReal);
+            var a = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(st.A));
+            Assert.Equal(6, facade.GetConsultaStockSKUEmpresa(a, s.Sucursal, false).StockReal);
+
+            var porProducto = facade.GetConsultaStockSKUsEmpresa(new List<long> { st.IDProductoEmpresa }, sucursales, false);
+            Assert.Equal(4, porProducto.Count);
+            Assert.Equal(2, porProducto.Single(x => x.IDSKUEmpresa == st.A && x.IDSucursal == st.IDOtraSucursal).StockReal);
+
+            var b = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(st.B));
+            var movidosEnMarzo = facade.GetConsultaStockSKUsEmpresa(new List<SKUEmpresaSelectionData> { a, b }, sucursales, false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+            Assert.Equal(new[] { st.A, st.A }, movidosEnMarzo.Select(x => x.IDSKUEmpresa));
+            var aFebrero = facade.GetConsultaStockSKUsEmpresa(new List<SKUEmpresaSelectionData> { a }, sucursales, false, null, new DateTime(2026, 2, 1), true, true);
+            Assert.Equal(new double[] { 6 }, aFebrero.Select(x => x.StockReal));
+        }
+
+        [Fact]
+        public void ElStockDeUnProductoVaPorDepositoYLaFotoDeOtrasSucursalesDejaFueraLaPropia()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K6");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K6");
+            Mover(st.A, st.IDUbicacion, 4, DateTime.Today);
+            Mover(st.B, st.IDOtraUbicacion, 9, DateTime.Today);
+            facade = s.Abrir();
+
+            var producto = facade.GetConsultaStockProducto(st.IDProductoEmpresa, false, null);
+            Assert.Equal(4, producto.Count);
+            Assert.Equal(9, producto.Single(x => x.IDSKUEmpresa == st.B && x.IDDeposito == st.IDOtroDeposito).StockReal);
+            Assert.Equal(st.IDOtraSucursal, producto.Single(x => x.IDSKUEmpresa == st.B && x.IDDeposito == st.IDOtroDeposito).IDSucursal);
+            Assert.All(facade.GetConsultaStockProducto(st.IDProductoEmpresa, false, new EntityID<Sucursal>(s.Sucursal)), x => Assert.Equal(st.IDDeposito, x.IDDeposito));
+
+            var foto = facade.GetFotoStockOtrasSucursales(new List<EntityID<Producto>> { new EntityID<Producto>(st.IDProducto) });
+            Assert.Equal(9, foto[st.B].StockPorSucursal[st.IDOtraSucursal]);
+            Assert.Equal(0, foto[st.A].StockPorSucursal[st.IDOtraSucursal]);
+            Assert.False(foto[st.A].StockPorSucursal.ContainsKey(s.Sucursal));
+        }
+
+        [Fact]
+        public void LosSKUsPendientesDeRecibirSonLosDeRemitosEnviadosHaciaLaSucursal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K7");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K7");
+            Remito enviado = RemitoCon(st.A, 3, st.IDOtroDeposito, st.IDDeposito, EstadoRemito.PendientesDeReceptor, new DateTime(2026, 7, 2));
+            Remito sinConfirmar = RemitoCon(st.B, 1, st.IDOtroDeposito, st.IDDeposito, EstadoRemito.PendientesDeConfirmar, new DateTime(2026, 7, 3));
+            RemitoCon(st.B, 7, st.IDOtroDeposito, st.IDDeposito, EstadoRemito.Recibido, new DateTime(2026, 7, 3));
+
+            var pendientes = facade.GetSKUsPendientesRecibir(st.IDOtraSucursal, s.Sucursal, new DateTime(2026, 7, 1), false);
+            Assert.Equal(enviado.IDDocumento, pendientes.Single().IDRemito);
+            Assert.Equal(3, pendientes.Single().Cantidad);
+            Assert.Equal(new[] { enviado.IDDocumento, sinConfirmar.IDDocumento }, facade.GetSKUsPendientesRecibir(null, s.Sucursal, null, true).Select(x => x.IDRemito).OrderBy(x => x));
+            Assert.Empty(facade.GetSKUsPendientesRecibir(s.Sucursal, null, null, true));
+            Assert.Empty(facade.GetSKUsPendientesRecibir(null, s.Sucursal, new DateTime(2026, 7, 4), true));
+        }
+
+        [Fact]
+        public void ElUltimoCierreDeStockDeUnDepositoTraeSusSKUsSiSePide()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("L7K8");
+            CommonFacade facade = s.Abrir();
+            Stock st = ProductoConStock(s, "L7K8");
+            Agregar("StockCierreSet", new StockCierre { IDDeposito = st.IDDeposito, FechaCierre = new DateTime(2026, 1, 31) });
+            var ultimo = new StockCierre { IDDeposito = st.IDDeposito, FechaCierre = new DateTime(2026, 2, 28), Comentarios = "L7" };
+            ultimo.SKUs.Add(new StockCierreSKU { IDSKUEmpresa = st.A, FechaCierre = ultimo.FechaCierre, Cantidad = 12 });
+            Agregar("StockCierreSet", ultimo);
+
+            Assert.Equal(12, facade.GetUltimoCierreStock(st.IDDeposito, true).SKUs.Single().Cantidad);
+            StockCierre sinSKUs = facade.GetUltimoCierreStock(st.IDDeposito, false);
+            Assert.Equal(ultimo.IDStockCierre, sinSKUs.IDStockCierre);
+            Assert.Empty(sinSKUs.SKUs);
+            Assert.Null(facade.GetUltimoCierreStock(st.IDOtroDeposito, true));
         }
 
         #endregion

@@ -128,6 +128,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Sucursal> _emptySucursal;
 
+        public ObjectQuery<Deposito> EmptyDepositoSet
+        {
+            get
+            {
+                if (_emptyDeposito == null)
+                {
+                    _emptyDeposito = CreateObjectSet<Deposito>("DepositoSet");
+                    _emptyDeposito = _emptyDeposito.Where("it.Borrado = false");
+                }
+                return _emptyDeposito;
+            }
+        }
+        private ObjectQuery<Deposito> _emptyDeposito;
+
         public ObjectQuery<POS> EmptyPOSSet
         {
             get
@@ -351,6 +365,156 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
+
+        public ObjectQuery<Producto> EmptyProductoSet
+        {
+            get
+            {
+                if (_emptyProducto == null)
+                {
+                    _emptyProducto = CreateObjectSet<Producto>("ProductoSet");
+                    _emptyProducto = _emptyProducto.Where("it.Borrado = false");
+                }
+                return _emptyProducto;
+            }
+        }
+        private ObjectQuery<Producto> _emptyProducto;
+
+        public ObjectQuery<ProductoEmpresa> EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_emptyProductoEmpresa == null)
+                {
+                    _emptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                    _emptyProductoEmpresa = _emptyProductoEmpresa.Where("it.Borrado = false");
+                }
+                return _emptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
+
+        public ObjectQuery<SKU> EmptySKUSet
+        {
+            get
+            {
+                if (_emptySKU == null)
+                {
+                    _emptySKU = CreateObjectSet<SKU>("SKUSet");
+                    _emptySKU = _emptySKU.Where("it.Borrado = false");
+                }
+                return _emptySKU;
+            }
+        }
+        private ObjectQuery<SKU> _emptySKU;
+
+        public ObjectQuery<Calidad> EmptyCalidadSet
+        {
+            get
+            {
+                if (_emptyCalidad == null)
+                {
+                    _emptyCalidad = CreateObjectSet<Calidad>("CalidadSet");
+                    _emptyCalidad = _emptyCalidad.Where("it.Borrado = false");
+                }
+                return _emptyCalidad;
+            }
+        }
+        private ObjectQuery<Calidad> _emptyCalidad;
+
+        public ObjectQuery<SKUEmpresa> EmptySKUEmpresaSet
+        {
+            get
+            {
+                if (_emptySKUEmpresa == null)
+                {
+                    _emptySKUEmpresa = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
+                    _emptySKUEmpresa = _emptySKUEmpresa.Where("it.Borrado = false");
+                }
+                return _emptySKUEmpresa;
+            }
+        }
+        private ObjectQuery<SKUEmpresa> _emptySKUEmpresa;
+
+        public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
+        {
+            get
+            {
+                if (_emptyDepositoUbicacion == null)
+                {
+                    _emptyDepositoUbicacion = CreateObjectSet<DepositoUbicacion>("DepositoUbicacionSet");
+                    _emptyDepositoUbicacion = _emptyDepositoUbicacion.Where("it.Borrado = false");
+                }
+                return _emptyDepositoUbicacion;
+            }
+        }
+        private ObjectQuery<DepositoUbicacion> _emptyDepositoUbicacion;
+
+        public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyMovimientoStock == null)
+                {
+                    _emptyMovimientoStock = CreateObjectSet<MovimientoStock>("MovimientoStockSet");
+                }
+                return _emptyMovimientoStock;
+            }
+        }
+        private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
+
+        public ObjectQuery<StockCierre> EmptyStockCierreSet
+        {
+            get
+            {
+                if (_emptyStockCierre == null)
+                {
+                    _emptyStockCierre = CreateObjectSet<StockCierre>("StockCierreSet");
+                }
+                return _emptyStockCierre;
+            }
+        }
+        private ObjectQuery<StockCierre> _emptyStockCierre;
+
+        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
+        {
+            get
+            {
+                if (_emptyListaPrecio == null)
+                {
+                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
+                }
+                return _emptyListaPrecio;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<PrecioSKU> EmptyPrecioSKUSet
+        {
+            get
+            {
+                if (_emptyPrecioSKU == null)
+                {
+                    _emptyPrecioSKU = CreateObjectSet<PrecioSKU>("PrecioSKUSet");
+                }
+                return _emptyPrecioSKU;
+            }
+        }
+        private ObjectQuery<PrecioSKU> _emptyPrecioSKU;
+
+        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        {
+            get
+            {
+                if (_emptyRemitoLinea == null)
+                {
+                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                }
+                return _emptyRemitoLinea;
+            }
+        }
+        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
 
     }
 }
