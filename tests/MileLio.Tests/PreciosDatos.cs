@@ -60,8 +60,8 @@ namespace MileLio.Tests
                 ctx.AddObject("ProductoSet", producto);
                 ctx.SaveChanges();
                 var pe = new ProductoEmpresa { Producto = producto, IDEmpresa = s.Empresa };
-                var a = new SKUEmpresa { ProductoEmpresa = pe, SKU = new SKU { IDProducto = producto.IDProducto }, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "A", Nombre = "A" } };
-                var b = new SKUEmpresa { ProductoEmpresa = pe, SKU = new SKU { IDProducto = producto.IDProducto }, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "B", Nombre = "B" } };
+                var a = new SKUEmpresa { ProductoEmpresa = pe, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "A", Nombre = "A" } };
+                var b = new SKUEmpresa { ProductoEmpresa = pe, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "B", Nombre = "B" } };
                 ctx.AddObject("SKUEmpresaSet", a);
                 ctx.AddObject("SKUEmpresaSet", b);
                 var deposito = ctx.EmptyDepositoSet.First(x => x.IDSucursal == s.Sucursal);

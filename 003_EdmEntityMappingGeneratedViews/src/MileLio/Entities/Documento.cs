@@ -205,23 +205,6 @@ namespace MileLio.Entities
         private long _numeroInterno;
 
         [DataMember]
-        public Nullable<global::System.DateTime> FechaDocumento
-        {
-            get { return _fechaDocumento; }
-            set
-            {
-                if (_fechaDocumento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
-                    _fechaDocumento = value;
-                    OnPropertyChanged("FechaDocumento");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaDocumento;
-
-        [DataMember]
         public Nullable<long> IDSucursal
         {
             get { return _iDSucursal; }
@@ -237,23 +220,6 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDSucursal;
-
-        [DataMember]
-        public Nullable<long> IDPOS
-        {
-            get { return _iDPOS; }
-            set
-            {
-                if (_iDPOS != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
-                    _iDPOS = value;
-                    OnPropertyChanged("IDPOS");
-                }
-            }
-        }
-
-        private Nullable<long> _iDPOS;
 
         #endregion
 

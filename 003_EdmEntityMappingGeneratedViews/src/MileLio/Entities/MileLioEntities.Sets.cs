@@ -394,20 +394,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
 
-        public ObjectQuery<SKU> EmptySKUSet
-        {
-            get
-            {
-                if (_emptySKU == null)
-                {
-                    _emptySKU = CreateObjectSet<SKU>("SKUSet");
-                    _emptySKU = _emptySKU.Where("it.Borrado = false");
-                }
-                return _emptySKU;
-            }
-        }
-        private ObjectQuery<SKU> _emptySKU;
-
         public ObjectQuery<Calidad> EmptyCalidadSet
         {
             get

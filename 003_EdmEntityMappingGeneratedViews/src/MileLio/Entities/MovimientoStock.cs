@@ -8,7 +8,6 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(DepositoUbicacion))]
-    [KnownType(typeof(SKUEmpresa))]
     public partial class MovimientoStock : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -89,13 +88,6 @@ namespace MileLio.Entities
                 if (_iDSKUEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
-                    if (!IsDeserializing)
-                    {
-                        if (SKUEmpresa != null && SKUEmpresa.IDSKUEmpresa != value)
-                        {
-                            SKUEmpresa = null;
-                        }
-                    }
                     _iDSKUEmpresa = value;
                     OnPropertyChanged("IDSKUEmpresa");
                 }
@@ -289,27 +281,6 @@ namespace MileLio.Entities
 
         private DepositoUbicacion _ubicacion;
 
-        [DataMember]
-        public SKUEmpresa SKUEmpresa
-        {
-            get { return _sKUEmpresa; }
-            set
-            {
-                if (!ReferenceEquals(_sKUEmpresa, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sKUEmpresa;
-                    _sKUEmpresa = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupSKUEmpresa(previousValue);
-                        OnNavigationPropertyChanged("SKUEmpresa");
-                    }
-                }
-            }
-        }
-
-        private SKUEmpresa _sKUEmpresa;
-
         #endregion
 
         #region Change Tracking
@@ -395,7 +366,6 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Ubicacion = null;
-            SKUEmpresa = null;
         }
 
         #endregion
@@ -426,34 +396,6 @@ namespace MileLio.Entities
                 if (Ubicacion != null && !Ubicacion.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Ubicacion.StartTracking();
-                }
-            }
-        }
-
-        private void FixupSKUEmpresa(SKUEmpresa previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (SKUEmpresa != null)
-            {
-                IDSKUEmpresa = SKUEmpresa.IDSKUEmpresa;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("SKUEmpresa")
-                    && (((SKUEmpresa)ChangeTracker.OriginalValues["SKUEmpresa"]) == SKUEmpresa))
-                {
-                    ChangeTracker.OriginalValues.Remove("SKUEmpresa");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
-                }
-                if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    SKUEmpresa.StartTracking();
                 }
             }
         }

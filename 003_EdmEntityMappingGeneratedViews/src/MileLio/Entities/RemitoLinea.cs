@@ -7,7 +7,6 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
-    [KnownType(typeof(Remito))]
     public partial class RemitoLinea : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -71,13 +70,6 @@ namespace MileLio.Entities
                 if (_iDRemito != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDRemito", _iDRemito);
-                    if (!IsDeserializing)
-                    {
-                        if (Remito != null && Remito.IDDocumento != value)
-                        {
-                            Remito = null;
-                        }
-                    }
                     _iDRemito = value;
                     OnPropertyChanged("IDRemito");
                 }
@@ -209,27 +201,6 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
-        [DataMember]
-        public Remito Remito
-        {
-            get { return _remito; }
-            set
-            {
-                if (!ReferenceEquals(_remito, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _remito;
-                    _remito = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupRemito(previousValue);
-                        OnNavigationPropertyChanged("Remito");
-                    }
-                }
-            }
-        }
-
-        private Remito _remito;
-
         #endregion
 
         #region Change Tracking
@@ -314,40 +285,11 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            Remito = null;
         }
 
         #endregion
 
         #region Association Fixup
-
-        private void FixupRemito(Remito previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (Remito != null)
-            {
-                IDRemito = Remito.IDDocumento;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("Remito")
-                    && (((Remito)ChangeTracker.OriginalValues["Remito"]) == Remito))
-                {
-                    ChangeTracker.OriginalValues.Remove("Remito");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("Remito", previousValue);
-                }
-                if (Remito != null && !Remito.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    Remito.StartTracking();
-                }
-            }
-        }
 
         #endregion
 

@@ -9,7 +9,6 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(Calidad))]
     [KnownType(typeof(ProductoEmpresa))]
-    [KnownType(typeof(SKU))]
     public partial class SKUEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -63,30 +62,6 @@ namespace MileLio.Entities
         }
 
         private long _iDSKUEmpresa;
-
-        [DataMember]
-        public long IDSKU
-        {
-            get { return _iDSKU; }
-            set
-            {
-                if (_iDSKU != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDSKU", _iDSKU);
-                    if (!IsDeserializing)
-                    {
-                        if (SKU != null && SKU.IDSKU != value)
-                        {
-                            SKU = null;
-                        }
-                    }
-                    _iDSKU = value;
-                    OnPropertyChanged("IDSKU");
-                }
-            }
-        }
-
-        private long _iDSKU;
 
         [DataMember]
         public long IDEmpresa
@@ -264,27 +239,6 @@ namespace MileLio.Entities
         private ProductoEmpresa _productoEmpresa;
 
         [DataMember]
-        public SKU SKU
-        {
-            get { return _sKU; }
-            set
-            {
-                if (!ReferenceEquals(_sKU, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sKU;
-                    _sKU = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupSKU(previousValue);
-                        OnNavigationPropertyChanged("SKU");
-                    }
-                }
-            }
-        }
-
-        private SKU _sKU;
-
-        [DataMember]
         public Calidad Calidad
         {
             get { return _calidad; }
@@ -390,7 +344,6 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             ProductoEmpresa = null;
-            SKU = null;
             Calidad = null;
         }
 
@@ -422,34 +375,6 @@ namespace MileLio.Entities
                 if (ProductoEmpresa != null && !ProductoEmpresa.ChangeTracker.ChangeTrackingEnabled)
                 {
                     ProductoEmpresa.StartTracking();
-                }
-            }
-        }
-
-        private void FixupSKU(SKU previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (SKU != null)
-            {
-                IDSKU = SKU.IDSKU;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("SKU")
-                    && (((SKU)ChangeTracker.OriginalValues["SKU"]) == SKU))
-                {
-                    ChangeTracker.OriginalValues.Remove("SKU");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("SKU", previousValue);
-                }
-                if (SKU != null && !SKU.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    SKU.StartTracking();
                 }
             }
         }
