@@ -157,7 +157,7 @@ namespace MileLio.Common.BL
             var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaByFilter(null, null, false, false, null)
                                                                                    .Where(x => x.ID_Producto_Empresa == idProductoEmpresa).ToList();
             var sucursales = depositos.ToDictionary(x => x.IDDeposito, x => x.IDSucursal);
-            return Consultar(skus, depositos.Select(x => (long?)x.IDDeposito), Movimientos(null, null, null, null, null), x => x, false, calcularStockTeorico, false,
+            return Consultar(skus, depositos.Select(x => (long?)x.IDDeposito), Movimientos(IDsHelper.GetIDOrNull(idSucursal), null, null, null, null), x => x, false, calcularStockTeorico, false,
                              (c, lugar) => { c.IDDeposito = lugar; c.IDSucursal = sucursales[lugar.Value]; });
         }
 

@@ -481,6 +481,7 @@ namespace MileLio.Tests
             Assert.True(facade.CanPrintVoucherTC(pos.IDPOS));
             Assert.True(facade.GetMapeoImpresoraVouchersTC(pos.IDPOS).IsImpresionCustomizada);
             Assert.Null(facade.GetMapeoImpresoraEtiquetas(pos.IDPOS));
+            facade.SaveMapeoImpresoraLocal(null, pos.GetEntityID());
         }
 
         [Fact]
