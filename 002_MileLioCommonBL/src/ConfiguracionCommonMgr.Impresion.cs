@@ -75,22 +75,6 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// La impresora del POS para el tipo de documento, o null si el POS no la tiene.
-        /// </summary>
-        public MapeoImpresoraLocal FindMapeoImpresoraLocal(EntityID<TipoDocumento> idTipoDocumento, EntityID<POS> idPos)
-        {
-            Parametro param = Context.EmptyParametroSet.Where(x => x.Codigo == ParametrosCodes.MAPEO_IMPRESORAS_LOCAL).FirstOrDefault();
-            if (param == null) return null;
-            ParametroInst valor = GetValorParametro(param, new POS { IDPOS = idPos.ID }, false);
-            if (valor == null || StringUtils.IsNullOrWhiteSpace(valor.ValorPrimitivo)) return null;
-
-            List<MapeoImpresoraLocal> mapeos;
-            using (var reader = new StringReader(valor.ValorPrimitivo))
-                mapeos = (List<MapeoImpresoraLocal>)new XmlSerializer(typeof(List<MapeoImpresoraLocal>)).Deserialize(reader);
-            return mapeos.FirstOrDefault(x => x.IDTipoDocumento == idTipoDocumento.ID);
-        }
-
-        /// <summary>
         /// Las líneas del pie de las facturas: el parámetro FACTURA_FOOTER de la sucursal (o de
         /// sus niveles superiores), una línea por cada parte separada por #.
         /// </summary>

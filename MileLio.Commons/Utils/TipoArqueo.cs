@@ -1,11 +1,12 @@
 namespace MileLio.Commons.Utils
 {
     /// <summary>
-    /// The kind of a till count (stored in ArqueoCaja.Tipo_Arqueo): the opening of a cash session or its close.
+    /// What a cash count records: the opening of the register, its closing, or a count in between.
     /// </summary>
     public enum TipoArqueo
     {
         Apertura,
-        Cierre
+        Cierre,
+        Parcial
     }
 }

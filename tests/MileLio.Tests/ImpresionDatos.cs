@@ -28,8 +28,7 @@ namespace MileLio.Tests
         }
 
         /// <summary>
-        /// Un POS de la sucursal que imprime los tipos dados en "Impresora I8" (mapeo en el
-        /// parámetro MAPEO_IMPRESORAS_LOCAL del POS).
+        /// Un POS de la sucursal que imprime los tipos dados en "Impresora I8" (mapeo de impresoras del POS).
         /// </summary>
         public static long POS(long idSucursal, params MapeoImpresoraLocal[] mapeos)
         {
@@ -38,11 +37,8 @@ namespace MileLio.Tests
                 var pos = new POS { Numero = 1, IDSucursal = idSucursal };
                 ctx.AddObject("POSSet", pos);
                 ctx.SaveChanges();
-                var texto = new StringWriter();
                 foreach (var m in mapeos) m.IDPOS = pos.IDPOS;
-                new XmlSerializer(typeof(List<MapeoImpresoraLocal>)).Serialize(texto, mapeos.ToList());
-                ctx.AddObject("ParametroInstSet", new ParametroInst { IDParametro = Parametro(ctx, ParametrosCodes.MAPEO_IMPRESORAS_LOCAL), tEntidad = (int)Entidad.POS, IDEntidadSistema = pos.IDPOS, ValorPrimitivo = texto.ToString() });
-                ctx.SaveChanges();
+                new MileLio.Common.BL.ConfiguracionCommonMgr(ctx, null, null, null).SaveMapeoImpresoraLocal(mapeos.ToList(), new EntityID<POS>(pos.IDPOS));
                 return pos.IDPOS;
             }
         }

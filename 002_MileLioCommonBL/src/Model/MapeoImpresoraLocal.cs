@@ -10,6 +10,10 @@ namespace MileLio.Common.BL.Model
     [Serializable]
     public class MapeoImpresoraLocal
     {
+        public const long ID_TIPO_DOC_TICKET_CAMBIO = -1000;
+        public const long ID_TIPO_DOC_VOUCHERS_TC = -1001;
+        public const long ID_TIPO_DOC_ETIQUETAS = -1002;
+
         public long IDTipoDocumento { get; set; }
 
         public long IDPOS { get; set; }

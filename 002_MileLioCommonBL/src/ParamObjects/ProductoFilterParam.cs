@@ -4,8 +4,8 @@ using MileLio.Entities;
 namespace MileLio.Common.BL.ParamObjects
 {
     /// <summary>
-    /// Filtro de productos: por producto, valores de categoría, unidad de gestión (con sus descendientes), talle,
-    /// calidad y temporada; lo que queda en null no filtra.
+    /// Filtro de productos: por producto, nombre, códigos, SKUs, valores de categoría, unidad de gestión (con sus
+    /// descendientes), talle, calidad y temporada; lo que queda en null no filtra.
     /// </summary>
     public partial class ProductoFilterParam
     {
@@ -15,6 +15,9 @@ namespace MileLio.Common.BL.ParamObjects
         }
 
         public long? IDProducto { get; set; }
+        public string Nombre { get; set; }
+        public List<string> CodigosInternoProducto { get; set; }
+        public List<long> IdsSKUsEmpresa { get; set; }
         public List<ValorCategoria> Filters { get; set; }
         public UnidadGestion UnidadGestion { get; set; }
         public Talle Talle { get; set; }

@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(ArqueoValorCaja))]
     [KnownType(typeof(Caja))]
+    [KnownType(typeof(Usuario))]
     public partial class ArqueoCaja : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -123,6 +124,13 @@ namespace MileLio.Entities
                 if (_iDUsuarioResponsable != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsuarioResponsable", _iDUsuarioResponsable);
+                    if (!IsDeserializing)
+                    {
+                        if (UsuarioResponsable != null && UsuarioResponsable.IDUsuario != value)
+                        {
+                            UsuarioResponsable = null;
+                        }
+                    }
                     _iDUsuarioResponsable = value;
                     OnPropertyChanged("IDUsuarioResponsable");
                 }
@@ -200,6 +208,23 @@ namespace MileLio.Entities
         private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
+        public Nullable<decimal> MontoDiferencia
+        {
+            get { return _montoDiferencia; }
+            set
+            {
+                if (_montoDiferencia != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoDiferencia", _montoDiferencia);
+                    _montoDiferencia = value;
+                    OnPropertyChanged("MontoDiferencia");
+                }
+            }
+        }
+
+        private Nullable<decimal> _montoDiferencia;
+
+        [DataMember]
         public long IDCaja
         {
             get { return _iDCaja; }
@@ -224,23 +249,6 @@ namespace MileLio.Entities
         private long _iDCaja;
 
         [DataMember]
-        public Nullable<global::System.DateTime> FechaPasajeContabilidad
-        {
-            get { return _fechaPasajeContabilidad; }
-            set
-            {
-                if (_fechaPasajeContabilidad != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaPasajeContabilidad", _fechaPasajeContabilidad);
-                    _fechaPasajeContabilidad = value;
-                    OnPropertyChanged("FechaPasajeContabilidad");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaPasajeContabilidad;
-
-        [DataMember]
         public Nullable<long> IDAperturaCaja
         {
             get { return _iDAperturaCaja; }
@@ -256,6 +264,108 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDAperturaCaja;
+
+        [DataMember]
+        public Nullable<decimal> TotalVentasML
+        {
+            get { return _totalVentasML; }
+            set
+            {
+                if (_totalVentasML != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalVentasML", _totalVentasML);
+                    _totalVentasML = value;
+                    OnPropertyChanged("TotalVentasML");
+                }
+            }
+        }
+
+        private Nullable<decimal> _totalVentasML;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEntrega
+        {
+            get { return _fechaEntrega; }
+            set
+            {
+                if (_fechaEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEntrega", _fechaEntrega);
+                    _fechaEntrega = value;
+                    OnPropertyChanged("FechaEntrega");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEntrega;
+
+        [DataMember]
+        public int tEstadoAuditoria
+        {
+            get { return _tEstadoAuditoria; }
+            set
+            {
+                if (_tEstadoAuditoria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstadoAuditoria", _tEstadoAuditoria);
+                    _tEstadoAuditoria = value;
+                    OnPropertyChanged("tEstadoAuditoria");
+                }
+            }
+        }
+
+        private int _tEstadoAuditoria;
+
+        [DataMember]
+        public string ComentariosAuditoría
+        {
+            get { return _comentariosAuditoría; }
+            set
+            {
+                if (_comentariosAuditoría != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ComentariosAuditoría", _comentariosAuditoría);
+                    _comentariosAuditoría = value;
+                    OnPropertyChanged("ComentariosAuditoría");
+                }
+            }
+        }
+
+        private string _comentariosAuditoría;
+
+        [DataMember]
+        public Nullable<long> IDUsuarioAuditoria
+        {
+            get { return _iDUsuarioAuditoria; }
+            set
+            {
+                if (_iDUsuarioAuditoria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioAuditoria", _iDUsuarioAuditoria);
+                    _iDUsuarioAuditoria = value;
+                    OnPropertyChanged("IDUsuarioAuditoria");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUsuarioAuditoria;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaPasajeContabilidad
+        {
+            get { return _fechaPasajeContabilidad; }
+            set
+            {
+                if (_fechaPasajeContabilidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaPasajeContabilidad", _fechaPasajeContabilidad);
+                    _fechaPasajeContabilidad = value;
+                    OnPropertyChanged("FechaPasajeContabilidad");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaPasajeContabilidad;
 
         #endregion
 
@@ -317,6 +427,27 @@ namespace MileLio.Entities
         }
 
         private Caja _caja;
+
+        [DataMember]
+        public Usuario UsuarioResponsable
+        {
+            get { return _usuarioResponsable; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioResponsable, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _usuarioResponsable;
+                    _usuarioResponsable = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupUsuarioResponsable(previousValue);
+                        OnNavigationPropertyChanged("UsuarioResponsable");
+                    }
+                }
+            }
+        }
+
+        private Usuario _usuarioResponsable;
 
         #endregion
 
@@ -404,6 +535,7 @@ namespace MileLio.Entities
         {
             Valores.Clear();
             Caja = null;
+            UsuarioResponsable = null;
         }
 
         #endregion
@@ -471,6 +603,34 @@ namespace MileLio.Entities
                 if (Caja != null && !Caja.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Caja.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUsuarioResponsable(Usuario previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (UsuarioResponsable != null)
+            {
+                IDUsuarioResponsable = UsuarioResponsable.IDUsuario;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioResponsable")
+                    && (((Usuario)ChangeTracker.OriginalValues["UsuarioResponsable"]) == UsuarioResponsable))
+                {
+                    ChangeTracker.OriginalValues.Remove("UsuarioResponsable");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("UsuarioResponsable", previousValue);
+                }
+                if (UsuarioResponsable != null && !UsuarioResponsable.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    UsuarioResponsable.StartTracking();
                 }
             }
         }

@@ -113,23 +113,6 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
-        public int Orden
-        {
-            get { return _orden; }
-            set
-            {
-                if (_orden != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Orden", _orden);
-                    _orden = value;
-                    OnPropertyChanged("Orden");
-                }
-            }
-        }
-
-        private int _orden;
-
-        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -196,6 +179,23 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public int Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Orden", _orden);
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+
+        private int _orden;
 
         #endregion
 

@@ -273,27 +273,6 @@ namespace MileLio.Entities
         private Sucursal _sucursal;
 
         [DataMember]
-        public DepositoUbicacion UbicacionDefault
-        {
-            get { return _ubicacionDefault; }
-            set
-            {
-                if (!ReferenceEquals(_ubicacionDefault, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _ubicacionDefault;
-                    _ubicacionDefault = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupUbicacionDefault(previousValue);
-                        OnNavigationPropertyChanged("UbicacionDefault");
-                    }
-                }
-            }
-        }
-
-        private DepositoUbicacion _ubicacionDefault;
-
-        [DataMember]
         public TrackableCollection<DepositoUbicacion> Ubicaciones
         {
             get
@@ -328,6 +307,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<DepositoUbicacion> _ubicaciones;
+
+        [DataMember]
+        public DepositoUbicacion UbicacionDefault
+        {
+            get { return _ubicacionDefault; }
+            set
+            {
+                if (!ReferenceEquals(_ubicacionDefault, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _ubicacionDefault;
+                    _ubicacionDefault = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupUbicacionDefault(previousValue);
+                        OnNavigationPropertyChanged("UbicacionDefault");
+                    }
+                }
+            }
+        }
+
+        private DepositoUbicacion _ubicacionDefault;
 
         #endregion
 
@@ -414,8 +414,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Sucursal = null;
-            UbicacionDefault = null;
             Ubicaciones.Clear();
+            UbicacionDefault = null;
         }
 
         #endregion
@@ -458,34 +458,6 @@ namespace MileLio.Entities
             }
         }
 
-        private void FixupUbicacionDefault(DepositoUbicacion previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (UbicacionDefault != null)
-            {
-                IDUbicacionDefault = UbicacionDefault.IDDepositoUbicacion;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("UbicacionDefault")
-                    && (((DepositoUbicacion)ChangeTracker.OriginalValues["UbicacionDefault"]) == UbicacionDefault))
-                {
-                    ChangeTracker.OriginalValues.Remove("UbicacionDefault");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("UbicacionDefault", previousValue);
-                }
-                if (UbicacionDefault != null && !UbicacionDefault.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    UbicacionDefault.StartTracking();
-                }
-            }
-        }
-
         private void FixupUbicaciones(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing)
@@ -519,6 +491,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Ubicaciones", item);
                     }
+                }
+            }
+        }
+
+        private void FixupUbicacionDefault(DepositoUbicacion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (UbicacionDefault != null)
+            {
+                IDUbicacionDefault = UbicacionDefault.IDDepositoUbicacion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UbicacionDefault")
+                    && (((DepositoUbicacion)ChangeTracker.OriginalValues["UbicacionDefault"]) == UbicacionDefault))
+                {
+                    ChangeTracker.OriginalValues.Remove("UbicacionDefault");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("UbicacionDefault", previousValue);
+                }
+                if (UbicacionDefault != null && !UbicacionDefault.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    UbicacionDefault.StartTracking();
                 }
             }
         }

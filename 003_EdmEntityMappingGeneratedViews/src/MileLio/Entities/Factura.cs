@@ -116,6 +116,23 @@ namespace MileLio.Entities
         private Nullable<long> _iDValeVendido;
 
         [DataMember]
+        public string Mensaje
+        {
+            get { return _mensaje; }
+            set
+            {
+                if (_mensaje != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Mensaje", _mensaje);
+                    _mensaje = value;
+                    OnPropertyChanged("Mensaje");
+                }
+            }
+        }
+
+        private string _mensaje;
+
+        [DataMember]
         public Nullable<long> IDVendedor
         {
             get { return _iDVendedor; }

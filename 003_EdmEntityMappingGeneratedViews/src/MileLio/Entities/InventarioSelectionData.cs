@@ -24,15 +24,4 @@ namespace MileLio.Entities
             get { return CantidadContada - CantidadTeorica; }
         }
     }
-
-    /// <summary>
-    /// El formulario de un documento que se anula.
-    /// </summary>
-    public class AnulacionFormularioSelectionData
-    {
-        public long IDDocumento { get; set; }
-        public string SerieInterna { get; set; }
-        public long NumeroInterno { get; set; }
-        public string Motivo { get; set; }
-    }
 }

@@ -152,6 +152,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<ReporteLayout> _emptyReporteLayout;
 
+        public ObjectQuery<ReporteLayout> ReporteLayoutSet
+        {
+            get
+            {
+                if (_reporteLayoutSet == null)
+                {
+                    _reporteLayoutSet = CreateObjectSet<ReporteLayout>("ReporteLayoutSet");
+                }
+                return _reporteLayoutSet;
+            }
+        }
+        private ObjectQuery<ReporteLayout> _reporteLayoutSet;
+
         public ObjectQuery<Parametro> EmptyParametroSet
         {
             get
@@ -265,7 +278,7 @@ namespace MileLio.Entities
             {
                 if (_arqueoCajaSet == null)
                 {
-                    _arqueoCajaSet = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet").Include("Caja");
+                    _arqueoCajaSet = CreateObjectSet<ArqueoCaja>("ArqueoCajaSet").Include("Caja").Include("UsuarioResponsable");
                 }
                 return _arqueoCajaSet;
             }
@@ -285,6 +298,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<MotivoReimpresionDocumento> _emptyMotivoReimpresionDocumento;
+
+        public ObjectQuery<ReimpresionDocumento> EmptyReimpresionDocumentoSet
+        {
+            get
+            {
+                if (_emptyReimpresionDocumento == null)
+                {
+                    _emptyReimpresionDocumento = CreateObjectSet<ReimpresionDocumento>("ReimpresionDocumentoSet");
+                }
+                return _emptyReimpresionDocumento;
+            }
+        }
+        private ObjectQuery<ReimpresionDocumento> _emptyReimpresionDocumento;
 
         public ObjectQuery<Impuesto> EmptyImpuestoSet
         {
@@ -313,6 +339,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<PedidoSKU> _emptyPedidoSKU;
 
+        public ObjectQuery<SKUEmpresa> EmptySKUEmpresaSet
+        {
+            get
+            {
+                if (_emptySKUEmpresa == null)
+                {
+                    _emptySKUEmpresa = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
+                    _emptySKUEmpresa = _emptySKUEmpresa.Where("it.Borrado = false");
+                }
+                return _emptySKUEmpresa;
+            }
+        }
+        private ObjectQuery<SKUEmpresa> _emptySKUEmpresa;
+
         public ObjectQuery<SKU> _EmptySKUSet
         {
             get
@@ -325,6 +365,20 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<SKU> _allEmptySKU;
+
+        public ObjectQuery<Producto> EmptyProductoSet
+        {
+            get
+            {
+                if (_emptyProducto == null)
+                {
+                    _emptyProducto = CreateObjectSet<Producto>("ProductoSet");
+                    _emptyProducto = _emptyProducto.Where("it.Borrado = false");
+                }
+                return _emptyProducto;
+            }
+        }
+        private ObjectQuery<Producto> _emptyProducto;
 
         public ObjectQuery<CodigoBarra> EmptyCodigoBarraSet
         {
@@ -437,6 +491,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Usuario> _emptyUsuario;
 
+        public ObjectQuery<Usuario> _EmptyUsuarioSet
+        {
+            get
+            {
+                if (_allEmptyUsuario == null)
+                {
+                    _allEmptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
+                }
+                return _allEmptyUsuario;
+            }
+        }
+        private ObjectQuery<Usuario> _allEmptyUsuario;
+
         public ObjectQuery<Cliente> EmptyClienteSet
         {
             get
@@ -464,6 +531,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
 
+        public ObjectQuery<Moneda> EmptyMonedaSet
+        {
+            get
+            {
+                if (_emptyMoneda == null)
+                {
+                    _emptyMoneda = CreateObjectSet<Moneda>("MonedaSet");
+                    _emptyMoneda = _emptyMoneda.Where("it.Borrado = false");
+                }
+                return _emptyMoneda;
+            }
+        }
+        private ObjectQuery<Moneda> _emptyMoneda;
+
         public ObjectQuery<Deposito> EmptyDepositoSet
         {
             get
@@ -477,6 +558,218 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Deposito> _emptyDeposito;
+
+        public ObjectQuery<Caja> EmptyCajaSet
+        {
+            get
+            {
+                if (_emptyCaja == null)
+                {
+                    _emptyCaja = CreateObjectSet<Caja>("CajaSet");
+                    _emptyCaja = _emptyCaja.Where("it.Borrado = false");
+                }
+                return _emptyCaja;
+            }
+        }
+        private ObjectQuery<Caja> _emptyCaja;
+
+        public ObjectQuery<MonedaCotizacion> EmptyMonedaCotizacionSet
+        {
+            get
+            {
+                if (_emptyMonedaCotizacion == null)
+                {
+                    _emptyMonedaCotizacion = CreateObjectSet<MonedaCotizacion>("MonedaCotizacionSet");
+                }
+                return _emptyMonedaCotizacion;
+            }
+        }
+        private ObjectQuery<MonedaCotizacion> _emptyMonedaCotizacion;
+
+        public ObjectQuery<AnulacionFormulario> EmptyAnulacionFormularioSet
+        {
+            get
+            {
+                if (_emptyAnulacionFormulario == null)
+                {
+                    _emptyAnulacionFormulario = CreateObjectSet<AnulacionFormulario>("AnulacionFormularioSet");
+                }
+                return _emptyAnulacionFormulario;
+            }
+        }
+        private ObjectQuery<AnulacionFormulario> _emptyAnulacionFormulario;
+
+        public ObjectQuery<Rol> EmptyRolSet
+        {
+            get
+            {
+                if (_emptyRol == null)
+                {
+                    _emptyRol = CreateObjectSet<Rol>("RolSet");
+                }
+                return _emptyRol;
+            }
+        }
+        private ObjectQuery<Rol> _emptyRol;
+
+        public ObjectQuery<Funcion> EmptyFuncionSet
+        {
+            get
+            {
+                if (_emptyFuncion == null)
+                {
+                    _emptyFuncion = CreateObjectSet<Funcion>("FuncionSet");
+                }
+                return _emptyFuncion;
+            }
+        }
+        private ObjectQuery<Funcion> _emptyFuncion;
+
+        public ObjectQuery<PermisoSeguridad> EmptyPermisoSeguridadSet
+        {
+            get
+            {
+                if (_emptyPermisoSeguridad == null)
+                {
+                    _emptyPermisoSeguridad = CreateObjectSet<PermisoSeguridad>("PermisoSeguridadSet");
+                }
+                return _emptyPermisoSeguridad;
+            }
+        }
+        private ObjectQuery<PermisoSeguridad> _emptyPermisoSeguridad;
+
+        public ObjectQuery<EntradaSalida> EmptyEntradaSalidaSet
+        {
+            get
+            {
+                if (_emptyEntradaSalida == null)
+                {
+                    _emptyEntradaSalida = CreateObjectSet<EntradaSalida>("EntradaSalidaSet");
+                }
+                return _emptyEntradaSalida;
+            }
+        }
+        private ObjectQuery<EntradaSalida> _emptyEntradaSalida;
+
+        public ObjectQuery<UnidadGestion> EmptyUnidadGestionSet
+        {
+            get
+            {
+                if (_emptyUnidadGestion == null)
+                {
+                    _emptyUnidadGestion = CreateObjectSet<UnidadGestion>("UnidadGestionSet");
+                }
+                return _emptyUnidadGestion;
+            }
+        }
+        private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
+
+        public ObjectQuery<ProductoEmpresa> EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_emptyProductoEmpresa == null)
+                {
+                    _emptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                    _emptyProductoEmpresa = _emptyProductoEmpresa.Where("it.Borrado = false");
+                }
+                return _emptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
+
+        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_allEmptyProductoEmpresa == null)
+                {
+                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                }
+                return _allEmptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
+
+        public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
+        {
+            get
+            {
+                if (_emptyDepositoUbicacion == null)
+                {
+                    _emptyDepositoUbicacion = CreateObjectSet<DepositoUbicacion>("DepositoUbicacionSet");
+                    _emptyDepositoUbicacion = _emptyDepositoUbicacion.Where("it.Borrado = false");
+                }
+                return _emptyDepositoUbicacion;
+            }
+        }
+        private ObjectQuery<DepositoUbicacion> _emptyDepositoUbicacion;
+
+        public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
+        {
+            get
+            {
+                if (_emptyMovimientoStock == null)
+                {
+                    _emptyMovimientoStock = CreateObjectSet<MovimientoStock>("MovimientoStockSet");
+                }
+                return _emptyMovimientoStock;
+            }
+        }
+        private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
+
+        public ObjectQuery<StockCierre> EmptyStockCierreSet
+        {
+            get
+            {
+                if (_emptyStockCierre == null)
+                {
+                    _emptyStockCierre = CreateObjectSet<StockCierre>("StockCierreSet");
+                }
+                return _emptyStockCierre;
+            }
+        }
+        private ObjectQuery<StockCierre> _emptyStockCierre;
+
+        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
+        {
+            get
+            {
+                if (_emptyListaPrecio == null)
+                {
+                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
+                }
+                return _emptyListaPrecio;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<PrecioSKU> EmptyPrecioSKUSet
+        {
+            get
+            {
+                if (_emptyPrecioSKU == null)
+                {
+                    _emptyPrecioSKU = CreateObjectSet<PrecioSKU>("PrecioSKUSet");
+                }
+                return _emptyPrecioSKU;
+            }
+        }
+        private ObjectQuery<PrecioSKU> _emptyPrecioSKU;
+
+        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        {
+            get
+            {
+                if (_emptyRemitoLinea == null)
+                {
+                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                }
+                return _emptyRemitoLinea;
+            }
+        }
+        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
 
         public ObjectQuery<Promocion> EmptyPromocionSet
         {
@@ -570,19 +863,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<PropiedadProducto> _emptyPropiedadProducto;
 
-        public ObjectQuery<UnidadGestion> EmptyUnidadGestionSet
-        {
-            get
-            {
-                if (_emptyUnidadGestion == null)
-                {
-                    _emptyUnidadGestion = CreateObjectSet<UnidadGestion>("UnidadGestionSet");
-                }
-                return _emptyUnidadGestion;
-            }
-        }
-        private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
-
         public ObjectQuery<SistemaExterno> SistemaExternoSet
         {
             get
@@ -674,20 +954,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<InventarioSKU> _emptyInventarioSKU;
 
-        public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
-        {
-            get
-            {
-                if (_emptyDepositoUbicacion == null)
-                {
-                    _emptyDepositoUbicacion = CreateObjectSet<DepositoUbicacion>("DepositoUbicacionSet");
-                    _emptyDepositoUbicacion = _emptyDepositoUbicacion.Where("it.Borrado = false");
-                }
-                return _emptyDepositoUbicacion;
-            }
-        }
-        private ObjectQuery<DepositoUbicacion> _emptyDepositoUbicacion;
-
         public ObjectQuery<TipoMovimientoStock> EmptyTipoMovimientoStockSet
         {
             get
@@ -701,33 +967,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<TipoMovimientoStock> _emptyTipoMovimientoStock;
-
-        public ObjectQuery<MovimientoStock> EmptyMovimientoStockSet
-        {
-            get
-            {
-                if (_emptyMovimientoStock == null)
-                {
-                    _emptyMovimientoStock = CreateObjectSet<MovimientoStock>("MovimientoStockSet");
-                }
-                return _emptyMovimientoStock;
-            }
-        }
-        private ObjectQuery<MovimientoStock> _emptyMovimientoStock;
-
-        public ObjectQuery<Caja> EmptyCajaSet
-        {
-            get
-            {
-                if (_emptyCaja == null)
-                {
-                    _emptyCaja = CreateObjectSet<Caja>("CajaSet");
-                    _emptyCaja = _emptyCaja.Where("it.Borrado = false");
-                }
-                return _emptyCaja;
-            }
-        }
-        private ObjectQuery<Caja> _emptyCaja;
 
         public ObjectQuery<TipoMedioPago> EmptyTipoMedioPagoSet
         {
@@ -769,32 +1008,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<FacturaMedioPago> _emptyFacturaMedioPago;
-
-        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
-        {
-            get
-            {
-                if (_emptyRemitoLinea == null)
-                {
-                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
-                }
-                return _emptyRemitoLinea;
-            }
-        }
-        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
-
-        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
-        {
-            get
-            {
-                if (_allEmptyProductoEmpresa == null)
-                {
-                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
-                }
-                return _allEmptyProductoEmpresa;
-            }
-        }
-        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
 
         public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
         {

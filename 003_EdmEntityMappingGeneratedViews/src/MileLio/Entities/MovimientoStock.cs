@@ -149,45 +149,28 @@ namespace MileLio.Entities
         private long _iDUbicacion;
 
         [DataMember]
-        public long IDTipoMovimiento
+        public Nullable<long> IDDocumento
         {
-            get { return _iDTipoMovimiento; }
+            get { return _iDDocumento; }
             set
             {
-                if (_iDTipoMovimiento != value)
+                if (_iDDocumento != value)
                 {
-                    ChangeTracker.RecordOriginalValue("IDTipoMovimiento", _iDTipoMovimiento);
+                    ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
                     if (!IsDeserializing)
                     {
-                        if (TipoMovimiento != null && TipoMovimiento.IDTipoMovimientoStock != value)
+                        if (Documento != null && Documento.IDDocumento != value)
                         {
-                            TipoMovimiento = null;
+                            Documento = null;
                         }
                     }
-                    _iDTipoMovimiento = value;
-                    OnPropertyChanged("IDTipoMovimiento");
+                    _iDDocumento = value;
+                    OnPropertyChanged("IDDocumento");
                 }
             }
         }
 
-        private long _iDTipoMovimiento;
-
-        [DataMember]
-        public Nullable<long> IDUsrResponsable
-        {
-            get { return _iDUsrResponsable; }
-            set
-            {
-                if (_iDUsrResponsable != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDUsrResponsable", _iDUsrResponsable);
-                    _iDUsrResponsable = value;
-                    OnPropertyChanged("IDUsrResponsable");
-                }
-            }
-        }
-
-        private Nullable<long> _iDUsrResponsable;
+        private Nullable<long> _iDDocumento;
 
         [DataMember]
         public string Observaciones
@@ -292,6 +275,47 @@ namespace MileLio.Entities
         private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
+        public long IDTipoMovimiento
+        {
+            get { return _iDTipoMovimiento; }
+            set
+            {
+                if (_iDTipoMovimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimiento", _iDTipoMovimiento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoMovimiento != null && TipoMovimiento.IDTipoMovimientoStock != value)
+                        {
+                            TipoMovimiento = null;
+                        }
+                    }
+                    _iDTipoMovimiento = value;
+                    OnPropertyChanged("IDTipoMovimiento");
+                }
+            }
+        }
+
+        private long _iDTipoMovimiento;
+
+        [DataMember]
+        public Nullable<long> IDUsrResponsable
+        {
+            get { return _iDUsrResponsable; }
+            set
+            {
+                if (_iDUsrResponsable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsrResponsable", _iDUsrResponsable);
+                    _iDUsrResponsable = value;
+                    OnPropertyChanged("IDUsrResponsable");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUsrResponsable;
+
+        [DataMember]
         public Nullable<long> IDRemitoLinea
         {
             get { return _iDRemitoLinea; }
@@ -315,54 +339,9 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDRemitoLinea;
 
-        [DataMember]
-        public Nullable<long> IDDocumento
-        {
-            get { return _iDDocumento; }
-            set
-            {
-                if (_iDDocumento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
-                    if (!IsDeserializing)
-                    {
-                        if (Documento != null && Documento.IDDocumento != value)
-                        {
-                            Documento = null;
-                        }
-                    }
-                    _iDDocumento = value;
-                    OnPropertyChanged("IDDocumento");
-                }
-            }
-        }
-
-        private Nullable<long> _iDDocumento;
-
         #endregion
 
         #region Navigation Properties
-
-        [DataMember]
-        public TipoMovimientoStock TipoMovimiento
-        {
-            get { return _tipoMovimiento; }
-            set
-            {
-                if (!ReferenceEquals(_tipoMovimiento, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoMovimiento;
-                    _tipoMovimiento = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupTipoMovimiento(previousValue);
-                        OnNavigationPropertyChanged("TipoMovimiento");
-                    }
-                }
-            }
-        }
-
-        private TipoMovimientoStock _tipoMovimiento;
 
         [DataMember]
         public DepositoUbicacion Ubicacion
@@ -384,6 +363,27 @@ namespace MileLio.Entities
         }
 
         private DepositoUbicacion _ubicacion;
+
+        [DataMember]
+        public TipoMovimientoStock TipoMovimiento
+        {
+            get { return _tipoMovimiento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMovimiento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoMovimiento;
+                    _tipoMovimiento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoMovimiento(previousValue);
+                        OnNavigationPropertyChanged("TipoMovimiento");
+                    }
+                }
+            }
+        }
+
+        private TipoMovimientoStock _tipoMovimiento;
 
         [DataMember]
         public SKUEmpresa SKUEmpresa
@@ -532,8 +532,8 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            TipoMovimiento = null;
             Ubicacion = null;
+            TipoMovimiento = null;
             SKUEmpresa = null;
             RemitoLinea = null;
             Documento = null;
@@ -542,34 +542,6 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
-
-        private void FixupTipoMovimiento(TipoMovimientoStock previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (TipoMovimiento != null)
-            {
-                IDTipoMovimiento = TipoMovimiento.IDTipoMovimientoStock;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovimiento")
-                    && (((TipoMovimientoStock)ChangeTracker.OriginalValues["TipoMovimiento"]) == TipoMovimiento))
-                {
-                    ChangeTracker.OriginalValues.Remove("TipoMovimiento");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("TipoMovimiento", previousValue);
-                }
-                if (TipoMovimiento != null && !TipoMovimiento.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    TipoMovimiento.StartTracking();
-                }
-            }
-        }
 
         private void FixupUbicacion(DepositoUbicacion previousValue)
         {
@@ -595,6 +567,34 @@ namespace MileLio.Entities
                 if (Ubicacion != null && !Ubicacion.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Ubicacion.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTipoMovimiento(TipoMovimientoStock previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoMovimiento != null)
+            {
+                IDTipoMovimiento = TipoMovimiento.IDTipoMovimientoStock;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovimiento")
+                    && (((TipoMovimientoStock)ChangeTracker.OriginalValues["TipoMovimiento"]) == TipoMovimiento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoMovimiento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoMovimiento", previousValue);
+                }
+                if (TipoMovimiento != null && !TipoMovimiento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoMovimiento.StartTracking();
                 }
             }
         }

@@ -116,6 +116,23 @@ namespace MileLio.Entities
         private string _codigoInterno;
 
         [DataMember]
+        public Nullable<long> IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUnidadGestion;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -206,23 +223,6 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDTemporada;
-
-        [DataMember]
-        public Nullable<long> IDUnidadGestion
-        {
-            get { return _iDUnidadGestion; }
-            set
-            {
-                if (_iDUnidadGestion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
-                    _iDUnidadGestion = value;
-                    OnPropertyChanged("IDUnidadGestion");
-                }
-            }
-        }
-
-        private Nullable<long> _iDUnidadGestion;
 
         #endregion
 

@@ -46,6 +46,23 @@ namespace MileLio.Entities
 
         private decimal _montoTotal;
 
+        [DataMember]
+        public string Observaciones
+        {
+            get { return _observaciones; }
+            set
+            {
+                if (_observaciones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Observaciones", _observaciones);
+                    _observaciones = value;
+                    OnPropertyChanged("Observaciones");
+                }
+            }
+        }
+
+        private string _observaciones;
+
         #endregion
 
         #region Navigation Properties

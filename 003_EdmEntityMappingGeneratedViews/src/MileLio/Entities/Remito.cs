@@ -34,47 +34,6 @@ namespace MileLio.Entities
         private int _tEstado;
 
         [DataMember]
-        public string Descripcion
-        {
-            get { return _descripcion; }
-            set
-            {
-                if (_descripcion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
-                    _descripcion = value;
-                    OnPropertyChanged("Descripcion");
-                }
-            }
-        }
-
-        private string _descripcion;
-
-        [DataMember]
-        public Nullable<long> IDPedido
-        {
-            get { return _iDPedido; }
-            set
-            {
-                if (_iDPedido != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
-                    if (!IsDeserializing)
-                    {
-                        if (Pedido != null && Pedido.IDDocumento != value)
-                        {
-                            Pedido = null;
-                        }
-                    }
-                    _iDPedido = value;
-                    OnPropertyChanged("IDPedido");
-                }
-            }
-        }
-
-        private Nullable<long> _iDPedido;
-
-        [DataMember]
         public long IDDepositoOrigen
         {
             get { return _iDDepositoOrigen; }
@@ -121,6 +80,64 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDDepositoDestino;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEnviar
+        {
+            get { return _fechaEnviar; }
+            set
+            {
+                if (_fechaEnviar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEnviar", _fechaEnviar);
+                    _fechaEnviar = value;
+                    OnPropertyChanged("FechaEnviar");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEnviar;
+
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
+
+        [DataMember]
+        public Nullable<long> IDPedido
+        {
+            get { return _iDPedido; }
+            set
+            {
+                if (_iDPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
+                    if (!IsDeserializing)
+                    {
+                        if (Pedido != null && Pedido.IDDocumento != value)
+                        {
+                            Pedido = null;
+                        }
+                    }
+                    _iDPedido = value;
+                    OnPropertyChanged("IDPedido");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPedido;
 
         [DataMember]
         public Nullable<long> IDCliente
@@ -213,23 +230,6 @@ namespace MileLio.Entities
         }
 
         private Nullable<bool> _huboDiferenciasSKU;
-
-        [DataMember]
-        public Nullable<global::System.DateTime> FechaEnviar
-        {
-            get { return _fechaEnviar; }
-            set
-            {
-                if (_fechaEnviar != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaEnviar", _fechaEnviar);
-                    _fechaEnviar = value;
-                    OnPropertyChanged("FechaEnviar");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaEnviar;
 
         [DataMember]
         public Nullable<global::System.DateTime> FechaConfirmado

@@ -148,64 +148,6 @@ namespace MileLio.Entities
         private Nullable<double> _cantidadRecibida;
 
         [DataMember]
-        public Nullable<double> CantidadNoEncontrada
-        {
-            get { return _cantidadNoEncontrada; }
-            set
-            {
-                if (_cantidadNoEncontrada != value)
-                {
-                    ChangeTracker.RecordOriginalValue("CantidadNoEncontrada", _cantidadNoEncontrada);
-                    _cantidadNoEncontrada = value;
-                    OnPropertyChanged("CantidadNoEncontrada");
-                }
-            }
-        }
-
-        private Nullable<double> _cantidadNoEncontrada;
-
-        [DataMember]
-        public Nullable<long> IDPedidoSKUAbastece
-        {
-            get { return _iDPedidoSKUAbastece; }
-            set
-            {
-                if (_iDPedidoSKUAbastece != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDPedidoSKUAbastece", _iDPedidoSKUAbastece);
-                    if (!IsDeserializing)
-                    {
-                        if (PedidoSKUAbastece != null && PedidoSKUAbastece.IDPedidoProducto != value)
-                        {
-                            PedidoSKUAbastece = null;
-                        }
-                    }
-                    _iDPedidoSKUAbastece = value;
-                    OnPropertyChanged("IDPedidoSKUAbastece");
-                }
-            }
-        }
-
-        private Nullable<long> _iDPedidoSKUAbastece;
-
-        [DataMember]
-        public bool EsSaldo
-        {
-            get { return _esSaldo; }
-            set
-            {
-                if (_esSaldo != value)
-                {
-                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
-                    _esSaldo = value;
-                    OnPropertyChanged("EsSaldo");
-                }
-            }
-        }
-
-        private bool _esSaldo;
-
-        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -272,6 +214,64 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public Nullable<double> CantidadNoEncontrada
+        {
+            get { return _cantidadNoEncontrada; }
+            set
+            {
+                if (_cantidadNoEncontrada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadNoEncontrada", _cantidadNoEncontrada);
+                    _cantidadNoEncontrada = value;
+                    OnPropertyChanged("CantidadNoEncontrada");
+                }
+            }
+        }
+
+        private Nullable<double> _cantidadNoEncontrada;
+
+        [DataMember]
+        public Nullable<long> IDPedidoSKUAbastece
+        {
+            get { return _iDPedidoSKUAbastece; }
+            set
+            {
+                if (_iDPedidoSKUAbastece != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedidoSKUAbastece", _iDPedidoSKUAbastece);
+                    if (!IsDeserializing)
+                    {
+                        if (PedidoSKUAbastece != null && PedidoSKUAbastece.IDPedidoProducto != value)
+                        {
+                            PedidoSKUAbastece = null;
+                        }
+                    }
+                    _iDPedidoSKUAbastece = value;
+                    OnPropertyChanged("IDPedidoSKUAbastece");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPedidoSKUAbastece;
+
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private bool _esSaldo;
 
         #endregion
 

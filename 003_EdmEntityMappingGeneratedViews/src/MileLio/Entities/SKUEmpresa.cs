@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Calidad))]
     [KnownType(typeof(CodigoBarra))]
     [KnownType(typeof(Costo))]
     [KnownType(typeof(ProductoEmpresa))]
@@ -124,21 +125,52 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
-        public bool EsSaldo
+        public long IDProductoEmpresa
         {
-            get { return _esSaldo; }
+            get { return _iDProductoEmpresa; }
             set
             {
-                if (_esSaldo != value)
+                if (_iDProductoEmpresa != value)
                 {
-                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
-                    _esSaldo = value;
-                    OnPropertyChanged("EsSaldo");
+                    ChangeTracker.RecordOriginalValue("IDProductoEmpresa", _iDProductoEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (ProductoEmpresa != null && ProductoEmpresa.IDProductoEmpresa != value)
+                        {
+                            ProductoEmpresa = null;
+                        }
+                    }
+                    _iDProductoEmpresa = value;
+                    OnPropertyChanged("IDProductoEmpresa");
                 }
             }
         }
 
-        private bool _esSaldo;
+        private long _iDProductoEmpresa;
+
+        [DataMember]
+        public long IDCalidad
+        {
+            get { return _iDCalidad; }
+            set
+            {
+                if (_iDCalidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCalidad", _iDCalidad);
+                    if (!IsDeserializing)
+                    {
+                        if (Calidad != null && Calidad.IDCalidad != value)
+                        {
+                            Calidad = null;
+                        }
+                    }
+                    _iDCalidad = value;
+                    OnPropertyChanged("IDCalidad");
+                }
+            }
+        }
+
+        private long _iDCalidad;
 
         [DataMember]
         public long UsrCreacion
@@ -209,6 +241,23 @@ namespace MileLio.Entities
         private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+
+        [DataMember]
         public Nullable<long> IDCosto
         {
             get { return _iDCosto; }
@@ -231,47 +280,6 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDCosto;
-
-        [DataMember]
-        public Nullable<long> IDProductoEmpresa
-        {
-            get { return _iDProductoEmpresa; }
-            set
-            {
-                if (_iDProductoEmpresa != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDProductoEmpresa", _iDProductoEmpresa);
-                    if (!IsDeserializing)
-                    {
-                        if (ProductoEmpresa != null && ProductoEmpresa.IDProductoEmpresa != value)
-                        {
-                            ProductoEmpresa = null;
-                        }
-                    }
-                    _iDProductoEmpresa = value;
-                    OnPropertyChanged("IDProductoEmpresa");
-                }
-            }
-        }
-
-        private Nullable<long> _iDProductoEmpresa;
-
-        [DataMember]
-        public long IDCalidad
-        {
-            get { return _iDCalidad; }
-            set
-            {
-                if (_iDCalidad != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDCalidad", _iDCalidad);
-                    _iDCalidad = value;
-                    OnPropertyChanged("IDCalidad");
-                }
-            }
-        }
-
-        private long _iDCalidad;
 
         #endregion
 
@@ -335,27 +343,6 @@ namespace MileLio.Entities
         private TrackableCollection<CodigoBarra> _codigosBarras;
 
         [DataMember]
-        public Costo Costo
-        {
-            get { return _costo; }
-            set
-            {
-                if (!ReferenceEquals(_costo, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _costo;
-                    _costo = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupCosto(previousValue);
-                        OnNavigationPropertyChanged("Costo");
-                    }
-                }
-            }
-        }
-
-        private Costo _costo;
-
-        [DataMember]
         public ProductoEmpresa ProductoEmpresa
         {
             get { return _productoEmpresa; }
@@ -375,6 +362,48 @@ namespace MileLio.Entities
         }
 
         private ProductoEmpresa _productoEmpresa;
+
+        [DataMember]
+        public Calidad Calidad
+        {
+            get { return _calidad; }
+            set
+            {
+                if (!ReferenceEquals(_calidad, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _calidad;
+                    _calidad = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCalidad(previousValue);
+                        OnNavigationPropertyChanged("Calidad");
+                    }
+                }
+            }
+        }
+
+        private Calidad _calidad;
+
+        [DataMember]
+        public Costo Costo
+        {
+            get { return _costo; }
+            set
+            {
+                if (!ReferenceEquals(_costo, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _costo;
+                    _costo = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCosto(previousValue);
+                        OnNavigationPropertyChanged("Costo");
+                    }
+                }
+            }
+        }
+
+        private Costo _costo;
 
         #endregion
 
@@ -462,8 +491,9 @@ namespace MileLio.Entities
         {
             SKU = null;
             CodigosBarras.Clear();
-            Costo = null;
             ProductoEmpresa = null;
+            Calidad = null;
+            Costo = null;
         }
 
         #endregion
@@ -535,34 +565,6 @@ namespace MileLio.Entities
             }
         }
 
-        private void FixupCosto(Costo previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (Costo != null)
-            {
-                IDCosto = Costo.IDCosto;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("Costo")
-                    && (((Costo)ChangeTracker.OriginalValues["Costo"]) == Costo))
-                {
-                    ChangeTracker.OriginalValues.Remove("Costo");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("Costo", previousValue);
-                }
-                if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    Costo.StartTracking();
-                }
-            }
-        }
-
         private void FixupProductoEmpresa(ProductoEmpresa previousValue)
         {
             if (IsDeserializing)
@@ -587,6 +589,62 @@ namespace MileLio.Entities
                 if (ProductoEmpresa != null && !ProductoEmpresa.ChangeTracker.ChangeTrackingEnabled)
                 {
                     ProductoEmpresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCalidad(Calidad previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Calidad != null)
+            {
+                IDCalidad = Calidad.IDCalidad;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Calidad")
+                    && (((Calidad)ChangeTracker.OriginalValues["Calidad"]) == Calidad))
+                {
+                    ChangeTracker.OriginalValues.Remove("Calidad");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Calidad", previousValue);
+                }
+                if (Calidad != null && !Calidad.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Calidad.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCosto(Costo previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Costo != null)
+            {
+                IDCosto = Costo.IDCosto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Costo")
+                    && (((Costo)ChangeTracker.OriginalValues["Costo"]) == Costo))
+                {
+                    ChangeTracker.OriginalValues.Remove("Costo");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Costo", previousValue);
+                }
+                if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Costo.StartTracking();
                 }
             }
         }

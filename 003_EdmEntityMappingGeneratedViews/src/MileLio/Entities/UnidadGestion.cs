@@ -96,21 +96,21 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public bool EsAbstracta
+        public Nullable<long> IDUnidadGestionPadre
         {
-            get { return _esAbstracta; }
+            get { return _iDUnidadGestionPadre; }
             set
             {
-                if (_esAbstracta != value)
+                if (_iDUnidadGestionPadre != value)
                 {
-                    ChangeTracker.RecordOriginalValue("EsAbstracta", _esAbstracta);
-                    _esAbstracta = value;
-                    OnPropertyChanged("EsAbstracta");
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestionPadre", _iDUnidadGestionPadre);
+                    _iDUnidadGestionPadre = value;
+                    OnPropertyChanged("IDUnidadGestionPadre");
                 }
             }
         }
 
-        private bool _esAbstracta;
+        private Nullable<long> _iDUnidadGestionPadre;
 
         [DataMember]
         public long UsrCreacion
@@ -181,21 +181,21 @@ namespace MileLio.Entities
         private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
-        public Nullable<long> IDUnidadGestionPadre
+        public bool EsAbstracta
         {
-            get { return _iDUnidadGestionPadre; }
+            get { return _esAbstracta; }
             set
             {
-                if (_iDUnidadGestionPadre != value)
+                if (_esAbstracta != value)
                 {
-                    ChangeTracker.RecordOriginalValue("IDUnidadGestionPadre", _iDUnidadGestionPadre);
-                    _iDUnidadGestionPadre = value;
-                    OnPropertyChanged("IDUnidadGestionPadre");
+                    ChangeTracker.RecordOriginalValue("EsAbstracta", _esAbstracta);
+                    _esAbstracta = value;
+                    OnPropertyChanged("EsAbstracta");
                 }
             }
         }
 
-        private Nullable<long> _iDUnidadGestionPadre;
+        private bool _esAbstracta;
 
         #endregion
 
