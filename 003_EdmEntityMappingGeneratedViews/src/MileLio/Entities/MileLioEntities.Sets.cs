@@ -87,5 +87,45 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Sucursal> _emptySucursal;
 
+        public ObjectQuery<ConsultaSQL> ConsultaSQLSet
+        {
+            get
+            {
+                if (_consultaSQLSet == null)
+                {
+                    _consultaSQLSet = CreateObjectSet<ConsultaSQL>("ConsultaSQLSet");
+                }
+                return _consultaSQLSet;
+            }
+        }
+        private ObjectQuery<ConsultaSQL> _consultaSQLSet;
+
+        public ObjectQuery<PermisoSeguridad> EmptyPermisoSeguridadSet
+        {
+            get
+            {
+                if (_emptyPermisoSeguridad == null)
+                {
+                    _emptyPermisoSeguridad = CreateObjectSet<PermisoSeguridad>("PermisoSeguridadSet");
+                }
+                return _emptyPermisoSeguridad;
+            }
+        }
+        private ObjectQuery<PermisoSeguridad> _emptyPermisoSeguridad;
+
+        public ObjectQuery<CategoriaProducto> EmptyCategoriaProductoSet
+        {
+            get
+            {
+                if (_emptyCategoriaProducto == null)
+                {
+                    _emptyCategoriaProducto = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                    _emptyCategoriaProducto = _emptyCategoriaProducto.Where("it.Borrado = false");
+                }
+                return _emptyCategoriaProducto;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _emptyCategoriaProducto;
+
     }
 }

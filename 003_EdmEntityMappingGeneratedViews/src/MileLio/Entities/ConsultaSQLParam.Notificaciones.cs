@@ -1,0 +1,11 @@
+namespace MileLio.Entities
+{
+    public partial class ConsultaSQLParam
+    {
+        public TipoParametroConsultaSQL Tipo
+        {
+            get { return (TipoParametroConsultaSQL)tTipo; }
+            set { tTipo = (int)value; }
+        }
+    }
+}
