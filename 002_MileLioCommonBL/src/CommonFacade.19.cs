@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using FacturacionElectronica.BL.Common;
-using MileLio.Commons.Commissions;
 using MileLio.Commons.Utils;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
@@ -161,7 +159,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(Proveedor).Name);
             }
         }
         #endregion

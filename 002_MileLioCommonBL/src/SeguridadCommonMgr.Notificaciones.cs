@@ -1,7 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Commons.Interfaces;
-using MileLio.Commons.Utils;
+using MileLio.Commons.Exceptions;
 using MileLio.Entities;
 
 namespace MileLio.Common.BL
@@ -24,6 +25,57 @@ namespace MileLio.Common.BL
                 return delRol.Any(x => (x.Entidad == EntidadSeguridad.Sucursal && x.IDEntidad == sucursal.IDSucursal)
                     || (x.Entidad == EntidadSeguridad.Empresa && x.IDEntidad == sucursal.IDEmpresa));
             return false;
+        }
+            /// <summary>
+        /// Las autorizaciones entre las fechas (días enteros), de los usuarios y en el estado de auditoría dados.
+        /// </summary>
+        public List<AutorizacionSelectionData> GetAutorizaciones(DateTime? fechaDesde, DateTime? fechaHasta, long? idUsuarioAutorizaAccion, long? idUsuarioAutorizaSistema, EstadoAuditoriaAutorizacion? estado)
+        {
+            var query = Context.EmptyAutorizacionSet.AsQueryable();
+            if (fechaDesde.HasValue)
+            {
+                DateTime desde = fechaDesde.Value.Date;
+                query = query.Where(x => x.Fecha >= desde);
+            }
+            if (fechaHasta.HasValue)
+            {
+                DateTime hasta = fechaHasta.Value.Date.AddDays(1);
+                query = query.Where(x => x.Fecha < hasta);
+            }
+            if (idUsuarioAutorizaAccion.HasValue)
+                query = query.Where(x => x.IDUsuarioAutorizaAccion == idUsuarioAutorizaAccion.Value);
+            if (idUsuarioAutorizaSistema.HasValue)
+                query = query.Where(x => x.IDUsuarioAutorizaSistema == idUsuarioAutorizaSistema);
+            if (estado.HasValue)
+            {
+                int tEstado = (int)estado.Value;
+                query = query.Where(x => x.EstadoAuditoria == tEstado);
+            }
+            return query.OrderBy(x => x.Fecha).ToList().Select(x => new AutorizacionSelectionData
+            {
+                ID = x.IDAutorizacion,
+                Fecha = x.Fecha,
+                Entidad = x.Entidad,
+                IDEntidad = x.IDEntidad,
+                TextoAutorizacion = x.TextoAutorizacion,
+                IDUsuarioAutorizaAccion = x.IDUsuarioAutorizaAccion,
+                IDUsuarioAutorizaSistema = x.IDUsuarioAutorizaSistema,
+                Estado = (EstadoAuditoriaAutorizacion)x.EstadoAuditoria,
+                ComentariosAuditoria = x.ComentariosAuditoria
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Deja la autorización en el estado dado, con los comentarios y el usuario que la auditó; el facade guarda.
+        /// </summary>
+        public void AuditarAutorizacion(EntityID<Autorizacion> autorizacionID, EstadoAuditoriaAutorizacion nuevoEstado, string comentarios)
+        {
+            Autorizacion autorizacion = Context.EmptyAutorizacionSet.Where(x => x.IDAutorizacion == autorizacionID.ID).FirstOrDefault();
+            if (autorizacion == null)
+                throw new EntityNotFoundException(typeof(Autorizacion), autorizacionID.ID);
+            autorizacion.EstadoAuditoria = (int)nuevoEstado;
+            autorizacion.ComentariosAuditoria = comentarios;
+            autorizacion.IDUsuarioAuditoria = CallerUser.IDUsuario;
         }
     }
 }

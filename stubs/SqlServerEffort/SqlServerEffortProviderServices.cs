@@ -41,7 +41,7 @@ namespace MileLio.Stubs.SqlServerEffort
 
         protected override void DbCreateDatabase(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
         {
-            Effort.CreateDatabase(connection, commandTimeout, storeItemCollection);
+            Effort.CreateDatabase(connection, commandTimeout, EffortBinaryColumns.ForEffort(storeItemCollection));
         }
 
         protected override void DbDeleteDatabase(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)

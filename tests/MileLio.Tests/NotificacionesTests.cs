@@ -90,5 +90,200 @@ namespace MileLio.Tests
         }
 
         #endregion
+            #region Sucursales, catálogos, autorizaciones e imágenes
+
+        private static Sucursal NuevaSucursal(MileLioEntities ctx, Sesion s, string codigo, TipoSucursal tipo = TipoSucursal.Local)
+        {
+            var sucursal = new Sucursal { Codigo = codigo, Nombre = "Sucursal " + codigo, IDEmpresa = s.Empresa, tTipoSucursal = (int)tipo };
+            ctx.AddObject("SucursalSet", sucursal);
+            return sucursal;
+        }
+
+        [Fact]
+        public void UnaSucursalSeLeeConSusDatosEmpleadosListasCajasPOSYAutorizaciones()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9S1");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var sucursal = ctx.EmptySucursalSet.Single(x => x.IDSucursal == s.Sucursal);
+                var usuario = ctx.EmptyUsuarioSet.Include(x => x.Empleado).Single(x => x.IDUsuario == s.Usuario);
+                var moneda = ctx.EmptyEmpresaSet.Include(x => x.Moneda).Single(x => x.IDEmpresa == s.Empresa).Moneda;
+                var datos = new SucursalDatos { UsuarioEncargado = usuario };
+                datos.CostosFijos.Add(new SucursalCostoFijo { Nombre = "Alquiler", Valor = 1000 });
+                sucursal.Datos.Add(datos);
+                sucursal.EmpleadosFijos.Add(new SucursalEmpleadosFijos { Empleado = usuario.Empleado, TipoEmpleado = new TipoEmpleado { Nombre = "N9S1-Encargado" } });
+                sucursal.ListasPrecios.Add(new ListaPrecioSucursal { ListaPrecio = new ListaPrecio { Nombre = "N9S1-L", IDEmpresa = s.Empresa }, VigenciaDesde = DateTime.Today });
+                var caja = new Caja { NombreCaja = "N9S1-C" };
+                caja.FondosFijos.Add(new CajaFondoFijo { Monto = 500, Moneda = moneda });
+                sucursal.Cajas.Add(caja);
+                sucursal.POSs.Add(new POS { CajaAcumula = caja, MonedaFacturacionDefault = moneda });
+                sucursal.AutorizaVales2.Add(NuevaSucursal(ctx, s, "N9S1-Otra"));
+                ctx.SaveChanges();
+            }
+
+            Sucursal leida = s.Abrir().GetSucursal(s.Sucursal, null);
+
+            Assert.Equal("N9S1-D", leida.Depositos.Single().Codigo);
+            Assert.Equal(1000, leida.Datos.Single().CostosFijos.Single().Valor);
+            Assert.Equal("N9S1", leida.Datos.Single().UsuarioEncargado.NombreUsuario);
+            Assert.Equal("N9S1-Encargado", leida.EmpleadosFijos.Single().TipoEmpleado.Nombre);
+            Assert.Equal("N9S1", leida.EmpleadosFijos.Single().Empleado.Apellido);
+            Assert.Equal("N9S1-L", leida.ListasPrecios.Single().ListaPrecio.Nombre);
+            Assert.Equal("UYU", leida.Cajas.Single().FondosFijos.Single().Moneda.Codigo);
+            Assert.Equal("N9S1-C", leida.POSs.Single().CajaAcumula.NombreCaja);
+            Assert.Equal("N9S1-Otra", leida.AutorizaVales2.Single().Codigo);
+        }
+
+        [Fact]
+        public void LasSucursalesSeBuscanPorCodigoYTipoYLasBorradasSoloSiSePiden()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9S2");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                NuevaSucursal(ctx, s, "N9S2-Outlet", TipoSucursal.Outlet);
+                NuevaSucursal(ctx, s, "N9S2-Cerrada", TipoSucursal.Outlet).Borrado = true;
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            Assert.Equal(new[] { "N9S2-Outlet" }, facade.SearchSucursales("N9S2", null, TipoSucursal.Outlet, null, false, false).Select(x => x.Codigo));
+            Assert.Equal(new[] { "N9S2-Cerrada", "N9S2-Outlet" }, facade.SearchSucursales("N9S2", null, TipoSucursal.Outlet, null, false, true).Select(x => x.Codigo));
+            Assert.Equal(3, facade.SearchSucursales("N9S2", null, null, null, false, true).Count);
+        }
+
+        [Fact]
+        public void LaPrimeraListaVigenteEsLaDeMenorOrdenEntreLasQueRigenHoy()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9S3");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var sucursal = ctx.EmptySucursalSet.Single(x => x.IDSucursal == s.Sucursal);
+                Func<string, DateTime, DateTime?, int, ListaPrecioSucursal> lista = (nombre, desde, hasta, orden) =>
+                    new ListaPrecioSucursal { ListaPrecio = new ListaPrecio { Nombre = nombre, IDEmpresa = s.Empresa }, VigenciaDesde = desde, VigenciaHasta = hasta, Ordenbusqueda = orden };
+                sucursal.ListasPrecios.Add(lista("N9S3-Vencida", DateTime.Today.AddDays(-10), DateTime.Today.AddDays(-1), 1));
+                sucursal.ListasPrecios.Add(lista("N9S3-Futura", DateTime.Today.AddDays(1), null, 1));
+                sucursal.ListasPrecios.Add(lista("N9S3-Segunda", DateTime.Today.AddDays(-1), null, 3));
+                sucursal.ListasPrecios.Add(lista("N9S3-Primera", DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), 2));
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            Assert.Equal("N9S3-Primera", facade.GetPrimeraListaPrecioSucursalVigente(new EntityID<Sucursal>(s.Sucursal)).ListaPrecio.Nombre);
+            Assert.Null(facade.GetPrimeraListaPrecioSucursalVigente(new EntityID<Sucursal>(-1)));
+        }
+
+        [Fact]
+        public void ReplicarLasListasDejaEnLosDestinosLasDelOrigenEnLugarDeLasSuyas()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9S4");
+            long idDestino;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var origen = ctx.EmptySucursalSet.Single(x => x.IDSucursal == s.Sucursal);
+                origen.ListasPrecios.Add(new ListaPrecioSucursal { ListaPrecio = new ListaPrecio { Nombre = "N9S4-A", IDEmpresa = s.Empresa }, VigenciaDesde = DateTime.Today, Ordenbusqueda = 1 });
+                var destino = NuevaSucursal(ctx, s, "N9S4-Destino");
+                destino.ListasPrecios.Add(new ListaPrecioSucursal { ListaPrecio = new ListaPrecio { Nombre = "N9S4-Vieja", IDEmpresa = s.Empresa }, VigenciaDesde = DateTime.Today });
+                ctx.SaveChanges();
+                idDestino = destino.IDSucursal;
+            }
+
+            s.Abrir().ReplicarListaDePreciosSucursal(new EntityID<Sucursal>(s.Sucursal), new List<EntityID<Sucursal>> { new EntityID<Sucursal>(idDestino), new EntityID<Sucursal>(s.Sucursal) });
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Assert.Equal("N9S4-A", ctx.EmptyListaPrecioSucursalSet.Include(x => x.ListaPrecio).Single(x => x.IDSucursal == idDestino).ListaPrecio.Nombre);
+                Assert.Equal(1, ctx.EmptyListaPrecioSucursalSet.Count(x => x.IDSucursal == s.Sucursal));
+            }
+        }
+
+        [Fact]
+        public void LosCatalogosSeBuscanPorLoQueContienenSusNombresOCodigos()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9C1");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("FallaMercaderiaSet", new FallaMercaderia { Falla = "N9C1 Mancha" });
+                ctx.AddObject("FallaMercaderiaSet", new FallaMercaderia { Falla = "N9C1 Rotura", Borrado = true });
+                ctx.AddObject("TemporadaSet", new Temporada { Codigo = "N9C1-IN", Nombre = "Invierno" });
+                ctx.AddObject("ProveedorSet", new Proveedor { Codigo = "N9C1-P", Nombre = "Telas", RazonSocial = "N9C1 Telas SA", NumRegImpositivo = 2109 });
+                ctx.AddObject("ProveedorSet", new Proveedor { Codigo = "N9C1-Q", Nombre = "Botones", NumRegImpositivo = 2110 });
+                ctx.AddObject("TalleriaProductoSet", new TalleriaProducto { Nombre = "N9C1 Calzado" });
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            Assert.Equal("N9C1 Mancha", facade.GetFallasByFilters("N9C1").Single().Falla);
+            Assert.Equal("N9C1-IN", facade.GetTemporadasByFilters("N9C1").Single().Codigo);
+            Assert.Equal("N9C1-IN", facade.GetTemporadasByFilters("invierno".ToUpper()).Single(x => x.Codigo.StartsWith("N9C1")).Codigo);
+            Assert.Equal("N9C1-P", facade.GetProveedoresByFilters(null, "N9C1 Telas", null).Single().Codigo);
+            Assert.Equal("N9C1-Q", facade.GetProveedoresByFilters("N9C1", null, 2110).Single().Codigo);
+            Assert.Equal("N9C1 Calzado", facade.GetTalleriasByFilters("N9C1").Single().Nombre);
+        }
+
+        [Fact]
+        public void BorrarUnProveedorLoMarcaBorradoYLosErroresNombranAlProveedor()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9C2");
+            long id;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var proveedor = new Proveedor { Codigo = "N9C2-P", Nombre = "Hilos" };
+                ctx.AddObject("ProveedorSet", proveedor);
+                ctx.SaveChanges();
+                id = proveedor.IDProveedor;
+            }
+            CommonFacade facade = s.Abrir();
+
+            facade.DeleteProveedor(new EntityID<Proveedor>(id));
+
+            Assert.Empty(facade.GetProveedoresByFilters("N9C2", null, null));
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.True(ctx.CreateObjectSet<Proveedor>("ProveedorSet").Single(x => x.IDProveedor == id).Borrado);
+            Assert.Equal(typeof(Proveedor), Assert.Throws<EntityNotFoundException>(() => facade.DeleteProveedor(new EntityID<Proveedor>(-1))).EntityType);
+        }
+
+        [Fact]
+        public void UnaAutorizacionSeGuardaConSuEntidadSeListaYSeAudita()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9A1");
+            CommonFacade facade = s.Abrir();
+            var autorizacion = new Autorizacion { Entidad = "Sucursal", EntityTemp = facade.Sucursal, IDUsuarioAutorizaAccion = s.Usuario, Fecha = new DateTime(2026, 3, 9, 18, 30, 0), TextoAutorizacion = "N9A1 descuento" };
+
+            facade.SaveAutorizacion(autorizacion);
+            var pendientes = facade.GetAutorizaciones(new DateTime(2026, 3, 9), new DateTime(2026, 3, 9), s.Usuario, null, EstadoAuditoriaAutorizacion.NUNCA_FUE_AUDITADA);
+            facade.AuditarAutorizacion(new EntityID<Autorizacion>(pendientes.Single().ID), EstadoAuditoriaAutorizacion.RECHAZADA, "N9A1 sin motivo");
+
+            Assert.Equal(s.Sucursal, pendientes.Single().IDEntidad);
+            var auditada = facade.GetAutorizaciones(null, null, s.Usuario, null, EstadoAuditoriaAutorizacion.RECHAZADA).Single();
+            Assert.Equal("N9A1 sin motivo", auditada.ComentariosAuditoria);
+            Assert.Empty(facade.GetAutorizaciones(new DateTime(2026, 3, 10), null, s.Usuario, null, null));
+            Assert.Throws<EntityNotFoundException>(() => facade.AuditarAutorizacion(new EntityID<Autorizacion>(-1), EstadoAuditoriaAutorizacion.APROBADA, null));
+        }
+
+        [Fact]
+        public void LasImagenesSeBuscanPorCategoriaYNombreYSeLeenEnteraOMiniatura()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9I1");
+            long id;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var logo = new Imagen { Nombre = "N9I1 logo", Dato4 = CategoriaImagen.Sucursal.ToString(), Img = new byte[] { 1, 2, 3 }, Thumbnail = new byte[] { 1 } };
+                ctx.AddObject("ImagenSet", logo);
+                ctx.AddObject("ImagenSet", new Imagen { Nombre = "N9I1 fondo", Dato4 = CategoriaImagen.Fondo.ToString(), Img = new byte[] { 9 }, Thumbnail = new byte[] { 9 } });
+                ctx.SaveChanges();
+                id = logo.IDImagen;
+            }
+            CommonFacade facade = s.Abrir();
+
+            ImagenSelectionData encontrada = facade.GetImagenesByNombre(CategoriaImagen.Sucursal, "N9I1").Single();
+
+            Assert.Equal(id, encontrada.ID);
+            Assert.Equal(new byte[] { 1 }, encontrada.Thumbnail);
+            Assert.Equal(new byte[] { 1, 2, 3 }, facade.GetFullSizeImage(id));
+            Assert.Equal(new byte[] { 1 }, facade.GetThumbnailImage(id));
+            Assert.Throws<EntityNotFoundException>(() => facade.GetFullSizeImage(-1));
+        }
+
+        #endregion
     }
 }

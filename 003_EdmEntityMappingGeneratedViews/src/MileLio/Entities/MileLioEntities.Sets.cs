@@ -65,7 +65,7 @@ namespace MileLio.Entities
             {
                 if (_sucursalSet == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa").Include("Imagen");
                     _sucursalSet = _sucursalSet.Where("it.Borrado = false");
                 }
                 return _sucursalSet;
@@ -86,6 +86,32 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<Sucursal> _SucursalSet
+        {
+            get
+            {
+                if (_allSucursal == null)
+                {
+                    _allSucursal = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa").Include("Imagen");
+                }
+                return _allSucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allSucursal;
+
+        public ObjectQuery<Sucursal> _EmptySucursalSet
+        {
+            get
+            {
+                if (_allEmptySucursal == null)
+                {
+                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                }
+                return _allEmptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allEmptySucursal;
 
         public ObjectQuery<ConsultaSQL> ConsultaSQLSet
         {
@@ -126,6 +152,113 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<CategoriaProducto> _emptyCategoriaProducto;
+
+        public ObjectQuery<Imagen> EmptyImagenSet
+        {
+            get
+            {
+                if (_emptyImagen == null)
+                {
+                    _emptyImagen = CreateObjectSet<Imagen>("ImagenSet");
+                }
+                return _emptyImagen;
+            }
+        }
+        private ObjectQuery<Imagen> _emptyImagen;
+
+        public ObjectQuery<ListaPrecio> ListaPrecioSet
+        {
+            get
+            {
+                if (_listaPrecioSet == null)
+                {
+                    _listaPrecioSet = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _listaPrecioSet = _listaPrecioSet.Where("it.Borrado = false");
+                }
+                return _listaPrecioSet;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _listaPrecioSet;
+
+        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
+        {
+            get
+            {
+                if (_emptyListaPrecioSucursal == null)
+                {
+                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
+                }
+                return _emptyListaPrecioSucursal;
+            }
+        }
+        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
+
+        public ObjectQuery<FallaMercaderia> EmptyFallaMercaderiaSet
+        {
+            get
+            {
+                if (_emptyFallaMercaderia == null)
+                {
+                    _emptyFallaMercaderia = CreateObjectSet<FallaMercaderia>("FallaMercaderiaSet");
+                    _emptyFallaMercaderia = _emptyFallaMercaderia.Where("it.Borrado = false");
+                }
+                return _emptyFallaMercaderia;
+            }
+        }
+        private ObjectQuery<FallaMercaderia> _emptyFallaMercaderia;
+
+        public ObjectQuery<Temporada> EmptyTemporadaSet
+        {
+            get
+            {
+                if (_emptyTemporada == null)
+                {
+                    _emptyTemporada = CreateObjectSet<Temporada>("TemporadaSet");
+                }
+                return _emptyTemporada;
+            }
+        }
+        private ObjectQuery<Temporada> _emptyTemporada;
+
+        public ObjectQuery<Proveedor> EmptyProveedorSet
+        {
+            get
+            {
+                if (_emptyProveedor == null)
+                {
+                    _emptyProveedor = CreateObjectSet<Proveedor>("ProveedorSet");
+                    _emptyProveedor = _emptyProveedor.Where("it.Borrado = false");
+                }
+                return _emptyProveedor;
+            }
+        }
+        private ObjectQuery<Proveedor> _emptyProveedor;
+
+        public ObjectQuery<TalleriaProducto> EmptyTalleriaProductoSet
+        {
+            get
+            {
+                if (_emptyTalleriaProducto == null)
+                {
+                    _emptyTalleriaProducto = CreateObjectSet<TalleriaProducto>("TalleriaProductoSet");
+                }
+                return _emptyTalleriaProducto;
+            }
+        }
+        private ObjectQuery<TalleriaProducto> _emptyTalleriaProducto;
+
+        public ObjectQuery<Autorizacion> EmptyAutorizacionSet
+        {
+            get
+            {
+                if (_emptyAutorizacion == null)
+                {
+                    _emptyAutorizacion = CreateObjectSet<Autorizacion>("Autorizacion");
+                }
+                return _emptyAutorizacion;
+            }
+        }
+        private ObjectQuery<Autorizacion> _emptyAutorizacion;
 
     }
 }

@@ -7,6 +7,10 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Caja))]
+    [KnownType(typeof(Moneda))]
+    [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(TipoDocumento))]
     public partial class POS : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -146,9 +150,189 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing)
+                    {
+                        if (Sucursal != null && Sucursal.IDSucursal != value)
+                        {
+                            Sucursal = null;
+                        }
+                    }
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDCajaAcumula
+        {
+            get { return _iDCajaAcumula; }
+            set
+            {
+                if (_iDCajaAcumula != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCajaAcumula", _iDCajaAcumula);
+                    if (!IsDeserializing)
+                    {
+                        if (CajaAcumula != null && CajaAcumula.IDCaja != value)
+                        {
+                            CajaAcumula = null;
+                        }
+                    }
+                    _iDCajaAcumula = value;
+                    OnPropertyChanged("IDCajaAcumula");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCajaAcumula;
+
+        [DataMember]
+        public Nullable<long> IDMonedaFacturacionDefault
+        {
+            get { return _iDMonedaFacturacionDefault; }
+            set
+            {
+                if (_iDMonedaFacturacionDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMonedaFacturacionDefault", _iDMonedaFacturacionDefault);
+                    if (!IsDeserializing)
+                    {
+                        if (MonedaFacturacionDefault != null && MonedaFacturacionDefault.IDMoneda != value)
+                        {
+                            MonedaFacturacionDefault = null;
+                        }
+                    }
+                    _iDMonedaFacturacionDefault = value;
+                    OnPropertyChanged("IDMonedaFacturacionDefault");
+                }
+            }
+        }
+
+        private Nullable<long> _iDMonedaFacturacionDefault;
+
+        [DataMember]
+        public Nullable<long> IDTipoDocumentoFacturacionDefault
+        {
+            get { return _iDTipoDocumentoFacturacionDefault; }
+            set
+            {
+                if (_iDTipoDocumentoFacturacionDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumentoFacturacionDefault", _iDTipoDocumentoFacturacionDefault);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocumentoFacturacionDefault != null && TipoDocumentoFacturacionDefault.IDTipoDocumento != value)
+                        {
+                            TipoDocumentoFacturacionDefault = null;
+                        }
+                    }
+                    _iDTipoDocumentoFacturacionDefault = value;
+                    OnPropertyChanged("IDTipoDocumentoFacturacionDefault");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoDocumentoFacturacionDefault;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
+                    _sucursal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursal(previousValue);
+                        OnNavigationPropertyChanged("Sucursal");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+
+        [DataMember]
+        public Caja CajaAcumula
+        {
+            get { return _cajaAcumula; }
+            set
+            {
+                if (!ReferenceEquals(_cajaAcumula, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _cajaAcumula;
+                    _cajaAcumula = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCajaAcumula(previousValue);
+                        OnNavigationPropertyChanged("CajaAcumula");
+                    }
+                }
+            }
+        }
+
+        private Caja _cajaAcumula;
+
+        [DataMember]
+        public Moneda MonedaFacturacionDefault
+        {
+            get { return _monedaFacturacionDefault; }
+            set
+            {
+                if (!ReferenceEquals(_monedaFacturacionDefault, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _monedaFacturacionDefault;
+                    _monedaFacturacionDefault = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupMonedaFacturacionDefault(previousValue);
+                        OnNavigationPropertyChanged("MonedaFacturacionDefault");
+                    }
+                }
+            }
+        }
+
+        private Moneda _monedaFacturacionDefault;
+
+        [DataMember]
+        public TipoDocumento TipoDocumentoFacturacionDefault
+        {
+            get { return _tipoDocumentoFacturacionDefault; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumentoFacturacionDefault, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocumentoFacturacionDefault;
+                    _tipoDocumentoFacturacionDefault = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocumentoFacturacionDefault(previousValue);
+                        OnNavigationPropertyChanged("TipoDocumentoFacturacionDefault");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumento _tipoDocumentoFacturacionDefault;
 
         #endregion
 
@@ -234,11 +418,135 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Sucursal = null;
+            CajaAcumula = null;
+            MonedaFacturacionDefault = null;
+            TipoDocumentoFacturacionDefault = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.POSs.Contains(this))
+            {
+                previousValue.POSs.Remove(this);
+            }
+            if (Sucursal != null)
+            {
+                if (!Sucursal.POSs.Contains(this))
+                {
+                    Sucursal.POSs.Add(this);
+                }
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal")
+                    && (((Sucursal)ChangeTracker.OriginalValues["Sucursal"]) == Sucursal))
+                {
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                }
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Sucursal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCajaAcumula(Caja previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (CajaAcumula != null)
+            {
+                IDCajaAcumula = CajaAcumula.IDCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CajaAcumula")
+                    && (((Caja)ChangeTracker.OriginalValues["CajaAcumula"]) == CajaAcumula))
+                {
+                    ChangeTracker.OriginalValues.Remove("CajaAcumula");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("CajaAcumula", previousValue);
+                }
+                if (CajaAcumula != null && !CajaAcumula.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    CajaAcumula.StartTracking();
+                }
+            }
+        }
+
+        private void FixupMonedaFacturacionDefault(Moneda previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (MonedaFacturacionDefault != null)
+            {
+                IDMonedaFacturacionDefault = MonedaFacturacionDefault.IDMoneda;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("MonedaFacturacionDefault")
+                    && (((Moneda)ChangeTracker.OriginalValues["MonedaFacturacionDefault"]) == MonedaFacturacionDefault))
+                {
+                    ChangeTracker.OriginalValues.Remove("MonedaFacturacionDefault");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("MonedaFacturacionDefault", previousValue);
+                }
+                if (MonedaFacturacionDefault != null && !MonedaFacturacionDefault.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    MonedaFacturacionDefault.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTipoDocumentoFacturacionDefault(TipoDocumento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocumentoFacturacionDefault != null)
+            {
+                IDTipoDocumentoFacturacionDefault = TipoDocumentoFacturacionDefault.IDTipoDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumentoFacturacionDefault")
+                    && (((TipoDocumento)ChangeTracker.OriginalValues["TipoDocumentoFacturacionDefault"]) == TipoDocumentoFacturacionDefault))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocumentoFacturacionDefault");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocumentoFacturacionDefault", previousValue);
+                }
+                if (TipoDocumentoFacturacionDefault != null && !TipoDocumentoFacturacionDefault.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocumentoFacturacionDefault.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

@@ -7,8 +7,17 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Caja))]
     [KnownType(typeof(Deposito))]
     [KnownType(typeof(Empresa))]
+    [KnownType(typeof(GrupoSucursales))]
+    [KnownType(typeof(Imagen))]
+    [KnownType(typeof(ListaPrecioSucursal))]
+    [KnownType(typeof(POS))]
+    [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(SucursalDatos))]
+    [KnownType(typeof(SucursalEmpleadosFijos))]
+    [KnownType(typeof(SucursalEmpleadosVar))]
     public partial class Sucursal : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -206,6 +215,47 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public int tTipoSucursal
+        {
+            get { return _tTipoSucursal; }
+            set
+            {
+                if (_tTipoSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoSucursal", _tTipoSucursal);
+                    _tTipoSucursal = value;
+                    OnPropertyChanged("tTipoSucursal");
+                }
+            }
+        }
+
+        private int _tTipoSucursal;
+
+        [DataMember]
+        public Nullable<long> IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing)
+                    {
+                        if (Imagen != null && Imagen.IDImagen != value)
+                        {
+                            Imagen = null;
+                        }
+                    }
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagen;
+
         #endregion
 
         #region Navigation Properties
@@ -266,6 +316,315 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<Deposito> _depositos;
+
+        [DataMember]
+        public Imagen Imagen
+        {
+            get { return _imagen; }
+            set
+            {
+                if (!ReferenceEquals(_imagen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagen;
+                    _imagen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagen(previousValue);
+                        OnNavigationPropertyChanged("Imagen");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagen;
+
+        [DataMember]
+        public TrackableCollection<SucursalDatos> Datos
+        {
+            get
+            {
+                if (_datos == null)
+                {
+                    _datos = new TrackableCollection<SucursalDatos>();
+                    _datos.CollectionChanged += FixupDatos;
+                }
+                return _datos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_datos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_datos != null)
+                    {
+                        _datos.CollectionChanged -= FixupDatos;
+                    }
+                    _datos = value;
+                    if (_datos != null)
+                    {
+                        _datos.CollectionChanged += FixupDatos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Datos");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalDatos> _datos;
+
+        [DataMember]
+        public TrackableCollection<SucursalEmpleadosFijos> EmpleadosFijos
+        {
+            get
+            {
+                if (_empleadosFijos == null)
+                {
+                    _empleadosFijos = new TrackableCollection<SucursalEmpleadosFijos>();
+                    _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                }
+                return _empleadosFijos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosFijos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_empleadosFijos != null)
+                    {
+                        _empleadosFijos.CollectionChanged -= FixupEmpleadosFijos;
+                    }
+                    _empleadosFijos = value;
+                    if (_empleadosFijos != null)
+                    {
+                        _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosFijos");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosFijos> _empleadosFijos;
+
+        [DataMember]
+        public TrackableCollection<SucursalEmpleadosVar> EmpleadosVar
+        {
+            get
+            {
+                if (_empleadosVar == null)
+                {
+                    _empleadosVar = new TrackableCollection<SucursalEmpleadosVar>();
+                    _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                }
+                return _empleadosVar;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosVar, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_empleadosVar != null)
+                    {
+                        _empleadosVar.CollectionChanged -= FixupEmpleadosVar;
+                    }
+                    _empleadosVar = value;
+                    if (_empleadosVar != null)
+                    {
+                        _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosVar");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosVar> _empleadosVar;
+
+        [DataMember]
+        public TrackableCollection<ListaPrecioSucursal> ListasPrecios
+        {
+            get
+            {
+                if (_listasPrecios == null)
+                {
+                    _listasPrecios = new TrackableCollection<ListaPrecioSucursal>();
+                    _listasPrecios.CollectionChanged += FixupListasPrecios;
+                }
+                return _listasPrecios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_listasPrecios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_listasPrecios != null)
+                    {
+                        _listasPrecios.CollectionChanged -= FixupListasPrecios;
+                    }
+                    _listasPrecios = value;
+                    if (_listasPrecios != null)
+                    {
+                        _listasPrecios.CollectionChanged += FixupListasPrecios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasPrecios");
+                }
+            }
+        }
+
+        private TrackableCollection<ListaPrecioSucursal> _listasPrecios;
+
+        [DataMember]
+        public TrackableCollection<Caja> Cajas
+        {
+            get
+            {
+                if (_cajas == null)
+                {
+                    _cajas = new TrackableCollection<Caja>();
+                    _cajas.CollectionChanged += FixupCajas;
+                }
+                return _cajas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_cajas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_cajas != null)
+                    {
+                        _cajas.CollectionChanged -= FixupCajas;
+                    }
+                    _cajas = value;
+                    if (_cajas != null)
+                    {
+                        _cajas.CollectionChanged += FixupCajas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Cajas");
+                }
+            }
+        }
+
+        private TrackableCollection<Caja> _cajas;
+
+        [DataMember]
+        public TrackableCollection<POS> POSs
+        {
+            get
+            {
+                if (_pOSs == null)
+                {
+                    _pOSs = new TrackableCollection<POS>();
+                    _pOSs.CollectionChanged += FixupPOSs;
+                }
+                return _pOSs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_pOSs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_pOSs != null)
+                    {
+                        _pOSs.CollectionChanged -= FixupPOSs;
+                    }
+                    _pOSs = value;
+                    if (_pOSs != null)
+                    {
+                        _pOSs.CollectionChanged += FixupPOSs;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("POSs");
+                }
+            }
+        }
+
+        private TrackableCollection<POS> _pOSs;
+
+        [DataMember]
+        public TrackableCollection<Sucursal> AutorizaVales2
+        {
+            get
+            {
+                if (_autorizaVales2 == null)
+                {
+                    _autorizaVales2 = new TrackableCollection<Sucursal>();
+                    _autorizaVales2.CollectionChanged += FixupAutorizaVales2;
+                }
+                return _autorizaVales2;
+            }
+            set
+            {
+                if (!ReferenceEquals(_autorizaVales2, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_autorizaVales2 != null)
+                    {
+                        _autorizaVales2.CollectionChanged -= FixupAutorizaVales2;
+                    }
+                    _autorizaVales2 = value;
+                    if (_autorizaVales2 != null)
+                    {
+                        _autorizaVales2.CollectionChanged += FixupAutorizaVales2;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("AutorizaVales2");
+                }
+            }
+        }
+
+        private TrackableCollection<Sucursal> _autorizaVales2;
+
+        [DataMember]
+        public TrackableCollection<GrupoSucursales> GruposSucursales
+        {
+            get
+            {
+                if (_gruposSucursales == null)
+                {
+                    _gruposSucursales = new TrackableCollection<GrupoSucursales>();
+                    _gruposSucursales.CollectionChanged += FixupGruposSucursales;
+                }
+                return _gruposSucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_gruposSucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_gruposSucursales != null)
+                    {
+                        _gruposSucursales.CollectionChanged -= FixupGruposSucursales;
+                    }
+                    _gruposSucursales = value;
+                    if (_gruposSucursales != null)
+                    {
+                        _gruposSucursales.CollectionChanged += FixupGruposSucursales;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("GruposSucursales");
+                }
+            }
+        }
+
+        private TrackableCollection<GrupoSucursales> _gruposSucursales;
 
         #endregion
 
@@ -353,6 +712,15 @@ namespace MileLio.Entities
         {
             Empresa = null;
             Depositos.Clear();
+            Imagen = null;
+            Datos.Clear();
+            EmpleadosFijos.Clear();
+            EmpleadosVar.Clear();
+            ListasPrecios.Clear();
+            Cajas.Clear();
+            POSs.Clear();
+            AutorizaVales2.Clear();
+            GruposSucursales.Clear();
         }
 
         #endregion
@@ -427,6 +795,328 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Depositos", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupImagen(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Imagen != null)
+            {
+                IDImagen = Imagen.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen")
+                    && (((Imagen)ChangeTracker.OriginalValues["Imagen"]) == Imagen))
+                {
+                    ChangeTracker.OriginalValues.Remove("Imagen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
+                }
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Imagen.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDatos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SucursalDatos item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Datos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SucursalDatos item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Datos", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupEmpleadosFijos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SucursalEmpleadosFijos item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosFijos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SucursalEmpleadosFijos item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosFijos", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupEmpleadosVar(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SucursalEmpleadosVar item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosVar", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SucursalEmpleadosVar item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupListasPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ListaPrecioSucursal item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("ListasPrecios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ListaPrecioSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("ListasPrecios", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupCajas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Caja item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Cajas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Caja item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Cajas", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupPOSs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (POS item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("POSs", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (POS item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("POSs", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupAutorizaVales2(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Sucursal item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("AutorizaVales2", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Sucursal item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("AutorizaVales2", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupGruposSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (GrupoSucursales item in e.NewItems)
+                {
+                    if (!item.Sucursales.Contains(this))
+                    {
+                        item.Sucursales.Add(this);
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("GruposSucursales", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (GrupoSucursales item in e.OldItems)
+                {
+                    if (item.Sucursales.Contains(this))
+                    {
+                        item.Sucursales.Remove(this);
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("GruposSucursales", item);
                     }
                 }
             }
