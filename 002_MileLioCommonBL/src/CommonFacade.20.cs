@@ -11,7 +11,6 @@ using MileLio.Common.BL.Utils;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Exceptions;
-using MileLio.Entities.Reports;
 using MileLio.Entities.Utils;
 
 
@@ -33,7 +32,7 @@ namespace MileLio.Common.BL
                 if (format == null) throw new ArgumentNullException("format");
                 if (fileName.IsNullOrWhiteSpace()) throw new ArgumentNullException("fileName");
 
-                List<CategoriaProducto> categoriasProducto = this.GetAllCategoriaProducto();
+                List<CategoriaProducto> categoriasProducto = this.GetAllCategoriaProducto(false, null);
                 List<EntitySelectionData> importedRows = new List<EntitySelectionData>();
                 List<string> fields = format.Fields.Split(new string[] { "," }, StringSplitOptions.None).ToList();
                 List<string[]> values = new List<string[]>();
@@ -44,13 +43,13 @@ namespace MileLio.Common.BL
 
                     while ((lineas = sr.ReadLine()) != null)
                     {
+                        line++;
                         //Ver si hay q ignorar la primera linea;
                         if (IgnoreFirstLine)
                         {
                             IgnoreFirstLine = false;
                             continue;
                         }
-                        line++;
                         if (String.IsNullOrWhiteSpace(lineas) || lineas.StartsWith("#"))
                             continue;
 
@@ -63,7 +62,7 @@ namespace MileLio.Common.BL
                     }
                 }
 
-                DataImportFormatTypes.DataImportFormatType importFormat = format.GetImportData(categoriasProducto);
+                Entities.Utils.DataImportFormatTypes.DataImportFormatType importFormat = format.GetImportData(categoriasProducto);
 
                 return importFormat.GetData(fields, values, categoriasProducto);
             }

@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using MileLio.Common.BL.Utils;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 
@@ -20,6 +23,30 @@ namespace MileLio.Common.BL
                 _CodigosColumnsStringForConsultaSQL = string.Join(", \r\n", codigos.Select(x => "COD_CAT_{0} [{1}_cod]".FormatString(x.IDCategoriaProducto, x.Codigo)));
             }
             return _CodigosColumnsStringForConsultaSQL;
+        }
+
+        /// <summary>
+        /// Las categorías de producto, con las borradas si se piden. La misma que CommonFacade.2.cs, que aún no
+        /// está en la compilación.
+        /// </summary>
+        public List<CategoriaProducto> GetAllCategoriaProducto(bool includeBorrados, QueryHelper qHelper)
+        {
+            MileLioEntities context = GetContext(qHelper);
+            try
+            {
+                var parcial = from x in context._EmptyCategoriaProductoSet
+                              where includeBorrados || x.Borrado == false
+                              select x;
+                return parcial.ToList();
+            }
+            catch (Exception ex)
+            {
+                throw BLExceptionHandler.HandleException(ex);
+            }
+            finally
+            {
+                DisposeIfNeeded(qHelper, context);
+            }
         }
     }
 }

@@ -88,5 +88,10 @@ namespace MileLio.Common.BL
                 throw new EntityNotFoundException(typeof(Imagen), imageID);
             return imagen.Thumbnail;
         }
+
+        public List<Banco> GetBancos(bool includeBorrados)
+        {
+            return (includeBorrados ? Context._EmptyBancoSet : Context.EmptyBancoSet).OrderBy(x => x.Nombre).ToList();
+        }
     }
 }

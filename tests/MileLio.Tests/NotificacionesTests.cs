@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Commons.Exceptions;
@@ -282,6 +283,156 @@ namespace MileLio.Tests
             Assert.Equal(new byte[] { 1, 2, 3 }, facade.GetFullSizeImage(id));
             Assert.Equal(new byte[] { 1 }, facade.GetThumbnailImage(id));
             Assert.Throws<EntityNotFoundException>(() => facade.GetFullSizeImage(-1));
+        }
+
+        #endregion
+            #region Importación, configuración contable, medios de pago, bancos y formularios
+
+        private static string Archivo(params string[] lineas)
+        {
+            string archivo = Path.GetTempFileName();
+            File.WriteAllLines(archivo, lineas);
+            return archivo;
+        }
+
+        private static DataImportFormat FormatoVales()
+        {
+            return new DataImportFormat { Name = "N9 Vales", DataImportType = DataImportType.ValesClientes, Fields = "DocIdentidad,SucursalCodigo,Monto,FechaVencimiento,Comentarios", FieldSeparator = ";" };
+        }
+
+        [Fact]
+        public void UnArchivoDeValesSeLeeConElFormatoSaltandoLaCabeceraYLosComentarios()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9D1");
+            string archivo = Archivo("Doc;Suc;Monto;Vence;Coment", "# un comentario", "41234567;N9D1-S;1500.50;31/12/2026;Regalo", "", "39876543;N9D1-S;20;1/2/2027;Canje");
+
+            var vales = s.Abrir().ParseDataFile(archivo, FormatoVales(), true).Cast<ValeSelectionData>().ToList();
+
+            Assert.Equal(new[] { "41234567", "39876543" }, vales.Select(x => x.ClienteDocumento));
+            Assert.Equal(1500.50m, vales[0].MontoIVAInc);
+            Assert.Equal(new DateTime(2026, 12, 31), vales[0].Vencimiento);
+            Assert.Equal("N9D1-S", vales[1].SucursalCodigo);
+        }
+
+        [Fact]
+        public void UnaLineaConOtrosCamposSeInformaConSuNumeroEnElArchivoContandoLaCabecera()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9D2");
+            CommonFacade facade = s.Abrir();
+            string archivo = Archivo("Doc;Suc;Monto;Vence;Coment", "41234567;N9D2-S;10;31/12/2026;Bien", "39876543;N9D2-S;20");
+
+            var ex = Assert.Throws<BusinessException>(() => facade.ParseDataFile(archivo, FormatoVales(), true));
+
+            Assert.Equal("Error de Formato en línea 3. Se esperaban 5 campos y se encontraron 3", ex.Message);
+            Assert.IsType<ArgumentNullException>(Assert.Throws<BusinessException>(() => facade.ParseDataFile(archivo, null)).InnerException);
+            Assert.Contains("Monto", Assert.Throws<BusinessException>(() => facade.ParseDataFile(Archivo("41234567;N9D2-S;;31/12/2026;Sin monto"), FormatoVales())).Message);
+        }
+
+        [Fact]
+        public void UnFormatoDeImportacionSeGuarda()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9D3");
+            DataImportFormat formato = FormatoVales();
+            formato.Name = "N9D3";
+
+            s.Abrir().SaveDataImportFormat(formato);
+
+            Assert.Equal(ObjectState.Unchanged, formato.ChangeTracker.State);
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.Equal(DataImportType.ValesClientes, ctx.CreateObjectSet<DataImportFormat>("DataImportFormatSet").Single(x => x.Name == "N9D3").DataImportType);
+        }
+
+        [Fact]
+        public void LaConfiguracionContableSeGuardaEntera()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9K1");
+            Sucursal sucursal;
+            using (var ctx = BaseDeDatos.Contexto())
+                sucursal = ctx.EmptySucursalSet.Single(x => x.IDSucursal == s.Sucursal);
+            sucursal.StartTracking();
+            sucursal.Nombre = "N9K1 Centro";
+            var empresa = new ConfiguracionContableEmpresa { IDEmpresa = s.Empresa, NombreAuxiliarSucursales = "N9K1 Sucursales" };
+            var tarjeta = new ConfiguracionContableTarjetaCredito { IDEmpresa = s.Empresa, IDCuentaContable = 1101 };
+            var gen = new ConfContableEmpresaGen { IDEmpresa = s.Empresa, IDCuentaContable = 2101 };
+
+            s.Abrir().SaveConfiguracionContable(empresa, new List<ConfiguracionContableUnidadGestion>(), new List<ImpuestoEmpresa> { new ImpuestoEmpresa { IDEmpresa = s.Empresa } },
+                new List<ConfiguracionContableTarjetaCredito> { tarjeta }, new List<TipoMovimientoCajaEmpresa>(), new List<TipoMedioPagoEmpresa>(),
+                new List<ConfiguracionContableVale>(), new List<ConfContableEmpresaGen> { gen }, new List<Sucursal> { sucursal });
+
+            Assert.Equal(ObjectState.Unchanged, tarjeta.ChangeTracker.State);
+            Assert.Equal(ObjectState.Unchanged, sucursal.ChangeTracker.State);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Assert.Single(ctx.CreateObjectSet<ConfiguracionContableEmpresa>("ConfiguracionContableEmpresaSet").Where(x => x.NombreAuxiliarSucursales == "N9K1 Sucursales"));
+                Assert.Equal(1101, ctx.CreateObjectSet<ConfiguracionContableTarjetaCredito>("ConfiguracionContableTarjetaCreditoSet").Single(x => x.IDEmpresa == s.Empresa).IDCuentaContable);
+                Assert.Equal(2101, ctx.CreateObjectSet<ConfContableEmpresaGen>("ConfContableEmpresaGenSet").Single(x => x.IDEmpresa == s.Empresa).IDCuentaContable);
+                Assert.Equal("N9K1 Centro", ctx.EmptySucursalSet.Single(x => x.IDSucursal == s.Sucursal).Nombre);
+            }
+        }
+
+        [Fact]
+        public void LosMediosDePagoYMovimientosDeCajaDelSistemaSeHallanPorSuClaseYCodigo()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9M1");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                foreach (MedioPago medio in Enum.GetValues(typeof(MedioPago)))
+                    ctx.AddObject("TipoMedioPagoSet", new TipoMedioPago { Codigo = "N9M1-" + medio, Nombre = medio.ToString(), MedioPago = medio });
+                ctx.AddObject("TipoMedioPagoSet", new TipoMedioPago { Codigo = "N9M1-Borrado", MedioPago = MedioPago.Externo, Borrado = true });
+                ctx.AddObject("TipoMovimientoCajaSet", new TipoMovimientoCaja { Codigo = FacturacionCommonMgr.CodigoCompensacionMedioPago, Nombre = "N9M1", InternoSistema = true });
+                ctx.AddObject("TipoMovimientoCajaSet", new TipoMovimientoCaja { Codigo = FacturacionCommonMgr.CodigoCompensacionMoneda, Nombre = "N9M1", InternoSistema = true });
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            Assert.Equal(MedioPago.Efectivo, facade.GetTipoMedioPagoEfectivo().MedioPago);
+            Assert.Equal(MedioPago.Cheque, facade.GetTipoMedioPagoCheque().MedioPago);
+            Assert.Equal(MedioPago.TarjetaCredito, facade.GetTipoMedioPagoTarjetaCredito().MedioPago);
+            Assert.Equal(MedioPago.TarjetaFidelizacion, facade.GetTipoMedioPagoTarjetaFidelizacion().MedioPago);
+            Assert.Equal(MedioPago.Vale, facade.GetTipoMedioPagoVale().MedioPago);
+            Assert.Equal(new[] { "N9M1-Externo" }, facade.GetTiposMediosPagoExternos().Select(x => x.Codigo).Where(x => x.StartsWith("N9M1")));
+            Assert.Equal(FacturacionCommonMgr.CodigoCompensacionMedioPago, facade.GetTipoMovimientoCajaCompensasionMedioPago().Codigo);
+            Assert.Equal(FacturacionCommonMgr.CodigoCompensacionMoneda, facade.GetTipoMovimientoCajaCompensasionMoneda().Codigo);
+        }
+
+        [Fact]
+        public void LosBancosSeGuardanSeListanYSeBorranDelTodo()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9B1");
+            CommonFacade facade = s.Abrir();
+            var banco = new Banco { Codigo = "N9B1", Nombre = "N9B1 Banco" };
+            facade.SaveBanco(banco);
+            facade.SaveBanco(new Banco { Codigo = "N9B1-X", Nombre = "N9B1 Cerrado", Borrado = true });
+
+            Assert.Equal(new[] { "N9B1" }, facade.GetBancos().Where(x => x.Codigo.StartsWith("N9B1")).Select(x => x.Codigo));
+            Assert.Equal(2, facade.GetBancos(true).Count(x => x.Codigo.StartsWith("N9B1")));
+
+            facade.DeleteBanco(new EntityID<Banco>(banco.IDBanco));
+
+            Assert.Equal(new[] { "N9B1-X" }, facade.GetBancos(true).Where(x => x.Codigo.StartsWith("N9B1")).Select(x => x.Codigo));
+            Assert.Equal(typeof(Banco), Assert.Throws<EntityNotFoundException>(() => facade.DeleteBanco(new EntityID<Banco>(banco.IDBanco))).EntityType);
+        }
+
+        [Fact]
+        public void ElControlDeFormulariosFiltraPorSucursalFormularioFechasSerieYNumeros()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9F1");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Func<long, TipoRegistroControl, string, long, DateTime, VWControlFormularios> fila = (id, tipo, serie, numero, fecha) =>
+                    new VWControlFormularios { IDDocFormularioOAnulacion = id, TipoRegistro = tipo, IDSucursal = s.Sucursal, IDFormulario = 7, SeriePreImpresa = serie, NumeroPreImpreso = numero, FechaImpresion = fecha };
+                ctx.AddObject("VWControlFormulariosSet", fila(9100001, TipoRegistroControl.Normal, "A", 12, new DateTime(2026, 5, 2, 10, 0, 0)));
+                ctx.AddObject("VWControlFormulariosSet", fila(9100002, TipoRegistroControl.Anulacion, "A", 11, new DateTime(2026, 5, 1, 23, 0, 0)));
+                ctx.AddObject("VWControlFormulariosSet", fila(9100003, TipoRegistroControl.Normal, "A", 30, new DateTime(2026, 5, 1)));
+                ctx.AddObject("VWControlFormulariosSet", fila(9100004, TipoRegistroControl.Normal, "B", 11, new DateTime(2026, 5, 1)));
+                ctx.AddObject("VWControlFormulariosSet", fila(9100005, TipoRegistroControl.Normal, "A", 13, new DateTime(2026, 5, 3)));
+                ctx.SaveChanges();
+            }
+
+            var filas = s.Abrir().GetControlFormularios(new EntityID<Sucursal>(s.Sucursal), new EntityID<FormularioNumerador>(7), new DateTime(2026, 5, 1), new DateTime(2026, 5, 2), "A", 10, 20);
+
+            Assert.Equal(new long[] { 11, 12 }, filas.Select(x => x.NumeroPreImpreso));
+            Assert.Equal(TipoRegistroControl.Anulacion, filas[0].TipoRegistro);
         }
 
         #endregion

@@ -153,6 +153,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<CategoriaProducto> _emptyCategoriaProducto;
 
+        public ObjectQuery<CategoriaProducto> _EmptyCategoriaProductoSet
+        {
+            get
+            {
+                if (_allEmptyCategoriaProducto == null)
+                {
+                    _allEmptyCategoriaProducto = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                }
+                return _allEmptyCategoriaProducto;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _allEmptyCategoriaProducto;
+
         public ObjectQuery<Imagen> EmptyImagenSet
         {
             get
@@ -259,6 +272,87 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Autorizacion> _emptyAutorizacion;
+
+        public ObjectQuery<TipoMedioPago> EmptyTipoMedioPagoSet
+        {
+            get
+            {
+                if (_emptyTipoMedioPago == null)
+                {
+                    _emptyTipoMedioPago = CreateObjectSet<TipoMedioPago>("TipoMedioPagoSet");
+                    _emptyTipoMedioPago = _emptyTipoMedioPago.Where("it.Borrado = false");
+                }
+                return _emptyTipoMedioPago;
+            }
+        }
+        private ObjectQuery<TipoMedioPago> _emptyTipoMedioPago;
+
+        public ObjectQuery<TipoMovimientoCaja> EmptyTipoMovimientoCajaSet
+        {
+            get
+            {
+                if (_emptyTipoMovimientoCaja == null)
+                {
+                    _emptyTipoMovimientoCaja = CreateObjectSet<TipoMovimientoCaja>("TipoMovimientoCajaSet");
+                    _emptyTipoMovimientoCaja = _emptyTipoMovimientoCaja.Where("it.Borrado = false");
+                }
+                return _emptyTipoMovimientoCaja;
+            }
+        }
+        private ObjectQuery<TipoMovimientoCaja> _emptyTipoMovimientoCaja;
+
+        public ObjectQuery<Banco> EmptyBancoSet
+        {
+            get
+            {
+                if (_emptyBanco == null)
+                {
+                    _emptyBanco = CreateObjectSet<Banco>("BancoSet");
+                    _emptyBanco = _emptyBanco.Where("it.Borrado = false");
+                }
+                return _emptyBanco;
+            }
+        }
+        private ObjectQuery<Banco> _emptyBanco;
+
+        public ObjectQuery<Banco> _EmptyBancoSet
+        {
+            get
+            {
+                if (_allEmptyBanco == null)
+                {
+                    _allEmptyBanco = CreateObjectSet<Banco>("BancoSet");
+                }
+                return _allEmptyBanco;
+            }
+        }
+        private ObjectQuery<Banco> _allEmptyBanco;
+
+        public ObjectQuery<VWControlFormularios> EmptyVWControlFormulariosSet
+        {
+            get
+            {
+                if (_emptyVWControlFormularios == null)
+                {
+                    _emptyVWControlFormularios = CreateObjectSet<VWControlFormularios>("VWControlFormulariosSet");
+                }
+                return _emptyVWControlFormularios;
+            }
+        }
+        private ObjectQuery<VWControlFormularios> _emptyVWControlFormularios;
+
+        public ObjectQuery<Orden> EmptyOrdenSet
+        {
+            get
+            {
+                if (_emptyOrden == null)
+                {
+                    _emptyOrden = CreateObjectSet<Orden>("OrdenSet");
+                }
+                return _emptyOrden;
+            }
+        }
+        private ObjectQuery<Orden> _emptyOrden;
 
     }
 }
