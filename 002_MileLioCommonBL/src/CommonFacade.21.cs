@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using MileLio.BLReports;
-using MileLio.BLReports.GetPrint;
 using MileLio.Commons;
-using MileLio.Commons.DAC;
 using MileLio.Commons.Utils;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
-using MileLio.ParserReglas;
-using MileLio.ReportModel;
-using ZaltaRio;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Data.Entity.Core.Objects;
 using ObjectContext = System.Data.Entity.Core.Objects.ObjectContext;
-using MileLio.Entities.Lang;
 
 namespace MileLio.Common.BL
 {
@@ -45,7 +38,7 @@ namespace MileLio.Common.BL
                             var doc3 = context.EmptyDocumentoFormularioSet.Include(x => x.Documento.TipoDocumento).Where(x => formsDocNormalID.Contains(x.IDDocumentoFormulario) && x.Documento.TipoDocumento.tModo != 0).ToList();
                             foreach (var f in doc)
                             {
-                                var unificado = forms.Where(x => x.IDDocFormularioOAnulacion == f.IDDocumentoFormulario).FirstOrDefault();
+                                var unificado = forms.Where(x => x.TipoRegistro == TipoRegistroControl.Normal && x.IDDocFormularioOAnulacion == f.IDDocumentoFormulario).FirstOrDefault();
                                 if (unificado == null)
                                     continue;
                                 f.StartTracking();
@@ -84,7 +77,7 @@ namespace MileLio.Common.BL
                             {
                                 //en el caso que coincida el track especial de que se esta eliminando el track del documento, 
                                 //aca se obtiene igual, ya que es a propósito para reemplazar desde abajo
-                                var unificado = forms.Where(x => x.IDDocFormularioOAnulacion == f.IDDocumentoFormulario).FirstOrDefault();
+                                var unificado = forms.Where(x => x.TipoRegistro == TipoRegistroControl.Normal && x.IDDocFormularioOAnulacion == f.IDDocumentoFormulario).FirstOrDefault();
                                 //Si no se encuentra en la lista de unificados es que no se esta renumerando..entonces no se toca.
                                 if (unificado == null)
                                     continue;
@@ -115,7 +108,7 @@ namespace MileLio.Common.BL
                             foreach (var f in anulaciones)
                             {
                                 var unificado =
-                                    forms.Where(x => x.IDDocFormularioOAnulacion == f.IDAnulacionFormulario).FirstOrDefault();
+                                    forms.Where(x => x.TipoRegistro == TipoRegistroControl.Anulacion && x.IDDocFormularioOAnulacion == f.IDAnulacionFormulario).FirstOrDefault();
                                 if (unificado == null)
                                     continue;
                                 f.StartTracking();

@@ -436,5 +436,85 @@ namespace MileLio.Tests
         }
 
         #endregion
+            #region Renumeración de formularios y órdenes
+
+        [Fact]
+        public void RenumerarCambiaLosFormulariosLosDocumentosManualesYLasAnulacionesYBorraLasQuitadas()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9R1");
+            DocumentoFormulario manual, fiscal;
+            AnulacionFormulario anulada, quitada;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var tipoManual = new TipoDocumento { Nombre = "N9R1 Manual", tModo = 1 };
+                var tipoFiscal = new TipoDocumento { Nombre = "N9R1 Fiscal", tModo = 0 };
+                manual = new DocumentoFormulario { SeriePreImp = "A", NumeroPreImp = 10, Documento = new Documento { TipoDocumento = tipoManual, SerieInterna = "M", NumeroInterno = 1 } };
+                fiscal = new DocumentoFormulario { SeriePreImp = "A", NumeroPreImp = 11, Documento = new Documento { TipoDocumento = tipoFiscal, SerieInterna = "F", NumeroInterno = 2 } };
+                anulada = new AnulacionFormulario { FechaHora = new DateTime(2026, 5, 1), SeriePreImpOriginal = "A", NumeroPreImpOriginal = 12 };
+                quitada = new AnulacionFormulario { FechaHora = new DateTime(2026, 5, 1), SeriePreImpOriginal = "A", NumeroPreImpOriginal = 13 };
+                ctx.AddObject("DocumentoFormularioSet", manual);
+                ctx.AddObject("DocumentoFormularioSet", fiscal);
+                ctx.AddObject("AnulacionFormularioSet", anulada);
+                ctx.AddObject("AnulacionFormularioSet", quitada);
+                ctx.SaveChanges();
+            }
+            var forms = new List<VWControlFormularios>
+            {
+                new VWControlFormularios { TipoRegistro = TipoRegistroControl.Normal, IDDocFormularioOAnulacion = manual.IDDocumentoFormulario, SeriePreImpresa = "B", NumeroPreImpreso = 20 },
+                new VWControlFormularios { TipoRegistro = TipoRegistroControl.Normal, IDDocFormularioOAnulacion = fiscal.IDDocumentoFormulario, SeriePreImpresa = "B", NumeroPreImpreso = 21 },
+                new VWControlFormularios { TipoRegistro = TipoRegistroControl.Anulacion, IDDocFormularioOAnulacion = anulada.IDAnulacionFormulario, FechaImpresion = new DateTime(2026, 5, 2, 9, 30, 0) }
+            };
+            var quitadas = new List<VWControlFormularios> { new VWControlFormularios { TipoRegistro = TipoRegistroControl.Anulacion, IDDocFormularioOAnulacion = quitada.IDAnulacionFormulario } };
+
+            // En dos llamadas: en el sustituto, leer dentro de la transacción una tabla ya escrita en ella espera sin fin.
+            CommonFacade facade = s.Abrir();
+            facade.RenumararFormularios(forms, new List<VWControlFormularios>());
+            facade.RenumararFormularios(new List<VWControlFormularios>(), quitadas);
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var m = ctx.EmptyDocumentoFormularioSet.Include(x => x.Documento).Single(x => x.IDDocumentoFormulario == manual.IDDocumentoFormulario);
+                var f = ctx.EmptyDocumentoFormularioSet.Include(x => x.Documento).Single(x => x.IDDocumentoFormulario == fiscal.IDDocumentoFormulario);
+                Assert.Equal(new object[] { "B", 20L, false }, new object[] { m.SeriePreImp, m.NumeroPreImp, m.Renumerando });
+                Assert.Equal(new object[] { "B", 20L, false, null }, new object[] { m.Documento.SerieInterna, m.Documento.NumeroInterno, m.Documento.Renumerando, m.Documento.Dato4 });
+                Assert.Equal(new object[] { "B", 21L }, new object[] { f.SeriePreImp, f.NumeroPreImp });
+                Assert.Equal(new object[] { "F", 2L }, new object[] { f.Documento.SerieInterna, f.Documento.NumeroInterno });
+                Assert.Equal(new DateTime(2026, 5, 2, 9, 30, 0), ctx.EmptyAnulacionFormularioSet.Single(x => x.IDAnulacionFormulario == anulada.IDAnulacionFormulario).FechaHora);
+                Assert.False(ctx.EmptyAnulacionFormularioSet.Any(x => x.IDAnulacionFormulario == quitada.IDAnulacionFormulario));
+            }
+        }
+
+        [Fact]
+        public void LasOrdenesYSusEntregasParcialesSeListanPorTipoProveedorYEstado()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("N9O1");
+            long idProveedor, idAbierta;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var proveedor = new Proveedor { Codigo = "N9O1-P", Nombre = "N9O1 Telas" };
+                var abierta = new Orden { tTipoOrden = (int)TipoOrden.Compra, Fecha = new DateTime(2026, 4, 1), NroOrdenProveedor = "N9O1-1", Proveedor = proveedor, IDSucursalRecepcion = s.Sucursal };
+                abierta.EntregasParciales.Add(new OrdenEntregaParcial { FechaEstimadaEntrega = new DateTime(2026, 4, 10), Comentarios = "recibida", FechaRecepcionReal = new DateTime(2026, 4, 11) });
+                abierta.EntregasParciales.Add(new OrdenEntregaParcial { FechaEstimadaEntrega = new DateTime(2026, 4, 20), Comentarios = "pendiente" });
+                ctx.AddObject("OrdenSet", abierta);
+                ctx.AddObject("OrdenSet", new Orden { tTipoOrden = (int)TipoOrden.Compra, Fecha = new DateTime(2026, 3, 1), NroOrdenProveedor = "N9O1-2", Proveedor = proveedor, Finalizada = true });
+                ctx.SaveChanges();
+                idProveedor = proveedor.IDProveedor;
+                idAbierta = abierta.IDOrden;
+            }
+            CommonFacade facade = s.Abrir();
+            var delProveedor = new EntityID<Proveedor>(idProveedor);
+
+            var abiertas = facade.GetOrdenesByFilter(null, TipoOrden.Compra, true, delProveedor);
+            var entregas = facade.GetOrdenEntregasParcialesByFilter(TipoOrden.Compra, false, delProveedor, null, null, new DateTime(2026, 4, 1), null);
+
+            Assert.Equal(new object[] { idAbierta, "N9O1 Telas", "N9O1-S" }, new object[] { abiertas.Single().ID, abiertas.Single().Proveedor, abiertas.Single().Sucursal });
+            Assert.Equal(2, facade.GetOrdenesByFilter(null, null, false, delProveedor).Count);
+            Assert.Equal("N9O1-1", facade.GetOrdenesByFilter(new EntityID<Orden>(idAbierta), null).Single().NroOrdenProveedor);
+            Assert.Equal(new[] { "recibida", "pendiente" }, entregas.Select(x => x.Comentarios));
+            Assert.Equal("pendiente", facade.GetOrdenEntregasParcialesByFilter(TipoOrden.Compra, true, delProveedor, null, null, null, null).Single().Comentarios);
+            Assert.Empty(facade.GetOrdenEntregasParcialesByFilter(TipoOrden.Cliente, false, delProveedor, null, null, null, null));
+        }
+
+        #endregion
     }
 }

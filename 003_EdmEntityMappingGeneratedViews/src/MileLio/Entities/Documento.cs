@@ -7,12 +7,14 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DocumentoFormulario))]
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
     [KnownType(typeof(HojaRuta))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
     [KnownType(typeof(Remito))]
+    [KnownType(typeof(TipoDocumento))]
     [KnownType(typeof(Vale))]
     public partial class Documento : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -153,9 +155,158 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocumento != null && TipoDocumento.IDTipoDocumento != value)
+                        {
+                            TipoDocumento = null;
+                        }
+                    }
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
+        [DataMember]
+        public string SerieInterna
+        {
+            get { return _serieInterna; }
+            set
+            {
+                if (_serieInterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieInterna", _serieInterna);
+                    _serieInterna = value;
+                    OnPropertyChanged("SerieInterna");
+                }
+            }
+        }
+
+        private string _serieInterna;
+
+        [DataMember]
+        public long NumeroInterno
+        {
+            get { return _numeroInterno; }
+            set
+            {
+                if (_numeroInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroInterno", _numeroInterno);
+                    _numeroInterno = value;
+                    OnPropertyChanged("NumeroInterno");
+                }
+            }
+        }
+
+        private long _numeroInterno;
+
+        [DataMember]
+        public bool Renumerando
+        {
+            get { return _renumerando; }
+            set
+            {
+                if (_renumerando != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Renumerando", _renumerando);
+                    _renumerando = value;
+                    OnPropertyChanged("Renumerando");
+                }
+            }
+        }
+
+        private bool _renumerando;
+
+        [DataMember]
+        public string Dato4
+        {
+            get { return _dato4; }
+            set
+            {
+                if (_dato4 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Dato4", _dato4);
+                    _dato4 = value;
+                    OnPropertyChanged("Dato4");
+                }
+            }
+        }
+
+        private string _dato4;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TipoDocumento TipoDocumento
+        {
+            get { return _tipoDocumento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocumento;
+                    _tipoDocumento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocumento(previousValue);
+                        OnNavigationPropertyChanged("TipoDocumento");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumento _tipoDocumento;
+
+        [DataMember]
+        public TrackableCollection<DocumentoFormulario> Formularios
+        {
+            get
+            {
+                if (_formularios == null)
+                {
+                    _formularios = new TrackableCollection<DocumentoFormulario>();
+                    _formularios.CollectionChanged += FixupFormularios;
+                }
+                return _formularios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_formularios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged -= FixupFormularios;
+                    }
+                    _formularios = value;
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged += FixupFormularios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Formularios");
+                }
+            }
+        }
+
+        private TrackableCollection<DocumentoFormulario> _formularios;
 
         #endregion
 
@@ -241,11 +392,78 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoDocumento = null;
+            Formularios.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTipoDocumento(TipoDocumento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocumento != null)
+            {
+                IDTipoDocumento = TipoDocumento.IDTipoDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumento")
+                    && (((TipoDocumento)ChangeTracker.OriginalValues["TipoDocumento"]) == TipoDocumento))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocumento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
+                }
+                if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocumento.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFormularios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (DocumentoFormulario item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (DocumentoFormulario item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this))
+                    {
+                        item.Documento = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

@@ -4,6 +4,20 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
+        public ObjectQuery<Documento> EmptyDocumentoSet
+        {
+            get
+            {
+                if (_emptyDocumento == null)
+                {
+                    _emptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                    _emptyDocumento = _emptyDocumento.Where("it.Borrado = false");
+                }
+                return _emptyDocumento;
+            }
+        }
+        private ObjectQuery<Documento> _emptyDocumento;
+
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {
             get
@@ -353,6 +367,45 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Orden> _emptyOrden;
+
+        public ObjectQuery<DocumentoFormulario> EmptyDocumentoFormularioSet
+        {
+            get
+            {
+                if (_emptyDocumentoFormulario == null)
+                {
+                    _emptyDocumentoFormulario = CreateObjectSet<DocumentoFormulario>("DocumentoFormularioSet");
+                }
+                return _emptyDocumentoFormulario;
+            }
+        }
+        private ObjectQuery<DocumentoFormulario> _emptyDocumentoFormulario;
+
+        public ObjectQuery<AnulacionFormulario> EmptyAnulacionFormularioSet
+        {
+            get
+            {
+                if (_emptyAnulacionFormulario == null)
+                {
+                    _emptyAnulacionFormulario = CreateObjectSet<AnulacionFormulario>("AnulacionFormularioSet");
+                }
+                return _emptyAnulacionFormulario;
+            }
+        }
+        private ObjectQuery<AnulacionFormulario> _emptyAnulacionFormulario;
+
+        public ObjectQuery<OrdenEntregaParcial> EmptyOrdenEntregaParcialSet
+        {
+            get
+            {
+                if (_emptyOrdenEntregaParcial == null)
+                {
+                    _emptyOrdenEntregaParcial = CreateObjectSet<OrdenEntregaParcial>("OrdenEntregaParcialSet");
+                }
+                return _emptyOrdenEntregaParcial;
+            }
+        }
+        private ObjectQuery<OrdenEntregaParcial> _emptyOrdenEntregaParcial;
 
     }
 }

@@ -23,8 +23,20 @@ namespace MileLio.Entities
         }
     }
 
+    /// <summary>
+    /// Una orden de compra a un proveedor o de un cliente (Orden.tTipoOrden).
+    /// </summary>
+    public enum TipoOrden
+    {
+        Compra = 1,
+        Cliente = 2
+    }
+
     public class OrdenSelectionData : EntitySelectionData<Orden>
     {
+        public TipoOrden TipoOrden { get; set; }
+        public string Proveedor { get; set; }
+        public string Cliente { get; set; }
         public string Sucursal { get; set; }
         public DateTime FechaCreacion { get; set; }
         public string NroOrdenProveedor { get; set; }
@@ -32,6 +44,16 @@ namespace MileLio.Entities
         public bool Finalizado { get; set; }
         public double CantidadTotalEnviada { get; set; }
         public IEnumerable<OrdenLineaSelectionData> Lineas { get; set; }
+    }
+
+    public class OrdenEntregaParcialSelectionData : EntitySelectionData<OrdenEntregaParcial>
+    {
+        public long IDOrden { get; set; }
+        public string NroOrdenProveedor { get; set; }
+        public string Proveedor { get; set; }
+        public DateTime? FechaEstimadaEntrega { get; set; }
+        public DateTime? FechaRecepcionReal { get; set; }
+        public string Comentarios { get; set; }
     }
 
     public class OrdenLineaSelectionData

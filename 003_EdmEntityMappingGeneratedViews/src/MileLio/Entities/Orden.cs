@@ -7,6 +7,10 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Cliente))]
+    [KnownType(typeof(OrdenEntregaParcial))]
+    [KnownType(typeof(Proveedor))]
+    [KnownType(typeof(Sucursal))]
     public partial class Orden : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -155,6 +159,13 @@ namespace MileLio.Entities
                 if (_iDProveedor != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing)
+                    {
+                        if (Proveedor != null && Proveedor.IDProveedor != value)
+                        {
+                            Proveedor = null;
+                        }
+                    }
                     _iDProveedor = value;
                     OnPropertyChanged("IDProveedor");
                 }
@@ -172,6 +183,13 @@ namespace MileLio.Entities
                 if (_iDCliente != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing)
+                    {
+                        if (Cliente != null && Cliente.IDCliente != value)
+                        {
+                            Cliente = null;
+                        }
+                    }
                     _iDCliente = value;
                     OnPropertyChanged("IDCliente");
                 }
@@ -189,6 +207,13 @@ namespace MileLio.Entities
                 if (_iDSucursalRecepcion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursalRecepcion", _iDSucursalRecepcion);
+                    if (!IsDeserializing)
+                    {
+                        if (SucursalRecepcion != null && SucursalRecepcion.IDSucursal != value)
+                        {
+                            SucursalRecepcion = null;
+                        }
+                    }
                     _iDSucursalRecepcion = value;
                     OnPropertyChanged("IDSucursalRecepcion");
                 }
@@ -268,6 +293,105 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _proveedor;
+                    _proveedor = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupProveedor(previousValue);
+                        OnNavigationPropertyChanged("Proveedor");
+                    }
+                }
+            }
+        }
+
+        private Proveedor _proveedor;
+
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _cliente;
+                    _cliente = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCliente(previousValue);
+                        OnNavigationPropertyChanged("Cliente");
+                    }
+                }
+            }
+        }
+
+        private Cliente _cliente;
+
+        [DataMember]
+        public Sucursal SucursalRecepcion
+        {
+            get { return _sucursalRecepcion; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalRecepcion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursalRecepcion;
+                    _sucursalRecepcion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursalRecepcion(previousValue);
+                        OnNavigationPropertyChanged("SucursalRecepcion");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursalRecepcion;
+
+        [DataMember]
+        public TrackableCollection<OrdenEntregaParcial> EntregasParciales
+        {
+            get
+            {
+                if (_entregasParciales == null)
+                {
+                    _entregasParciales = new TrackableCollection<OrdenEntregaParcial>();
+                    _entregasParciales.CollectionChanged += FixupEntregasParciales;
+                }
+                return _entregasParciales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_entregasParciales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_entregasParciales != null)
+                    {
+                        _entregasParciales.CollectionChanged -= FixupEntregasParciales;
+                    }
+                    _entregasParciales = value;
+                    if (_entregasParciales != null)
+                    {
+                        _entregasParciales.CollectionChanged += FixupEntregasParciales;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EntregasParciales");
+                }
+            }
+        }
+
+        private TrackableCollection<OrdenEntregaParcial> _entregasParciales;
 
         #endregion
 
@@ -353,11 +477,136 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Proveedor = null;
+            Cliente = null;
+            SucursalRecepcion = null;
+            EntregasParciales.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor")
+                    && (((Proveedor)ChangeTracker.OriginalValues["Proveedor"]) == Proveedor))
+                {
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                }
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Proveedor.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente")
+                    && (((Cliente)ChangeTracker.OriginalValues["Cliente"]) == Cliente))
+                {
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                }
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Cliente.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursalRecepcion(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (SucursalRecepcion != null)
+            {
+                IDSucursalRecepcion = SucursalRecepcion.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalRecepcion")
+                    && (((Sucursal)ChangeTracker.OriginalValues["SucursalRecepcion"]) == SucursalRecepcion))
+                {
+                    ChangeTracker.OriginalValues.Remove("SucursalRecepcion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SucursalRecepcion", previousValue);
+                }
+                if (SucursalRecepcion != null && !SucursalRecepcion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SucursalRecepcion.StartTracking();
+                }
+            }
+        }
+
+        private void FixupEntregasParciales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (OrdenEntregaParcial item in e.NewItems)
+                {
+                    item.Orden = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EntregasParciales", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (OrdenEntregaParcial item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Orden, this))
+                    {
+                        item.Orden = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EntregasParciales", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

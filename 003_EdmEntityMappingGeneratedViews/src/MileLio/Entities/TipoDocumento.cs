@@ -163,6 +163,23 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public int tModo
+        {
+            get { return _tModo; }
+            set
+            {
+                if (_tModo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tModo", _tModo);
+                    _tModo = value;
+                    OnPropertyChanged("tModo");
+                }
+            }
+        }
+
+        private int _tModo;
+
         #endregion
 
         #region Navigation Properties

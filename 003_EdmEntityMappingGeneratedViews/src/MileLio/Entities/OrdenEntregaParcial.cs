@@ -1,0 +1,384 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(Orden))]
+    public partial class OrdenEntregaParcial : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDOrdenEntregaParcial; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDOrdenEntregaParcial"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDOrdenEntregaParcial"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDOrdenEntregaParcial
+        {
+            get { return _iDOrdenEntregaParcial; }
+            set
+            {
+                if (_iDOrdenEntregaParcial != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDOrdenEntregaParcial' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDOrdenEntregaParcial = value;
+                    OnPropertyChanged("IDOrdenEntregaParcial");
+                }
+            }
+        }
+
+        private long _iDOrdenEntregaParcial;
+
+        [DataMember]
+        public long IDOrden
+        {
+            get { return _iDOrden; }
+            set
+            {
+                if (_iDOrden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDOrden", _iDOrden);
+                    if (!IsDeserializing)
+                    {
+                        if (Orden != null && Orden.IDOrden != value)
+                        {
+                            Orden = null;
+                        }
+                    }
+                    _iDOrden = value;
+                    OnPropertyChanged("IDOrden");
+                }
+            }
+        }
+
+        private long _iDOrden;
+
+        [DataMember]
+        public Nullable<long> IDProveedor
+        {
+            get { return _iDProveedor; }
+            set
+            {
+                if (_iDProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    _iDProveedor = value;
+                    OnPropertyChanged("IDProveedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDProveedor;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEstimadaEntrega
+        {
+            get { return _fechaEstimadaEntrega; }
+            set
+            {
+                if (_fechaEstimadaEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEstimadaEntrega", _fechaEstimadaEntrega);
+                    _fechaEstimadaEntrega = value;
+                    OnPropertyChanged("FechaEstimadaEntrega");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEstimadaEntrega;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaRecepcionReal
+        {
+            get { return _fechaRecepcionReal; }
+            set
+            {
+                if (_fechaRecepcionReal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaRecepcionReal", _fechaRecepcionReal);
+                    _fechaRecepcionReal = value;
+                    OnPropertyChanged("FechaRecepcionReal");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaRecepcionReal;
+
+        [DataMember]
+        public string Comentarios
+        {
+            get { return _comentarios; }
+            set
+            {
+                if (_comentarios != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentarios", _comentarios);
+                    _comentarios = value;
+                    OnPropertyChanged("Comentarios");
+                }
+            }
+        }
+
+        private string _comentarios;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public Orden Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (!ReferenceEquals(_orden, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _orden;
+                    _orden = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupOrden(previousValue);
+                        OnNavigationPropertyChanged("Orden");
+                    }
+                }
+            }
+        }
+
+        private Orden _orden;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            Orden = null;
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupOrden(Orden previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.EntregasParciales.Contains(this))
+            {
+                previousValue.EntregasParciales.Remove(this);
+            }
+            if (Orden != null)
+            {
+                if (!Orden.EntregasParciales.Contains(this))
+                {
+                    Orden.EntregasParciales.Add(this);
+                }
+                IDOrden = Orden.IDOrden;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Orden")
+                    && (((Orden)ChangeTracker.OriginalValues["Orden"]) == Orden))
+                {
+                    ChangeTracker.OriginalValues.Remove("Orden");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Orden", previousValue);
+                }
+                if (Orden != null && !Orden.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Orden.StartTracking();
+                }
+            }
+        }
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}
