@@ -7,6 +7,9 @@ using MileLio.Commons.Exceptions;
 using MileLio.Entities;
 using Xunit;
 
+// Todas las pruebas usan la misma base del sustituto: en paralelo, dos clases pueden quedar esperándose una a otra.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MileLio.Tests
 {
     public class NotificacionesTests
