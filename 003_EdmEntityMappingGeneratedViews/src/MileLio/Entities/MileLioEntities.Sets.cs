@@ -407,5 +407,18 @@ namespace MileLio.Entities
         }
         private ObjectQuery<OrdenEntregaParcial> _emptyOrdenEntregaParcial;
 
+        public ObjectQuery<Notificacion> EmptyNotificacionSet
+        {
+            get
+            {
+                if (_emptyNotificacion == null)
+                {
+                    _emptyNotificacion = CreateObjectSet<Notificacion>("NotificacionSet");
+                }
+                return _emptyNotificacion;
+            }
+        }
+        private ObjectQuery<Notificacion> _emptyNotificacion;
+
     }
 }
