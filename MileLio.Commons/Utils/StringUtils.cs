@@ -57,7 +57,7 @@ namespace MileLio.Commons.Utils
 
         /// <summary>
         /// Turns property expressions into dotted paths: x =&gt; x.Empleado.Areas gives "Empleado.Areas", and
-        /// x =&gt; x.SKUs[0].Valores gives "SKUs.Valores".
+        /// x =&gt; x.SKUs[0].Valores or x =&gt; x.SKUs.First().Valores gives "SKUs.Valores".
         /// </summary>
         public static string[] ParamsAsString<T>(params Expression<Func<T, object>>[] properties)
         {
@@ -77,6 +77,8 @@ namespace MileLio.Commons.Utils
                     return parent == null ? member.Member.Name : parent + "." + member.Member.Name;
                 case MethodCallExpression call when call.Object != null && call.Method.Name == "get_Item":
                     return PathOf(call.Object);
+                case MethodCallExpression call when call.Object == null && (call.Method.Name == "First" || call.Method.Name == "FirstOrDefault"):
+                    return PathOf(call.Arguments[0]);
                 case BinaryExpression index when index.NodeType == ExpressionType.ArrayIndex:
                     return PathOf(index.Left);
                 default:

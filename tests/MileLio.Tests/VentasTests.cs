@@ -212,9 +212,11 @@ namespace MileLio.Tests
                 vencido.Fechalimite = new DateTime(2026, 2, 1);
                 ctx.SaveChanges();
 
-                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = s.Sucursal, Cantidad = 10, Fecha = new DateTime(2026, 3, 1) });
-                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = s.Sucursal, Cantidad = -4, Fecha = new DateTime(2026, 3, 20) });
-                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = destino.IDSucursal, Cantidad = 50, Fecha = new DateTime(2026, 3, 1) });
+                var ubicacion = new DepositoUbicacion { Deposito = new Deposito { Codigo = "V6B2-DS", Nombre = "V6B2", IDSucursal = s.Sucursal }, CodigoBarras = "V6B2-US" };
+                var ubicacionDestino = new DepositoUbicacion { Deposito = new Deposito { Codigo = "V6B2-DD", Nombre = "V6B2", Sucursal = destino }, CodigoBarras = "V6B2-UD" };
+                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = s.Sucursal, Ubicacion = ubicacion, Cantidad = 10, Fecha = new DateTime(2026, 3, 1) });
+                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = s.Sucursal, Ubicacion = ubicacion, Cantidad = -4, Fecha = new DateTime(2026, 3, 20) });
+                ctx.AddObject("MovimientoStockSet", new MovimientoStock { IDSKUEmpresa = skuS.IDSKUEmpresa, IDSucursal = destino.IDSucursal, Ubicacion = ubicacionDestino, Cantidad = 50, Fecha = new DateTime(2026, 3, 1) });
                 ctx.SaveChanges();
                 idPedido = pedido.IDDocumento;
                 idS = talleS.IDTalle;

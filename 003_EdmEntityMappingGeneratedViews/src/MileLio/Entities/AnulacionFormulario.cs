@@ -113,74 +113,6 @@ namespace MileLio.Entities
         private long _numeroPreImpOriginal;
 
         [DataMember]
-        public long IDMotivoReimpresionDocumento
-        {
-            get { return _iDMotivoReimpresionDocumento; }
-            set
-            {
-                if (_iDMotivoReimpresionDocumento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDMotivoReimpresionDocumento", _iDMotivoReimpresionDocumento);
-                    _iDMotivoReimpresionDocumento = value;
-                    OnPropertyChanged("IDMotivoReimpresionDocumento");
-                }
-            }
-        }
-
-        private long _iDMotivoReimpresionDocumento;
-
-        [DataMember]
-        public string Comentario
-        {
-            get { return _comentario; }
-            set
-            {
-                if (_comentario != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Comentario", _comentario);
-                    _comentario = value;
-                    OnPropertyChanged("Comentario");
-                }
-            }
-        }
-
-        private string _comentario;
-
-        [DataMember]
-        public Nullable<long> IDPOS
-        {
-            get { return _iDPOS; }
-            set
-            {
-                if (_iDPOS != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
-                    _iDPOS = value;
-                    OnPropertyChanged("IDPOS");
-                }
-            }
-        }
-
-        private Nullable<long> _iDPOS;
-
-        [DataMember]
-        public Nullable<long> IDArqueoApertura
-        {
-            get { return _iDArqueoApertura; }
-            set
-            {
-                if (_iDArqueoApertura != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
-                    _iDArqueoApertura = value;
-                    OnPropertyChanged("IDArqueoApertura");
-                }
-            }
-        }
-
-        private Nullable<long> _iDArqueoApertura;
-
-        [DataMember]
         public Nullable<long> IDFormulario
         {
             get { return _iDFormulario; }
@@ -264,6 +196,74 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public long IDMotivoReimpresionDocumento
+        {
+            get { return _iDMotivoReimpresionDocumento; }
+            set
+            {
+                if (_iDMotivoReimpresionDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMotivoReimpresionDocumento", _iDMotivoReimpresionDocumento);
+                    _iDMotivoReimpresionDocumento = value;
+                    OnPropertyChanged("IDMotivoReimpresionDocumento");
+                }
+            }
+        }
+
+        private long _iDMotivoReimpresionDocumento;
+
+        [DataMember]
+        public string Comentario
+        {
+            get { return _comentario; }
+            set
+            {
+                if (_comentario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentario", _comentario);
+                    _comentario = value;
+                    OnPropertyChanged("Comentario");
+                }
+            }
+        }
+
+        private string _comentario;
+
+        [DataMember]
+        public Nullable<long> IDPOS
+        {
+            get { return _iDPOS; }
+            set
+            {
+                if (_iDPOS != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    _iDPOS = value;
+                    OnPropertyChanged("IDPOS");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPOS;
+
+        [DataMember]
+        public Nullable<long> IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
+        private Nullable<long> _iDArqueoApertura;
 
         #endregion
 

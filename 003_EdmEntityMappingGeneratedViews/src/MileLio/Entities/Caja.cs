@@ -7,6 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(CajaFondoFijo))]
+    [KnownType(typeof(Sucursal))]
     public partial class Caja : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -87,6 +89,13 @@ namespace MileLio.Entities
                 if (_iDSucursal != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing)
+                    {
+                        if (Sucursal != null && Sucursal.IDSucursal != value)
+                        {
+                            Sucursal = null;
+                        }
+                    }
                     _iDSucursal = value;
                     OnPropertyChanged("IDSucursal");
                 }
@@ -184,6 +193,63 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
+                    _sucursal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursal(previousValue);
+                        OnNavigationPropertyChanged("Sucursal");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+
+        [DataMember]
+        public TrackableCollection<CajaFondoFijo> FondosFijos
+        {
+            get
+            {
+                if (_fondosFijos == null)
+                {
+                    _fondosFijos = new TrackableCollection<CajaFondoFijo>();
+                    _fondosFijos.CollectionChanged += FixupFondosFijos;
+                }
+                return _fondosFijos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_fondosFijos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_fondosFijos != null)
+                    {
+                        _fondosFijos.CollectionChanged -= FixupFondosFijos;
+                    }
+                    _fondosFijos = value;
+                    if (_fondosFijos != null)
+                    {
+                        _fondosFijos.CollectionChanged += FixupFondosFijos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FondosFijos");
+                }
+            }
+        }
+
+        private TrackableCollection<CajaFondoFijo> _fondosFijos;
+
         #endregion
 
         #region Change Tracking
@@ -268,11 +334,86 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Sucursal = null;
+            FondosFijos.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Cajas.Contains(this))
+            {
+                previousValue.Cajas.Remove(this);
+            }
+            if (Sucursal != null)
+            {
+                if (!Sucursal.Cajas.Contains(this))
+                {
+                    Sucursal.Cajas.Add(this);
+                }
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal")
+                    && (((Sucursal)ChangeTracker.OriginalValues["Sucursal"]) == Sucursal))
+                {
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                }
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Sucursal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFondosFijos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (CajaFondoFijo item in e.NewItems)
+                {
+                    item.Caja = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("FondosFijos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (CajaFondoFijo item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Caja, this))
+                    {
+                        item.Caja = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("FondosFijos", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

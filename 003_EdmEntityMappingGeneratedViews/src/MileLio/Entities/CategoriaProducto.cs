@@ -322,7 +322,7 @@ namespace MileLio.Entities
             {
                 foreach (EstructuraUnidadGestion item in e.NewItems)
                 {
-                    item.Categoria = this;
+                    item.CategoriaProducto = this;
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         if (!item.ChangeTracker.ChangeTrackingEnabled)
@@ -337,9 +337,9 @@ namespace MileLio.Entities
             {
                 foreach (EstructuraUnidadGestion item in e.OldItems)
                 {
-                    if (ReferenceEquals(item.Categoria, this))
+                    if (ReferenceEquals(item.CategoriaProducto, this))
                     {
-                        item.Categoria = null;
+                        item.CategoriaProducto = null;
                     }
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {

@@ -7,7 +7,9 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ConsultaSQLParam))]
     [KnownType(typeof(ConsultaSQLView))]
+    [KnownType(typeof(Rol))]
     public partial class ConsultaSQL : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -80,6 +82,23 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
+
+        [DataMember]
         public string Query
         {
             get { return _query; }
@@ -95,6 +114,91 @@ namespace MileLio.Entities
         }
 
         private string _query;
+
+        [DataMember]
+        public string Grupo
+        {
+            get { return _grupo; }
+            set
+            {
+                if (_grupo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Grupo", _grupo);
+                    _grupo = value;
+                    OnPropertyChanged("Grupo");
+                }
+            }
+        }
+
+        private string _grupo;
+
+        [DataMember]
+        public string SubGrupo
+        {
+            get { return _subGrupo; }
+            set
+            {
+                if (_subGrupo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SubGrupo", _subGrupo);
+                    _subGrupo = value;
+                    OnPropertyChanged("SubGrupo");
+                }
+            }
+        }
+
+        private string _subGrupo;
+
+        [DataMember]
+        public bool HabilitadaSales
+        {
+            get { return _habilitadaSales; }
+            set
+            {
+                if (_habilitadaSales != value)
+                {
+                    ChangeTracker.RecordOriginalValue("HabilitadaSales", _habilitadaSales);
+                    _habilitadaSales = value;
+                    OnPropertyChanged("HabilitadaSales");
+                }
+            }
+        }
+
+        private bool _habilitadaSales;
+
+        [DataMember]
+        public bool EsPrincipal
+        {
+            get { return _esPrincipal; }
+            set
+            {
+                if (_esPrincipal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsPrincipal", _esPrincipal);
+                    _esPrincipal = value;
+                    OnPropertyChanged("EsPrincipal");
+                }
+            }
+        }
+
+        private bool _esPrincipal;
+
+        [DataMember]
+        public bool EsReadonly
+        {
+            get { return _esReadonly; }
+            set
+            {
+                if (_esReadonly != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsReadonly", _esReadonly);
+                    _esReadonly = value;
+                    OnPropertyChanged("EsReadonly");
+                }
+            }
+        }
+
+        private bool _esReadonly;
 
         [DataMember]
         public long UsrCreacion
@@ -204,6 +308,78 @@ namespace MileLio.Entities
 
         private TrackableCollection<ConsultaSQLView> _views;
 
+        [DataMember]
+        public TrackableCollection<ConsultaSQLParam> Parametros
+        {
+            get
+            {
+                if (_parametros == null)
+                {
+                    _parametros = new TrackableCollection<ConsultaSQLParam>();
+                    _parametros.CollectionChanged += FixupParametros;
+                }
+                return _parametros;
+            }
+            set
+            {
+                if (!ReferenceEquals(_parametros, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_parametros != null)
+                    {
+                        _parametros.CollectionChanged -= FixupParametros;
+                    }
+                    _parametros = value;
+                    if (_parametros != null)
+                    {
+                        _parametros.CollectionChanged += FixupParametros;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Parametros");
+                }
+            }
+        }
+
+        private TrackableCollection<ConsultaSQLParam> _parametros;
+
+        [DataMember]
+        public TrackableCollection<Rol> RolesAutorizados
+        {
+            get
+            {
+                if (_rolesAutorizados == null)
+                {
+                    _rolesAutorizados = new TrackableCollection<Rol>();
+                    _rolesAutorizados.CollectionChanged += FixupRolesAutorizados;
+                }
+                return _rolesAutorizados;
+            }
+            set
+            {
+                if (!ReferenceEquals(_rolesAutorizados, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_rolesAutorizados != null)
+                    {
+                        _rolesAutorizados.CollectionChanged -= FixupRolesAutorizados;
+                    }
+                    _rolesAutorizados = value;
+                    if (_rolesAutorizados != null)
+                    {
+                        _rolesAutorizados.CollectionChanged += FixupRolesAutorizados;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("RolesAutorizados");
+                }
+            }
+        }
+
+        private TrackableCollection<Rol> _rolesAutorizados;
+
         #endregion
 
         #region Change Tracking
@@ -289,6 +465,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Views.Clear();
+            Parametros.Clear();
+            RolesAutorizados.Clear();
         }
 
         #endregion
@@ -327,6 +505,75 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Views", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupParametros(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ConsultaSQLParam item in e.NewItems)
+                {
+                    item.ConsultaSQL = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Parametros", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ConsultaSQLParam item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ConsultaSQL, this))
+                    {
+                        item.ConsultaSQL = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Parametros", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupRolesAutorizados(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Rol item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("RolesAutorizados", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Rol item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("RolesAutorizados", item);
                     }
                 }
             }

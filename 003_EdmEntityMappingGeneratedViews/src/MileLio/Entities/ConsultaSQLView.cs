@@ -80,40 +80,6 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public int tTipoVista
-        {
-            get { return _tTipoVista; }
-            set
-            {
-                if (_tTipoVista != value)
-                {
-                    ChangeTracker.RecordOriginalValue("tTipoVista", _tTipoVista);
-                    _tTipoVista = value;
-                    OnPropertyChanged("tTipoVista");
-                }
-            }
-        }
-
-        private int _tTipoVista;
-
-        [DataMember]
-        public string Layout
-        {
-            get { return _layout; }
-            set
-            {
-                if (_layout != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Layout", _layout);
-                    _layout = value;
-                    OnPropertyChanged("Layout");
-                }
-            }
-        }
-
-        private string _layout;
-
-        [DataMember]
         public long IDConsultaSQL
         {
             get { return _iDConsultaSQL; }
@@ -204,6 +170,40 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public int tTipoVista
+        {
+            get { return _tTipoVista; }
+            set
+            {
+                if (_tTipoVista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoVista", _tTipoVista);
+                    _tTipoVista = value;
+                    OnPropertyChanged("tTipoVista");
+                }
+            }
+        }
+
+        private int _tTipoVista;
+
+        [DataMember]
+        public string Layout
+        {
+            get { return _layout; }
+            set
+            {
+                if (_layout != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Layout", _layout);
+                    _layout = value;
+                    OnPropertyChanged("Layout");
+                }
+            }
+        }
+
+        private string _layout;
 
         #endregion
 

@@ -367,6 +367,40 @@ namespace MileLio.Entities
         private Nullable<long> _iDImpuestoIVA;
 
         [DataMember]
+        public bool Renumerando
+        {
+            get { return _renumerando; }
+            set
+            {
+                if (_renumerando != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Renumerando", _renumerando);
+                    _renumerando = value;
+                    OnPropertyChanged("Renumerando");
+                }
+            }
+        }
+
+        private bool _renumerando;
+
+        [DataMember]
+        public string Dato4
+        {
+            get { return _dato4; }
+            set
+            {
+                if (_dato4 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Dato4", _dato4);
+                    _dato4 = value;
+                    OnPropertyChanged("Dato4");
+                }
+            }
+        }
+
+        private string _dato4;
+
+        [DataMember]
         public long IDEmpresa
         {
             get { return _iDEmpresa; }

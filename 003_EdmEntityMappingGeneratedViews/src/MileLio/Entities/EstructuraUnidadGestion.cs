@@ -73,9 +73,9 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("IDCategoria", _iDCategoria);
                     if (!IsDeserializing)
                     {
-                        if (Categoria != null && Categoria.IDCategoriaProducto != value)
+                        if (CategoriaProducto != null && CategoriaProducto.IDCategoriaProducto != value)
                         {
-                            Categoria = null;
+                            CategoriaProducto = null;
                         }
                     }
                     _iDCategoria = value;
@@ -85,23 +85,6 @@ namespace MileLio.Entities
         }
 
         private long _iDCategoria;
-
-        [DataMember]
-        public long IDUnidadGestion
-        {
-            get { return _iDUnidadGestion; }
-            set
-            {
-                if (_iDUnidadGestion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
-                    _iDUnidadGestion = value;
-                    OnPropertyChanged("IDUnidadGestion");
-                }
-            }
-        }
-
-        private long _iDUnidadGestion;
 
         [DataMember]
         public long UsrCreacion
@@ -171,30 +154,47 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public long IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
+        private long _iDUnidadGestion;
+
         #endregion
 
         #region Navigation Properties
 
         [DataMember]
-        public CategoriaProducto Categoria
+        public CategoriaProducto CategoriaProducto
         {
-            get { return _categoria; }
+            get { return _categoriaProducto; }
             set
             {
-                if (!ReferenceEquals(_categoria, value))
+                if (!ReferenceEquals(_categoriaProducto, value))
                 {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _categoria;
-                    _categoria = value;
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _categoriaProducto;
+                    _categoriaProducto = value;
                     if (!ChangeTracker.ManualPropertySet)
                     {
-                        FixupCategoria(previousValue);
-                        OnNavigationPropertyChanged("Categoria");
+                        FixupCategoriaProducto(previousValue);
+                        OnNavigationPropertyChanged("CategoriaProducto");
                     }
                 }
             }
         }
 
-        private CategoriaProducto _categoria;
+        private CategoriaProducto _categoriaProducto;
 
         #endregion
 
@@ -280,14 +280,14 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            Categoria = null;
+            CategoriaProducto = null;
         }
 
         #endregion
 
         #region Association Fixup
 
-        private void FixupCategoria(CategoriaProducto previousValue)
+        private void FixupCategoriaProducto(CategoriaProducto previousValue)
         {
             if (IsDeserializing)
             {
@@ -297,28 +297,28 @@ namespace MileLio.Entities
             {
                 previousValue.EstructurasUnidadGestion.Remove(this);
             }
-            if (Categoria != null)
+            if (CategoriaProducto != null)
             {
-                if (!Categoria.EstructurasUnidadGestion.Contains(this))
+                if (!CategoriaProducto.EstructurasUnidadGestion.Contains(this))
                 {
-                    Categoria.EstructurasUnidadGestion.Add(this);
+                    CategoriaProducto.EstructurasUnidadGestion.Add(this);
                 }
-                IDCategoria = Categoria.IDCategoriaProducto;
+                IDCategoria = CategoriaProducto.IDCategoriaProducto;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
-                if (ChangeTracker.OriginalValues.ContainsKey("Categoria")
-                    && (((CategoriaProducto)ChangeTracker.OriginalValues["Categoria"]) == Categoria))
+                if (ChangeTracker.OriginalValues.ContainsKey("CategoriaProducto")
+                    && (((CategoriaProducto)ChangeTracker.OriginalValues["CategoriaProducto"]) == CategoriaProducto))
                 {
-                    ChangeTracker.OriginalValues.Remove("Categoria");
+                    ChangeTracker.OriginalValues.Remove("CategoriaProducto");
                 }
                 else
                 {
-                    ChangeTracker.RecordOriginalValue("Categoria", previousValue);
+                    ChangeTracker.RecordOriginalValue("CategoriaProducto", previousValue);
                 }
-                if (Categoria != null && !Categoria.ChangeTracker.ChangeTrackingEnabled)
+                if (CategoriaProducto != null && !CategoriaProducto.ChangeTracker.ChangeTrackingEnabled)
                 {
-                    Categoria.StartTracking();
+                    CategoriaProducto.StartTracking();
                 }
             }
         }

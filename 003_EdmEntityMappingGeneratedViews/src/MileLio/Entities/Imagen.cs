@@ -163,6 +163,57 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
+
+        [DataMember]
+        public byte[] Thumbnail
+        {
+            get { return _thumbnail; }
+            set
+            {
+                if (_thumbnail != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Thumbnail", _thumbnail);
+                    _thumbnail = value;
+                    OnPropertyChanged("Thumbnail");
+                }
+            }
+        }
+
+        private byte[] _thumbnail;
+
+        [DataMember]
+        public string Dato4
+        {
+            get { return _dato4; }
+            set
+            {
+                if (_dato4 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Dato4", _dato4);
+                    _dato4 = value;
+                    OnPropertyChanged("Dato4");
+                }
+            }
+        }
+
+        private string _dato4;
+
         #endregion
 
         #region Navigation Properties

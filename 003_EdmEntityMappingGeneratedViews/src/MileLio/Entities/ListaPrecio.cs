@@ -97,81 +97,6 @@ namespace MileLio.Entities
         private long _iDEmpresa;
 
         [DataMember]
-        public int tTipoPrecios
-        {
-            get { return _tTipoPrecios; }
-            set
-            {
-                if (_tTipoPrecios != value)
-                {
-                    ChangeTracker.RecordOriginalValue("tTipoPrecios", _tTipoPrecios);
-                    _tTipoPrecios = value;
-                    OnPropertyChanged("tTipoPrecios");
-                }
-            }
-        }
-
-        private int _tTipoPrecios;
-
-        [DataMember]
-        public Nullable<long> IDListaBase
-        {
-            get { return _iDListaBase; }
-            set
-            {
-                if (_iDListaBase != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDListaBase", _iDListaBase);
-                    _iDListaBase = value;
-                    OnPropertyChanged("IDListaBase");
-                }
-            }
-        }
-
-        private Nullable<long> _iDListaBase;
-
-        [DataMember]
-        public long IDMoneda
-        {
-            get { return _iDMoneda; }
-            set
-            {
-                if (_iDMoneda != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
-                    if (!IsDeserializing)
-                    {
-                        if (Moneda != null && Moneda.IDMoneda != value)
-                        {
-                            Moneda = null;
-                        }
-                    }
-                    _iDMoneda = value;
-                    OnPropertyChanged("IDMoneda");
-                }
-            }
-        }
-
-        private long _iDMoneda;
-
-        [DataMember]
-        public bool Activa
-        {
-            get { return _activa; }
-            set
-            {
-                if (_activa != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Activa", _activa);
-                    _activa = value;
-                    OnPropertyChanged("Activa");
-                }
-            }
-        }
-
-        private bool _activa;
-
-        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -255,6 +180,81 @@ namespace MileLio.Entities
         }
 
         private bool _borrado;
+
+        [DataMember]
+        public int tTipoPrecios
+        {
+            get { return _tTipoPrecios; }
+            set
+            {
+                if (_tTipoPrecios != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoPrecios", _tTipoPrecios);
+                    _tTipoPrecios = value;
+                    OnPropertyChanged("tTipoPrecios");
+                }
+            }
+        }
+
+        private int _tTipoPrecios;
+
+        [DataMember]
+        public Nullable<long> IDListaBase
+        {
+            get { return _iDListaBase; }
+            set
+            {
+                if (_iDListaBase != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaBase", _iDListaBase);
+                    _iDListaBase = value;
+                    OnPropertyChanged("IDListaBase");
+                }
+            }
+        }
+
+        private Nullable<long> _iDListaBase;
+
+        [DataMember]
+        public long IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing)
+                    {
+                        if (Moneda != null && Moneda.IDMoneda != value)
+                        {
+                            Moneda = null;
+                        }
+                    }
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private long _iDMoneda;
+
+        [DataMember]
+        public bool Activa
+        {
+            get { return _activa; }
+            set
+            {
+                if (_activa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Activa", _activa);
+                    _activa = value;
+                    OnPropertyChanged("Activa");
+                }
+            }
+        }
+
+        private bool _activa;
 
         #endregion
 

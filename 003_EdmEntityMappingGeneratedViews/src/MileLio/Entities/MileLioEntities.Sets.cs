@@ -78,7 +78,7 @@ namespace MileLio.Entities
             {
                 if (_sucursalSet == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("DepositoTransferencias");
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("Imagen").Include("DepositoTransferencias");
                     _sucursalSet = _sucursalSet.Where("it.Borrado = false");
                 }
                 return _sucursalSet;
@@ -99,6 +99,45 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<Sucursal> _SucursalSet
+        {
+            get
+            {
+                if (_allSucursal == null)
+                {
+                    _allSucursal = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("Imagen").Include("DepositoTransferencias");
+                }
+                return _allSucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allSucursal;
+
+        public ObjectQuery<Sucursal> _EmptySucursalSet
+        {
+            get
+            {
+                if (_allEmptySucursal == null)
+                {
+                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                }
+                return _allEmptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allEmptySucursal;
+
+        public ObjectQuery<Imagen> EmptyImagenSet
+        {
+            get
+            {
+                if (_emptyImagen == null)
+                {
+                    _emptyImagen = CreateObjectSet<Imagen>("ImagenSet");
+                }
+                return _emptyImagen;
+            }
+        }
+        private ObjectQuery<Imagen> _emptyImagen;
 
         public ObjectQuery<SucursalNumeradorDoc> EmptySucursalNumeradorDocSet
         {
@@ -326,6 +365,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Impuesto> _emptyImpuesto;
 
+        public ObjectQuery<Proveedor> EmptyProveedorSet
+        {
+            get
+            {
+                if (_emptyProveedor == null)
+                {
+                    _emptyProveedor = CreateObjectSet<Proveedor>("ProveedorSet");
+                    _emptyProveedor = _emptyProveedor.Where("it.Borrado = false");
+                }
+                return _emptyProveedor;
+            }
+        }
+        private ObjectQuery<Proveedor> _emptyProveedor;
+
         public ObjectQuery<PedidoSKU> EmptyPedidoSKUSet
         {
             get
@@ -406,6 +459,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<CategoriaProducto> _emptyCategoriaProducto;
+
+        public ObjectQuery<CategoriaProducto> _EmptyCategoriaProductoSet
+        {
+            get
+            {
+                if (_allEmptyCategoriaProducto == null)
+                {
+                    _allEmptyCategoriaProducto = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                }
+                return _allEmptyCategoriaProducto;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _allEmptyCategoriaProducto;
 
         public ObjectQuery<ValorCategoria> EmptyValorCategoriaSet
         {
@@ -559,45 +625,44 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Deposito> _emptyDeposito;
 
-        public ObjectQuery<Caja> EmptyCajaSet
+        public ObjectQuery<ConsultaSQL> ConsultaSQLSet
         {
             get
             {
-                if (_emptyCaja == null)
+                if (_consultaSQLSet == null)
                 {
-                    _emptyCaja = CreateObjectSet<Caja>("CajaSet");
-                    _emptyCaja = _emptyCaja.Where("it.Borrado = false");
+                    _consultaSQLSet = CreateObjectSet<ConsultaSQL>("ConsultaSQLSet");
                 }
-                return _emptyCaja;
+                return _consultaSQLSet;
             }
         }
-        private ObjectQuery<Caja> _emptyCaja;
+        private ObjectQuery<ConsultaSQL> _consultaSQLSet;
 
-        public ObjectQuery<MonedaCotizacion> EmptyMonedaCotizacionSet
+        public ObjectQuery<ConsultaSQL> EmptyConsultaSQLSet
         {
             get
             {
-                if (_emptyMonedaCotizacion == null)
+                if (_emptyConsultaSQL == null)
                 {
-                    _emptyMonedaCotizacion = CreateObjectSet<MonedaCotizacion>("MonedaCotizacionSet");
+                    _emptyConsultaSQL = CreateObjectSet<ConsultaSQL>("ConsultaSQLSet");
                 }
-                return _emptyMonedaCotizacion;
+                return _emptyConsultaSQL;
             }
         }
-        private ObjectQuery<MonedaCotizacion> _emptyMonedaCotizacion;
+        private ObjectQuery<ConsultaSQL> _emptyConsultaSQL;
 
-        public ObjectQuery<AnulacionFormulario> EmptyAnulacionFormularioSet
+        public ObjectQuery<ConsultaSQLView> EmptyConsultaSQLViewSet
         {
             get
             {
-                if (_emptyAnulacionFormulario == null)
+                if (_emptyConsultaSQLView == null)
                 {
-                    _emptyAnulacionFormulario = CreateObjectSet<AnulacionFormulario>("AnulacionFormularioSet");
+                    _emptyConsultaSQLView = CreateObjectSet<ConsultaSQLView>("ConsultaSQLViewSet");
                 }
-                return _emptyAnulacionFormulario;
+                return _emptyConsultaSQLView;
             }
         }
-        private ObjectQuery<AnulacionFormulario> _emptyAnulacionFormulario;
+        private ObjectQuery<ConsultaSQLView> _emptyConsultaSQLView;
 
         public ObjectQuery<Rol> EmptyRolSet
         {
@@ -612,19 +677,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Rol> _emptyRol;
 
-        public ObjectQuery<Funcion> EmptyFuncionSet
-        {
-            get
-            {
-                if (_emptyFuncion == null)
-                {
-                    _emptyFuncion = CreateObjectSet<Funcion>("FuncionSet");
-                }
-                return _emptyFuncion;
-            }
-        }
-        private ObjectQuery<Funcion> _emptyFuncion;
-
         public ObjectQuery<PermisoSeguridad> EmptyPermisoSeguridadSet
         {
             get
@@ -637,6 +689,260 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<PermisoSeguridad> _emptyPermisoSeguridad;
+
+        public ObjectQuery<ListaPrecio> ListaPrecioSet
+        {
+            get
+            {
+                if (_listaPrecioSet == null)
+                {
+                    _listaPrecioSet = CreateObjectSet<ListaPrecio>("ListaPrecioSet").Include("Moneda");
+                    _listaPrecioSet = _listaPrecioSet.Where("it.Borrado = false");
+                }
+                return _listaPrecioSet;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _listaPrecioSet;
+
+        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
+        {
+            get
+            {
+                if (_emptyListaPrecio == null)
+                {
+                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
+                }
+                return _emptyListaPrecio;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
+        {
+            get
+            {
+                if (_emptyListaPrecioSucursal == null)
+                {
+                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
+                }
+                return _emptyListaPrecioSucursal;
+            }
+        }
+        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
+
+        public ObjectQuery<Caja> EmptyCajaSet
+        {
+            get
+            {
+                if (_emptyCaja == null)
+                {
+                    _emptyCaja = CreateObjectSet<Caja>("CajaSet");
+                    _emptyCaja = _emptyCaja.Where("it.Borrado = false");
+                }
+                return _emptyCaja;
+            }
+        }
+        private ObjectQuery<Caja> _emptyCaja;
+
+        public ObjectQuery<FallaMercaderia> EmptyFallaMercaderiaSet
+        {
+            get
+            {
+                if (_emptyFallaMercaderia == null)
+                {
+                    _emptyFallaMercaderia = CreateObjectSet<FallaMercaderia>("FallaMercaderiaSet");
+                    _emptyFallaMercaderia = _emptyFallaMercaderia.Where("it.Borrado = false");
+                }
+                return _emptyFallaMercaderia;
+            }
+        }
+        private ObjectQuery<FallaMercaderia> _emptyFallaMercaderia;
+
+        public ObjectQuery<Temporada> EmptyTemporadaSet
+        {
+            get
+            {
+                if (_emptyTemporada == null)
+                {
+                    _emptyTemporada = CreateObjectSet<Temporada>("TemporadaSet");
+                }
+                return _emptyTemporada;
+            }
+        }
+        private ObjectQuery<Temporada> _emptyTemporada;
+
+        public ObjectQuery<TalleriaProducto> EmptyTalleriaProductoSet
+        {
+            get
+            {
+                if (_emptyTalleriaProducto == null)
+                {
+                    _emptyTalleriaProducto = CreateObjectSet<TalleriaProducto>("TalleriaProductoSet");
+                }
+                return _emptyTalleriaProducto;
+            }
+        }
+        private ObjectQuery<TalleriaProducto> _emptyTalleriaProducto;
+
+        public ObjectQuery<Autorizacion> EmptyAutorizacionSet
+        {
+            get
+            {
+                if (_emptyAutorizacion == null)
+                {
+                    _emptyAutorizacion = CreateObjectSet<Autorizacion>("Autorizacion");
+                }
+                return _emptyAutorizacion;
+            }
+        }
+        private ObjectQuery<Autorizacion> _emptyAutorizacion;
+
+        public ObjectQuery<TipoMedioPago> EmptyTipoMedioPagoSet
+        {
+            get
+            {
+                if (_emptyTipoMedioPago == null)
+                {
+                    _emptyTipoMedioPago = CreateObjectSet<TipoMedioPago>("TipoMedioPagoSet");
+                    _emptyTipoMedioPago = _emptyTipoMedioPago.Where("it.Borrado = false");
+                }
+                return _emptyTipoMedioPago;
+            }
+        }
+        private ObjectQuery<TipoMedioPago> _emptyTipoMedioPago;
+
+        public ObjectQuery<TipoMovimientoCaja> EmptyTipoMovimientoCajaSet
+        {
+            get
+            {
+                if (_emptyTipoMovimientoCaja == null)
+                {
+                    _emptyTipoMovimientoCaja = CreateObjectSet<TipoMovimientoCaja>("TipoMovimientoCajaSet");
+                    _emptyTipoMovimientoCaja = _emptyTipoMovimientoCaja.Where("it.Borrado = false");
+                }
+                return _emptyTipoMovimientoCaja;
+            }
+        }
+        private ObjectQuery<TipoMovimientoCaja> _emptyTipoMovimientoCaja;
+
+        public ObjectQuery<Banco> EmptyBancoSet
+        {
+            get
+            {
+                if (_emptyBanco == null)
+                {
+                    _emptyBanco = CreateObjectSet<Banco>("BancoSet");
+                    _emptyBanco = _emptyBanco.Where("it.Borrado = false");
+                }
+                return _emptyBanco;
+            }
+        }
+        private ObjectQuery<Banco> _emptyBanco;
+
+        public ObjectQuery<Banco> _EmptyBancoSet
+        {
+            get
+            {
+                if (_allEmptyBanco == null)
+                {
+                    _allEmptyBanco = CreateObjectSet<Banco>("BancoSet");
+                }
+                return _allEmptyBanco;
+            }
+        }
+        private ObjectQuery<Banco> _allEmptyBanco;
+
+        public ObjectQuery<VWControlFormularios> EmptyVWControlFormulariosSet
+        {
+            get
+            {
+                if (_emptyVWControlFormularios == null)
+                {
+                    _emptyVWControlFormularios = CreateObjectSet<VWControlFormularios>("VWControlFormulariosSet");
+                }
+                return _emptyVWControlFormularios;
+            }
+        }
+        private ObjectQuery<VWControlFormularios> _emptyVWControlFormularios;
+
+        public ObjectQuery<Orden> EmptyOrdenSet
+        {
+            get
+            {
+                if (_emptyOrden == null)
+                {
+                    _emptyOrden = CreateObjectSet<Orden>("OrdenSet");
+                }
+                return _emptyOrden;
+            }
+        }
+        private ObjectQuery<Orden> _emptyOrden;
+
+        public ObjectQuery<AnulacionFormulario> EmptyAnulacionFormularioSet
+        {
+            get
+            {
+                if (_emptyAnulacionFormulario == null)
+                {
+                    _emptyAnulacionFormulario = CreateObjectSet<AnulacionFormulario>("AnulacionFormularioSet");
+                }
+                return _emptyAnulacionFormulario;
+            }
+        }
+        private ObjectQuery<AnulacionFormulario> _emptyAnulacionFormulario;
+
+        public ObjectQuery<OrdenEntregaParcial> EmptyOrdenEntregaParcialSet
+        {
+            get
+            {
+                if (_emptyOrdenEntregaParcial == null)
+                {
+                    _emptyOrdenEntregaParcial = CreateObjectSet<OrdenEntregaParcial>("OrdenEntregaParcialSet");
+                }
+                return _emptyOrdenEntregaParcial;
+            }
+        }
+        private ObjectQuery<OrdenEntregaParcial> _emptyOrdenEntregaParcial;
+
+        public ObjectQuery<Notificacion> EmptyNotificacionSet
+        {
+            get
+            {
+                if (_emptyNotificacion == null)
+                {
+                    _emptyNotificacion = CreateObjectSet<Notificacion>("NotificacionSet");
+                }
+                return _emptyNotificacion;
+            }
+        }
+        private ObjectQuery<Notificacion> _emptyNotificacion;
+
+        public ObjectQuery<MonedaCotizacion> EmptyMonedaCotizacionSet
+        {
+            get
+            {
+                if (_emptyMonedaCotizacion == null)
+                {
+                    _emptyMonedaCotizacion = CreateObjectSet<MonedaCotizacion>("MonedaCotizacionSet");
+                }
+                return _emptyMonedaCotizacion;
+            }
+        }
+        private ObjectQuery<MonedaCotizacion> _emptyMonedaCotizacion;
+
+        public ObjectQuery<Funcion> EmptyFuncionSet
+        {
+            get
+            {
+                if (_emptyFuncion == null)
+                {
+                    _emptyFuncion = CreateObjectSet<Funcion>("FuncionSet");
+                }
+                return _emptyFuncion;
+            }
+        }
+        private ObjectQuery<Funcion> _emptyFuncion;
 
         public ObjectQuery<EntradaSalida> EmptyEntradaSalidaSet
         {
@@ -730,20 +1036,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<StockCierre> _emptyStockCierre;
-
-        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
-        {
-            get
-            {
-                if (_emptyListaPrecio == null)
-                {
-                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
-                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
-                }
-                return _emptyListaPrecio;
-            }
-        }
-        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
 
         public ObjectQuery<PrecioSKU> EmptyPrecioSKUSet
         {
@@ -876,32 +1168,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<SistemaExterno> _sistemaExternoSet;
 
-        public ObjectQuery<ConsultaSQL> EmptyConsultaSQLSet
-        {
-            get
-            {
-                if (_emptyConsultaSQL == null)
-                {
-                    _emptyConsultaSQL = CreateObjectSet<ConsultaSQL>("ConsultaSQLSet");
-                }
-                return _emptyConsultaSQL;
-            }
-        }
-        private ObjectQuery<ConsultaSQL> _emptyConsultaSQL;
-
-        public ObjectQuery<ConsultaSQLView> EmptyConsultaSQLViewSet
-        {
-            get
-            {
-                if (_emptyConsultaSQLView == null)
-                {
-                    _emptyConsultaSQLView = CreateObjectSet<ConsultaSQLView>("ConsultaSQLViewSet");
-                }
-                return _emptyConsultaSQLView;
-            }
-        }
-        private ObjectQuery<ConsultaSQLView> _emptyConsultaSQLView;
-
         public ObjectQuery<CasoUsoGridView> CasoUsoGridViewSet
         {
             get
@@ -967,20 +1233,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<TipoMovimientoStock> _emptyTipoMovimientoStock;
-
-        public ObjectQuery<TipoMedioPago> EmptyTipoMedioPagoSet
-        {
-            get
-            {
-                if (_emptyTipoMedioPago == null)
-                {
-                    _emptyTipoMedioPago = CreateObjectSet<TipoMedioPago>("TipoMedioPagoSet");
-                    _emptyTipoMedioPago = _emptyTipoMedioPago.Where("it.Borrado = false");
-                }
-                return _emptyTipoMedioPago;
-            }
-        }
-        private ObjectQuery<TipoMedioPago> _emptyTipoMedioPago;
 
         public ObjectQuery<TarjetaCredito> EmptyTarjetaCreditoSet
         {

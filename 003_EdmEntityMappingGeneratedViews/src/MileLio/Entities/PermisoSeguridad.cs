@@ -62,23 +62,6 @@ namespace MileLio.Entities
         private long _iDPermisoSeguridad;
 
         [DataMember]
-        public Nullable<long> IDUnidadGestion
-        {
-            get { return _iDUnidadGestion; }
-            set
-            {
-                if (_iDUnidadGestion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
-                    _iDUnidadGestion = value;
-                    OnPropertyChanged("IDUnidadGestion");
-                }
-            }
-        }
-
-        private Nullable<long> _iDUnidadGestion;
-
-        [DataMember]
         public Nullable<long> IDEntidad
         {
             get { return _iDEntidad; }
@@ -213,6 +196,23 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public Nullable<long> IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUnidadGestion;
 
         #endregion
 

@@ -7,7 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
-    public partial class Proveedor : IObjectWithChangeTracker, INotifyPropertyChanged, ISTEntity
+    public partial class Proveedor : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
 
@@ -111,6 +111,108 @@ namespace MileLio.Entities
         }
 
         private bool _borrado;
+
+        [DataMember]
+        public string RazonSocial
+        {
+            get { return _razonSocial; }
+            set
+            {
+                if (_razonSocial != value)
+                {
+                    ChangeTracker.RecordOriginalValue("RazonSocial", _razonSocial);
+                    _razonSocial = value;
+                    OnPropertyChanged("RazonSocial");
+                }
+            }
+        }
+
+        private string _razonSocial;
+
+        [DataMember]
+        public Nullable<long> NumRegImpositivo
+        {
+            get { return _numRegImpositivo; }
+            set
+            {
+                if (_numRegImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumRegImpositivo", _numRegImpositivo);
+                    _numRegImpositivo = value;
+                    OnPropertyChanged("NumRegImpositivo");
+                }
+            }
+        }
+
+        private Nullable<long> _numRegImpositivo;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
 
         #endregion
 

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Empleado))]
     [KnownType(typeof(Sucursal))]
     [KnownType(typeof(TipoEmpleado))]
     public partial class SucursalEmpleadosFijos : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -96,6 +97,13 @@ namespace MileLio.Entities
                 if (_iDEmpleado != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpleado", _iDEmpleado);
+                    if (!IsDeserializing)
+                    {
+                        if (Empleado != null && Empleado.IDCliente != value)
+                        {
+                            Empleado = null;
+                        }
+                    }
                     _iDEmpleado = value;
                     OnPropertyChanged("IDEmpleado");
                 }
@@ -259,6 +267,27 @@ namespace MileLio.Entities
 
         private TipoEmpleado _tipoEmpleado;
 
+        [DataMember]
+        public Empleado Empleado
+        {
+            get { return _empleado; }
+            set
+            {
+                if (!ReferenceEquals(_empleado, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empleado;
+                    _empleado = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEmpleado(previousValue);
+                        OnNavigationPropertyChanged("Empleado");
+                    }
+                }
+            }
+        }
+
+        private Empleado _empleado;
+
         #endregion
 
         #region Change Tracking
@@ -345,6 +374,7 @@ namespace MileLio.Entities
         {
             Sucursal = null;
             TipoEmpleado = null;
+            Empleado = null;
         }
 
         #endregion
@@ -411,6 +441,34 @@ namespace MileLio.Entities
                 if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled)
                 {
                     TipoEmpleado.StartTracking();
+                }
+            }
+        }
+
+        private void FixupEmpleado(Empleado previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Empleado != null)
+            {
+                IDEmpleado = Empleado.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empleado")
+                    && (((Empleado)ChangeTracker.OriginalValues["Empleado"]) == Empleado))
+                {
+                    ChangeTracker.OriginalValues.Remove("Empleado");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Empleado", previousValue);
+                }
+                if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Empleado.StartTracking();
                 }
             }
         }

@@ -96,6 +96,23 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
+        public bool Activo
+        {
+            get { return _activo; }
+            set
+            {
+                if (_activo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Activo", _activo);
+                    _activo = value;
+                    OnPropertyChanged("Activo");
+                }
+            }
+        }
+
+        private bool _activo;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }

@@ -62,6 +62,23 @@ namespace MileLio.Entities
         private long _iDTipoMedioPago;
 
         [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _codigo;
+
+        [DataMember]
         public string Nombre
         {
             get { return _nombre; }
