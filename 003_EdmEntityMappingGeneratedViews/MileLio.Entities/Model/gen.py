@@ -37,6 +37,13 @@ class Entity:
     def key(self, ents):
         return self.props[0] if not self.base else ents[self.base].key(ents)
 
+    def keys(self, ents):
+        # Several properties marked key make a composite key (no identity then).
+        if self.base:
+            return ents[self.base].keys(ents)
+        marked = [p for p in self.props if p['key']]
+        return marked if len(marked) > 1 else [self.props[0]]
+
     def root(self, ents):
         return self if not self.base else ents[self.base].root(ents)
 
@@ -112,7 +119,7 @@ def csdl(ents, assocs):
     for e in ents.values():
         o.append('  <EntityType Name="%s"%s>' % (e.name, ' BaseType="%s.%s"' % (NS, e.base) if e.base else ''))
         if not e.base:
-            o.append('    <Key><PropertyRef Name="%s" /></Key>' % e.props[0]['name'])
+            o.append('    <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % k['name'] for k in e.keys(ents)))
         for p in e.props:
             if e.base and p['key']:
                 continue
@@ -164,11 +171,11 @@ def ssdl(ents, assocs):
     for e in ents.values():
         key = e.key(ents)
         o.append('  <EntityType Name="%s">' % e.table)
-        o.append('    <Key><PropertyRef Name="%s" /></Key>' % key['col'])
+        o.append('    <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % k['col'] for k in e.keys(ents)))
         cols = [key] + [p for p in e.props if not p['key']] if e.base else e.props
         for p in cols:
             line = store_col(p)
-            if p['key'] and not e.base:
+            if p['key'] and not e.base and len(e.keys(ents)) == 1:
                 line = line.replace(' />', ' StoreGeneratedPattern="Identity" />')
             o.append('    ' + line)
         for a in assocs:

@@ -1,0 +1,767 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(Calidad))]
+    [KnownType(typeof(CodigoBarra))]
+    [KnownType(typeof(PrecioSKU))]
+    [KnownType(typeof(ProductoEmpresa))]
+    [KnownType(typeof(SKU))]
+    [KnownType(typeof(SKUSucursal))]
+    public partial class SKUEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDSKUEmpresa; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDSKUEmpresa"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDSKUEmpresa"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDSKUEmpresa
+        {
+            get { return _iDSKUEmpresa; }
+            set
+            {
+                if (_iDSKUEmpresa != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDSKUEmpresa' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDSKUEmpresa = value;
+                    OnPropertyChanged("IDSKUEmpresa");
+                }
+            }
+        }
+
+        private long _iDSKUEmpresa;
+
+        [DataMember]
+        public long IDSKU
+        {
+            get { return _iDSKU; }
+            set
+            {
+                if (_iDSKU != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSKU", _iDSKU);
+                    if (!IsDeserializing)
+                    {
+                        if (SKU != null && SKU.IDSKU != value)
+                        {
+                            SKU = null;
+                        }
+                    }
+                    _iDSKU = value;
+                    OnPropertyChanged("IDSKU");
+                }
+            }
+        }
+
+        private long _iDSKU;
+
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long _iDEmpresa;
+
+        [DataMember]
+        public long IDCalidad
+        {
+            get { return _iDCalidad; }
+            set
+            {
+                if (_iDCalidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCalidad", _iDCalidad);
+                    if (!IsDeserializing)
+                    {
+                        if (Calidad != null && Calidad.IDCalidad != value)
+                        {
+                            Calidad = null;
+                        }
+                    }
+                    _iDCalidad = value;
+                    OnPropertyChanged("IDCalidad");
+                }
+            }
+        }
+
+        private long _iDCalidad;
+
+        [DataMember]
+        public Nullable<long> IDProductoEmpresa
+        {
+            get { return _iDProductoEmpresa; }
+            set
+            {
+                if (_iDProductoEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProductoEmpresa", _iDProductoEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (ProductoEmpresa != null && ProductoEmpresa.IDProductoEmpresa != value)
+                        {
+                            ProductoEmpresa = null;
+                        }
+                    }
+                    _iDProductoEmpresa = value;
+                    OnPropertyChanged("IDProductoEmpresa");
+                }
+            }
+        }
+
+        private Nullable<long> _iDProductoEmpresa;
+
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tEstado;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public SKU SKU
+        {
+            get { return _sKU; }
+            set
+            {
+                if (!ReferenceEquals(_sKU, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sKU;
+                    _sKU = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSKU(previousValue);
+                        OnNavigationPropertyChanged("SKU");
+                    }
+                }
+            }
+        }
+
+        private SKU _sKU;
+
+        [DataMember]
+        public Calidad Calidad
+        {
+            get { return _calidad; }
+            set
+            {
+                if (!ReferenceEquals(_calidad, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _calidad;
+                    _calidad = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCalidad(previousValue);
+                        OnNavigationPropertyChanged("Calidad");
+                    }
+                }
+            }
+        }
+
+        private Calidad _calidad;
+
+        [DataMember]
+        public ProductoEmpresa ProductoEmpresa
+        {
+            get { return _productoEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_productoEmpresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _productoEmpresa;
+                    _productoEmpresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupProductoEmpresa(previousValue);
+                        OnNavigationPropertyChanged("ProductoEmpresa");
+                    }
+                }
+            }
+        }
+
+        private ProductoEmpresa _productoEmpresa;
+
+        [DataMember]
+        public TrackableCollection<CodigoBarra> CodigosBarras
+        {
+            get
+            {
+                if (_codigosBarras == null)
+                {
+                    _codigosBarras = new TrackableCollection<CodigoBarra>();
+                    _codigosBarras.CollectionChanged += FixupCodigosBarras;
+                }
+                return _codigosBarras;
+            }
+            set
+            {
+                if (!ReferenceEquals(_codigosBarras, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_codigosBarras != null)
+                    {
+                        _codigosBarras.CollectionChanged -= FixupCodigosBarras;
+                    }
+                    _codigosBarras = value;
+                    if (_codigosBarras != null)
+                    {
+                        _codigosBarras.CollectionChanged += FixupCodigosBarras;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("CodigosBarras");
+                }
+            }
+        }
+
+        private TrackableCollection<CodigoBarra> _codigosBarras;
+
+        [DataMember]
+        public TrackableCollection<SKUSucursal> SKUsSucursal
+        {
+            get
+            {
+                if (_sKUsSucursal == null)
+                {
+                    _sKUsSucursal = new TrackableCollection<SKUSucursal>();
+                    _sKUsSucursal.CollectionChanged += FixupSKUsSucursal;
+                }
+                return _sKUsSucursal;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUsSucursal, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUsSucursal != null)
+                    {
+                        _sKUsSucursal.CollectionChanged -= FixupSKUsSucursal;
+                    }
+                    _sKUsSucursal = value;
+                    if (_sKUsSucursal != null)
+                    {
+                        _sKUsSucursal.CollectionChanged += FixupSKUsSucursal;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUsSucursal");
+                }
+            }
+        }
+
+        private TrackableCollection<SKUSucursal> _sKUsSucursal;
+
+        [DataMember]
+        public TrackableCollection<PrecioSKU> Precios
+        {
+            get
+            {
+                if (_precios == null)
+                {
+                    _precios = new TrackableCollection<PrecioSKU>();
+                    _precios.CollectionChanged += FixupPrecios;
+                }
+                return _precios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_precios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged -= FixupPrecios;
+                    }
+                    _precios = value;
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged += FixupPrecios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Precios");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioSKU> _precios;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            SKU = null;
+            Calidad = null;
+            ProductoEmpresa = null;
+            CodigosBarras.Clear();
+            SKUsSucursal.Clear();
+            Precios.Clear();
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupSKU(SKU previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.SKUsEmpresa.Contains(this))
+            {
+                previousValue.SKUsEmpresa.Remove(this);
+            }
+            if (SKU != null)
+            {
+                if (!SKU.SKUsEmpresa.Contains(this))
+                {
+                    SKU.SKUsEmpresa.Add(this);
+                }
+                IDSKU = SKU.IDSKU;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKU")
+                    && (((SKU)ChangeTracker.OriginalValues["SKU"]) == SKU))
+                {
+                    ChangeTracker.OriginalValues.Remove("SKU");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SKU", previousValue);
+                }
+                if (SKU != null && !SKU.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SKU.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCalidad(Calidad previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Calidad != null)
+            {
+                IDCalidad = Calidad.IDCalidad;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Calidad")
+                    && (((Calidad)ChangeTracker.OriginalValues["Calidad"]) == Calidad))
+                {
+                    ChangeTracker.OriginalValues.Remove("Calidad");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Calidad", previousValue);
+                }
+                if (Calidad != null && !Calidad.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Calidad.StartTracking();
+                }
+            }
+        }
+
+        private void FixupProductoEmpresa(ProductoEmpresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.SKUsEmpresa.Contains(this))
+            {
+                previousValue.SKUsEmpresa.Remove(this);
+            }
+            if (ProductoEmpresa != null)
+            {
+                if (!ProductoEmpresa.SKUsEmpresa.Contains(this))
+                {
+                    ProductoEmpresa.SKUsEmpresa.Add(this);
+                }
+                IDProductoEmpresa = ProductoEmpresa.IDProductoEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ProductoEmpresa")
+                    && (((ProductoEmpresa)ChangeTracker.OriginalValues["ProductoEmpresa"]) == ProductoEmpresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("ProductoEmpresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ProductoEmpresa", previousValue);
+                }
+                if (ProductoEmpresa != null && !ProductoEmpresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ProductoEmpresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCodigosBarras(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (CodigoBarra item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("CodigosBarras", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (CodigoBarra item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this))
+                    {
+                        item.SKUEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("CodigosBarras", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupSKUsSucursal(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SKUSucursal item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUsSucursal", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SKUSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this))
+                    {
+                        item.SKUEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUsSucursal", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PrecioSKU item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Precios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PrecioSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this))
+                    {
+                        item.SKUEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Precios", item);
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,367 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(CategoriaProducto))]
+    public partial class ValorCategoria : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDValorCategoria; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDValorCategoria"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDValorCategoria"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDValorCategoria
+        {
+            get { return _iDValorCategoria; }
+            set
+            {
+                if (_iDValorCategoria != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDValorCategoria' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDValorCategoria = value;
+                    OnPropertyChanged("IDValorCategoria");
+                }
+            }
+        }
+
+        private long _iDValorCategoria;
+
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _codigo;
+
+        [DataMember]
+        public string Valor
+        {
+            get { return _valor; }
+            set
+            {
+                if (_valor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Valor", _valor);
+                    _valor = value;
+                    OnPropertyChanged("Valor");
+                }
+            }
+        }
+
+        private string _valor;
+
+        [DataMember]
+        public long IDCategoria
+        {
+            get { return _iDCategoria; }
+            set
+            {
+                if (_iDCategoria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCategoria", _iDCategoria);
+                    if (!IsDeserializing)
+                    {
+                        if (Categoria != null && Categoria.IDCategoriaProducto != value)
+                        {
+                            Categoria = null;
+                        }
+                    }
+                    _iDCategoria = value;
+                    OnPropertyChanged("IDCategoria");
+                }
+            }
+        }
+
+        private long _iDCategoria;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public CategoriaProducto Categoria
+        {
+            get { return _categoria; }
+            set
+            {
+                if (!ReferenceEquals(_categoria, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _categoria;
+                    _categoria = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCategoria(previousValue);
+                        OnNavigationPropertyChanged("Categoria");
+                    }
+                }
+            }
+        }
+
+        private CategoriaProducto _categoria;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            Categoria = null;
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupCategoria(CategoriaProducto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Valores.Contains(this))
+            {
+                previousValue.Valores.Remove(this);
+            }
+            if (Categoria != null)
+            {
+                if (!Categoria.Valores.Contains(this))
+                {
+                    Categoria.Valores.Add(this);
+                }
+                IDCategoria = Categoria.IDCategoriaProducto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Categoria")
+                    && (((CategoriaProducto)ChangeTracker.OriginalValues["Categoria"]) == Categoria))
+                {
+                    ChangeTracker.OriginalValues.Remove("Categoria");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Categoria", previousValue);
+                }
+                if (Categoria != null && !Categoria.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Categoria.StartTracking();
+                }
+            }
+        }
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}
