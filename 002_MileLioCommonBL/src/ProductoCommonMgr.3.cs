@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
-using MileLio.Commons;
 using System.Transactions;
 using System.Data.SqlClient;
 using System.Data;
-using MileLio.Commons.Impositivo;
 
 namespace MileLio.Common.BL
 {

@@ -4,12 +4,8 @@ using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 
-using MileLio.Commons;
 using MileLio.Commons.Utils;
-using MileLio.Commons.Validation;
-using MileLio.Commons.Impl.Validation;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.ValueObjects;
 using MileLio.Entities;
 using MileLio.Common.BL.ParamObjects;
 

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MileLio.Commons.Utils;
+using MileLio.Entities;
+
+namespace MileLio.Common.BL
+{
+    public partial class ProductoCommonMgr
+    {
+        /// <summary>
+        /// One row of ALL_SKU_INFO grouped by SKU: the first barcode of the group stands for it.
+        /// </summary>
+        private static SKUEmpresaSelectionData ToSKUEmpresaSelectionData<TKey, TItem>(IGrouping<TKey, TItem> prod, Dictionary<long, Talle> allTalles)
+        {
+            dynamic k = prod.Key;
+            dynamic primero = prod.First();
+            long? idTalle = k.ID_Talle;
+            return new SKUEmpresaSelectionData
+            {
+                ID_SKU = k.ID_SKU,
+                IDCalidad = k.ID_Calidad,
+                CalidadAbreviado = k.CALIDAD_COD,
+                CalidadNombre = k.Calidad_Nombre,
+                ID_SKU_Empresa = k.ID_SKU_Empresa,
+                ID_Unidad_Gestion = k.ID_Unidad_Gestion,
+                ID_Producto = k.ID_Producto,
+                ID_Producto_Empresa = k.ID_Producto_Empresa,
+                ObtenerProductoEmpresa = k.Nombre_Producto + (!String.IsNullOrEmpty(k.Codigo_Interno) ? " (" + k.Codigo_Interno + ")" : ""),
+                Importado = k.Importado,
+                ID_Talle = idTalle,
+                Talle = idTalle.HasValue && allTalles.ContainsKey(idTalle.Value) ? allTalles[idTalle.Value] : null,
+                TAG_ON = k.TAG_ON,
+                Es_Saldo = k.Es_Saldo,
+                ALiquidar = k.A_Liquidar,
+                IDNivelDeProducto = k.Saldo_Nivel_Producto,
+                IDImagenPrincipal = k.ID_Imagen_Principal,
+                IDTemporada = k.ID_Temporada,
+                NombreTemporada = k.TEMPORADA_NOMBRE,
+                Estado = k.Estado,
+                FechaInicioVenta = k.Fecha_Inicio_Venta ?? default(DateTime),
+                IDCodigoBarra = (long?)primero.ID_Codigo_Barra,
+                Tasa = k.Impuesto_Tasa,
+                CodigoBarra = primero.Codigo_Barras ?? "",
+                COD_BARRA_ES_INTERNO = primero.COD_BARRA_ES_INTERNO,
+            };
+        }
+
+        /// <summary>
+        /// The company SKU to invoice, by its ID or else by one of its barcodes, among the given
+        /// qualities and management units; null when there is none.
+        /// </summary>
+        public SKUEmpresa GetSKUEmpersaForFacturacion(EntityID<SKUEmpresa> idSKUEmpresa, string codigoBarras, List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas, bool includeSustitutoYRelacionados)
+        {
+            SKUEmpresa sku = idSKUEmpresa != null
+                ? FiltrarSKUsEmpresa(Context.SKUEmpresaSet.Where(x => x.IDSKUEmpresa == idSKUEmpresa.ID), calidadesFiltrar, allUnidadesGestionFiltradas).FirstOrDefault()
+                : GetSKUsEmpresaByCodigoBarras(new List<string> { codigoBarras }, calidadesFiltrar, allUnidadesGestionFiltradas, null, false).FirstOrDefault();
+            if (sku == null)
+                return null;
+            CargarSKUEmpresa(sku, false, false);
+            if (includeSustitutoYRelacionados)
+                Context.LoadPropertiesIfNull(sku.SKU.Producto, x => x.ProductoSustituto, x => x.ProductosRelacionadosOrigen[0].ProductoDestino);
+            return sku;
+        }
+
+        /// <summary>
+        /// The company SKUs with any of the barcodes, among the given qualities and management units; with a
+        /// branch, their data for that branch too.
+        /// </summary>
+        public List<SKUEmpresa> GetSKUsEmpresaByCodigoBarras(List<string> codigosBarras, List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas, EntityID<Sucursal> sucursal, bool includeValores)
+        {
+            var query = Context.SKUEmpresaSet.Where(x => x.CodigosBarras.Any(c => codigosBarras.Contains(c.CodigoBarras)));
+            List<SKUEmpresa> skus = FiltrarSKUsEmpresa(query, calidadesFiltrar, allUnidadesGestionFiltradas).ToList();
+            foreach (SKUEmpresa sku in skus)
+            {
+                CargarSKUEmpresa(sku, includeValores, false);
+                if (sucursal != null)
+                    Context.EmptySKUSucursalSet.Where(x => x.IDSKUEmpresa == sku.IDSKUEmpresa && x.IDSucursal == sucursal.ID).ToList();
+            }
+            return skus;
+        }
+
+        public SKUEmpresa GetSKUEmpresaByID(EntityID<SKUEmpresa> idSKUEmpresa, bool includeValores, bool includeSkusSucursal)
+        {
+            SKUEmpresa sku = Context.SKUEmpresaSet.Where(x => x.IDSKUEmpresa == idSKUEmpresa.ID).FirstOrDefault();
+            if (sku != null)
+                CargarSKUEmpresa(sku, includeValores, includeSkusSucursal);
+            return sku;
+        }
+
+        public List<SKUEmpresa> GetSKUsEmpresaByIDs(List<EntityID<SKUEmpresa>> idsSKUsEmpresa, bool includeValores)
+        {
+            List<long> ids = idsSKUsEmpresa.Select(x => x.ID).ToList();
+            List<SKUEmpresa> skus = Context.SKUEmpresaSet.Where(x => ids.Contains(x.IDSKUEmpresa)).ToList();
+            skus.ForEach(x => CargarSKUEmpresa(x, includeValores, false));
+            return skus;
+        }
+
+        /// <summary>
+        /// Brings the product categories with their values into the context, so that the values the
+        /// caller loads next find their category; cargarCombos adds the management units.
+        /// </summary>
+        public void LoadEstructuras(bool cargarCombos)
+        {
+            Context.EmptyCategoriaProductoSet.ToList();
+            Context.EmptyValorCategoriaSet.ToList();
+            if (cargarCombos)
+                Context.EmptyUnidadGestionSet.ToList();
+        }
+
+        private IQueryable<SKUEmpresa> FiltrarSKUsEmpresa(IQueryable<SKUEmpresa> query, List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas)
+        {
+            long idEmpresa = Empresa.IDEmpresa;
+            query = query.Where(x => x.IDEmpresa == idEmpresa);
+            if (!StringUtils.IsEmpty(calidadesFiltrar))
+            {
+                List<long> idsCalidades = calidadesFiltrar.Select(x => x.ID).ToList();
+                query = query.Where(x => idsCalidades.Contains(x.IDCalidad));
+            }
+            if (allUnidadesGestionFiltradas != null)
+            {
+                List<long> idsUnidades = GetDescendingIDsUnidadGestionArray(null, allUnidadesGestionFiltradas);
+                query = query.Where(x => x.SKU.Producto.IDUnidadGestion.HasValue && idsUnidades.Contains(x.SKU.Producto.IDUnidadGestion.Value));
+            }
+            return query;
+        }
+
+        private void CargarSKUEmpresa(SKUEmpresa sku, bool includeValores, bool includeSkusSucursal)
+        {
+            Context.LoadPropertiesIfNull(sku, x => x.SKU.Producto, x => x.SKU.Talle, x => x.CodigosBarras, x => x.ProductoEmpresa);
+            if (includeValores)
+                Context.LoadPropertiesIfNull(sku, x => x.SKU.Valores, x => x.SKU.Producto.ValoresCategoria);
+            if (includeSkusSucursal)
+                Context.LoadPropertiesIfNull(sku, x => x.SKUsSucursal);
+        }
+    }
+}

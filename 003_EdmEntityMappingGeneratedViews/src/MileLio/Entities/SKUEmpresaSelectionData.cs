@@ -1,0 +1,44 @@
+using System;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    /// <summary>
+    /// The flat data of a company SKU that searches show: product, quality, size, season, tax and one barcode.
+    /// </summary>
+    public class SKUEmpresaSelectionData : EntitySelectionData<SKUEmpresa>
+    {
+        public long ID_SKU_Empresa
+        {
+            get { return ID; }
+            set { ID = value; }
+        }
+
+        public long ID_SKU { get; set; }
+        public long ID_Producto { get; set; }
+        public long ID_Producto_Empresa { get; set; }
+        public long ID_Unidad_Gestion { get; set; }
+        public long IDCalidad { get; set; }
+        public string CalidadAbreviado { get; set; }
+        public string CalidadNombre { get; set; }
+        public string ObtenerProductoEmpresa { get; set; }
+        public long? ID_Talle { get; set; }
+        public Talle Talle { get; set; }
+        public bool Importado { get; set; }
+        public bool TAG_ON { get; set; }
+        public bool Es_Saldo { get; set; }
+        public bool ALiquidar { get; set; }
+        public bool IDNivelDeProducto { get; set; }
+        public long? IDImagenPrincipal { get; set; }
+        public long? IDTemporada { get; set; }
+        public string NombreTemporada { get; set; }
+        public int Estado { get; set; }
+        public TemporalidadTipo TemporalidadTipo { get; set; }
+        public DateTime FechaInicioVenta { get; set; }
+        public long? IDCodigoBarra { get; set; }
+        public long IDAlicuotaIVA { get; set; }
+        public decimal Tasa { get; set; }
+        public string CodigoBarra { get; set; }
+        public bool COD_BARRA_ES_INTERNO { get; set; }
+    }
+}
