@@ -21,7 +21,7 @@ namespace MileLio.Stubs.SqlServerEffort
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
-            return Effort.CreateCommandDefinition(providerManifest, commandTree);
+            return Effort.CreateCommandDefinition(providerManifest, InComoOr.Reescribir(commandTree));
         }
 
         protected override string GetDbProviderManifestToken(DbConnection connection)

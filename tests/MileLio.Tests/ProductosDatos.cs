@@ -1,0 +1,59 @@
+using System.Linq;
+using MileLio.Entities;
+
+namespace MileLio.Tests
+{
+    /// <summary>
+    /// A product with its size chart, one value of a category, a related product and one company
+    /// SKU of the session's company with a barcode, a price and the row ALL_SKU_INFO shows for it.
+    /// </summary>
+    public class ProductoDePrueba
+    {
+        public long Producto, ProductoEmpresa, SKUEmpresa, Calidad, Unidad, Relacionado;
+        public string Codigo, CodigoBarras;
+
+        public static ProductoDePrueba Crear(Sesion s, string codigo)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var unidad = new UnidadGestion { Codigo = codigo, Nombre = "Ropa " + codigo, Nivel = 1 };
+                var calidad = new Calidad { Codigo = codigo + "-1", Nombre = "Primera" };
+                var talle = new Talle { Codigo = codigo + "-M", Valor1 = "M", Orden = 1 };
+                var categoria = new CategoriaProducto { Nombre = "Color " + codigo };
+                var rojo = new ValorCategoria { Codigo = codigo + "-R", Valor = "Rojo", Categoria = categoria };
+                var talleria = new TalleriaProducto { Nombre = "Adulto " + codigo };
+                talleria.Talles.Add(talle);
+                var producto = new Producto { CodigoInterno = codigo, Nombre = "Remera " + codigo, UnidadGestion = unidad, Talleria = talleria };
+                producto.ValoresCategoria.Add(rojo);
+                var relacionado = new Producto { CodigoInterno = codigo + "-B", Nombre = "Bolso " + codigo };
+                producto.ProductosRelacionadosOrigen.Add(new ProductoRelacionado { ProductoDestino = relacionado, Descripcion = "Combina" });
+                var sku = new SKU { Talle = talle };
+                producto.SKUs.Add(sku);
+                var prodEmpresa = new ProductoEmpresa { Producto = producto, IDEmpresa = s.Empresa, Activo = true };
+                var skuEmpresa = new SKUEmpresa { SKU = sku, Calidad = calidad, IDEmpresa = s.Empresa, ProductoEmpresa = prodEmpresa };
+                skuEmpresa.CodigosBarras.Add(new CodigoBarra { CodigoBarras = codigo + "-779", EsInterno = true });
+                skuEmpresa.Precios.Add(new PrecioSKU { Precio = 120, ListaPrecio = new ListaPrecio { Nombre = "Lista " + codigo, IDEmpresa = s.Empresa } });
+                ctx.AddObject("ProductoSet", producto);
+                ctx.AddObject("ProductoEmpresaSet", prodEmpresa);
+                ctx.SaveChanges();
+                var cb = skuEmpresa.CodigosBarras.Single();
+                ctx.AddObject("ALL_SKU_INFO", new ALL_SKU_INFO
+                {
+                    ID_Codigo_Barra = cb.IDCodigoBarra, Codigo_Barras = cb.CodigoBarras, COD_BARRA_ES_INTERNO = true,
+                    ID_SKU_Empresa = skuEmpresa.IDSKUEmpresa, ID_SKU = sku.IDSKU, ID_Producto = producto.IDProducto,
+                    ID_Producto_Empresa = prodEmpresa.IDProductoEmpresa, ID_Empresa = s.Empresa, ID_Calidad = calidad.IDCalidad,
+                    CALIDAD_COD = calidad.Codigo, Calidad_Nombre = calidad.Nombre, ID_Talle = talle.IDTalle,
+                    ID_Unidad_Gestion = unidad.IDUnidadGestion, Nombre_Producto = producto.Nombre, Codigo_Interno = producto.CodigoInterno,
+                    Activo = true, Impuesto_Tasa = 22
+                });
+                ctx.SaveChanges();
+                return new ProductoDePrueba
+                {
+                    Producto = producto.IDProducto, ProductoEmpresa = prodEmpresa.IDProductoEmpresa, SKUEmpresa = skuEmpresa.IDSKUEmpresa,
+                    Calidad = calidad.IDCalidad, Unidad = unidad.IDUnidadGestion, Relacionado = relacionado.IDProducto,
+                    Codigo = codigo, CodigoBarras = cb.CodigoBarras
+                };
+            }
+        }
+    }
+}
