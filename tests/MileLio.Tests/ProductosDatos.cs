@@ -5,7 +5,7 @@ namespace MileLio.Tests
 {
     /// <summary>
     /// A product with its size chart, one value of a category, a related product and one company
-    /// SKU of the session's company with a barcode, a price and the row ALL_SKU_INFO shows for it.
+    /// SKU of the session's company with a barcode and a price.
     /// </summary>
     public class ProductoDePrueba
     {
@@ -37,16 +37,6 @@ namespace MileLio.Tests
                 ctx.AddObject("ProductoEmpresaSet", prodEmpresa);
                 ctx.SaveChanges();
                 var cb = skuEmpresa.CodigosBarras.Single();
-                ctx.AddObject("ALL_SKU_INFO", new ALL_SKU_INFO
-                {
-                    ID_Codigo_Barra = cb.IDCodigoBarra, Codigo_Barras = cb.CodigoBarras, COD_BARRA_ES_INTERNO = true,
-                    ID_SKU_Empresa = skuEmpresa.IDSKUEmpresa, ID_SKU = sku.IDSKU, ID_Producto = producto.IDProducto,
-                    ID_Producto_Empresa = prodEmpresa.IDProductoEmpresa, ID_Empresa = s.Empresa, ID_Calidad = calidad.IDCalidad,
-                    CALIDAD_COD = calidad.Codigo, Calidad_Nombre = calidad.Nombre, ID_Talle = talle.IDTalle,
-                    ID_Unidad_Gestion = unidad.IDUnidadGestion, Nombre_Producto = producto.Nombre, Codigo_Interno = producto.CodigoInterno,
-                    Activo = true, Impuesto_Tasa = 22
-                });
-                ctx.SaveChanges();
                 return new ProductoDePrueba
                 {
                     Producto = producto.IDProducto, ProductoEmpresa = prodEmpresa.IDProductoEmpresa, SKUEmpresa = skuEmpresa.IDSKUEmpresa,
