@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 
@@ -108,6 +109,91 @@ namespace MileLio.Common.BL
                 Context.EmptyUnidadGestionSet.ToList();
         }
 
+        /// <summary>
+        /// The company SKUs with these IDs, with their prices and price lists, product and barcodes.
+        /// </summary>
+        public List<SKUEmpresa> GetSKUsEmpresaForListaPrecio(List<long> ids)
+        {
+            List<SKUEmpresa> skus = Context.SKUEmpresaSet.Where(x => ids.Contains(x.IDSKUEmpresa)).ToList();
+            Context.LoadCollectionPropertiesIfNull(skus, "SKU.Producto", "SKU.Talle", "CodigosBarras", "Precios.ListaPrecio");
+            return skus;
+        }
+
+        /// <summary>
+        /// The product's data in the session's company; null when the company doesn't carry it.
+        /// </summary>
+        public ProductoEmpresa GetProductoEmpresa(EntityID<Producto> idProducto)
+        {
+            long idEmpresa = Empresa.IDEmpresa;
+            return Context.ProductoEmpresaSet.Where(x => x.IDProducto == idProducto.ID && x.IDEmpresa == idEmpresa).FirstOrDefault();
+        }
+
+        public EntityID<ProductoEmpresa> GetProductoEmpresaID(EntityID<Producto> idProducto)
+        {
+            long idEmpresa = Empresa.IDEmpresa;
+            long? id = Context.EmptyProductoEmpresaSet.Where(x => x.IDProducto == idProducto.ID && x.IDEmpresa == idEmpresa).Select(x => (long?)x.IDProductoEmpresa).FirstOrDefault();
+            return id.HasValue ? new EntityID<ProductoEmpresa>(id.Value) : null;
+        }
+
+        public Producto GetProductoByCodigo(string codigo)
+        {
+            return Context.ProductoSet.Where(x => x.CodigoInterno == codigo).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The company's data of the product with this internal code; includeCategorias brings the category
+        /// values of the product and of its SKUs.
+        /// </summary>
+        public ProductoEmpresa GetProductoEmpresaByCodigo(string codigo, bool includeCategorias)
+        {
+            long idEmpresa = Empresa.IDEmpresa;
+            ProductoEmpresa prodEmpresa = Context.ProductoEmpresaSet.Where(x => x.Producto.CodigoInterno == codigo && !x.Producto.Borrado && x.IDEmpresa == idEmpresa).FirstOrDefault();
+            if (prodEmpresa != null && includeCategorias)
+                Context.LoadPropertiesIfNull(prodEmpresa, x => x.Producto.ValoresCategoria, x => x.Producto.SKUs[0].Valores);
+            return prodEmpresa;
+        }
+
+        /// <summary>
+        /// Marks the company product and its company SKUs deleted; the caller saves.
+        /// </summary>
+        public void DeleteProductoEmpresa(EntityID<ProductoEmpresa> idProductoEmpresa)
+        {
+            ProductoEmpresa prodEmpresa = Context.EmptyProductoEmpresaSet.Where(x => x.IDProductoEmpresa == idProductoEmpresa.ID).FirstOrDefault();
+            if (prodEmpresa == null)
+                throw new EntityNotFoundException(typeof(ProductoEmpresa), idProductoEmpresa.ID);
+            prodEmpresa.Borrado = true;
+            foreach (SKUEmpresa sku in Context.EmptySKUEmpresaSet.Where(x => x.IDProductoEmpresa == idProductoEmpresa.ID).ToList())
+                sku.Borrado = true;
+        }
+
+        public List<long> GetAllIdSKUEmpresaOfProductos(List<EntityID<Producto>> productos)
+        {
+            long idEmpresa = Empresa.IDEmpresa;
+            List<long> ids = productos.Select(x => x.ID).ToList();
+            return Context.EmptySKUEmpresaSet.Where(x => x.IDEmpresa == idEmpresa && ids.Contains(x.SKU.IDProducto)).Select(x => x.IDSKUEmpresa).ToList();
+        }
+
+        /// <summary>
+        /// The company SKU of the same SKU and company in the other quality; null when there is none.
+        /// </summary>
+        public SKUEmpresa GetOtherCalidadFromSKU(EntityID<SKUEmpresa> idSkuEmpresa, EntityID<Calidad> idCalidad)
+        {
+            SKUEmpresa sku = Context.EmptySKUEmpresaSet.Where(x => x.IDSKUEmpresa == idSkuEmpresa.ID).First();
+            SKUEmpresa otra = Context.SKUEmpresaSet.Where(x => x.IDSKU == sku.IDSKU && x.IDEmpresa == sku.IDEmpresa && x.IDCalidad == idCalidad.ID).FirstOrDefault();
+            if (otra != null)
+                CargarSKUEmpresa(otra, false, false);
+            return otra;
+        }
+
+        /// <summary>
+        /// Sets (or, with no image, clears) the product's main image; the caller saves.
+        /// </summary>
+        public void SetImagenProducto(EntityID<Producto> idProducto, EntityID<Imagen> idImagen)
+        {
+            Producto producto = Context._ProductoSet.Where(x => x.IDProducto == idProducto.ID).First();
+            producto.IDImagenPrincipal = IDsHelper.GetIDOrNull(idImagen);
+        }
+
         private IQueryable<SKUEmpresa> FiltrarSKUsEmpresa(IQueryable<SKUEmpresa> query, List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas)
         {
             long idEmpresa = Empresa.IDEmpresa;
@@ -127,7 +213,7 @@ namespace MileLio.Common.BL
 
         private void CargarSKUEmpresa(SKUEmpresa sku, bool includeValores, bool includeSkusSucursal)
         {
-            Context.LoadPropertiesIfNull(sku, x => x.SKU.Producto, x => x.SKU.Talle, x => x.CodigosBarras, x => x.ProductoEmpresa);
+            Context.LoadPropertiesIfNull(sku, x => x.SKU.Producto, x => x.SKU.Talle, x => x.CodigosBarras, x => x.ProductoEmpresa.Impuesto);
             if (includeValores)
                 Context.LoadPropertiesIfNull(sku, x => x.SKU.Valores, x => x.SKU.Producto.ValoresCategoria);
             if (includeSkusSucursal)

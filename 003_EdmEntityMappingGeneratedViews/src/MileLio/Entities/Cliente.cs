@@ -7,6 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(CategoriaClienteRetail))]
+    [KnownType(typeof(ClienteMayorista))]
     [KnownType(typeof(ClienteRetail))]
     public partial class Cliente : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -164,9 +166,88 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public string EmpresaCliente
+        {
+            get { return _empresaCliente; }
+            set
+            {
+                if (_empresaCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EmpresaCliente", _empresaCliente);
+                    _empresaCliente = value;
+                    OnPropertyChanged("EmpresaCliente");
+                }
+            }
+        }
+
+        private string _empresaCliente;
+
+        [DataMember]
+        public string NumeroRegistroImpositivo
+        {
+            get { return _numeroRegistroImpositivo; }
+            set
+            {
+                if (_numeroRegistroImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroRegistroImpositivo", _numeroRegistroImpositivo);
+                    _numeroRegistroImpositivo = value;
+                    OnPropertyChanged("NumeroRegistroImpositivo");
+                }
+            }
+        }
+
+        private string _numeroRegistroImpositivo;
+
+        [DataMember]
+        public Nullable<long> IDCategoriaCliente
+        {
+            get { return _iDCategoriaCliente; }
+            set
+            {
+                if (_iDCategoriaCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCategoriaCliente", _iDCategoriaCliente);
+                    if (!IsDeserializing)
+                    {
+                        if (CategoriaCliente != null && CategoriaCliente.IDCategoriaClienteRetail != value)
+                        {
+                            CategoriaCliente = null;
+                        }
+                    }
+                    _iDCategoriaCliente = value;
+                    OnPropertyChanged("IDCategoriaCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCategoriaCliente;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public CategoriaClienteRetail CategoriaCliente
+        {
+            get { return _categoriaCliente; }
+            set
+            {
+                if (!ReferenceEquals(_categoriaCliente, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _categoriaCliente;
+                    _categoriaCliente = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCategoriaCliente(previousValue);
+                        OnNavigationPropertyChanged("CategoriaCliente");
+                    }
+                }
+            }
+        }
+
+        private CategoriaClienteRetail _categoriaCliente;
 
         #endregion
 
@@ -252,11 +333,40 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            CategoriaCliente = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupCategoriaCliente(CategoriaClienteRetail previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (CategoriaCliente != null)
+            {
+                IDCategoriaCliente = CategoriaCliente.IDCategoriaClienteRetail;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CategoriaCliente")
+                    && (((CategoriaClienteRetail)ChangeTracker.OriginalValues["CategoriaCliente"]) == CategoriaCliente))
+                {
+                    ChangeTracker.OriginalValues.Remove("CategoriaCliente");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("CategoriaCliente", previousValue);
+                }
+                if (CategoriaCliente != null && !CategoriaCliente.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    CategoriaCliente.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

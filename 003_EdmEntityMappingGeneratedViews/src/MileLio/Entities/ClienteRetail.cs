@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Empleado))]
+    [KnownType(typeof(TipoDocumentoIdentidad))]
     public partial class ClienteRetail : Cliente
     {
         #region Primitive Properties
@@ -29,9 +30,71 @@ namespace MileLio.Entities
 
         private string _apellido;
 
+        [DataMember]
+        public string DocumentoIdentidad
+        {
+            get { return _documentoIdentidad; }
+            set
+            {
+                if (_documentoIdentidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DocumentoIdentidad", _documentoIdentidad);
+                    _documentoIdentidad = value;
+                    OnPropertyChanged("DocumentoIdentidad");
+                }
+            }
+        }
+
+        private string _documentoIdentidad;
+
+        [DataMember]
+        public Nullable<long> IDTipoDocIdentidad
+        {
+            get { return _iDTipoDocIdentidad; }
+            set
+            {
+                if (_iDTipoDocIdentidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocIdentidad", _iDTipoDocIdentidad);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocIdentidad != null && TipoDocIdentidad.IDTipoDocumentoIdentidad != value)
+                        {
+                            TipoDocIdentidad = null;
+                        }
+                    }
+                    _iDTipoDocIdentidad = value;
+                    OnPropertyChanged("IDTipoDocIdentidad");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoDocIdentidad;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TipoDocumentoIdentidad TipoDocIdentidad
+        {
+            get { return _tipoDocIdentidad; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocIdentidad, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocIdentidad;
+                    _tipoDocIdentidad = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocIdentidad(previousValue);
+                        OnNavigationPropertyChanged("TipoDocIdentidad");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumentoIdentidad _tipoDocIdentidad;
 
         #endregion
 
@@ -40,11 +103,40 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            TipoDocIdentidad = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTipoDocIdentidad(TipoDocumentoIdentidad previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocIdentidad != null)
+            {
+                IDTipoDocIdentidad = TipoDocIdentidad.IDTipoDocumentoIdentidad;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocIdentidad")
+                    && (((TipoDocumentoIdentidad)ChangeTracker.OriginalValues["TipoDocIdentidad"]) == TipoDocIdentidad))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocIdentidad");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocIdentidad", previousValue);
+                }
+                if (TipoDocIdentidad != null && !TipoDocIdentidad.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocIdentidad.StartTracking();
+                }
+            }
+        }
 
         #endregion
     }

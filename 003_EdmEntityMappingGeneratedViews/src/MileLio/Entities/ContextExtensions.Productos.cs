@@ -41,6 +41,18 @@ namespace MileLio.Entities
             return query.Where(condicion, new ObjectParameter("pOR", ComienzaCon(valor)));
         }
 
+        /// <summary>
+        /// The documents of the company (all companies when none is given) that are not deleted.
+        /// </summary>
+        public static IQueryable<T> FilterEmpresaAndBorrados<T>(this IQueryable<T> query, Empresa empresa) where T : Documento
+        {
+            query = query.Where(x => !x.Borrado);
+            if (empresa == null)
+                return query;
+            long idEmpresa = empresa.IDEmpresa;
+            return query.Where(x => x.IDEmpresa == idEmpresa);
+        }
+
         private static string ComienzaCon(string valor)
         {
             return valor.ToUpper().Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]") + "%";

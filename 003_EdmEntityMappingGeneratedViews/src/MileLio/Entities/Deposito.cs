@@ -97,7 +97,7 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public Nullable<long> IDSucursal
+        public long IDSucursal
         {
             get { return _iDSucursal; }
             set
@@ -118,7 +118,7 @@ namespace MileLio.Entities
             }
         }
 
-        private Nullable<long> _iDSucursal;
+        private long _iDSucursal;
 
         [DataMember]
         public long UsrCreacion
@@ -204,6 +204,23 @@ namespace MileLio.Entities
         }
 
         private bool _borrado;
+
+        [DataMember]
+        public Nullable<long> IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccion;
 
         #endregion
 

@@ -7,9 +7,11 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DocumentoFormulario))]
     [KnownType(typeof(Factura))]
     [KnownType(typeof(FacturaCompra))]
     [KnownType(typeof(HojaRuta))]
+    [KnownType(typeof(Moneda))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(Recibo))]
     [KnownType(typeof(Remito))]
@@ -153,9 +155,226 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public global::System.DateTime FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaDocumento;
+
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long _iDEmpresa;
+
+        [DataMember]
+        public Nullable<long> IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing)
+                    {
+                        if (Moneda != null && Moneda.IDMoneda != value)
+                        {
+                            Moneda = null;
+                        }
+                    }
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private Nullable<long> _iDMoneda;
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public string SerieInterna
+        {
+            get { return _serieInterna; }
+            set
+            {
+                if (_serieInterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieInterna", _serieInterna);
+                    _serieInterna = value;
+                    OnPropertyChanged("SerieInterna");
+                }
+            }
+        }
+
+        private string _serieInterna;
+
+        [DataMember]
+        public long NumeroInterno
+        {
+            get { return _numeroInterno; }
+            set
+            {
+                if (_numeroInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroInterno", _numeroInterno);
+                    _numeroInterno = value;
+                    OnPropertyChanged("NumeroInterno");
+                }
+            }
+        }
+
+        private long _numeroInterno;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaImpresion
+        {
+            get { return _fechaImpresion; }
+            set
+            {
+                if (_fechaImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaImpresion", _fechaImpresion);
+                    _fechaImpresion = value;
+                    OnPropertyChanged("FechaImpresion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaImpresion;
+
+        [DataMember]
+        public string VersionApp
+        {
+            get { return _versionApp; }
+            set
+            {
+                if (_versionApp != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VersionApp", _versionApp);
+                    _versionApp = value;
+                    OnPropertyChanged("VersionApp");
+                }
+            }
+        }
+
+        private string _versionApp;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _moneda;
+                    _moneda = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupMoneda(previousValue);
+                        OnNavigationPropertyChanged("Moneda");
+                    }
+                }
+            }
+        }
+
+        private Moneda _moneda;
+
+        [DataMember]
+        public TrackableCollection<DocumentoFormulario> Formularios
+        {
+            get
+            {
+                if (_formularios == null)
+                {
+                    _formularios = new TrackableCollection<DocumentoFormulario>();
+                    _formularios.CollectionChanged += FixupFormularios;
+                }
+                return _formularios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_formularios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged -= FixupFormularios;
+                    }
+                    _formularios = value;
+                    if (_formularios != null)
+                    {
+                        _formularios.CollectionChanged += FixupFormularios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Formularios");
+                }
+            }
+        }
+
+        private TrackableCollection<DocumentoFormulario> _formularios;
 
         #endregion
 
@@ -241,11 +460,78 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Moneda = null;
+            Formularios.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda")
+                    && (((Moneda)ChangeTracker.OriginalValues["Moneda"]) == Moneda))
+                {
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                }
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Moneda.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFormularios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (DocumentoFormulario item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (DocumentoFormulario item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this))
+                    {
+                        item.Documento = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Formularios", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

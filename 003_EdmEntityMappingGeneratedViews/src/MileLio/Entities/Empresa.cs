@@ -206,6 +206,40 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public string NroRegImpositivo
+        {
+            get { return _nroRegImpositivo; }
+            set
+            {
+                if (_nroRegImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroRegImpositivo", _nroRegImpositivo);
+                    _nroRegImpositivo = value;
+                    OnPropertyChanged("NroRegImpositivo");
+                }
+            }
+        }
+
+        private string _nroRegImpositivo;
+
+        [DataMember]
+        public string RazonSocial
+        {
+            get { return _razonSocial; }
+            set
+            {
+                if (_razonSocial != value)
+                {
+                    ChangeTracker.RecordOriginalValue("RazonSocial", _razonSocial);
+                    _razonSocial = value;
+                    OnPropertyChanged("RazonSocial");
+                }
+            }
+        }
+
+        private string _razonSocial;
+
         #endregion
 
         #region Navigation Properties

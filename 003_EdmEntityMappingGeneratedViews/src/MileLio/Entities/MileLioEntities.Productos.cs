@@ -13,5 +13,14 @@ namespace MileLio.Entities
             get { return _allSkuInfo ?? (_allSkuInfo = CreateObjectSet<ALL_SKU_INFO>("ALL_SKU_INFO")); }
         }
         private ObjectSet<ALL_SKU_INFO> _allSkuInfo;
+
+        /// <summary>
+        /// The electronic-document data of the documents.
+        /// </summary>
+        public ObjectSet<CFEData> EmptyCFE_DATA
+        {
+            get { return _emptyCfeData ?? (_emptyCfeData = CreateObjectSet<CFEData>("CFE_DATA")); }
+        }
+        private ObjectSet<CFEData> _emptyCfeData;
     }
 }

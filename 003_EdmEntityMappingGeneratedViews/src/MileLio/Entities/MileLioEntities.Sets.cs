@@ -4,6 +4,19 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
+        public ObjectQuery<Documento> _EmptyDocumentoSet
+        {
+            get
+            {
+                if (_allEmptyDocumento == null)
+                {
+                    _allEmptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                }
+                return _allEmptyDocumento;
+            }
+        }
+        private ObjectQuery<Documento> _allEmptyDocumento;
+
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {
             get
@@ -17,6 +30,33 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Usuario> _emptyUsuario;
+
+        public ObjectQuery<Cliente> _EmptyClienteSet
+        {
+            get
+            {
+                if (_allEmptyCliente == null)
+                {
+                    _allEmptyCliente = CreateObjectSet<Cliente>("ClienteSet");
+                }
+                return _allEmptyCliente;
+            }
+        }
+        private ObjectQuery<Cliente> _allEmptyCliente;
+
+        public ObjectQuery<ClienteRetail> EmptyClienteRetailSet
+        {
+            get
+            {
+                if (_emptyClienteRetail == null)
+                {
+                    _emptyClienteRetail = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteRetail>();
+                    _emptyClienteRetail = _emptyClienteRetail.Where("it.Borrado = false");
+                }
+                return _emptyClienteRetail;
+            }
+        }
+        private ObjectQuery<ClienteRetail> _emptyClienteRetail;
 
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
@@ -44,6 +84,20 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Moneda> _emptyMoneda;
+
+        public ObjectQuery<Moneda> MonedaSet
+        {
+            get
+            {
+                if (_monedaSet == null)
+                {
+                    _monedaSet = CreateObjectSet<Moneda>("MonedaSet");
+                    _monedaSet = _monedaSet.Where("it.Borrado = false");
+                }
+                return _monedaSet;
+            }
+        }
+        private ObjectQuery<Moneda> _monedaSet;
 
         public ObjectQuery<Empresa> EmpresaSet
         {
@@ -79,7 +133,7 @@ namespace MileLio.Entities
             {
                 if (_sucursalSet == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa").Include("Direccion");
                     _sucursalSet = _sucursalSet.Where("it.Borrado = false");
                 }
                 return _sucursalSet;
@@ -100,6 +154,32 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<Sucursal> _EmptySucursalSet
+        {
+            get
+            {
+                if (_allEmptySucursal == null)
+                {
+                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                }
+                return _allEmptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allEmptySucursal;
+
+        public ObjectQuery<Deposito> _EmptyDepositoSet
+        {
+            get
+            {
+                if (_allEmptyDeposito == null)
+                {
+                    _allEmptyDeposito = CreateObjectSet<Deposito>("DepositoSet");
+                }
+                return _allEmptyDeposito;
+            }
+        }
+        private ObjectQuery<Deposito> _allEmptyDeposito;
 
         public ObjectQuery<Producto> ProductoSet
         {
@@ -148,7 +228,7 @@ namespace MileLio.Entities
             {
                 if (_productoEmpresaSet == null)
                 {
-                    _productoEmpresaSet = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet").Include("Producto").Include("Costo");
+                    _productoEmpresaSet = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet").Include("Producto").Include("Costo").Include("Impuesto");
                     _productoEmpresaSet = _productoEmpresaSet.Where("it.Borrado = false");
                 }
                 return _productoEmpresaSet;
@@ -404,6 +484,87 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
+        {
+            get
+            {
+                if (_emptyTipoDocumento == null)
+                {
+                    _emptyTipoDocumento = CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
+                    _emptyTipoDocumento = _emptyTipoDocumento.Where("it.Borrado = false");
+                }
+                return _emptyTipoDocumento;
+            }
+        }
+        private ObjectQuery<TipoDocumento> _emptyTipoDocumento;
+
+        public ObjectQuery<TipoDocumento> _EmptyTipoDocumentoSet
+        {
+            get
+            {
+                if (_allEmptyTipoDocumento == null)
+                {
+                    _allEmptyTipoDocumento = CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
+                }
+                return _allEmptyTipoDocumento;
+            }
+        }
+        private ObjectQuery<TipoDocumento> _allEmptyTipoDocumento;
+
+        public ObjectQuery<SucursalNumeradorDoc> EmptySucursalNumeradorDocSet
+        {
+            get
+            {
+                if (_emptySucursalNumeradorDoc == null)
+                {
+                    _emptySucursalNumeradorDoc = CreateObjectSet<SucursalNumeradorDoc>("SucursalNumeradorDocSet");
+                }
+                return _emptySucursalNumeradorDoc;
+            }
+        }
+        private ObjectQuery<SucursalNumeradorDoc> _emptySucursalNumeradorDoc;
+
+        public ObjectQuery<Direccion> _EmptyDireccionSet
+        {
+            get
+            {
+                if (_allEmptyDireccion == null)
+                {
+                    _allEmptyDireccion = CreateObjectSet<Direccion>("DireccionSet");
+                }
+                return _allEmptyDireccion;
+            }
+        }
+        private ObjectQuery<Direccion> _allEmptyDireccion;
+
+        public ObjectQuery<ClienteMayorista> EmptyClienteMayoristaSet
+        {
+            get
+            {
+                if (_emptyClienteMayorista == null)
+                {
+                    _emptyClienteMayorista = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteMayorista>();
+                    _emptyClienteMayorista = _emptyClienteMayorista.Where("it.Borrado = false");
+                }
+                return _emptyClienteMayorista;
+            }
+        }
+        private ObjectQuery<ClienteMayorista> _emptyClienteMayorista;
+
+        public ObjectQuery<CategoriaClienteRetail> EmptyCategoriaClienteRetailSet
+        {
+            get
+            {
+                if (_emptyCategoriaClienteRetail == null)
+                {
+                    _emptyCategoriaClienteRetail = CreateObjectSet<CategoriaClienteRetail>("CategoriaClienteRetailSet");
+                    _emptyCategoriaClienteRetail = _emptyCategoriaClienteRetail.Where("it.Borrado = false");
+                }
+                return _emptyCategoriaClienteRetail;
+            }
+        }
+        private ObjectQuery<CategoriaClienteRetail> _emptyCategoriaClienteRetail;
 
     }
 }

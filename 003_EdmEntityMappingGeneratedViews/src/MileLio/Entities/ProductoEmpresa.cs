@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Costo))]
+    [KnownType(typeof(Impuesto))]
     [KnownType(typeof(PrecioCompetencia))]
     [KnownType(typeof(PrecioProveedor))]
     [KnownType(typeof(Producto))]
@@ -268,6 +269,30 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDImpuesto
+        {
+            get { return _iDImpuesto; }
+            set
+            {
+                if (_iDImpuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuesto", _iDImpuesto);
+                    if (!IsDeserializing)
+                    {
+                        if (Impuesto != null && Impuesto.IDImpuesto != value)
+                        {
+                            Impuesto = null;
+                        }
+                    }
+                    _iDImpuesto = value;
+                    OnPropertyChanged("IDImpuesto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpuesto;
+
         #endregion
 
         #region Navigation Properties
@@ -458,6 +483,27 @@ namespace MileLio.Entities
 
         private TrackableCollection<PropiedadProducto> _propiedades;
 
+        [DataMember]
+        public Impuesto Impuesto
+        {
+            get { return _impuesto; }
+            set
+            {
+                if (!ReferenceEquals(_impuesto, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _impuesto;
+                    _impuesto = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImpuesto(previousValue);
+                        OnNavigationPropertyChanged("Impuesto");
+                    }
+                }
+            }
+        }
+
+        private Impuesto _impuesto;
+
         #endregion
 
         #region Change Tracking
@@ -548,6 +594,7 @@ namespace MileLio.Entities
             PreciosCompetencia.Clear();
             PreciosProveedores.Clear();
             Propiedades.Clear();
+            Impuesto = null;
         }
 
         #endregion
@@ -749,6 +796,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
                     }
+                }
+            }
+        }
+
+        private void FixupImpuesto(Impuesto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Impuesto != null)
+            {
+                IDImpuesto = Impuesto.IDImpuesto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Impuesto")
+                    && (((Impuesto)ChangeTracker.OriginalValues["Impuesto"]) == Impuesto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Impuesto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Impuesto", previousValue);
+                }
+                if (Impuesto != null && !Impuesto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Impuesto.StartTracking();
                 }
             }
         }

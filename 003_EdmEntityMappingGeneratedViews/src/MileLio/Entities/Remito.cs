@@ -7,13 +7,374 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Deposito))]
+    [KnownType(typeof(Pedido))]
+    [KnownType(typeof(RemitoLinea))]
     public partial class Remito : Documento
     {
         #region Primitive Properties
 
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tEstado;
+
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
+
+        [DataMember]
+        public Nullable<long> IDPedido
+        {
+            get { return _iDPedido; }
+            set
+            {
+                if (_iDPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
+                    if (!IsDeserializing)
+                    {
+                        if (Pedido != null && Pedido.IDDocumento != value)
+                        {
+                            Pedido = null;
+                        }
+                    }
+                    _iDPedido = value;
+                    OnPropertyChanged("IDPedido");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPedido;
+
+        [DataMember]
+        public long IDDepositoOrigen
+        {
+            get { return _iDDepositoOrigen; }
+            set
+            {
+                if (_iDDepositoOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
+                    if (!IsDeserializing)
+                    {
+                        if (DepositoOrigen != null && DepositoOrigen.IDDeposito != value)
+                        {
+                            DepositoOrigen = null;
+                        }
+                    }
+                    _iDDepositoOrigen = value;
+                    OnPropertyChanged("IDDepositoOrigen");
+                }
+            }
+        }
+
+        private long _iDDepositoOrigen;
+
+        [DataMember]
+        public Nullable<long> IDDepositoDestino
+        {
+            get { return _iDDepositoDestino; }
+            set
+            {
+                if (_iDDepositoDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoDestino", _iDDepositoDestino);
+                    if (!IsDeserializing)
+                    {
+                        if (DepositoDestino != null && DepositoDestino.IDDeposito != value)
+                        {
+                            DepositoDestino = null;
+                        }
+                    }
+                    _iDDepositoDestino = value;
+                    OnPropertyChanged("IDDepositoDestino");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDepositoDestino;
+
+        [DataMember]
+        public Nullable<long> IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCliente;
+
+        [DataMember]
+        public Nullable<long> IDFactura
+        {
+            get { return _iDFactura; }
+            set
+            {
+                if (_iDFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    _iDFactura = value;
+                    OnPropertyChanged("IDFactura");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFactura;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEnviar
+        {
+            get { return _fechaEnviar; }
+            set
+            {
+                if (_fechaEnviar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEnviar", _fechaEnviar);
+                    _fechaEnviar = value;
+                    OnPropertyChanged("FechaEnviar");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEnviar;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaConfirmado
+        {
+            get { return _fechaConfirmado; }
+            set
+            {
+                if (_fechaConfirmado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaConfirmado", _fechaConfirmado);
+                    _fechaConfirmado = value;
+                    OnPropertyChanged("FechaConfirmado");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaConfirmado;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEstimadaArribo
+        {
+            get { return _fechaEstimadaArribo; }
+            set
+            {
+                if (_fechaEstimadaArribo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEstimadaArribo", _fechaEstimadaArribo);
+                    _fechaEstimadaArribo = value;
+                    OnPropertyChanged("FechaEstimadaArribo");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEstimadaArribo;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaRecibido
+        {
+            get { return _fechaRecibido; }
+            set
+            {
+                if (_fechaRecibido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaRecibido", _fechaRecibido);
+                    _fechaRecibido = value;
+                    OnPropertyChanged("FechaRecibido");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaRecibido;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEntregado
+        {
+            get { return _fechaEntregado; }
+            set
+            {
+                if (_fechaEntregado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEntregado", _fechaEntregado);
+                    _fechaEntregado = value;
+                    OnPropertyChanged("FechaEntregado");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEntregado;
+
+        [DataMember]
+        public Nullable<bool> CreadoEnDestino
+        {
+            get { return _creadoEnDestino; }
+            set
+            {
+                if (_creadoEnDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreadoEnDestino", _creadoEnDestino);
+                    _creadoEnDestino = value;
+                    OnPropertyChanged("CreadoEnDestino");
+                }
+            }
+        }
+
+        private Nullable<bool> _creadoEnDestino;
+
+        [DataMember]
+        public Nullable<long> IDDireccionDestino
+        {
+            get { return _iDDireccionDestino; }
+            set
+            {
+                if (_iDDireccionDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccionDestino", _iDDireccionDestino);
+                    _iDDireccionDestino = value;
+                    OnPropertyChanged("IDDireccionDestino");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccionDestino;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Pedido Pedido
+        {
+            get { return _pedido; }
+            set
+            {
+                if (!ReferenceEquals(_pedido, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _pedido;
+                    _pedido = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupPedido(previousValue);
+                        OnNavigationPropertyChanged("Pedido");
+                    }
+                }
+            }
+        }
+
+        private Pedido _pedido;
+
+        [DataMember]
+        public Deposito DepositoOrigen
+        {
+            get { return _depositoOrigen; }
+            set
+            {
+                if (!ReferenceEquals(_depositoOrigen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _depositoOrigen;
+                    _depositoOrigen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDepositoOrigen(previousValue);
+                        OnNavigationPropertyChanged("DepositoOrigen");
+                    }
+                }
+            }
+        }
+
+        private Deposito _depositoOrigen;
+
+        [DataMember]
+        public Deposito DepositoDestino
+        {
+            get { return _depositoDestino; }
+            set
+            {
+                if (!ReferenceEquals(_depositoDestino, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _depositoDestino;
+                    _depositoDestino = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDepositoDestino(previousValue);
+                        OnNavigationPropertyChanged("DepositoDestino");
+                    }
+                }
+            }
+        }
+
+        private Deposito _depositoDestino;
+
+        [DataMember]
+        public TrackableCollection<RemitoLinea> Lineas
+        {
+            get
+            {
+                if (_lineas == null)
+                {
+                    _lineas = new TrackableCollection<RemitoLinea>();
+                    _lineas.CollectionChanged += FixupLineas;
+                }
+                return _lineas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_lineas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_lineas != null)
+                    {
+                        _lineas.CollectionChanged -= FixupLineas;
+                    }
+                    _lineas = value;
+                    if (_lineas != null)
+                    {
+                        _lineas.CollectionChanged += FixupLineas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Lineas");
+                }
+            }
+        }
+
+        private TrackableCollection<RemitoLinea> _lineas;
 
         #endregion
 
@@ -22,11 +383,136 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Pedido = null;
+            DepositoOrigen = null;
+            DepositoDestino = null;
+            Lineas.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupPedido(Pedido previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Pedido != null)
+            {
+                IDPedido = Pedido.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Pedido")
+                    && (((Pedido)ChangeTracker.OriginalValues["Pedido"]) == Pedido))
+                {
+                    ChangeTracker.OriginalValues.Remove("Pedido");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Pedido", previousValue);
+                }
+                if (Pedido != null && !Pedido.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Pedido.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDepositoOrigen(Deposito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DepositoOrigen != null)
+            {
+                IDDepositoOrigen = DepositoOrigen.IDDeposito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoOrigen")
+                    && (((Deposito)ChangeTracker.OriginalValues["DepositoOrigen"]) == DepositoOrigen))
+                {
+                    ChangeTracker.OriginalValues.Remove("DepositoOrigen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DepositoOrigen", previousValue);
+                }
+                if (DepositoOrigen != null && !DepositoOrigen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DepositoOrigen.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDepositoDestino(Deposito previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DepositoDestino != null)
+            {
+                IDDepositoDestino = DepositoDestino.IDDeposito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoDestino")
+                    && (((Deposito)ChangeTracker.OriginalValues["DepositoDestino"]) == DepositoDestino))
+                {
+                    ChangeTracker.OriginalValues.Remove("DepositoDestino");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DepositoDestino", previousValue);
+                }
+                if (DepositoDestino != null && !DepositoDestino.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DepositoDestino.StartTracking();
+                }
+            }
+        }
+
+        private void FixupLineas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (RemitoLinea item in e.NewItems)
+                {
+                    item.Remito = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Lineas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (RemitoLinea item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Remito, this))
+                    {
+                        item.Remito = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Lineas", item);
+                    }
+                }
+            }
+        }
 
         #endregion
     }

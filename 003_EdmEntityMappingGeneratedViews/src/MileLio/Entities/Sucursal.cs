@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Deposito))]
+    [KnownType(typeof(Direccion))]
     [KnownType(typeof(Empresa))]
     public partial class Sucursal : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -206,6 +207,47 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    if (!IsDeserializing)
+                    {
+                        if (Direccion != null && Direccion.IDDireccion != value)
+                        {
+                            Direccion = null;
+                        }
+                    }
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccion;
+
+        [DataMember]
+        public string PrefijoNumeracion
+        {
+            get { return _prefijoNumeracion; }
+            set
+            {
+                if (_prefijoNumeracion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrefijoNumeracion", _prefijoNumeracion);
+                    _prefijoNumeracion = value;
+                    OnPropertyChanged("PrefijoNumeracion");
+                }
+            }
+        }
+
+        private string _prefijoNumeracion;
+
         #endregion
 
         #region Navigation Properties
@@ -266,6 +308,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<Deposito> _depositos;
+
+        [DataMember]
+        public Direccion Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (!ReferenceEquals(_direccion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _direccion;
+                    _direccion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDireccion(previousValue);
+                        OnNavigationPropertyChanged("Direccion");
+                    }
+                }
+            }
+        }
+
+        private Direccion _direccion;
 
         #endregion
 
@@ -353,6 +416,7 @@ namespace MileLio.Entities
         {
             Empresa = null;
             Depositos.Clear();
+            Direccion = null;
         }
 
         #endregion
@@ -428,6 +492,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Depositos", item);
                     }
+                }
+            }
+        }
+
+        private void FixupDireccion(Direccion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Direccion != null)
+            {
+                IDDireccion = Direccion.IDDireccion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Direccion")
+                    && (((Direccion)ChangeTracker.OriginalValues["Direccion"]) == Direccion))
+                {
+                    ChangeTracker.OriginalValues.Remove("Direccion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Direccion", previousValue);
+                }
+                if (Direccion != null && !Direccion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Direccion.StartTracking();
                 }
             }
         }

@@ -197,6 +197,40 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public string Valor2
+        {
+            get { return _valor2; }
+            set
+            {
+                if (_valor2 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Valor2", _valor2);
+                    _valor2 = value;
+                    OnPropertyChanged("Valor2");
+                }
+            }
+        }
+
+        private string _valor2;
+
+        [DataMember]
+        public string Valor3
+        {
+            get { return _valor3; }
+            set
+            {
+                if (_valor3 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Valor3", _valor3);
+                    _valor3 = value;
+                    OnPropertyChanged("Valor3");
+                }
+            }
+        }
+
+        private string _valor3;
+
         #endregion
 
         #region Navigation Properties

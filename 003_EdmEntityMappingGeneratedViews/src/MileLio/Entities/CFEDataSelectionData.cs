@@ -1,0 +1,22 @@
+using System;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    /// <summary>
+    /// The electronic-document data of one document, as searches show it.
+    /// </summary>
+    public class CFEDataSelectionData
+    {
+        public long IDDocumento { get; set; }
+        public EstadoCFE Estado { get; set; }
+        public int TipoCFE { get; set; }
+        public string CodSeguridad { get; set; }
+        public string AutorizacionCAE { get; set; }
+        public DateTime? VencimientoCAE { get; set; }
+        public long? InicioCAE { get; set; }
+        public long? FinCAE { get; set; }
+        public string URLVerifTexto { get; set; }
+        public string URLQR { get; set; }
+    }
+}

@@ -1,0 +1,200 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(ListaPrecio))]
+    [KnownType(typeof(TerminoPago))]
+    public partial class ClienteMayorista : Cliente
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _codigo;
+
+        [DataMember]
+        public Nullable<long> IDListaPrecio
+        {
+            get { return _iDListaPrecio; }
+            set
+            {
+                if (_iDListaPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing)
+                    {
+                        if (ListaPrecios != null && ListaPrecios.IDListaPrecio != value)
+                        {
+                            ListaPrecios = null;
+                        }
+                    }
+                    _iDListaPrecio = value;
+                    OnPropertyChanged("IDListaPrecio");
+                }
+            }
+        }
+
+        private Nullable<long> _iDListaPrecio;
+
+        [DataMember]
+        public Nullable<long> IDTerminoPagoDefault
+        {
+            get { return _iDTerminoPagoDefault; }
+            set
+            {
+                if (_iDTerminoPagoDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTerminoPagoDefault", _iDTerminoPagoDefault);
+                    if (!IsDeserializing)
+                    {
+                        if (TerminoPagoDefault != null && TerminoPagoDefault.IDTerminoPago != value)
+                        {
+                            TerminoPagoDefault = null;
+                        }
+                    }
+                    _iDTerminoPagoDefault = value;
+                    OnPropertyChanged("IDTerminoPagoDefault");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTerminoPagoDefault;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public ListaPrecio ListaPrecios
+        {
+            get { return _listaPrecios; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecios, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _listaPrecios;
+                    _listaPrecios = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupListaPrecios(previousValue);
+                        OnNavigationPropertyChanged("ListaPrecios");
+                    }
+                }
+            }
+        }
+
+        private ListaPrecio _listaPrecios;
+
+        [DataMember]
+        public TerminoPago TerminoPagoDefault
+        {
+            get { return _terminoPagoDefault; }
+            set
+            {
+                if (!ReferenceEquals(_terminoPagoDefault, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _terminoPagoDefault;
+                    _terminoPagoDefault = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTerminoPagoDefault(previousValue);
+                        OnNavigationPropertyChanged("TerminoPagoDefault");
+                    }
+                }
+            }
+        }
+
+        private TerminoPago _terminoPagoDefault;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected override void ClearNavigationProperties()
+        {
+            base.ClearNavigationProperties();
+            ListaPrecios = null;
+            TerminoPagoDefault = null;
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupListaPrecios(ListaPrecio previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ListaPrecios != null)
+            {
+                IDListaPrecio = ListaPrecios.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecios")
+                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaPrecios"]) == ListaPrecios))
+                {
+                    ChangeTracker.OriginalValues.Remove("ListaPrecios");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ListaPrecios", previousValue);
+                }
+                if (ListaPrecios != null && !ListaPrecios.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ListaPrecios.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTerminoPagoDefault(TerminoPago previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TerminoPagoDefault != null)
+            {
+                IDTerminoPagoDefault = TerminoPagoDefault.IDTerminoPago;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TerminoPagoDefault")
+                    && (((TerminoPago)ChangeTracker.OriginalValues["TerminoPagoDefault"]) == TerminoPagoDefault))
+                {
+                    ChangeTracker.OriginalValues.Remove("TerminoPagoDefault");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TerminoPagoDefault", previousValue);
+                }
+                if (TerminoPagoDefault != null && !TerminoPagoDefault.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TerminoPagoDefault.StartTracking();
+                }
+            }
+        }
+
+        #endregion
+    }
+}
