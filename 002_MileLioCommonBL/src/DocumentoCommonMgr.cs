@@ -186,7 +186,7 @@ namespace MileLio.Common.BL
             #region [Categoria Cliente]
             List<CategoriaClienteRetail> catClientes = null;
             ClienteCommonMgr cliCommonMgr = null;
-            if (rtn.Any(x => x.IDCategoriaCliente.HasValue))
+            if (clientes.Values.Any(x => x.CategoriaClienteHabilitado))
             {
                 cliCommonMgr = new ClienteCommonMgr(this.Context, this.CallerUser, this.Empresa, this.Sucursal);
                 catClientes = this.Context.EmptyCategoriaClienteRetailSet.Include(x => x.ListaPrecio).Include(x => x.Sucursales[0].ListaPrecio).ToList(); // Se filtran al momento de asignar en el FOR LLamas a GetListasPreciosCategoriaCliente
@@ -265,18 +265,6 @@ namespace MileLio.Common.BL
                     r.ClienteMayCodigo = cm.Codigo;
                 }
 
-                if (r.IDCategoriaCliente.HasValue)
-                {
-                    catCliente = catClientes.First(x => x.ID == r.IDCategoriaCliente);
-                    r.CatogiraCliente = catCliente.Nombre;
-
-                    var lp = cliCommonMgr.GetListaPreciosCategoriaCliente(catCliente, new EntityID<Sucursal>(r.IDSucursalOrigen));
-                    if (lp != null)
-                    {
-                        r.IDListaPreciosCategoriaCliente = lp.ID;
-                        r.ListaPreciosCategoriaClienteNombre = lp.Nombre;
-                    }
-                }
                 #endregion
 
                 var sucOrigen = sucursales[r.IDDepositoOrigen];
@@ -302,6 +290,18 @@ namespace MileLio.Common.BL
                 r.ClienteEmpresa = cl == null ? null : cl.EmpresaCliente;
                 r.ClienteRUT = cl == null ? null : cl.NumeroRegistroImpositivo;
                 r.IDCategoriaCliente = cl == null || !cl.CategoriaClienteHabilitado ? (long?)null : cl.IDCategoriaCliente;
+                if (r.IDCategoriaCliente.HasValue)
+                {
+                    catCliente = catClientes.First(x => x.ID == r.IDCategoriaCliente);
+                    r.CatogiraCliente = catCliente.Nombre;
+
+                    var lp = cliCommonMgr.GetListaPreciosCategoriaCliente(catCliente, new EntityID<Sucursal>(r.IDSucursalOrigen));
+                    if (lp != null)
+                    {
+                        r.IDListaPreciosCategoriaCliente = lp.ID;
+                        r.ListaPreciosCategoriaClienteNombre = lp.Nombre;
+                    }
+                }
 
                 r.DireccionApto = dir == null ? null : dir.Apartamento;
                 r.DireccionCalle = dir == null ? null : dir.Calle;

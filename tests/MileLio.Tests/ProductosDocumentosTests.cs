@@ -220,6 +220,32 @@ namespace MileLio.Tests
             Assert.Contains("Remera P4K", ex.Message);
         }
 
+        [Fact]
+        public void ElRemitoDeUnClienteConCategoriaHabilitadaTraeLaCategoriaYSuListaEnLaSucursal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("P4L");
+            ProductoDePrueba p = ProductoDePrueba.Crear(s, "P4L");
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var categoria = new CategoriaClienteRetail { Nombre = "Oro P4L", Habilitado = true, ListaPrecio = new ListaPrecio { Nombre = "General P4L" } };
+                categoria.Sucursales.Add(new CategoriaClienteRetailSucursal { IDSucursal = s.Sucursal, ListaPrecio = new ListaPrecio { Nombre = "Sucursal P4L" } });
+                var cliente = new ClienteRetail { Nombre = "Luis", Apellido = "P4L", CategoriaCliente = categoria };
+                var tipo = new TipoDocumento { Codigo = "P4L-R", Nombre = "Remito P4L" };
+                ctx.AddObject("ClienteSet", cliente);
+                ctx.AddObject("TipoDocumentoSet", tipo);
+                ctx.SaveChanges();
+                var sucursal = ctx.EmptySucursalSet.Include(x => x.Depositos).Single(x => x.IDSucursal == s.Sucursal);
+                ctx.AddObject("DocumentoSet", new Remito { FechaDocumento = DateTime.Today, IDTipoDocumento = tipo.IDTipoDocumento, IDEmpresa = s.Empresa, IDSucursal = s.Sucursal, SerieInterna = "A", NumeroInterno = 2, DepositoOrigen = sucursal.Depositos.Single(), IDCliente = cliente.IDCliente });
+                ctx.SaveChanges();
+            }
+
+            RemitoSelectionData r = s.Abrir().GetRemitosByFilter(null, new EntityID<Sucursal>(s.Sucursal), null, null, null, null, null, null, null).Single();
+            Assert.Equal("Luis", r.ClienteNombre);
+            Assert.Equal("P4L", r.ClienteApellido);
+            Assert.Equal("Oro P4L", r.CatogiraCliente);
+            Assert.Equal("Sucursal P4L", r.ListaPreciosCategoriaClienteNombre);
+        }
+
         private static List<SucursalNumeradorDoc> Numeradores(long sucursal)
         {
             using (var ctx = BaseDeDatos.Contexto())
