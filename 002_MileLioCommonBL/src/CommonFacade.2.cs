@@ -13,9 +13,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Paging;
 using MileLio.Commons.Interfaces;
-using MileLio.Commons.CompositeSearch;
 using MileLio.Common.BL;
 using MileLio.Entities.Utils;
 using MileLio.Common.BL.Utils;
@@ -23,8 +21,6 @@ using MileLio.Entities;
 using System.Data.Entity.Core.Objects.DataClasses;
 using MileLio.Entities.Utils.Seguridad;
 using MileLio.Common.BL.ParamObjects;
-using MileLio.Commons.Data;
-using MileLio.Common.BL.ReportsDataSet;
 using MileLio.Commons.Properties;
 
 namespace MileLio.Common.BL
@@ -866,7 +862,7 @@ namespace MileLio.Common.BL
                 // With includeBorrados true the filter always holds and every row is returned;
                 // with false only rows where Borrado is false pass, so a category with Borrado =
                 // true is left out.
-                var parcial = from x in context.CategoriaProductoSet
+                var parcial = from x in context._CategoriaProductoSet
                               where includeBorrados || x.Borrado == false
                               select x;
 

@@ -4,6 +4,7 @@ using System.Linq;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
+using MileLio.Common.BL.ParamObjects;
 
 namespace MileLio.Common.BL
 {
@@ -192,6 +193,194 @@ namespace MileLio.Common.BL
         {
             Producto producto = Context._ProductoSet.Where(x => x.IDProducto == idProducto.ID).First();
             producto.IDImagenPrincipal = IDsHelper.GetIDOrNull(idImagen);
+        }
+
+        /// <summary>
+        /// The management units at the top of the tree.
+        /// </summary>
+        public List<UnidadGestion> GetFirstLevelUnidadesGestion()
+        {
+            return Context.EmptyUnidadGestionSet.Where(x => x.IDUnidadGestionPadre == null).OrderBy(x => x.Codigo).ToList();
+        }
+
+        /// <summary>
+        /// Every management unit with its structures, their categories and values.
+        /// </summary>
+        public List<UnidadGestion> GetAllEstructurasDeUnidadGestionConValores()
+        {
+            List<UnidadGestion> unidades = Context.EmptyUnidadGestionSet.ToList();
+            Context.EmptyEstructuraUnidadGestionSet.Include(x => x.Categoria).Include(x => x.Valores).ToList();
+            return unidades;
+        }
+
+        /// <summary>
+        /// The structures that apply to a management unit: its own and those of the units above it,
+        /// from the top down, each in its display order. The units must come with their structures.
+        /// </summary>
+        public static List<EstructuraUnidadGestion> GetAllEstructurasDeUnidadGestion(EntityID<UnidadGestion> idUnidadGestion, List<UnidadGestion> allUnidadesGestionConEstructurasCargadas)
+        {
+            var linea = new List<UnidadGestion>();
+            UnidadGestion unidad = allUnidadesGestionConEstructurasCargadas.FirstOrDefault(x => x.IDUnidadGestion == idUnidadGestion.ID);
+            while (unidad != null && !linea.Contains(unidad))
+            {
+                linea.Insert(0, unidad);
+                unidad = unidad.IDUnidadGestionPadre.HasValue ? allUnidadesGestionConEstructurasCargadas.FirstOrDefault(x => x.IDUnidadGestion == unidad.IDUnidadGestionPadre.Value) : null;
+            }
+            return linea.SelectMany(x => x.Estructuras.OrderBy(e => e.OrdenDespliegue)).ToList();
+        }
+
+        /// <summary>
+        /// The structures of the unit that define its SKUs.
+        /// </summary>
+        public static List<EstructuraUnidadGestion> GetAllEstructurasUnidadGestionForSKU(EntityID<UnidadGestion> idUnidadGestion, List<UnidadGestion> allUnidadesGestionConEstructurasCargadas)
+        {
+            return GetAllEstructurasDeUnidadGestion(idUnidadGestion, allUnidadesGestionConEstructurasCargadas).Where(x => x.DefineSKU).ToList();
+        }
+
+        public List<CategoriaProducto> GetCategoriasDeUnidadGestion(EntityID<UnidadGestion> idUnidadGestion, bool soloDefinenSKU)
+        {
+            List<UnidadGestion> unidades = GetAllEstructurasDeUnidadGestionConValores();
+            var estructuras = soloDefinenSKU ? GetAllEstructurasUnidadGestionForSKU(idUnidadGestion, unidades) : GetAllEstructurasDeUnidadGestion(idUnidadGestion, unidades);
+            return estructuras.Select(x => x.Categoria).Distinct().ToList();
+        }
+
+        public static List<CategoriaProducto> GetCategoriasDeUnidadGestion(UnidadGestion unidadGestion, List<UnidadGestion> allUnidadesGestionConEstructurasCargadas)
+        {
+            return GetAllEstructurasDeUnidadGestion(unidadGestion.GetEntityID(), allUnidadesGestionConEstructurasCargadas).Select(x => x.Categoria).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// The products found by the filter (code or name starting with, internal codes, management unit
+        /// and below, product type, season), not deleted.
+        /// </summary>
+        public List<ProductoSelectionData> GetProductosByFilter(ProductoFilterParam filter, List<UnidadGestion> unidadesGestionFiltrar)
+        {
+            return FiltrarProductos(Context.EmptyProductoSet, filter, unidadesGestionFiltrar).OrderBy(x => x.CodigoInterno)
+                .Select(x => new ProductoSelectionData { ID = x.IDProducto, CodigoInterno = x.CodigoInterno, Nombre = x.Nombre, IDUnidadGestion = x.IDUnidadGestion, UnidadGestionNombre = x.UnidadGestion.Nombre })
+                .ToList();
+        }
+
+        /// <summary>
+        /// The session company's products found by the filter; inactive ones only when it asks for them.
+        /// </summary>
+        public List<ProductoEmpresaSelectionData> GetProductosEmpresaByFilter(ProductoFilterParam filter, List<UnidadGestion> unidadesGestionFiltrar)
+        {
+            if (filter == null) filter = new ProductoFilterParam();
+            long idEmpresa = Empresa.IDEmpresa;
+            var productos = FiltrarProductos(Context.EmptyProductoSet, filter, unidadesGestionFiltrar);
+            var query = Context.EmptyProductoEmpresaSet.Where(x => x.IDEmpresa == idEmpresa && productos.Any(p => p.IDProducto == x.IDProducto));
+            if (!filter.IncluirInactivos)
+                query = query.Where(x => x.Activo);
+            if (filter.ALiquidar.HasValue)
+            {
+                bool aLiquidar = filter.ALiquidar.Value;
+                query = query.Where(x => x.ALiquidar == aLiquidar);
+            }
+            return query.OrderBy(x => x.Producto.CodigoInterno)
+                .Select(x => new ProductoEmpresaSelectionData { ID = x.IDProductoEmpresa, IDProducto = x.IDProducto, CodigoInterno = x.Producto.CodigoInterno, Nombre = x.Producto.Nombre, Activo = x.Activo })
+                .ToList();
+        }
+
+        /// <summary>
+        /// The company SKUs found by the filter, with their category values, their price in the list
+        /// and their stock in the branch (the session's when none is given) as asked.
+        /// </summary>
+        public List<SKUEmpresaSelectionData> GetSKUsEmpresaByFilter(List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas, bool conCategorias, bool conPrecio,
+            ProductoFilterParam filter, EntityID<ListaPrecio> listaPrecios, bool conStock, EntityID<Sucursal> sucursalStock)
+        {
+            List<SKUEmpresaSelectionData> skus = GetSKUsEmpresaByFilterSinCategorias(calidadesFiltrar, allUnidadesGestionFiltradas, filter);
+            List<long> ids = skus.Select(x => x.ID_SKU_Empresa).Distinct().ToList();
+            if (conCategorias && ids.Any())
+            {
+                var valores = Context.EmptySKUEmpresaSet.Where(x => ids.Contains(x.IDSKUEmpresa))
+                    .Select(x => new { x.IDSKUEmpresa, Sku = x.SKU.Valores, Producto = x.SKU.Producto.ValoresCategoria }).ToList();
+                foreach (SKUEmpresaSelectionData sku in skus)
+                {
+                    var v = valores.First(x => x.IDSKUEmpresa == sku.ID_SKU_Empresa);
+                    sku.Valores = v.Sku.Concat(v.Producto).ToList();
+                }
+            }
+            if (conPrecio && listaPrecios != null && ids.Any())
+            {
+                long idLista = listaPrecios.ID;
+                var precios = Context.CreateObjectSet<PrecioSKU>().Where(x => x.IDListaPrecio == idLista && ids.Contains(x.IDSKUEmpresa)).ToList();
+                foreach (SKUEmpresaSelectionData sku in skus)
+                    sku.Precio = precios.Where(x => x.IDSKUEmpresa == sku.ID_SKU_Empresa).Select(x => (decimal?)x.Precio).FirstOrDefault();
+            }
+            if (conStock && ids.Any())
+            {
+                long idSucursal = sucursalStock != null ? sucursalStock.ID : Sucursal.IDSucursal;
+                var stock = Context.CreateObjectSet<ResumenStockActual>().Where(x => x.IDSucursal == idSucursal && ids.Contains(x.IDSKUEmpresa)).ToList();
+                foreach (SKUEmpresaSelectionData sku in skus)
+                    sku.Stock = stock.Where(x => x.IDSKUEmpresa == sku.ID_SKU_Empresa).Sum(x => x.CantActual);
+            }
+            return skus;
+        }
+
+        /// <summary>
+        /// SKUs to offer a retail customer: those of the products related to the ones it took on its
+        /// delivery notes, that it hasn't taken yet, among the management units given.
+        /// </summary>
+        public List<SKUEmpresaSelectionData> GetProductosSugeridosCliente(ClienteFinalRetail cliente, List<UnidadGestion> allUnidadesGestionFiltradas)
+        {
+            long idCliente = cliente.IDCliente;
+            long idEmpresa = Empresa.IDEmpresa;
+            var skusCliente = Context.EmptyRemitoSet.Where(x => x.IDCliente == idCliente && !x.Borrado).SelectMany(x => x.Lineas).Select(x => x.IDSKUEmpresa);
+            List<long> comprados = Context.EmptySKUEmpresaSet.Where(x => skusCliente.Contains(x.IDSKUEmpresa)).Select(x => x.SKU.IDProducto).Distinct().ToList();
+            List<long> sugeridos = Context.CreateObjectSet<ProductoRelacionado>().Where(x => comprados.Contains(x.IDProductoOrigen) && !comprados.Contains(x.IDProductoDestino))
+                .Select(x => x.IDProductoDestino).Distinct().ToList();
+            var resultado = new List<SKUEmpresaSelectionData>();
+            foreach (long idProducto in sugeridos)
+                resultado.AddRange(GetSKUsEmpresaByFilterSinCategorias(null, allUnidadesGestionFiltradas, new ProductoFilterParam { IDProducto = idProducto }));
+            return resultado;
+        }
+
+        private IQueryable<Producto> FiltrarProductos(IQueryable<Producto> query, ProductoFilterParam filter, List<UnidadGestion> unidadesGestionFiltrar)
+        {
+            if (filter == null) filter = new ProductoFilterParam();
+            if (!StringUtils.IsNullOrWhiteSpace(filter.BusquedaTodosLosCampos))
+            {
+                string texto = filter.BusquedaTodosLosCampos.ToUpper();
+                query = query.Where(x => x.CodigoInterno.ToUpper().StartsWith(texto) || x.Nombre.ToUpper().StartsWith(texto));
+            }
+            if (!StringUtils.IsNullOrWhiteSpace(filter.Nombre))
+            {
+                string nombre = filter.Nombre.ToUpper();
+                query = query.Where(x => x.Nombre.ToUpper().StartsWith(nombre));
+            }
+            if (filter.CodigosInternoProducto.Any())
+            {
+                List<string> codigos = filter.CodigosInternoProducto;
+                query = query.Where(x => codigos.Contains(x.CodigoInterno));
+            }
+            if (filter.IDProducto.HasValue)
+            {
+                long id = filter.IDProducto.Value;
+                query = query.Where(x => x.IDProducto == id);
+            }
+            if (filter.UnidadGestion != null || unidadesGestionFiltrar != null)
+            {
+                List<long> ids = GetDescendingIDsUnidadGestionArray(filter.UnidadGestion, unidadesGestionFiltrar);
+                if (filter.UnidadGestion != null)
+                    ids.Add(filter.UnidadGestion.IDUnidadGestion);
+                query = query.Where(x => x.IDUnidadGestion.HasValue && ids.Contains(x.IDUnidadGestion.Value));
+            }
+            if (filter.TipoProducto != null)
+            {
+                long idTipo = filter.TipoProducto.IDTipoProducto;
+                query = query.Where(x => x.IDTipoProducto == idTipo);
+            }
+            if (filter.Temporada != null)
+            {
+                long idTemporada = filter.Temporada.IDTemporada;
+                query = query.Where(x => x.IDTemporada == idTemporada);
+            }
+            if (filter.Temporalidad.HasValue)
+            {
+                int temporalidad = (int)filter.Temporalidad.Value;
+                query = query.Where(x => x.tTemporalidad == temporalidad);
+            }
+            return query;
         }
 
         private IQueryable<SKUEmpresa> FiltrarSKUsEmpresa(IQueryable<SKUEmpresa> query, List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas)

@@ -1,4 +1,5 @@
 using System.Linq;
+using MileLio.Commons.Utils;
 using MileLio.Entities;
 
 namespace MileLio.Tests
@@ -43,6 +44,44 @@ namespace MileLio.Tests
                     Calidad = calidad.IDCalidad, Unidad = unidad.IDUnidadGestion, Relacionado = relacionado.IDProducto,
                     Codigo = codigo, CodigoBarras = cb.CodigoBarras
                 };
+            }
+        }
+
+        /// <summary>
+        /// The row the database view ALL_SKU_INFO shows for the company SKU, as SQL Server builds it from
+        /// the tables.
+        /// </summary>
+        public void LlenarVista(MileLioEntities ctx, Sesion s)
+        {
+            SKUEmpresa sku = ctx.SKUEmpresaSet.Single(x => x.IDSKUEmpresa == SKUEmpresa);
+            ctx.LoadPropertiesIfNull(sku, x => x.SKU.Producto, x => x.CodigosBarras);
+            CodigoBarra cb = sku.CodigosBarras.Single();
+            ctx.AddObject("ALL_SKU_INFO", new ALL_SKU_INFO
+            {
+                ID_Codigo_Barra = cb.IDCodigoBarra, Codigo_Barras = cb.CodigoBarras, COD_BARRA_ES_INTERNO = cb.EsInterno,
+                ID_SKU_Empresa = sku.IDSKUEmpresa, ID_SKU = sku.IDSKU, ID_Producto = sku.SKU.IDProducto,
+                ID_Producto_Empresa = sku.IDProductoEmpresa ?? 0, ID_Empresa = s.Empresa, ID_Calidad = sku.IDCalidad,
+                CALIDAD_COD = sku.Calidad.Codigo, Calidad_Nombre = sku.Calidad.Nombre, ID_Talle = sku.SKU.IDTalle,
+                ID_Unidad_Gestion = sku.SKU.Producto.IDUnidadGestion ?? 0, Nombre_Producto = sku.SKU.Producto.Nombre,
+                Codigo_Interno = sku.SKU.Producto.CodigoInterno, Activo = true, Impuesto_Tasa = 22
+            });
+            ctx.SaveChanges();
+        }
+
+        /// <summary>
+        /// A company SKU, with its barcode, for the related product.
+        /// </summary>
+        public ProductoDePrueba SKUDelRelacionado(Sesion s)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var pe = new ProductoEmpresa { IDProducto = Relacionado, IDEmpresa = s.Empresa, Activo = true };
+                var sku = new SKU { IDProducto = Relacionado };
+                var skuEmpresa = new SKUEmpresa { SKU = sku, IDCalidad = Calidad, IDEmpresa = s.Empresa, ProductoEmpresa = pe };
+                skuEmpresa.CodigosBarras.Add(new CodigoBarra { CodigoBarras = Codigo + "-B-779", EsInterno = true });
+                ctx.AddObject("SKUEmpresaSet", skuEmpresa);
+                ctx.SaveChanges();
+                return new ProductoDePrueba { Producto = Relacionado, ProductoEmpresa = pe.IDProductoEmpresa, SKUEmpresa = skuEmpresa.IDSKUEmpresa, Calidad = Calidad, Codigo = Codigo + "-B", CodigoBarras = Codigo + "-B-779" };
             }
         }
     }

@@ -11,6 +11,7 @@ using Xunit;
 
 namespace MileLio.Tests
 {
+    [Collection("Productos")]
     public class ProductosDocumentosTests
     {
         [Fact]

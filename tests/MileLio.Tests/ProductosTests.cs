@@ -6,6 +6,7 @@ using Xunit;
 
 namespace MileLio.Tests
 {
+    [Collection("Productos")]
     public class ProductosTests
     {
         [Fact]

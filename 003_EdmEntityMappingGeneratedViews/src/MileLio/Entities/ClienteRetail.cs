@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ClienteFinalRetail))]
     [KnownType(typeof(Empleado))]
     [KnownType(typeof(TipoDocumentoIdentidad))]
     public partial class ClienteRetail : Cliente

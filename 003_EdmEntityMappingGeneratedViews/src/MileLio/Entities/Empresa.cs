@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(GrupoComercial))]
     [KnownType(typeof(Moneda))]
     [KnownType(typeof(Sucursal))]
     public partial class Empresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -240,6 +241,30 @@ namespace MileLio.Entities
 
         private string _razonSocial;
 
+        [DataMember]
+        public Nullable<long> IDGrupoComercial
+        {
+            get { return _iDGrupoComercial; }
+            set
+            {
+                if (_iDGrupoComercial != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDGrupoComercial", _iDGrupoComercial);
+                    if (!IsDeserializing)
+                    {
+                        if (GrupoComercial != null && GrupoComercial.IDGrupoComercial != value)
+                        {
+                            GrupoComercial = null;
+                        }
+                    }
+                    _iDGrupoComercial = value;
+                    OnPropertyChanged("IDGrupoComercial");
+                }
+            }
+        }
+
+        private Nullable<long> _iDGrupoComercial;
+
         #endregion
 
         #region Navigation Properties
@@ -300,6 +325,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<Sucursal> _sucursales;
+
+        [DataMember]
+        public GrupoComercial GrupoComercial
+        {
+            get { return _grupoComercial; }
+            set
+            {
+                if (!ReferenceEquals(_grupoComercial, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _grupoComercial;
+                    _grupoComercial = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupGrupoComercial(previousValue);
+                        OnNavigationPropertyChanged("GrupoComercial");
+                    }
+                }
+            }
+        }
+
+        private GrupoComercial _grupoComercial;
 
         #endregion
 
@@ -387,6 +433,7 @@ namespace MileLio.Entities
         {
             Moneda = null;
             Sucursales.Clear();
+            GrupoComercial = null;
         }
 
         #endregion
@@ -454,6 +501,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
                     }
+                }
+            }
+        }
+
+        private void FixupGrupoComercial(GrupoComercial previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (GrupoComercial != null)
+            {
+                IDGrupoComercial = GrupoComercial.IDGrupoComercial;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("GrupoComercial")
+                    && (((GrupoComercial)ChangeTracker.OriginalValues["GrupoComercial"]) == GrupoComercial))
+                {
+                    ChangeTracker.OriginalValues.Remove("GrupoComercial");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("GrupoComercial", previousValue);
+                }
+                if (GrupoComercial != null && !GrupoComercial.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    GrupoComercial.StartTracking();
                 }
             }
         }

@@ -105,7 +105,7 @@ namespace MileLio.Entities
             {
                 if (_empresaSet == null)
                 {
-                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda");
+                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda").Include("GrupoComercial");
                     _empresaSet = _empresaSet.Where("it.Borrado = false");
                 }
                 return _empresaSet;
@@ -443,6 +443,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<CategoriaProducto> _emptyCategoriaProducto;
 
+        public ObjectQuery<CategoriaProducto> _CategoriaProductoSet
+        {
+            get
+            {
+                if (_allCategoriaProducto == null)
+                {
+                    _allCategoriaProducto = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                }
+                return _allCategoriaProducto;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _allCategoriaProducto;
+
         public ObjectQuery<ValorCategoria> EmptyValorCategoriaSet
         {
             get
@@ -565,6 +578,45 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<CategoriaClienteRetail> _emptyCategoriaClienteRetail;
+
+        public ObjectQuery<GadgetUsuario> EmptyGadgetUsuarioSet
+        {
+            get
+            {
+                if (_emptyGadgetUsuario == null)
+                {
+                    _emptyGadgetUsuario = CreateObjectSet<GadgetUsuario>("GadgetUsuarioSet");
+                }
+                return _emptyGadgetUsuario;
+            }
+        }
+        private ObjectQuery<GadgetUsuario> _emptyGadgetUsuario;
+
+        public ObjectQuery<GadgetWindowUsuario> EmptyGadgetWindowUsuarioSet
+        {
+            get
+            {
+                if (_emptyGadgetWindowUsuario == null)
+                {
+                    _emptyGadgetWindowUsuario = CreateObjectSet<GadgetWindowUsuario>("GadgetWindowUsuarioSet");
+                }
+                return _emptyGadgetWindowUsuario;
+            }
+        }
+        private ObjectQuery<GadgetWindowUsuario> _emptyGadgetWindowUsuario;
+
+        public ObjectQuery<EstructuraUnidadGestion> EmptyEstructuraUnidadGestionSet
+        {
+            get
+            {
+                if (_emptyEstructuraUnidadGestion == null)
+                {
+                    _emptyEstructuraUnidadGestion = CreateObjectSet<EstructuraUnidadGestion>("EstructuraUnidadGestionSet");
+                }
+                return _emptyEstructuraUnidadGestion;
+            }
+        }
+        private ObjectQuery<EstructuraUnidadGestion> _emptyEstructuraUnidadGestion;
 
     }
 }

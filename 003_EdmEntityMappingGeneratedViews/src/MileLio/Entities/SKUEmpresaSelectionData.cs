@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using MileLio.Commons.Utils;
 
 namespace MileLio.Entities
@@ -40,5 +41,24 @@ namespace MileLio.Entities
         public decimal Tasa { get; set; }
         public string CodigoBarra { get; set; }
         public bool COD_BARRA_ES_INTERNO { get; set; }
+
+        public long ID_Calidad { get; set; }
+        public string Nombre_Producto { get; set; }
+        public string Codigo_Interno { get; set; }
+        public string CALIDAD_COD { get; set; }
+        public string Calidad_Nombre { get; set; }
+        public bool A_Liquidar { get; set; }
+        public bool Saldo_Nivel_Producto { get; set; }
+        public string[] Codigo_Barras { get; set; }
+        public long[] ID_Codigo_Barra { get; set; }
+        public string TEMPORADA_NOMBRE { get; set; }
+        public long? ID_Temporada { get; set; }
+        public decimal Impuesto_Tasa { get; set; }
+        public long? ID_Imagen_Principal { get; set; }
+        public DateTime? Fecha_Inicio_Venta { get; set; }
+
+        public List<ValorCategoria> Valores { get; set; }
+        public decimal? Precio { get; set; }
+        public decimal? Stock { get; set; }
     }
 }

@@ -7,6 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(EstructuraUnidadGestion))]
+    [KnownType(typeof(UnidadGestion))]
     public partial class UnidadGestion : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -121,6 +123,13 @@ namespace MileLio.Entities
                 if (_iDUnidadGestionPadre != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUnidadGestionPadre", _iDUnidadGestionPadre);
+                    if (!IsDeserializing)
+                    {
+                        if (UnidadGestionPadre != null && UnidadGestionPadre.IDUnidadGestion != value)
+                        {
+                            UnidadGestionPadre = null;
+                        }
+                    }
                     _iDUnidadGestionPadre = value;
                     OnPropertyChanged("IDUnidadGestionPadre");
                 }
@@ -200,6 +209,99 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<EstructuraUnidadGestion> Estructuras
+        {
+            get
+            {
+                if (_estructuras == null)
+                {
+                    _estructuras = new TrackableCollection<EstructuraUnidadGestion>();
+                    _estructuras.CollectionChanged += FixupEstructuras;
+                }
+                return _estructuras;
+            }
+            set
+            {
+                if (!ReferenceEquals(_estructuras, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_estructuras != null)
+                    {
+                        _estructuras.CollectionChanged -= FixupEstructuras;
+                    }
+                    _estructuras = value;
+                    if (_estructuras != null)
+                    {
+                        _estructuras.CollectionChanged += FixupEstructuras;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Estructuras");
+                }
+            }
+        }
+
+        private TrackableCollection<EstructuraUnidadGestion> _estructuras;
+
+        [DataMember]
+        public UnidadGestion UnidadGestionPadre
+        {
+            get { return _unidadGestionPadre; }
+            set
+            {
+                if (!ReferenceEquals(_unidadGestionPadre, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _unidadGestionPadre;
+                    _unidadGestionPadre = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupUnidadGestionPadre(previousValue);
+                        OnNavigationPropertyChanged("UnidadGestionPadre");
+                    }
+                }
+            }
+        }
+
+        private UnidadGestion _unidadGestionPadre;
+
+        [DataMember]
+        public TrackableCollection<UnidadGestion> UnidadesGestionHijas
+        {
+            get
+            {
+                if (_unidadesGestionHijas == null)
+                {
+                    _unidadesGestionHijas = new TrackableCollection<UnidadGestion>();
+                    _unidadesGestionHijas.CollectionChanged += FixupUnidadesGestionHijas;
+                }
+                return _unidadesGestionHijas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_unidadesGestionHijas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_unidadesGestionHijas != null)
+                    {
+                        _unidadesGestionHijas.CollectionChanged -= FixupUnidadesGestionHijas;
+                    }
+                    _unidadesGestionHijas = value;
+                    if (_unidadesGestionHijas != null)
+                    {
+                        _unidadesGestionHijas.CollectionChanged += FixupUnidadesGestionHijas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("UnidadesGestionHijas");
+                }
+            }
+        }
+
+        private TrackableCollection<UnidadGestion> _unidadesGestionHijas;
 
         #endregion
 
@@ -285,11 +387,124 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Estructuras.Clear();
+            UnidadGestionPadre = null;
+            UnidadesGestionHijas.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupEstructuras(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (EstructuraUnidadGestion item in e.NewItems)
+                {
+                    item.UnidadGestion = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Estructuras", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (EstructuraUnidadGestion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.UnidadGestion, this))
+                    {
+                        item.UnidadGestion = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Estructuras", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupUnidadGestionPadre(UnidadGestion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.UnidadesGestionHijas.Contains(this))
+            {
+                previousValue.UnidadesGestionHijas.Remove(this);
+            }
+            if (UnidadGestionPadre != null)
+            {
+                if (!UnidadGestionPadre.UnidadesGestionHijas.Contains(this))
+                {
+                    UnidadGestionPadre.UnidadesGestionHijas.Add(this);
+                }
+                IDUnidadGestionPadre = UnidadGestionPadre.IDUnidadGestion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadGestionPadre")
+                    && (((UnidadGestion)ChangeTracker.OriginalValues["UnidadGestionPadre"]) == UnidadGestionPadre))
+                {
+                    ChangeTracker.OriginalValues.Remove("UnidadGestionPadre");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("UnidadGestionPadre", previousValue);
+                }
+                if (UnidadGestionPadre != null && !UnidadGestionPadre.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    UnidadGestionPadre.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUnidadesGestionHijas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (UnidadGestion item in e.NewItems)
+                {
+                    item.UnidadGestionPadre = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("UnidadesGestionHijas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (UnidadGestion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.UnidadGestionPadre, this))
+                    {
+                        item.UnidadGestionPadre = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("UnidadesGestionHijas", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

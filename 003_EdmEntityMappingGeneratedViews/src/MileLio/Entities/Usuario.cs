@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Empleado))]
+    [KnownType(typeof(Imagen))]
     public partial class Usuario : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -181,6 +182,30 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDFoto
+        {
+            get { return _iDFoto; }
+            set
+            {
+                if (_iDFoto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFoto", _iDFoto);
+                    if (!IsDeserializing)
+                    {
+                        if (Foto != null && Foto.IDImagen != value)
+                        {
+                            Foto = null;
+                        }
+                    }
+                    _iDFoto = value;
+                    OnPropertyChanged("IDFoto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFoto;
+
         #endregion
 
         #region Navigation Properties
@@ -205,6 +230,27 @@ namespace MileLio.Entities
         }
 
         private Empleado _empleado;
+
+        [DataMember]
+        public Imagen Foto
+        {
+            get { return _foto; }
+            set
+            {
+                if (!ReferenceEquals(_foto, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _foto;
+                    _foto = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupFoto(previousValue);
+                        OnNavigationPropertyChanged("Foto");
+                    }
+                }
+            }
+        }
+
+        private Imagen _foto;
 
         #endregion
 
@@ -291,6 +337,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Empleado = null;
+            Foto = null;
         }
 
         #endregion
@@ -320,6 +367,34 @@ namespace MileLio.Entities
                 if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Empleado.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFoto(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Foto != null)
+            {
+                IDFoto = Foto.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Foto")
+                    && (((Imagen)ChangeTracker.OriginalValues["Foto"]) == Foto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Foto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Foto", previousValue);
+                }
+                if (Foto != null && !Foto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Foto.StartTracking();
                 }
             }
         }
