@@ -30,7 +30,11 @@ namespace MileLio.Tests
             facade.DeleteObject(deposito);
             Assert.Null(facade.GetObjectByCode<Deposito>("P4M-D"));
             using (var ctx = BaseDeDatos.Contexto())
-                Assert.True(ctx.CreateObjectSet<Deposito>("DepositoSet").Single(x => x.Codigo == "P4M-D").Borrado);
+            {
+                Deposito borrado = ctx.CreateObjectSet<Deposito>("DepositoSet").Single(x => x.Codigo == "P4M-D");
+                Assert.True(borrado.Borrado);
+                Assert.Equal(s.Usuario, borrado.UsrModificacion);
+            }
 
             long idVentana;
             using (var ctx = BaseDeDatos.Contexto())
