@@ -96,6 +96,14 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void ElRegistroDeAuditoriaVaALaBaseComoSQLDirecto()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("P4P").Abrir();
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.Throws<NotSupportedException>(() => facade.AddAuiditLog(ctx, "P4P", "prueba"));
+        }
+
+        [Fact]
         public void LosGadgetsYVentanasDelUsuarioSeGuardanConfiguranYBorran()
         {
             Sesion s = BaseDeDatos.NuevaSesion("P4Q");
