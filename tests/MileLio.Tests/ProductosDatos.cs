@@ -5,6 +5,15 @@ using MileLio.Entities;
 namespace MileLio.Tests
 {
     /// <summary>
+    /// The product tests run one at a time and apart from the other classes: the stand-in database can
+    /// lock up when many writers of the same tables run at once.
+    /// </summary>
+    [Xunit.CollectionDefinition("Productos", DisableParallelization = true)]
+    public class ColeccionProductos
+    {
+    }
+
+    /// <summary>
     /// A product with its size chart, one value of a category, a related product and one company
     /// SKU of the session's company with a barcode and a price.
     /// </summary>
