@@ -38,7 +38,6 @@ using AsientosCommon;
 using System.Xml.Serialization;
 using MileLio.Commons.Enums;
 using System.Data.SqlClient;
-using ZaltaRio.Enums;
 
 namespace MileLio.Common.BL
 {

@@ -25,7 +25,7 @@ namespace MileLio.Common.BL
                        Nombre_Producto = s.ProductoEmpresa.Producto.Nombre,
                        ID_Calidad = s.IDCalidad,
                        Calidad_Nombre = s.Calidad.Nombre,
-                       ID_Unidad_Gestion = s.ProductoEmpresa.Producto.IDUnidadGestion
+                       ID_Unidad_Gestion = s.ProductoEmpresa.Producto.IDUnidadGestion ?? 0
                    };
         }
 
@@ -36,10 +36,10 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// The company's SKUs that the filter, the qualities (none: all) and the management unit with
+        /// The company's SKUs, read from their tables, that the filter, the qualities (none: all) and the management unit with
         /// its descendants pick.
         /// </summary>
-        public List<SKUEmpresaSelectionData> GetSKUsEmpresaByFilter(List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas, bool conCategorias, bool conPrecio, ProductoFilterParam filter, EntityID<ListaPrecio> idListaPrecio = null, bool soloConPrecio = false, EntityID<Sucursal> idSucursal = null)
+        internal List<SKUEmpresaSelectionData> GetSKUsEmpresaDeTablas(List<Calidad> calidadesFiltrar, List<UnidadGestion> allUnidadesGestionFiltradas, ProductoFilterParam filter)
         {
             if (filter == null) filter = new ProductoFilterParam();
             if (allUnidadesGestionFiltradas == null && filter.UnidadGestion != null) throw new ErrorDeProgramacionException("allUnidadesGestionFiltradas debe ser distinto de NULL, si no se desea filtrar, se deben pasar todas");
@@ -58,7 +58,7 @@ namespace MileLio.Common.BL
             if (filter.UnidadGestion != null)
             {
                 var ids = UnidadesGestionDescendientes(filter.UnidadGestion.IDUnidadGestion, allUnidadesGestionFiltradas);
-                skus = skus.Where(x => x.ID_Unidad_Gestion.HasValue && ids.Contains(x.ID_Unidad_Gestion.Value));
+                skus = skus.Where(x => ids.Contains(x.ID_Unidad_Gestion));
             }
             return skus.ToList();
         }

@@ -55,7 +55,7 @@ namespace MileLio.Common.BL
             return lineas.Select(x => Tuple.Create(x.IDSKUEmpresa, x.Deposito, x.CantidadEnviar)).ToList();
         }
 
-        private Dictionary<long, long?> SucursalesDeDepositos()
+        private Dictionary<long, long> SucursalesDeDepositos()
         {
             return Context.EmptyDepositoSet.Select(x => new { x.IDDeposito, x.IDSucursal }).ToList().ToDictionary(x => x.IDDeposito, x => x.IDSucursal);
         }
@@ -122,11 +122,11 @@ namespace MileLio.Common.BL
         {
             var sucursales = SucursalesDeDepositos();
             var movimientos = Movimientos(null, null, null, null, usarFechaHastaComoColumnaStockEnDeposito ? fechaHasta : null)
-                              .Where(m => sucursales[m.IDDeposito].HasValue && idsSucursales.Contains(sucursales[m.IDDeposito].Value)).ToList();
+                              .Where(m => idsSucursales.Contains(sucursales[m.IDDeposito])).ToList();
             IEnumerable<SKUEmpresaSelectionData> skus = skusEmpresa;
             if (fechaDesde.HasValue || fechaHasta.HasValue)
             {
-                var movidos = new HashSet<long>(Movimientos(null, null, null, fechaDesde, fechaHasta).Where(m => sucursales[m.IDDeposito].HasValue && idsSucursales.Contains(sucursales[m.IDDeposito].Value)).Select(m => m.IDSKUEmpresa));
+                var movidos = new HashSet<long>(Movimientos(null, null, null, fechaDesde, fechaHasta).Where(m => idsSucursales.Contains(sucursales[m.IDDeposito])).Select(m => m.IDSKUEmpresa));
                 skus = skus.Where(x => x != null && movidos.Contains(x.ID));
             }
             return Consultar(skus, idsSucursales.Select(x => (long?)x), movimientos, d => d.HasValue && sucursales.ContainsKey(d.Value) ? sucursales[d.Value] : null,
@@ -135,7 +135,7 @@ namespace MileLio.Common.BL
 
         public List<ConsultaStock> GetConsultaStockSKUsEmpresa(List<long> idsProductos, List<long> idsSucursales, bool calcularStockTeorico)
         {
-            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaByFilter(null, null, false, false, null)
+            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaDeTablas(null, null, null)
                                                                                    .Where(x => idsProductos.Contains(x.ID_Producto_Empresa)).ToList();
             return GetConsultaStockSKUsEmpresa(skus, idsSucursales, calcularStockTeorico);
         }
@@ -149,7 +149,7 @@ namespace MileLio.Common.BL
             var depositos = Context.EmptyDepositoSet.Where(x => x.Sucursal.IDEmpresa == idEmpresa).Select(x => new { x.IDDeposito, x.IDSucursal }).ToList();
             if (idSucursal != null)
                 depositos = depositos.Where(x => x.IDSucursal == idSucursal.ID).ToList();
-            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaByFilter(null, null, false, false, null)
+            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaDeTablas(null, null, null)
                                                                                    .Where(x => x.ID_Producto_Empresa == idProductoEmpresa).ToList();
             var sucursales = depositos.ToDictionary(x => x.IDDeposito, x => x.IDSucursal);
             return Consultar(skus, depositos.Select(x => (long?)x.IDDeposito), Movimientos(IDsHelper.GetIDOrNull(idSucursal), null, null, null, null), x => x, false, calcularStockTeorico, false,
@@ -162,7 +162,7 @@ namespace MileLio.Common.BL
         public Dictionary<long, StockSKUSucursales> GetFotoStockOtrasSucursales(List<EntityID<Producto>> idsProductos)
         {
             var productos = idsProductos.Select(x => x.ID).ToList();
-            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaByFilter(null, null, false, false, null)
+            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaDeTablas(null, null, null)
                                                                                    .Where(x => productos.Contains(x.ID_Producto)).ToList();
             var otras = Empresa.Sucursales.Where(x => Sucursal == null || x.IDSucursal != Sucursal.IDSucursal).Select(x => x.IDSucursal).ToList();
             return GetConsultaStockSKUsEmpresa(skus, otras, false)
@@ -177,14 +177,14 @@ namespace MileLio.Common.BL
 
         public List<MovimientoStockSelectionData> GetAllMovimientosDeStock(ProductoFilterParam productoFilter, bool incluirCategorias, EntityID<Sucursal> idSucursal, EntityID<Deposito> idDeposito, DateTime fechaDesde, DateTime fechaHasta, List<UnidadGestion> allUnidadesGestionFiltradas, bool usarHoras)
         {
-            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaByFilter(null, allUnidadesGestionFiltradas, incluirCategorias, false, productoFilter);
+            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaDeTablas(null, allUnidadesGestionFiltradas, productoFilter);
             return MovimientosDeStock(skus, IDsHelper.GetIDOrNull(idSucursal), IDsHelper.GetIDOrNull(idDeposito), fechaDesde, fechaHasta, usarHoras);
         }
 
         public List<MovimientoStockSelectionData> GetAllMovimientosDeStock(EntityID<SKUEmpresa> idSKUEmpresa, EntityID<Deposito> idDeposito, DateTime fechaDesde, DateTime fechaHasta, List<UnidadGestion> allUnidadesGestionFiltradas, bool usarHoras)
         {
             var filtro = new ProductoFilterParam { IdsSKUsEmpresa = new List<long> { idSKUEmpresa.ID } };
-            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaByFilter(null, allUnidadesGestionFiltradas, false, false, filtro);
+            var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).GetSKUsEmpresaDeTablas(null, allUnidadesGestionFiltradas, filtro);
             return MovimientosDeStock(skus, null, IDsHelper.GetIDOrNull(idDeposito), fechaDesde, fechaHasta, usarHoras);
         }
 

@@ -7,7 +7,6 @@ using EFacturaFirmador;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
-using ZaltaRio.Enums;
 
 namespace ZaltaRio
 {

@@ -1,5 +1,5 @@
 using System;
-using ZaltaRio.Enums;
+using MileLio.Commons.Utils;
 
 namespace ZaltaRio
 {

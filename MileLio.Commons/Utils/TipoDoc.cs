@@ -18,6 +18,9 @@ namespace MileLio.Commons.Utils
         FondoFijoCajero,
         FondoFijoCajeroCierre,
         DocActCtaBancaria,
-        LiquidacionSueldo
+        LiquidacionSueldo,
+        Venta,
+        Stock,
+        Viaje
     }
 }

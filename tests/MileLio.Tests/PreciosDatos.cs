@@ -60,8 +60,8 @@ namespace MileLio.Tests
                 ctx.AddObject("ProductoSet", producto);
                 ctx.SaveChanges();
                 var pe = new ProductoEmpresa { Producto = producto, IDEmpresa = s.Empresa };
-                var a = new SKUEmpresa { ProductoEmpresa = pe, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "A", Nombre = "A" } };
-                var b = new SKUEmpresa { ProductoEmpresa = pe, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "B", Nombre = "B" } };
+                var a = new SKUEmpresa { ProductoEmpresa = pe, SKU = new SKU { Producto = producto }, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "A", Nombre = "A" } };
+                var b = new SKUEmpresa { ProductoEmpresa = pe, SKU = new SKU { Producto = producto }, IDEmpresa = s.Empresa, Calidad = new Calidad { Codigo = codigo + "B", Nombre = "B" } };
                 ctx.AddObject("SKUEmpresaSet", a);
                 ctx.AddObject("SKUEmpresaSet", b);
                 var deposito = ctx.EmptyDepositoSet.First(x => x.IDSucursal == s.Sucursal);
@@ -71,6 +71,14 @@ namespace MileLio.Tests
                 var otraUbicacion = new DepositoUbicacion { Deposito = otroDeposito, CodigoBarras = codigo + "-U2" };
                 ctx.AddObject("DepositoUbicacionSet", ubicacion);
                 ctx.AddObject("DepositoUbicacionSet", otraUbicacion);
+                ctx.SaveChanges();
+                foreach (var sku in new[] { a, b })
+                    ctx.AddObject("ALL_SKU_INFO", new ALL_SKU_INFO
+                    {
+                        ID_SKU_Empresa = sku.IDSKUEmpresa, ID_SKU = sku.IDSKU, ID_Producto = producto.IDProducto, ID_Producto_Empresa = pe.IDProductoEmpresa,
+                        ID_Empresa = s.Empresa, ID_Calidad = sku.IDCalidad, CALIDAD_COD = sku.Calidad.Codigo, Calidad_Nombre = sku.Calidad.Nombre,
+                        Nombre_Producto = producto.Nombre, Codigo_Interno = producto.CodigoInterno, Codigo_Barras = sku.Calidad.Codigo, Activo = true
+                    });
                 ctx.SaveChanges();
                 return new Stock
                 {

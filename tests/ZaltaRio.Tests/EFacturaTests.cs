@@ -5,7 +5,6 @@ using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using Xunit;
-using ZaltaRio.Enums;
 using Linea = MileLio.Entities.FacturaSelectionData.FacturaLineaSelectionData;
 
 namespace ZaltaRio.Tests

@@ -39,6 +39,13 @@ class Entity:
     def key(self, ents):
         return self.props[0] if not self.base else ents[self.base].key(ents)
 
+    def keys(self, ents):
+        # Several properties marked key make a composite key (no identity then).
+        if self.base:
+            return ents[self.base].keys(ents)
+        marked = [p for p in self.props if p['key']]
+        return marked if len(marked) > 1 else [self.props[0]]
+
     def root(self, ents):
         return self if not self.base else ents[self.base].root(ents)
 

@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(EstructuraUnidadGestion))]
+    [KnownType(typeof(ValorCategoria))]
     public partial class CategoriaProducto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -221,6 +222,42 @@ namespace MileLio.Entities
 
         private TrackableCollection<EstructuraUnidadGestion> _estructurasUnidadGestion;
 
+        [DataMember]
+        public TrackableCollection<ValorCategoria> Valores
+        {
+            get
+            {
+                if (_valores == null)
+                {
+                    _valores = new TrackableCollection<ValorCategoria>();
+                    _valores.CollectionChanged += FixupValores;
+                }
+                return _valores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged -= FixupValores;
+                    }
+                    _valores = value;
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged += FixupValores;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Valores");
+                }
+            }
+        }
+
+        private TrackableCollection<ValorCategoria> _valores;
+
         #endregion
 
         #region Change Tracking
@@ -306,6 +343,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             EstructurasUnidadGestion.Clear();
+            Valores.Clear();
         }
 
         #endregion
@@ -344,6 +382,43 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("EstructurasUnidadGestion", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupValores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    item.Categoria = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Valores", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ValorCategoria item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Categoria, this))
+                    {
+                        item.Categoria = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
                     }
                 }
             }

@@ -10,6 +10,7 @@ namespace MileLio.Entities
     [KnownType(typeof(ClienteFinalRetail))]
     [KnownType(typeof(Empleado))]
     [KnownType(typeof(FidelizacionCliente))]
+    [KnownType(typeof(TipoDocumentoIdentidad))]
     public partial class ClienteRetail : Cliente
     {
         #region Primitive Properties
@@ -48,9 +49,54 @@ namespace MileLio.Entities
 
         private string _documentoIdentidad;
 
+        [DataMember]
+        public Nullable<long> IDTipoDocIdentidad
+        {
+            get { return _iDTipoDocIdentidad; }
+            set
+            {
+                if (_iDTipoDocIdentidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocIdentidad", _iDTipoDocIdentidad);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocIdentidad != null && TipoDocIdentidad.IDTipoDocumentoIdentidad != value)
+                        {
+                            TipoDocIdentidad = null;
+                        }
+                    }
+                    _iDTipoDocIdentidad = value;
+                    OnPropertyChanged("IDTipoDocIdentidad");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoDocIdentidad;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TipoDocumentoIdentidad TipoDocIdentidad
+        {
+            get { return _tipoDocIdentidad; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocIdentidad, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoDocIdentidad;
+                    _tipoDocIdentidad = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoDocIdentidad(previousValue);
+                        OnNavigationPropertyChanged("TipoDocIdentidad");
+                    }
+                }
+            }
+        }
+
+        private TipoDocumentoIdentidad _tipoDocIdentidad;
 
         [DataMember]
         public TrackableCollection<FidelizacionCliente> Fidelizaciones
@@ -95,12 +141,41 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            TipoDocIdentidad = null;
             Fidelizaciones.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTipoDocIdentidad(TipoDocumentoIdentidad previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoDocIdentidad != null)
+            {
+                IDTipoDocIdentidad = TipoDocIdentidad.IDTipoDocumentoIdentidad;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocIdentidad")
+                    && (((TipoDocumentoIdentidad)ChangeTracker.OriginalValues["TipoDocIdentidad"]) == TipoDocIdentidad))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoDocIdentidad");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoDocIdentidad", previousValue);
+                }
+                if (TipoDocIdentidad != null && !TipoDocIdentidad.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoDocIdentidad.StartTracking();
+                }
+            }
+        }
 
         private void FixupFidelizaciones(object sender, NotifyCollectionChangedEventArgs e)
         {

@@ -79,6 +79,23 @@ namespace MileLio.Entities
         private decimal _costoValor;
 
         [DataMember]
+        public long IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private long _iDMoneda;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }

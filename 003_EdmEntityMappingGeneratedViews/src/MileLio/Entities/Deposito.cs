@@ -98,7 +98,7 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public Nullable<long> IDSucursal
+        public long IDSucursal
         {
             get { return _iDSucursal; }
             set
@@ -119,7 +119,7 @@ namespace MileLio.Entities
             }
         }
 
-        private Nullable<long> _iDSucursal;
+        private long _iDSucursal;
 
         [DataMember]
         public long UsrCreacion

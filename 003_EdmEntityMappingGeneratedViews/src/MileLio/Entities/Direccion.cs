@@ -181,6 +181,40 @@ namespace MileLio.Entities
         private string _numero;
 
         [DataMember]
+        public string Apartamento
+        {
+            get { return _apartamento; }
+            set
+            {
+                if (_apartamento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Apartamento", _apartamento);
+                    _apartamento = value;
+                    OnPropertyChanged("Apartamento");
+                }
+            }
+        }
+
+        private string _apartamento;
+
+        [DataMember]
+        public string Localidad
+        {
+            get { return _localidad; }
+            set
+            {
+                if (_localidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Localidad", _localidad);
+                    _localidad = value;
+                    OnPropertyChanged("Localidad");
+                }
+            }
+        }
+
+        private string _localidad;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }

@@ -424,6 +424,23 @@ namespace MileLio.Entities
 
         private long _iDEmpresa;
 
+        [DataMember]
+        public string VersionApp
+        {
+            get { return _versionApp; }
+            set
+            {
+                if (_versionApp != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VersionApp", _versionApp);
+                    _versionApp = value;
+                    OnPropertyChanged("VersionApp");
+                }
+            }
+        }
+
+        private string _versionApp;
+
         #endregion
 
         #region Navigation Properties

@@ -8,6 +8,8 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(CategoriaProducto))]
+    [KnownType(typeof(UnidadGestion))]
+    [KnownType(typeof(ValorCategoria))]
     public partial class EstructuraUnidadGestion : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -155,6 +157,57 @@ namespace MileLio.Entities
         private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
+        public bool DefineSKU
+        {
+            get { return _defineSKU; }
+            set
+            {
+                if (_defineSKU != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DefineSKU", _defineSKU);
+                    _defineSKU = value;
+                    OnPropertyChanged("DefineSKU");
+                }
+            }
+        }
+
+        private bool _defineSKU;
+
+        [DataMember]
+        public bool TodosValores
+        {
+            get { return _todosValores; }
+            set
+            {
+                if (_todosValores != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TodosValores", _todosValores);
+                    _todosValores = value;
+                    OnPropertyChanged("TodosValores");
+                }
+            }
+        }
+
+        private bool _todosValores;
+
+        [DataMember]
+        public int OrdenDespliegue
+        {
+            get { return _ordenDespliegue; }
+            set
+            {
+                if (_ordenDespliegue != value)
+                {
+                    ChangeTracker.RecordOriginalValue("OrdenDespliegue", _ordenDespliegue);
+                    _ordenDespliegue = value;
+                    OnPropertyChanged("OrdenDespliegue");
+                }
+            }
+        }
+
+        private int _ordenDespliegue;
+
+        [DataMember]
         public long IDUnidadGestion
         {
             get { return _iDUnidadGestion; }
@@ -163,6 +216,13 @@ namespace MileLio.Entities
                 if (_iDUnidadGestion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    if (!IsDeserializing)
+                    {
+                        if (UnidadGestion != null && UnidadGestion.IDUnidadGestion != value)
+                        {
+                            UnidadGestion = null;
+                        }
+                    }
                     _iDUnidadGestion = value;
                     OnPropertyChanged("IDUnidadGestion");
                 }
@@ -195,6 +255,63 @@ namespace MileLio.Entities
         }
 
         private CategoriaProducto _categoriaProducto;
+
+        [DataMember]
+        public UnidadGestion UnidadGestion
+        {
+            get { return _unidadGestion; }
+            set
+            {
+                if (!ReferenceEquals(_unidadGestion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _unidadGestion;
+                    _unidadGestion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupUnidadGestion(previousValue);
+                        OnNavigationPropertyChanged("UnidadGestion");
+                    }
+                }
+            }
+        }
+
+        private UnidadGestion _unidadGestion;
+
+        [DataMember]
+        public TrackableCollection<ValorCategoria> Valores
+        {
+            get
+            {
+                if (_valores == null)
+                {
+                    _valores = new TrackableCollection<ValorCategoria>();
+                    _valores.CollectionChanged += FixupValores;
+                }
+                return _valores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged -= FixupValores;
+                    }
+                    _valores = value;
+                    if (_valores != null)
+                    {
+                        _valores.CollectionChanged += FixupValores;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Valores");
+                }
+            }
+        }
+
+        private TrackableCollection<ValorCategoria> _valores;
 
         #endregion
 
@@ -281,6 +398,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             CategoriaProducto = null;
+            UnidadGestion = null;
+            Valores.Clear();
         }
 
         #endregion
@@ -319,6 +438,74 @@ namespace MileLio.Entities
                 if (CategoriaProducto != null && !CategoriaProducto.ChangeTracker.ChangeTrackingEnabled)
                 {
                     CategoriaProducto.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUnidadGestion(UnidadGestion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Estructuras.Contains(this))
+            {
+                previousValue.Estructuras.Remove(this);
+            }
+            if (UnidadGestion != null)
+            {
+                if (!UnidadGestion.Estructuras.Contains(this))
+                {
+                    UnidadGestion.Estructuras.Add(this);
+                }
+                IDUnidadGestion = UnidadGestion.IDUnidadGestion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadGestion")
+                    && (((UnidadGestion)ChangeTracker.OriginalValues["UnidadGestion"]) == UnidadGestion))
+                {
+                    ChangeTracker.OriginalValues.Remove("UnidadGestion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("UnidadGestion", previousValue);
+                }
+                if (UnidadGestion != null && !UnidadGestion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    UnidadGestion.StartTracking();
+                }
+            }
+        }
+
+        private void FixupValores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Valores", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ValorCategoria item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
+                    }
                 }
             }
         }

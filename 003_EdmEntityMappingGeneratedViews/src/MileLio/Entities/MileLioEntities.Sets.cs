@@ -4,6 +4,19 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
+        public ObjectQuery<Direccion> _EmptyDireccionSet
+        {
+            get
+            {
+                if (_allEmptyDireccion == null)
+                {
+                    _allEmptyDireccion = CreateObjectSet<Direccion>("DireccionSet");
+                }
+                return _allEmptyDireccion;
+            }
+        }
+        private ObjectQuery<Direccion> _allEmptyDireccion;
+
         public ObjectQuery<Documento> EmptyDocumentoSet
         {
             get
@@ -57,6 +70,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<TipoDocumento> _emptyTipoDocumento;
+
+        public ObjectQuery<TipoDocumento> _EmptyTipoDocumentoSet
+        {
+            get
+            {
+                if (_allEmptyTipoDocumento == null)
+                {
+                    _allEmptyTipoDocumento = CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
+                }
+                return _allEmptyTipoDocumento;
+            }
+        }
+        private ObjectQuery<TipoDocumento> _allEmptyTipoDocumento;
 
         public ObjectQuery<POS> EmptyPOSSet
         {
@@ -276,7 +302,7 @@ namespace MileLio.Entities
             {
                 if (_empresaSet == null)
                 {
-                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda");
+                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda").Include("GrupoComercial");
                     _empresaSet = _empresaSet.Where("it.Borrado = false");
                 }
                 return _empresaSet;
@@ -406,6 +432,48 @@ namespace MileLio.Entities
         }
         private ObjectQuery<SKUEmpresa> _emptySKUEmpresa;
 
+        public ObjectQuery<SKUEmpresa> SKUEmpresaSet
+        {
+            get
+            {
+                if (_sKUEmpresaSet == null)
+                {
+                    _sKUEmpresaSet = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet").Include("SKU").Include("ProductoEmpresa").Include("Calidad").Include("Costo");
+                    _sKUEmpresaSet = _sKUEmpresaSet.Where("it.Borrado = false");
+                }
+                return _sKUEmpresaSet;
+            }
+        }
+        private ObjectQuery<SKUEmpresa> _sKUEmpresaSet;
+
+        public ObjectQuery<SKU> SKUSet
+        {
+            get
+            {
+                if (_sKUSet == null)
+                {
+                    _sKUSet = CreateObjectSet<SKU>("SKUSet").Include("Producto").Include("Talle");
+                    _sKUSet = _sKUSet.Where("it.Borrado = false");
+                }
+                return _sKUSet;
+            }
+        }
+        private ObjectQuery<SKU> _sKUSet;
+
+        public ObjectQuery<SKU> EmptySKUSet
+        {
+            get
+            {
+                if (_emptySKU == null)
+                {
+                    _emptySKU = CreateObjectSet<SKU>("SKUSet");
+                    _emptySKU = _emptySKU.Where("it.Borrado = false");
+                }
+                return _emptySKU;
+            }
+        }
+        private ObjectQuery<SKU> _emptySKU;
+
         public ObjectQuery<SKU> _EmptySKUSet
         {
             get
@@ -432,6 +500,33 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Producto> _emptyProducto;
+
+        public ObjectQuery<Producto> ProductoSet
+        {
+            get
+            {
+                if (_productoSet == null)
+                {
+                    _productoSet = CreateObjectSet<Producto>("ProductoSet").Include("Talleria").Include("CurvaTalles").Include("ImagenPrincipal").Include("UnidadGestion").Include("ProductoSustituto").Include("UnidadStockDefecto").Include("UnidadVtaDefecto").Include("Temporada").Include("TipoProducto");
+                    _productoSet = _productoSet.Where("it.Borrado = false");
+                }
+                return _productoSet;
+            }
+        }
+        private ObjectQuery<Producto> _productoSet;
+
+        public ObjectQuery<Producto> _ProductoSet
+        {
+            get
+            {
+                if (_allProducto == null)
+                {
+                    _allProducto = CreateObjectSet<Producto>("ProductoSet").Include("Talleria").Include("CurvaTalles").Include("ImagenPrincipal").Include("UnidadGestion").Include("ProductoSustituto").Include("UnidadStockDefecto").Include("UnidadVtaDefecto").Include("Temporada").Include("TipoProducto");
+                }
+                return _allProducto;
+            }
+        }
+        private ObjectQuery<Producto> _allProducto;
 
         public ObjectQuery<CodigoBarra> EmptyCodigoBarraSet
         {
@@ -472,6 +567,33 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<CategoriaProducto> _allEmptyCategoriaProducto;
+
+        public ObjectQuery<CategoriaProducto> CategoriaProductoSet
+        {
+            get
+            {
+                if (_categoriaProductoSet == null)
+                {
+                    _categoriaProductoSet = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                    _categoriaProductoSet = _categoriaProductoSet.Where("it.Borrado = false");
+                }
+                return _categoriaProductoSet;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _categoriaProductoSet;
+
+        public ObjectQuery<CategoriaProducto> _CategoriaProductoSet
+        {
+            get
+            {
+                if (_allCategoriaProducto == null)
+                {
+                    _allCategoriaProducto = CreateObjectSet<CategoriaProducto>("CategoriaProductoSet");
+                }
+                return _allCategoriaProducto;
+            }
+        }
+        private ObjectQuery<CategoriaProducto> _allCategoriaProducto;
 
         public ObjectQuery<ValorCategoria> EmptyValorCategoriaSet
         {
@@ -514,6 +636,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Talle> _talleSet;
+
+        public ObjectQuery<Talle> _EmptyTalleSet
+        {
+            get
+            {
+                if (_allEmptyTalle == null)
+                {
+                    _allEmptyTalle = CreateObjectSet<Talle>("TalleSet");
+                }
+                return _allEmptyTalle;
+            }
+        }
+        private ObjectQuery<Talle> _allEmptyTalle;
 
         public ObjectQuery<Calidad> EmptyCalidadSet
         {
@@ -570,6 +705,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Usuario> _allEmptyUsuario;
 
+        public ObjectQuery<Cliente> _EmptyClienteSet
+        {
+            get
+            {
+                if (_allEmptyCliente == null)
+                {
+                    _allEmptyCliente = CreateObjectSet<Cliente>("ClienteSet");
+                }
+                return _allEmptyCliente;
+            }
+        }
+        private ObjectQuery<Cliente> _allEmptyCliente;
+
         public ObjectQuery<Cliente> EmptyClienteSet
         {
             get
@@ -583,6 +731,20 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Cliente> _emptyCliente;
+
+        public ObjectQuery<ClienteRetail> EmptyClienteRetailSet
+        {
+            get
+            {
+                if (_emptyClienteRetail == null)
+                {
+                    _emptyClienteRetail = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteRetail>();
+                    _emptyClienteRetail = _emptyClienteRetail.Where("it.Borrado = false");
+                }
+                return _emptyClienteRetail;
+            }
+        }
+        private ObjectQuery<ClienteRetail> _emptyClienteRetail;
 
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
@@ -611,6 +773,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Moneda> _emptyMoneda;
 
+        public ObjectQuery<Moneda> MonedaSet
+        {
+            get
+            {
+                if (_monedaSet == null)
+                {
+                    _monedaSet = CreateObjectSet<Moneda>("MonedaSet");
+                    _monedaSet = _monedaSet.Where("it.Borrado = false");
+                }
+                return _monedaSet;
+            }
+        }
+        private ObjectQuery<Moneda> _monedaSet;
+
         public ObjectQuery<Deposito> EmptyDepositoSet
         {
             get
@@ -624,6 +800,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Deposito> _emptyDeposito;
+
+        public ObjectQuery<Deposito> _EmptyDepositoSet
+        {
+            get
+            {
+                if (_allEmptyDeposito == null)
+                {
+                    _allEmptyDeposito = CreateObjectSet<Deposito>("DepositoSet");
+                }
+                return _allEmptyDeposito;
+            }
+        }
+        private ObjectQuery<Deposito> _allEmptyDeposito;
 
         public ObjectQuery<ConsultaSQL> ConsultaSQLSet
         {
@@ -689,6 +878,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<PermisoSeguridad> _emptyPermisoSeguridad;
+
+        public ObjectQuery<EstructuraUnidadGestion> EmptyEstructuraUnidadGestionSet
+        {
+            get
+            {
+                if (_emptyEstructuraUnidadGestion == null)
+                {
+                    _emptyEstructuraUnidadGestion = CreateObjectSet<EstructuraUnidadGestion>("EstructuraUnidadGestionSet");
+                }
+                return _emptyEstructuraUnidadGestion;
+            }
+        }
+        private ObjectQuery<EstructuraUnidadGestion> _emptyEstructuraUnidadGestion;
 
         public ObjectQuery<ListaPrecio> ListaPrecioSet
         {
@@ -984,6 +1186,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
 
+        public ObjectQuery<ProductoEmpresa> ProductoEmpresaSet
+        {
+            get
+            {
+                if (_productoEmpresaSet == null)
+                {
+                    _productoEmpresaSet = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet").Include("Producto").Include("Costo").Include("Impuesto");
+                    _productoEmpresaSet = _productoEmpresaSet.Where("it.Borrado = false");
+                }
+                return _productoEmpresaSet;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _productoEmpresaSet;
+
         public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
         {
             get
@@ -1063,6 +1279,87 @@ namespace MileLio.Entities
         }
         private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
 
+        public ObjectQuery<SKUSucursal> EmptySKUSucursalSet
+        {
+            get
+            {
+                if (_emptySKUSucursal == null)
+                {
+                    _emptySKUSucursal = CreateObjectSet<SKUSucursal>("SKUSucursalSet");
+                    _emptySKUSucursal = _emptySKUSucursal.Where("it.Borrado = false");
+                }
+                return _emptySKUSucursal;
+            }
+        }
+        private ObjectQuery<SKUSucursal> _emptySKUSucursal;
+
+        public ObjectQuery<PropiedadProducto> EmptyPropiedadProductoSet
+        {
+            get
+            {
+                if (_emptyPropiedadProducto == null)
+                {
+                    _emptyPropiedadProducto = CreateObjectSet<PropiedadProducto>("PropiedadProductoSet");
+                }
+                return _emptyPropiedadProducto;
+            }
+        }
+        private ObjectQuery<PropiedadProducto> _emptyPropiedadProducto;
+
+        public ObjectQuery<ClienteMayorista> EmptyClienteMayoristaSet
+        {
+            get
+            {
+                if (_emptyClienteMayorista == null)
+                {
+                    _emptyClienteMayorista = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteMayorista>();
+                    _emptyClienteMayorista = _emptyClienteMayorista.Where("it.Borrado = false");
+                }
+                return _emptyClienteMayorista;
+            }
+        }
+        private ObjectQuery<ClienteMayorista> _emptyClienteMayorista;
+
+        public ObjectQuery<CategoriaClienteRetail> EmptyCategoriaClienteRetailSet
+        {
+            get
+            {
+                if (_emptyCategoriaClienteRetail == null)
+                {
+                    _emptyCategoriaClienteRetail = CreateObjectSet<CategoriaClienteRetail>("CategoriaClienteRetailSet");
+                    _emptyCategoriaClienteRetail = _emptyCategoriaClienteRetail.Where("it.Borrado = false");
+                }
+                return _emptyCategoriaClienteRetail;
+            }
+        }
+        private ObjectQuery<CategoriaClienteRetail> _emptyCategoriaClienteRetail;
+
+        public ObjectQuery<GadgetUsuario> EmptyGadgetUsuarioSet
+        {
+            get
+            {
+                if (_emptyGadgetUsuario == null)
+                {
+                    _emptyGadgetUsuario = CreateObjectSet<GadgetUsuario>("GadgetUsuarioSet");
+                }
+                return _emptyGadgetUsuario;
+            }
+        }
+        private ObjectQuery<GadgetUsuario> _emptyGadgetUsuario;
+
+        public ObjectQuery<GadgetWindowUsuario> EmptyGadgetWindowUsuarioSet
+        {
+            get
+            {
+                if (_emptyGadgetWindowUsuario == null)
+                {
+                    _emptyGadgetWindowUsuario = CreateObjectSet<GadgetWindowUsuario>("GadgetWindowUsuarioSet");
+                }
+                return _emptyGadgetWindowUsuario;
+            }
+        }
+        private ObjectQuery<GadgetWindowUsuario> _emptyGadgetWindowUsuario;
+
         public ObjectQuery<Promocion> EmptyPromocionSet
         {
             get
@@ -1141,19 +1438,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<RecalculoComision> _emptyRecalculoComision;
-
-        public ObjectQuery<PropiedadProducto> EmptyPropiedadProductoSet
-        {
-            get
-            {
-                if (_emptyPropiedadProducto == null)
-                {
-                    _emptyPropiedadProducto = CreateObjectSet<PropiedadProducto>("PropiedadProductoSet");
-                }
-                return _emptyPropiedadProducto;
-            }
-        }
-        private ObjectQuery<PropiedadProducto> _emptyPropiedadProducto;
 
         public ObjectQuery<SistemaExterno> SistemaExternoSet
         {

@@ -7,6 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ListaPrecio))]
+    [KnownType(typeof(SKUEmpresa))]
     public partial class PrecioSKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -104,6 +106,13 @@ namespace MileLio.Entities
                 if (_iDListaPrecio != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing)
+                    {
+                        if (ListaPrecio != null && ListaPrecio.IDListaPrecio != value)
+                        {
+                            ListaPrecio = null;
+                        }
+                    }
                     _iDListaPrecio = value;
                     OnPropertyChanged("IDListaPrecio");
                 }
@@ -121,6 +130,13 @@ namespace MileLio.Entities
                 if (_iDSKUEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (SKUEmpresa != null && SKUEmpresa.IDSKUEmpresa != value)
+                        {
+                            SKUEmpresa = null;
+                        }
+                    }
                     _iDSKUEmpresa = value;
                     OnPropertyChanged("IDSKUEmpresa");
                 }
@@ -200,6 +216,48 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public SKUEmpresa SKUEmpresa
+        {
+            get { return _sKUEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_sKUEmpresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sKUEmpresa;
+                    _sKUEmpresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSKUEmpresa(previousValue);
+                        OnNavigationPropertyChanged("SKUEmpresa");
+                    }
+                }
+            }
+        }
+
+        private SKUEmpresa _sKUEmpresa;
+
+        [DataMember]
+        public ListaPrecio ListaPrecio
+        {
+            get { return _listaPrecio; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecio, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _listaPrecio;
+                    _listaPrecio = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupListaPrecio(previousValue);
+                        OnNavigationPropertyChanged("ListaPrecio");
+                    }
+                }
+            }
+        }
+
+        private ListaPrecio _listaPrecio;
 
         #endregion
 
@@ -285,11 +343,77 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            SKUEmpresa = null;
+            ListaPrecio = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupSKUEmpresa(SKUEmpresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Precios.Contains(this))
+            {
+                previousValue.Precios.Remove(this);
+            }
+            if (SKUEmpresa != null)
+            {
+                if (!SKUEmpresa.Precios.Contains(this))
+                {
+                    SKUEmpresa.Precios.Add(this);
+                }
+                IDSKUEmpresa = SKUEmpresa.IDSKUEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKUEmpresa")
+                    && (((SKUEmpresa)ChangeTracker.OriginalValues["SKUEmpresa"]) == SKUEmpresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("SKUEmpresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
+                }
+                if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SKUEmpresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ListaPrecio != null)
+            {
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio")
+                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaPrecio"]) == ListaPrecio))
+                {
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                }
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ListaPrecio.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

@@ -7,8 +7,13 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Costo))]
+    [KnownType(typeof(Impuesto))]
+    [KnownType(typeof(PrecioCompetencia))]
+    [KnownType(typeof(PrecioProveedor))]
     [KnownType(typeof(Producto))]
     [KnownType(typeof(PropiedadProducto))]
+    [KnownType(typeof(SKUEmpresa))]
     public partial class ProductoEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -189,6 +194,105 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDCosto
+        {
+            get { return _iDCosto; }
+            set
+            {
+                if (_iDCosto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCosto", _iDCosto);
+                    if (!IsDeserializing)
+                    {
+                        if (Costo != null && Costo.IDCosto != value)
+                        {
+                            Costo = null;
+                        }
+                    }
+                    _iDCosto = value;
+                    OnPropertyChanged("IDCosto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCosto;
+
+        [DataMember]
+        public bool ALiquidar
+        {
+            get { return _aLiquidar; }
+            set
+            {
+                if (_aLiquidar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ALiquidar", _aLiquidar);
+                    _aLiquidar = value;
+                    OnPropertyChanged("ALiquidar");
+                }
+            }
+        }
+
+        private bool _aLiquidar;
+
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+
+        [DataMember]
+        public bool Activo
+        {
+            get { return _activo; }
+            set
+            {
+                if (_activo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Activo", _activo);
+                    _activo = value;
+                    OnPropertyChanged("Activo");
+                }
+            }
+        }
+
+        private bool _activo;
+
+        [DataMember]
+        public Nullable<long> IDImpuesto
+        {
+            get { return _iDImpuesto; }
+            set
+            {
+                if (_iDImpuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuesto", _iDImpuesto);
+                    if (!IsDeserializing)
+                    {
+                        if (Impuesto != null && Impuesto.IDImpuesto != value)
+                        {
+                            Impuesto = null;
+                        }
+                    }
+                    _iDImpuesto = value;
+                    OnPropertyChanged("IDImpuesto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpuesto;
+
         #endregion
 
         #region Navigation Properties
@@ -213,6 +317,135 @@ namespace MileLio.Entities
         }
 
         private Producto _producto;
+
+        [DataMember]
+        public TrackableCollection<SKUEmpresa> SKUsEmpresa
+        {
+            get
+            {
+                if (_sKUsEmpresa == null)
+                {
+                    _sKUsEmpresa = new TrackableCollection<SKUEmpresa>();
+                    _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                }
+                return _sKUsEmpresa;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUsEmpresa, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUsEmpresa != null)
+                    {
+                        _sKUsEmpresa.CollectionChanged -= FixupSKUsEmpresa;
+                    }
+                    _sKUsEmpresa = value;
+                    if (_sKUsEmpresa != null)
+                    {
+                        _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUsEmpresa");
+                }
+            }
+        }
+
+        private TrackableCollection<SKUEmpresa> _sKUsEmpresa;
+
+        [DataMember]
+        public Costo Costo
+        {
+            get { return _costo; }
+            set
+            {
+                if (!ReferenceEquals(_costo, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _costo;
+                    _costo = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCosto(previousValue);
+                        OnNavigationPropertyChanged("Costo");
+                    }
+                }
+            }
+        }
+
+        private Costo _costo;
+
+        [DataMember]
+        public TrackableCollection<PrecioCompetencia> PreciosCompetencia
+        {
+            get
+            {
+                if (_preciosCompetencia == null)
+                {
+                    _preciosCompetencia = new TrackableCollection<PrecioCompetencia>();
+                    _preciosCompetencia.CollectionChanged += FixupPreciosCompetencia;
+                }
+                return _preciosCompetencia;
+            }
+            set
+            {
+                if (!ReferenceEquals(_preciosCompetencia, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_preciosCompetencia != null)
+                    {
+                        _preciosCompetencia.CollectionChanged -= FixupPreciosCompetencia;
+                    }
+                    _preciosCompetencia = value;
+                    if (_preciosCompetencia != null)
+                    {
+                        _preciosCompetencia.CollectionChanged += FixupPreciosCompetencia;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PreciosCompetencia");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioCompetencia> _preciosCompetencia;
+
+        [DataMember]
+        public TrackableCollection<PrecioProveedor> PreciosProveedores
+        {
+            get
+            {
+                if (_preciosProveedores == null)
+                {
+                    _preciosProveedores = new TrackableCollection<PrecioProveedor>();
+                    _preciosProveedores.CollectionChanged += FixupPreciosProveedores;
+                }
+                return _preciosProveedores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_preciosProveedores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_preciosProveedores != null)
+                    {
+                        _preciosProveedores.CollectionChanged -= FixupPreciosProveedores;
+                    }
+                    _preciosProveedores = value;
+                    if (_preciosProveedores != null)
+                    {
+                        _preciosProveedores.CollectionChanged += FixupPreciosProveedores;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PreciosProveedores");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioProveedor> _preciosProveedores;
 
         [DataMember]
         public TrackableCollection<PropiedadProducto> Propiedades
@@ -249,6 +482,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<PropiedadProducto> _propiedades;
+
+        [DataMember]
+        public Impuesto Impuesto
+        {
+            get { return _impuesto; }
+            set
+            {
+                if (!ReferenceEquals(_impuesto, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _impuesto;
+                    _impuesto = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImpuesto(previousValue);
+                        OnNavigationPropertyChanged("Impuesto");
+                    }
+                }
+            }
+        }
+
+        private Impuesto _impuesto;
 
         #endregion
 
@@ -335,7 +589,12 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Producto = null;
+            SKUsEmpresa.Clear();
+            Costo = null;
+            PreciosCompetencia.Clear();
+            PreciosProveedores.Clear();
             Propiedades.Clear();
+            Impuesto = null;
         }
 
         #endregion
@@ -378,6 +637,145 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupSKUsEmpresa(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SKUEmpresa item in e.NewItems)
+                {
+                    item.ProductoEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUsEmpresa", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SKUEmpresa item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoEmpresa, this))
+                    {
+                        item.ProductoEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUsEmpresa", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupCosto(Costo previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Costo != null)
+            {
+                IDCosto = Costo.IDCosto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Costo")
+                    && (((Costo)ChangeTracker.OriginalValues["Costo"]) == Costo))
+                {
+                    ChangeTracker.OriginalValues.Remove("Costo");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Costo", previousValue);
+                }
+                if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Costo.StartTracking();
+                }
+            }
+        }
+
+        private void FixupPreciosCompetencia(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PrecioCompetencia item in e.NewItems)
+                {
+                    item.ProductoEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("PreciosCompetencia", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PrecioCompetencia item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoEmpresa, this))
+                    {
+                        item.ProductoEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("PreciosCompetencia", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupPreciosProveedores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PrecioProveedor item in e.NewItems)
+                {
+                    item.ProductoEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("PreciosProveedores", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PrecioProveedor item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoEmpresa, this))
+                    {
+                        item.ProductoEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("PreciosProveedores", item);
+                    }
+                }
+            }
+        }
+
         private void FixupPropiedades(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing)
@@ -406,6 +804,34 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
                     }
+                }
+            }
+        }
+
+        private void FixupImpuesto(Impuesto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Impuesto != null)
+            {
+                IDImpuesto = Impuesto.IDImpuesto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Impuesto")
+                    && (((Impuesto)ChangeTracker.OriginalValues["Impuesto"]) == Impuesto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Impuesto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Impuesto", previousValue);
+                }
+                if (Impuesto != null && !Impuesto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Impuesto.StartTracking();
                 }
             }
         }

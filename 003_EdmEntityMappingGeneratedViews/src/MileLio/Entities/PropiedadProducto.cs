@@ -79,23 +79,6 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public string Valor
-        {
-            get { return _valor; }
-            set
-            {
-                if (_valor != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Valor", _valor);
-                    _valor = value;
-                    OnPropertyChanged("Valor");
-                }
-            }
-        }
-
-        private string _valor;
-
-        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -162,6 +145,23 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public string Valor
+        {
+            get { return _valor; }
+            set
+            {
+                if (_valor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Valor", _valor);
+                    _valor = value;
+                    OnPropertyChanged("Valor");
+                }
+            }
+        }
+
+        private string _valor;
 
         #endregion
 

@@ -164,6 +164,132 @@ namespace MileLio.Entities
         private Nullable<long> _iDCliente;
 
         [DataMember]
+        public Nullable<long> IDFactura
+        {
+            get { return _iDFactura; }
+            set
+            {
+                if (_iDFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    _iDFactura = value;
+                    OnPropertyChanged("IDFactura");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFactura;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaConfirmado
+        {
+            get { return _fechaConfirmado; }
+            set
+            {
+                if (_fechaConfirmado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaConfirmado", _fechaConfirmado);
+                    _fechaConfirmado = value;
+                    OnPropertyChanged("FechaConfirmado");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaConfirmado;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEstimadaArribo
+        {
+            get { return _fechaEstimadaArribo; }
+            set
+            {
+                if (_fechaEstimadaArribo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEstimadaArribo", _fechaEstimadaArribo);
+                    _fechaEstimadaArribo = value;
+                    OnPropertyChanged("FechaEstimadaArribo");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEstimadaArribo;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaRecibido
+        {
+            get { return _fechaRecibido; }
+            set
+            {
+                if (_fechaRecibido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaRecibido", _fechaRecibido);
+                    _fechaRecibido = value;
+                    OnPropertyChanged("FechaRecibido");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaRecibido;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaEntregado
+        {
+            get { return _fechaEntregado; }
+            set
+            {
+                if (_fechaEntregado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEntregado", _fechaEntregado);
+                    _fechaEntregado = value;
+                    OnPropertyChanged("FechaEntregado");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaEntregado;
+
+        [DataMember]
+        public Nullable<bool> CreadoEnDestino
+        {
+            get { return _creadoEnDestino; }
+            set
+            {
+                if (_creadoEnDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreadoEnDestino", _creadoEnDestino);
+                    _creadoEnDestino = value;
+                    OnPropertyChanged("CreadoEnDestino");
+                }
+            }
+        }
+
+        private Nullable<bool> _creadoEnDestino;
+
+        [DataMember]
+        public Nullable<long> IDDireccionDestino
+        {
+            get { return _iDDireccionDestino; }
+            set
+            {
+                if (_iDDireccionDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccionDestino", _iDDireccionDestino);
+                    if (!IsDeserializing)
+                    {
+                        if (DireccionDestino != null && DireccionDestino.IDDireccion != value)
+                        {
+                            DireccionDestino = null;
+                        }
+                    }
+                    _iDDireccionDestino = value;
+                    OnPropertyChanged("IDDireccionDestino");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDireccionDestino;
+
+        [DataMember]
         public Nullable<long> IDUsuarioConfirmacion
         {
             get { return _iDUsuarioConfirmacion; }
@@ -232,81 +358,6 @@ namespace MileLio.Entities
         private Nullable<bool> _huboDiferenciasSKU;
 
         [DataMember]
-        public Nullable<global::System.DateTime> FechaConfirmado
-        {
-            get { return _fechaConfirmado; }
-            set
-            {
-                if (_fechaConfirmado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaConfirmado", _fechaConfirmado);
-                    _fechaConfirmado = value;
-                    OnPropertyChanged("FechaConfirmado");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaConfirmado;
-
-        [DataMember]
-        public Nullable<global::System.DateTime> FechaEstimadaArribo
-        {
-            get { return _fechaEstimadaArribo; }
-            set
-            {
-                if (_fechaEstimadaArribo != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaEstimadaArribo", _fechaEstimadaArribo);
-                    _fechaEstimadaArribo = value;
-                    OnPropertyChanged("FechaEstimadaArribo");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaEstimadaArribo;
-
-        [DataMember]
-        public Nullable<bool> CreadoEnDestino
-        {
-            get { return _creadoEnDestino; }
-            set
-            {
-                if (_creadoEnDestino != value)
-                {
-                    ChangeTracker.RecordOriginalValue("CreadoEnDestino", _creadoEnDestino);
-                    _creadoEnDestino = value;
-                    OnPropertyChanged("CreadoEnDestino");
-                }
-            }
-        }
-
-        private Nullable<bool> _creadoEnDestino;
-
-        [DataMember]
-        public Nullable<long> IDDireccionDestino
-        {
-            get { return _iDDireccionDestino; }
-            set
-            {
-                if (_iDDireccionDestino != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDDireccionDestino", _iDDireccionDestino);
-                    if (!IsDeserializing)
-                    {
-                        if (DireccionDestino != null && DireccionDestino.IDDireccion != value)
-                        {
-                            DireccionDestino = null;
-                        }
-                    }
-                    _iDDireccionDestino = value;
-                    OnPropertyChanged("IDDireccionDestino");
-                }
-            }
-        }
-
-        private Nullable<long> _iDDireccionDestino;
-
-        [DataMember]
         public Nullable<long> IDArqueoApertura
         {
             get { return _iDArqueoApertura; }
@@ -323,43 +374,30 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDArqueoApertura;
 
-        [DataMember]
-        public Nullable<global::System.DateTime> FechaRecibido
-        {
-            get { return _fechaRecibido; }
-            set
-            {
-                if (_fechaRecibido != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaRecibido", _fechaRecibido);
-                    _fechaRecibido = value;
-                    OnPropertyChanged("FechaRecibido");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaRecibido;
-
-        [DataMember]
-        public Nullable<global::System.DateTime> FechaEntregado
-        {
-            get { return _fechaEntregado; }
-            set
-            {
-                if (_fechaEntregado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaEntregado", _fechaEntregado);
-                    _fechaEntregado = value;
-                    OnPropertyChanged("FechaEntregado");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaEntregado;
-
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Pedido Pedido
+        {
+            get { return _pedido; }
+            set
+            {
+                if (!ReferenceEquals(_pedido, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _pedido;
+                    _pedido = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupPedido(previousValue);
+                        OnNavigationPropertyChanged("Pedido");
+                    }
+                }
+            }
+        }
+
+        private Pedido _pedido;
 
         [DataMember]
         public Deposito DepositoOrigen
@@ -402,27 +440,6 @@ namespace MileLio.Entities
         }
 
         private Deposito _depositoDestino;
-
-        [DataMember]
-        public Pedido Pedido
-        {
-            get { return _pedido; }
-            set
-            {
-                if (!ReferenceEquals(_pedido, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _pedido;
-                    _pedido = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupPedido(previousValue);
-                        OnNavigationPropertyChanged("Pedido");
-                    }
-                }
-            }
-        }
-
-        private Pedido _pedido;
 
         [DataMember]
         public TrackableCollection<RemitoLinea> Lineas
@@ -509,9 +526,9 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Pedido = null;
             DepositoOrigen = null;
             DepositoDestino = null;
-            Pedido = null;
             Lineas.Clear();
             Cliente = null;
             DireccionDestino = null;
@@ -520,6 +537,42 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupPedido(Pedido previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Remitos.Contains(this))
+            {
+                previousValue.Remitos.Remove(this);
+            }
+            if (Pedido != null)
+            {
+                if (!Pedido.Remitos.Contains(this))
+                {
+                    Pedido.Remitos.Add(this);
+                }
+                IDPedido = Pedido.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Pedido")
+                    && (((Pedido)ChangeTracker.OriginalValues["Pedido"]) == Pedido))
+                {
+                    ChangeTracker.OriginalValues.Remove("Pedido");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Pedido", previousValue);
+                }
+                if (Pedido != null && !Pedido.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Pedido.StartTracking();
+                }
+            }
+        }
 
         private void FixupDepositoOrigen(Deposito previousValue)
         {
@@ -573,42 +626,6 @@ namespace MileLio.Entities
                 if (DepositoDestino != null && !DepositoDestino.ChangeTracker.ChangeTrackingEnabled)
                 {
                     DepositoDestino.StartTracking();
-                }
-            }
-        }
-
-        private void FixupPedido(Pedido previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (previousValue != null && previousValue.Remitos.Contains(this))
-            {
-                previousValue.Remitos.Remove(this);
-            }
-            if (Pedido != null)
-            {
-                if (!Pedido.Remitos.Contains(this))
-                {
-                    Pedido.Remitos.Add(this);
-                }
-                IDPedido = Pedido.IDDocumento;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("Pedido")
-                    && (((Pedido)ChangeTracker.OriginalValues["Pedido"]) == Pedido))
-                {
-                    ChangeTracker.OriginalValues.Remove("Pedido");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("Pedido", previousValue);
-                }
-                if (Pedido != null && !Pedido.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    Pedido.StartTracking();
                 }
             }
         }

@@ -216,6 +216,108 @@ namespace MileLio.Entities
         private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
+        public decimal PrecioUnitario
+        {
+            get { return _precioUnitario; }
+            set
+            {
+                if (_precioUnitario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioUnitario", _precioUnitario);
+                    _precioUnitario = value;
+                    OnPropertyChanged("PrecioUnitario");
+                }
+            }
+        }
+
+        private decimal _precioUnitario;
+
+        [DataMember]
+        public decimal PrecioUnitarioLista
+        {
+            get { return _precioUnitarioLista; }
+            set
+            {
+                if (_precioUnitarioLista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioUnitarioLista", _precioUnitarioLista);
+                    _precioUnitarioLista = value;
+                    OnPropertyChanged("PrecioUnitarioLista");
+                }
+            }
+        }
+
+        private decimal _precioUnitarioLista;
+
+        [DataMember]
+        public bool PrecioManual
+        {
+            get { return _precioManual; }
+            set
+            {
+                if (_precioManual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioManual", _precioManual);
+                    _precioManual = value;
+                    OnPropertyChanged("PrecioManual");
+                }
+            }
+        }
+
+        private bool _precioManual;
+
+        [DataMember]
+        public decimal Descuento1
+        {
+            get { return _descuento1; }
+            set
+            {
+                if (_descuento1 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento1", _descuento1);
+                    _descuento1 = value;
+                    OnPropertyChanged("Descuento1");
+                }
+            }
+        }
+
+        private decimal _descuento1;
+
+        [DataMember]
+        public decimal Descuento2
+        {
+            get { return _descuento2; }
+            set
+            {
+                if (_descuento2 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento2", _descuento2);
+                    _descuento2 = value;
+                    OnPropertyChanged("Descuento2");
+                }
+            }
+        }
+
+        private decimal _descuento2;
+
+        [DataMember]
+        public string TextoLote
+        {
+            get { return _textoLote; }
+            set
+            {
+                if (_textoLote != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoLote", _textoLote);
+                    _textoLote = value;
+                    OnPropertyChanged("TextoLote");
+                }
+            }
+        }
+
+        private string _textoLote;
+
+        [DataMember]
         public Nullable<double> CantidadNoEncontrada
         {
             get { return _cantidadNoEncontrada; }

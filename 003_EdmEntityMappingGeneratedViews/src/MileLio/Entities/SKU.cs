@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Producto))]
+    [KnownType(typeof(SKUEmpresa))]
     [KnownType(typeof(Talle))]
     [KnownType(typeof(ValorCategoria))]
     public partial class SKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -202,6 +203,42 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public TrackableCollection<SKUEmpresa> SKUsEmpresa
+        {
+            get
+            {
+                if (_sKUsEmpresa == null)
+                {
+                    _sKUsEmpresa = new TrackableCollection<SKUEmpresa>();
+                    _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                }
+                return _sKUsEmpresa;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUsEmpresa, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUsEmpresa != null)
+                    {
+                        _sKUsEmpresa.CollectionChanged -= FixupSKUsEmpresa;
+                    }
+                    _sKUsEmpresa = value;
+                    if (_sKUsEmpresa != null)
+                    {
+                        _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUsEmpresa");
+                }
+            }
+        }
+
+        private TrackableCollection<SKUEmpresa> _sKUsEmpresa;
+
+        [DataMember]
         public Producto Producto
         {
             get { return _producto; }
@@ -363,6 +400,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            SKUsEmpresa.Clear();
             Producto = null;
             Talle = null;
             Valores.Clear();
@@ -372,14 +410,59 @@ namespace MileLio.Entities
 
         #region Association Fixup
 
+        private void FixupSKUsEmpresa(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SKUEmpresa item in e.NewItems)
+                {
+                    item.SKU = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUsEmpresa", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SKUEmpresa item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKU, this))
+                    {
+                        item.SKU = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUsEmpresa", item);
+                    }
+                }
+            }
+        }
+
         private void FixupProducto(Producto previousValue)
         {
             if (IsDeserializing)
             {
                 return;
             }
+            if (previousValue != null && previousValue.SKUs.Contains(this))
+            {
+                previousValue.SKUs.Remove(this);
+            }
             if (Producto != null)
             {
+                if (!Producto.SKUs.Contains(this))
+                {
+                    Producto.SKUs.Add(this);
+                }
                 IDProducto = Producto.IDProducto;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

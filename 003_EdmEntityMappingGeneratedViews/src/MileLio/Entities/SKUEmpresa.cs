@@ -10,8 +10,10 @@ namespace MileLio.Entities
     [KnownType(typeof(Calidad))]
     [KnownType(typeof(CodigoBarra))]
     [KnownType(typeof(Costo))]
+    [KnownType(typeof(PrecioSKU))]
     [KnownType(typeof(ProductoEmpresa))]
     [KnownType(typeof(SKU))]
+    [KnownType(typeof(SKUSucursal))]
     public partial class SKUEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -258,6 +260,23 @@ namespace MileLio.Entities
         private bool _esSaldo;
 
         [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tEstado;
+
+        [DataMember]
         public Nullable<long> IDCosto
         {
             get { return _iDCosto; }
@@ -385,6 +404,78 @@ namespace MileLio.Entities
         private Calidad _calidad;
 
         [DataMember]
+        public TrackableCollection<SKUSucursal> SKUsSucursal
+        {
+            get
+            {
+                if (_sKUsSucursal == null)
+                {
+                    _sKUsSucursal = new TrackableCollection<SKUSucursal>();
+                    _sKUsSucursal.CollectionChanged += FixupSKUsSucursal;
+                }
+                return _sKUsSucursal;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUsSucursal, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUsSucursal != null)
+                    {
+                        _sKUsSucursal.CollectionChanged -= FixupSKUsSucursal;
+                    }
+                    _sKUsSucursal = value;
+                    if (_sKUsSucursal != null)
+                    {
+                        _sKUsSucursal.CollectionChanged += FixupSKUsSucursal;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUsSucursal");
+                }
+            }
+        }
+
+        private TrackableCollection<SKUSucursal> _sKUsSucursal;
+
+        [DataMember]
+        public TrackableCollection<PrecioSKU> Precios
+        {
+            get
+            {
+                if (_precios == null)
+                {
+                    _precios = new TrackableCollection<PrecioSKU>();
+                    _precios.CollectionChanged += FixupPrecios;
+                }
+                return _precios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_precios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged -= FixupPrecios;
+                    }
+                    _precios = value;
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged += FixupPrecios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Precios");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioSKU> _precios;
+
+        [DataMember]
         public Costo Costo
         {
             get { return _costo; }
@@ -493,6 +584,8 @@ namespace MileLio.Entities
             CodigosBarras.Clear();
             ProductoEmpresa = null;
             Calidad = null;
+            SKUsSucursal.Clear();
+            Precios.Clear();
             Costo = null;
         }
 
@@ -506,8 +599,16 @@ namespace MileLio.Entities
             {
                 return;
             }
+            if (previousValue != null && previousValue.SKUsEmpresa.Contains(this))
+            {
+                previousValue.SKUsEmpresa.Remove(this);
+            }
             if (SKU != null)
             {
+                if (!SKU.SKUsEmpresa.Contains(this))
+                {
+                    SKU.SKUsEmpresa.Add(this);
+                }
                 IDSKU = SKU.IDSKU;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -571,8 +672,16 @@ namespace MileLio.Entities
             {
                 return;
             }
+            if (previousValue != null && previousValue.SKUsEmpresa.Contains(this))
+            {
+                previousValue.SKUsEmpresa.Remove(this);
+            }
             if (ProductoEmpresa != null)
             {
+                if (!ProductoEmpresa.SKUsEmpresa.Contains(this))
+                {
+                    ProductoEmpresa.SKUsEmpresa.Add(this);
+                }
                 IDProductoEmpresa = ProductoEmpresa.IDProductoEmpresa;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -617,6 +726,80 @@ namespace MileLio.Entities
                 if (Calidad != null && !Calidad.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Calidad.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSKUsSucursal(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SKUSucursal item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUsSucursal", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SKUSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this))
+                    {
+                        item.SKUEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUsSucursal", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PrecioSKU item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Precios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PrecioSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this))
+                    {
+                        item.SKUEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Precios", item);
+                    }
                 }
             }
         }

@@ -306,6 +306,23 @@ namespace MileLio.Entities
         private Nullable<long> _iDImagen;
 
         [DataMember]
+        public string PrefijoNumeracion
+        {
+            get { return _prefijoNumeracion; }
+            set
+            {
+                if (_prefijoNumeracion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrefijoNumeracion", _prefijoNumeracion);
+                    _prefijoNumeracion = value;
+                    OnPropertyChanged("PrefijoNumeracion");
+                }
+            }
+        }
+
+        private string _prefijoNumeracion;
+
+        [DataMember]
         public bool EsShopping
         {
             get { return _esShopping; }

@@ -113,6 +113,23 @@ namespace MileLio.Entities
         private string _valor1;
 
         [DataMember]
+        public int Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Orden", _orden);
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+
+        private int _orden;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -179,6 +196,40 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public string Valor2
+        {
+            get { return _valor2; }
+            set
+            {
+                if (_valor2 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Valor2", _valor2);
+                    _valor2 = value;
+                    OnPropertyChanged("Valor2");
+                }
+            }
+        }
+
+        private string _valor2;
+
+        [DataMember]
+        public string Valor3
+        {
+            get { return _valor3; }
+            set
+            {
+                if (_valor3 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Valor3", _valor3);
+                    _valor3 = value;
+                    OnPropertyChanged("Valor3");
+                }
+            }
+        }
+
+        private string _valor3;
 
         #endregion
 

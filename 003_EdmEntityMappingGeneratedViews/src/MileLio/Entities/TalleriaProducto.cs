@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Talle))]
     public partial class TalleriaProducto : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -167,6 +168,42 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public TrackableCollection<Talle> Talles
+        {
+            get
+            {
+                if (_talles == null)
+                {
+                    _talles = new TrackableCollection<Talle>();
+                    _talles.CollectionChanged += FixupTalles;
+                }
+                return _talles;
+            }
+            set
+            {
+                if (!ReferenceEquals(_talles, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_talles != null)
+                    {
+                        _talles.CollectionChanged -= FixupTalles;
+                    }
+                    _talles = value;
+                    if (_talles != null)
+                    {
+                        _talles.CollectionChanged += FixupTalles;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Talles");
+                }
+            }
+        }
+
+        private TrackableCollection<Talle> _talles;
+
         #endregion
 
         #region Change Tracking
@@ -251,11 +288,44 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Talles.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTalles(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Talle item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Talles", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Talle item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Talles", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

@@ -4,10 +4,12 @@ namespace MileLio.Entities
 {
     public partial class TipoDocumento
     {
-        public ModoTipoDocumento? Modo
+        /// <summary>
+        /// The electronic-document (CFE) mode of the type; types that are not electronic have none.
+        /// </summary>
+        public ModoTipoDocumento Modo
         {
-            get { return (ModoTipoDocumento?)tModo; }
-            set { tModo = (int?)value; }
+            get { return (ModoTipoDocumento)(tModo ?? 0); }
         }
     }
 }

@@ -283,6 +283,40 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
+        public string Prefijo
+        {
+            get { return _prefijo; }
+            set
+            {
+                if (_prefijo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Prefijo", _prefijo);
+                    _prefijo = value;
+                    OnPropertyChanged("Prefijo");
+                }
+            }
+        }
+
+        private string _prefijo;
+
+        [DataMember]
+        public bool InternoSistema
+        {
+            get { return _internoSistema; }
+            set
+            {
+                if (_internoSistema != value)
+                {
+                    ChangeTracker.RecordOriginalValue("InternoSistema", _internoSistema);
+                    _internoSistema = value;
+                    OnPropertyChanged("InternoSistema");
+                }
+            }
+        }
+
+        private bool _internoSistema;
+
+        [DataMember]
         public bool MueveStock
         {
             get { return _mueveStock; }

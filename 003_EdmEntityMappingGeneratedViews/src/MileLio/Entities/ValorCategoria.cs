@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(CategoriaProducto))]
     public partial class ValorCategoria : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -87,6 +88,13 @@ namespace MileLio.Entities
                 if (_iDCategoria != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCategoria", _iDCategoria);
+                    if (!IsDeserializing)
+                    {
+                        if (Categoria != null && Categoria.IDCategoriaProducto != value)
+                        {
+                            Categoria = null;
+                        }
+                    }
                     _iDCategoria = value;
                     OnPropertyChanged("IDCategoria");
                 }
@@ -201,6 +209,27 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public CategoriaProducto Categoria
+        {
+            get { return _categoria; }
+            set
+            {
+                if (!ReferenceEquals(_categoria, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _categoria;
+                    _categoria = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCategoria(previousValue);
+                        OnNavigationPropertyChanged("Categoria");
+                    }
+                }
+            }
+        }
+
+        private CategoriaProducto _categoria;
+
         #endregion
 
         #region Change Tracking
@@ -285,11 +314,48 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Categoria = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupCategoria(CategoriaProducto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Valores.Contains(this))
+            {
+                previousValue.Valores.Remove(this);
+            }
+            if (Categoria != null)
+            {
+                if (!Categoria.Valores.Contains(this))
+                {
+                    Categoria.Valores.Add(this);
+                }
+                IDCategoria = Categoria.IDCategoriaProducto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Categoria")
+                    && (((CategoriaProducto)ChangeTracker.OriginalValues["Categoria"]) == Categoria))
+                {
+                    ChangeTracker.OriginalValues.Remove("Categoria");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Categoria", previousValue);
+                }
+                if (Categoria != null && !Categoria.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Categoria.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

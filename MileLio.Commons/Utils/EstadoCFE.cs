@@ -1,4 +1,4 @@
-namespace ZaltaRio.Enums
+namespace MileLio.Commons.Utils
 {
     /// <summary>
     /// El estado de un CFE en eFacturaRZ (CFE_DATA.Estado guarda su valor).
