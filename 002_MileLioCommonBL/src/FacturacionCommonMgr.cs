@@ -30,7 +30,7 @@ namespace MileLio.Common.BL
                 throw new BusinessException(StringUtils.FormatString(Messages.RollbackFactura_BorrarFacturaPaga, primerReciboAsociado == null ? "**" : primerReciboAsociado.SerieYNroInterno), ExceptionType.Error);
             }
 
-            String posFactura = facturaRemove.POS;
+            POS posFactura = facturaRemove.POS;
 
             var apCaja = GetAperturaCajaActual(posFactura);
 

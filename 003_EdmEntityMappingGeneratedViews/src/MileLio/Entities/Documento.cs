@@ -162,6 +162,23 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
+        public string Dato4
+        {
+            get { return _dato4; }
+            set
+            {
+                if (_dato4 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Dato4", _dato4);
+                    _dato4 = value;
+                    OnPropertyChanged("Dato4");
+                }
+            }
+        }
+
+        private string _dato4;
+
+        [DataMember]
         public long IDTipoDocumento
         {
             get { return _iDTipoDocumento; }

@@ -64,6 +64,23 @@ namespace MileLio.Entities
         private long _iDEmpresa;
 
         [DataMember]
+        public Nullable<long> IDImpuestoIVA
+        {
+            get { return _iDImpuestoIVA; }
+            set
+            {
+                if (_iDImpuestoIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuestoIVA", _iDImpuestoIVA);
+                    _iDImpuestoIVA = value;
+                    OnPropertyChanged("IDImpuestoIVA");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpuestoIVA;
+
+        [DataMember]
         public Nullable<long> IDGrupoComercial
         {
             get { return _iDGrupoComercial; }

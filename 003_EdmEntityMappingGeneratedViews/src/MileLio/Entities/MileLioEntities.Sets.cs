@@ -31,18 +31,18 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Documento> _allEmptyDocumento;
 
-        public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
+        public ObjectQuery<MovimientoCaja> EmptyMovimientoCajaSet
         {
             get
             {
-                if (_emptyReciboDocumentoPago == null)
+                if (_emptyMovimientoCaja == null)
                 {
-                    _emptyReciboDocumentoPago = CreateObjectSet<ReciboDocumentoPago>("ReciboDocumentoPagoSet");
+                    _emptyMovimientoCaja = CreateObjectSet<MovimientoCaja>("MovimientoCajaSet");
                 }
-                return _emptyReciboDocumentoPago;
+                return _emptyMovimientoCaja;
             }
         }
-        private ObjectQuery<ReciboDocumentoPago> _emptyReciboDocumentoPago;
+        private ObjectQuery<MovimientoCaja> _emptyMovimientoCaja;
 
         public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
         {
@@ -58,19 +58,60 @@ namespace MileLio.Entities
         }
         private ObjectQuery<TipoDocumento> _emptyTipoDocumento;
 
-        public ObjectQuery<POS> EmptyPOSSet
+        public ObjectQuery<Empresa> EmpresaSet
         {
             get
             {
-                if (_emptyPOS == null)
+                if (_empresaSet == null)
                 {
-                    _emptyPOS = CreateObjectSet<POS>("POSSet");
-                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda");
+                    _empresaSet = _empresaSet.Where("it.Borrado = false");
                 }
-                return _emptyPOS;
+                return _empresaSet;
             }
         }
-        private ObjectQuery<POS> _emptyPOS;
+        private ObjectQuery<Empresa> _empresaSet;
+
+        public ObjectQuery<Empresa> EmptyEmpresaSet
+        {
+            get
+            {
+                if (_emptyEmpresa == null)
+                {
+                    _emptyEmpresa = CreateObjectSet<Empresa>("EmpresaSet");
+                    _emptyEmpresa = _emptyEmpresa.Where("it.Borrado = false");
+                }
+                return _emptyEmpresa;
+            }
+        }
+        private ObjectQuery<Empresa> _emptyEmpresa;
+
+        public ObjectQuery<ClienteRetail> EmptyClienteRetailSet
+        {
+            get
+            {
+                if (_emptyClienteRetail == null)
+                {
+                    _emptyClienteRetail = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteRetail>();
+                    _emptyClienteRetail = _emptyClienteRetail.Where("it.Borrado = false");
+                }
+                return _emptyClienteRetail;
+            }
+        }
+        private ObjectQuery<ClienteRetail> _emptyClienteRetail;
+
+        public ObjectQuery<Sucursal> _EmptySucursalSet
+        {
+            get
+            {
+                if (_allEmptySucursal == null)
+                {
+                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                }
+                return _allEmptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allEmptySucursal;
 
         public ObjectQuery<Sucursal> SucursalSet
         {
@@ -99,6 +140,33 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
+        {
+            get
+            {
+                if (_emptyReciboDocumentoPago == null)
+                {
+                    _emptyReciboDocumentoPago = CreateObjectSet<ReciboDocumentoPago>("ReciboDocumentoPagoSet");
+                }
+                return _emptyReciboDocumentoPago;
+            }
+        }
+        private ObjectQuery<ReciboDocumentoPago> _emptyReciboDocumentoPago;
+
+        public ObjectQuery<POS> EmptyPOSSet
+        {
+            get
+            {
+                if (_emptyPOS == null)
+                {
+                    _emptyPOS = CreateObjectSet<POS>("POSSet");
+                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                }
+                return _emptyPOS;
+            }
+        }
+        private ObjectQuery<POS> _emptyPOS;
 
         public ObjectQuery<SucursalNumeradorDoc> EmptySucursalNumeradorDocSet
         {
@@ -230,34 +298,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<SucursalEmpleadosVar> _emptySucursalEmpleadosVar;
-
-        public ObjectQuery<Empresa> EmpresaSet
-        {
-            get
-            {
-                if (_empresaSet == null)
-                {
-                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda");
-                    _empresaSet = _empresaSet.Where("it.Borrado = false");
-                }
-                return _empresaSet;
-            }
-        }
-        private ObjectQuery<Empresa> _empresaSet;
-
-        public ObjectQuery<Empresa> EmptyEmpresaSet
-        {
-            get
-            {
-                if (_emptyEmpresa == null)
-                {
-                    _emptyEmpresa = CreateObjectSet<Empresa>("EmpresaSet");
-                    _emptyEmpresa = _emptyEmpresa.Where("it.Borrado = false");
-                }
-                return _emptyEmpresa;
-            }
-        }
-        private ObjectQuery<Empresa> _emptyEmpresa;
 
         public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
         {

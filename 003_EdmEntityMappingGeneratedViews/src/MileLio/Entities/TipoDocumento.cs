@@ -62,6 +62,40 @@ namespace MileLio.Entities
         private long _iDTipoDocumento;
 
         [DataMember]
+        public int DiasVencimiento
+        {
+            get { return _diasVencimiento; }
+            set
+            {
+                if (_diasVencimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DiasVencimiento", _diasVencimiento);
+                    _diasVencimiento = value;
+                    OnPropertyChanged("DiasVencimiento");
+                }
+            }
+        }
+
+        private int _diasVencimiento;
+
+        [DataMember]
+        public bool CalculaImpuestos
+        {
+            get { return _calculaImpuestos; }
+            set
+            {
+                if (_calculaImpuestos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CalculaImpuestos", _calculaImpuestos);
+                    _calculaImpuestos = value;
+                    OnPropertyChanged("CalculaImpuestos");
+                }
+            }
+        }
+
+        private bool _calculaImpuestos;
+
+        [DataMember]
         public string Codigo
         {
             get { return _codigo; }

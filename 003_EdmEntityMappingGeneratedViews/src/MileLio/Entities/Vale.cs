@@ -15,6 +15,74 @@ namespace MileLio.Entities
         #region Primitive Properties
 
         [DataMember]
+        public decimal MontoIVAInc
+        {
+            get { return _montoIVAInc; }
+            set
+            {
+                if (_montoIVAInc != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoIVAInc", _montoIVAInc);
+                    _montoIVAInc = value;
+                    OnPropertyChanged("MontoIVAInc");
+                }
+            }
+        }
+
+        private decimal _montoIVAInc;
+
+        [DataMember]
+        public decimal MontoSinIVA
+        {
+            get { return _montoSinIVA; }
+            set
+            {
+                if (_montoSinIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoSinIVA", _montoSinIVA);
+                    _montoSinIVA = value;
+                    OnPropertyChanged("MontoSinIVA");
+                }
+            }
+        }
+
+        private decimal _montoSinIVA;
+
+        [DataMember]
+        public string Comentarios
+        {
+            get { return _comentarios; }
+            set
+            {
+                if (_comentarios != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentarios", _comentarios);
+                    _comentarios = value;
+                    OnPropertyChanged("Comentarios");
+                }
+            }
+        }
+
+        private string _comentarios;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> Vencimiento
+        {
+            get { return _vencimiento; }
+            set
+            {
+                if (_vencimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Vencimiento", _vencimiento);
+                    _vencimiento = value;
+                    OnPropertyChanged("Vencimiento");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _vencimiento;
+
+        [DataMember]
         public Nullable<long> IDCliente
         {
             get { return _iDCliente; }
