@@ -64,6 +64,23 @@ namespace MileLio.Entities
         private long _iDValorCaja;
 
         [DataMember]
+        public Nullable<long> IDTipoMedioPago
+        {
+            get { return _iDTipoMedioPago; }
+            set
+            {
+                if (_iDTipoMedioPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMedioPago", _iDTipoMedioPago);
+                    _iDTipoMedioPago = value;
+                    OnPropertyChanged("IDTipoMedioPago");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoMedioPago;
+
+        [DataMember]
         public long IDArqueoCaja
         {
             get { return _iDArqueoCaja; }

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Moneda))]
     public partial class Costo : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -60,6 +61,30 @@ namespace MileLio.Entities
         }
 
         private long _iDCosto;
+
+        [DataMember]
+        public Nullable<long> IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing)
+                    {
+                        if (Moneda != null && Moneda.IDMoneda != value)
+                        {
+                            Moneda = null;
+                        }
+                    }
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private Nullable<long> _iDMoneda;
 
         [DataMember]
         public decimal CostoValor
@@ -150,6 +175,27 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _moneda;
+                    _moneda = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupMoneda(previousValue);
+                        OnNavigationPropertyChanged("Moneda");
+                    }
+                }
+            }
+        }
+
+        private Moneda _moneda;
+
         #endregion
 
         #region Change Tracking
@@ -234,11 +280,40 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Moneda = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda")
+                    && (((Moneda)ChangeTracker.OriginalValues["Moneda"]) == Moneda))
+                {
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                }
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Moneda.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

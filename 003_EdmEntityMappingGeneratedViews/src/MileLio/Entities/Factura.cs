@@ -8,13 +8,253 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(ArqueoCaja))]
+    [KnownType(typeof(FacturaLinea))]
     [KnownType(typeof(FacturaMedioPago))]
+    [KnownType(typeof(FacturaVencimiento))]
     [KnownType(typeof(PromocionAplicada))]
     [KnownType(typeof(RecalculoComision))]
     [KnownType(typeof(Vale))]
     public partial class Factura : Documento
     {
         #region Primitive Properties
+
+        [DataMember]
+        public decimal Monto
+        {
+            get { return _monto; }
+            set
+            {
+                if (_monto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Monto", _monto);
+                    _monto = value;
+                    OnPropertyChanged("Monto");
+                }
+            }
+        }
+
+        private decimal _monto;
+
+        [DataMember]
+        public decimal TotalImpuestos
+        {
+            get { return _totalImpuestos; }
+            set
+            {
+                if (_totalImpuestos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalImpuestos", _totalImpuestos);
+                    _totalImpuestos = value;
+                    OnPropertyChanged("TotalImpuestos");
+                }
+            }
+        }
+
+        private decimal _totalImpuestos;
+
+        [DataMember]
+        public decimal TotalDescuentos
+        {
+            get { return _totalDescuentos; }
+            set
+            {
+                if (_totalDescuentos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalDescuentos", _totalDescuentos);
+                    _totalDescuentos = value;
+                    OnPropertyChanged("TotalDescuentos");
+                }
+            }
+        }
+
+        private decimal _totalDescuentos;
+
+        [DataMember]
+        public decimal TotalFinalIVAIncl
+        {
+            get { return _totalFinalIVAIncl; }
+            set
+            {
+                if (_totalFinalIVAIncl != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalFinalIVAIncl", _totalFinalIVAIncl);
+                    _totalFinalIVAIncl = value;
+                    OnPropertyChanged("TotalFinalIVAIncl");
+                }
+            }
+        }
+
+        private decimal _totalFinalIVAIncl;
+
+        [DataMember]
+        public decimal Redondeo
+        {
+            get { return _redondeo; }
+            set
+            {
+                if (_redondeo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Redondeo", _redondeo);
+                    _redondeo = value;
+                    OnPropertyChanged("Redondeo");
+                }
+            }
+        }
+
+        private decimal _redondeo;
+
+        [DataMember]
+        public decimal Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private decimal _descuento;
+
+        [DataMember]
+        public bool Suspendida
+        {
+            get { return _suspendida; }
+            set
+            {
+                if (_suspendida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Suspendida", _suspendida);
+                    _suspendida = value;
+                    OnPropertyChanged("Suspendida");
+                }
+            }
+        }
+
+        private bool _suspendida;
+
+        [DataMember]
+        public int tTipo
+        {
+            get { return _tTipo; }
+            set
+            {
+                if (_tTipo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipo", _tTipo);
+                    _tTipo = value;
+                    OnPropertyChanged("tTipo");
+                }
+            }
+        }
+
+        private int _tTipo;
+
+        [DataMember]
+        public Nullable<long> IDListaPrecio
+        {
+            get { return _iDListaPrecio; }
+            set
+            {
+                if (_iDListaPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    _iDListaPrecio = value;
+                    OnPropertyChanged("IDListaPrecio");
+                }
+            }
+        }
+
+        private Nullable<long> _iDListaPrecio;
+
+        [DataMember]
+        public decimal ValorCotizacion
+        {
+            get { return _valorCotizacion; }
+            set
+            {
+                if (_valorCotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValorCotizacion", _valorCotizacion);
+                    _valorCotizacion = value;
+                    OnPropertyChanged("ValorCotizacion");
+                }
+            }
+        }
+
+        private decimal _valorCotizacion;
+
+        [DataMember]
+        public Nullable<long> IDFacturaAnulacion
+        {
+            get { return _iDFacturaAnulacion; }
+            set
+            {
+                if (_iDFacturaAnulacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaAnulacion", _iDFacturaAnulacion);
+                    _iDFacturaAnulacion = value;
+                    OnPropertyChanged("IDFacturaAnulacion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFacturaAnulacion;
+
+        [DataMember]
+        public string NumRegImpositivo
+        {
+            get { return _numRegImpositivo; }
+            set
+            {
+                if (_numRegImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumRegImpositivo", _numRegImpositivo);
+                    _numRegImpositivo = value;
+                    OnPropertyChanged("NumRegImpositivo");
+                }
+            }
+        }
+
+        private string _numRegImpositivo;
+
+        [DataMember]
+        public string Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (_direccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Direccion", _direccion);
+                    _direccion = value;
+                    OnPropertyChanged("Direccion");
+                }
+            }
+        }
+
+        private string _direccion;
+
+        [DataMember]
+        public Nullable<long> IDCajero
+        {
+            get { return _iDCajero; }
+            set
+            {
+                if (_iDCajero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCajero", _iDCajero);
+                    _iDCajero = value;
+                    OnPropertyChanged("IDCajero");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCajero;
 
         [DataMember]
         public Nullable<long> IDCliente
@@ -236,6 +476,78 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public TrackableCollection<FacturaLinea> Lineas
+        {
+            get
+            {
+                if (_lineas == null)
+                {
+                    _lineas = new TrackableCollection<FacturaLinea>();
+                    _lineas.CollectionChanged += FixupLineas;
+                }
+                return _lineas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_lineas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_lineas != null)
+                    {
+                        _lineas.CollectionChanged -= FixupLineas;
+                    }
+                    _lineas = value;
+                    if (_lineas != null)
+                    {
+                        _lineas.CollectionChanged += FixupLineas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Lineas");
+                }
+            }
+        }
+
+        private TrackableCollection<FacturaLinea> _lineas;
+
+        [DataMember]
+        public TrackableCollection<FacturaVencimiento> Vencimientos
+        {
+            get
+            {
+                if (_vencimientos == null)
+                {
+                    _vencimientos = new TrackableCollection<FacturaVencimiento>();
+                    _vencimientos.CollectionChanged += FixupVencimientos;
+                }
+                return _vencimientos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_vencimientos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_vencimientos != null)
+                    {
+                        _vencimientos.CollectionChanged -= FixupVencimientos;
+                    }
+                    _vencimientos = value;
+                    if (_vencimientos != null)
+                    {
+                        _vencimientos.CollectionChanged += FixupVencimientos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Vencimientos");
+                }
+            }
+        }
+
+        private TrackableCollection<FacturaVencimiento> _vencimientos;
+
+        [DataMember]
         public Vale ValeAutoGenerado
         {
             get { return _valeAutoGenerado; }
@@ -398,6 +710,8 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Lineas.Clear();
+            Vencimientos.Clear();
             ValeAutoGenerado = null;
             ValeVendido = null;
             ArqueoApertura = null;
@@ -409,6 +723,80 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupLineas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FacturaLinea item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Lineas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FacturaLinea item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this))
+                    {
+                        item.Factura = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Lineas", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupVencimientos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FacturaVencimiento item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Vencimientos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FacturaVencimiento item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this))
+                    {
+                        item.Factura = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Vencimientos", item);
+                    }
+                }
+            }
+        }
 
         private void FixupValeAutoGenerado(Vale previousValue)
         {

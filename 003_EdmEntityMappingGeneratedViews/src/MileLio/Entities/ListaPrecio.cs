@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(ListaPrecio))]
     [KnownType(typeof(Moneda))]
     public partial class ListaPrecio : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -61,6 +62,23 @@ namespace MileLio.Entities
         }
 
         private long _iDListaPrecio;
+
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
 
         [DataMember]
         public string Nombre
@@ -122,6 +140,13 @@ namespace MileLio.Entities
                 if (_iDListaBase != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDListaBase", _iDListaBase);
+                    if (!IsDeserializing)
+                    {
+                        if (ListaBase != null && ListaBase.IDListaPrecio != value)
+                        {
+                            ListaBase = null;
+                        }
+                    }
                     _iDListaBase = value;
                     OnPropertyChanged("IDListaBase");
                 }
@@ -261,6 +286,27 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public ListaPrecio ListaBase
+        {
+            get { return _listaBase; }
+            set
+            {
+                if (!ReferenceEquals(_listaBase, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _listaBase;
+                    _listaBase = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupListaBase(previousValue);
+                        OnNavigationPropertyChanged("ListaBase");
+                    }
+                }
+            }
+        }
+
+        private ListaPrecio _listaBase;
+
+        [DataMember]
         public Moneda Moneda
         {
             get { return _moneda; }
@@ -365,12 +411,41 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ListaBase = null;
             Moneda = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupListaBase(ListaPrecio previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ListaBase != null)
+            {
+                IDListaBase = ListaBase.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaBase")
+                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaBase"]) == ListaBase))
+                {
+                    ChangeTracker.OriginalValues.Remove("ListaBase");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ListaBase", previousValue);
+                }
+                if (ListaBase != null && !ListaBase.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ListaBase.StartTracking();
+                }
+            }
+        }
 
         private void FixupMoneda(Moneda previousValue)
         {

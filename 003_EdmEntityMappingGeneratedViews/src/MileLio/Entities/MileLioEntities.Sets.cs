@@ -141,6 +141,127 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Sucursal> _emptySucursal;
 
+        public ObjectQuery<FacturaLinea> EmptyFacturaLineaSet
+        {
+            get
+            {
+                if (_emptyFacturaLinea == null)
+                {
+                    _emptyFacturaLinea = CreateObjectSet<FacturaLinea>("FacturaLineaSet");
+                }
+                return _emptyFacturaLinea;
+            }
+        }
+        private ObjectQuery<FacturaLinea> _emptyFacturaLinea;
+
+        public ObjectQuery<FacturaVencimiento> EmptyFacturaVencimientoSet
+        {
+            get
+            {
+                if (_emptyFacturaVencimiento == null)
+                {
+                    _emptyFacturaVencimiento = CreateObjectSet<FacturaVencimiento>("FacturaVencimientoSet");
+                }
+                return _emptyFacturaVencimiento;
+            }
+        }
+        private ObjectQuery<FacturaVencimiento> _emptyFacturaVencimiento;
+
+        public ObjectQuery<ProductoEmpresa> EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_emptyProductoEmpresa == null)
+                {
+                    _emptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                    _emptyProductoEmpresa = _emptyProductoEmpresa.Where("it.Borrado = false");
+                }
+                return _emptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
+
+        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_allEmptyProductoEmpresa == null)
+                {
+                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                }
+                return _allEmptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
+
+        public ObjectQuery<SKUEmpresa> EmptySKUEmpresaSet
+        {
+            get
+            {
+                if (_emptySKUEmpresa == null)
+                {
+                    _emptySKUEmpresa = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
+                    _emptySKUEmpresa = _emptySKUEmpresa.Where("it.Borrado = false");
+                }
+                return _emptySKUEmpresa;
+            }
+        }
+        private ObjectQuery<SKUEmpresa> _emptySKUEmpresa;
+
+        public ObjectQuery<Moneda> EmptyMonedaSet
+        {
+            get
+            {
+                if (_emptyMoneda == null)
+                {
+                    _emptyMoneda = CreateObjectSet<Moneda>("MonedaSet");
+                    _emptyMoneda = _emptyMoneda.Where("it.Borrado = false");
+                }
+                return _emptyMoneda;
+            }
+        }
+        private ObjectQuery<Moneda> _emptyMoneda;
+
+        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
+        {
+            get
+            {
+                if (_emptyListaPrecio == null)
+                {
+                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
+                }
+                return _emptyListaPrecio;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
+        {
+            get
+            {
+                if (_emptyListaPrecioSucursal == null)
+                {
+                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
+                }
+                return _emptyListaPrecioSucursal;
+            }
+        }
+        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
+
+        public ObjectQuery<ArqueoValorCaja> EmptyArqueoValorCajaSet
+        {
+            get
+            {
+                if (_emptyArqueoValorCaja == null)
+                {
+                    _emptyArqueoValorCaja = CreateObjectSet<ArqueoValorCaja>("ArqueoValorCajaSet");
+                }
+                return _emptyArqueoValorCaja;
+            }
+        }
+        private ObjectQuery<ArqueoValorCaja> _emptyArqueoValorCaja;
+
         public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
         {
             get
@@ -379,20 +500,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<PedidoSKU> _emptyPedidoSKU;
 
-        public ObjectQuery<SKUEmpresa> EmptySKUEmpresaSet
-        {
-            get
-            {
-                if (_emptySKUEmpresa == null)
-                {
-                    _emptySKUEmpresa = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
-                    _emptySKUEmpresa = _emptySKUEmpresa.Where("it.Borrado = false");
-                }
-                return _emptySKUEmpresa;
-            }
-        }
-        private ObjectQuery<SKUEmpresa> _emptySKUEmpresa;
-
         public ObjectQuery<SKU> _EmptySKUSet
         {
             get
@@ -571,20 +678,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
 
-        public ObjectQuery<Moneda> EmptyMonedaSet
-        {
-            get
-            {
-                if (_emptyMoneda == null)
-                {
-                    _emptyMoneda = CreateObjectSet<Moneda>("MonedaSet");
-                    _emptyMoneda = _emptyMoneda.Where("it.Borrado = false");
-                }
-                return _emptyMoneda;
-            }
-        }
-        private ObjectQuery<Moneda> _emptyMoneda;
-
         public ObjectQuery<Deposito> EmptyDepositoSet
         {
             get
@@ -704,33 +797,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
 
-        public ObjectQuery<ProductoEmpresa> EmptyProductoEmpresaSet
-        {
-            get
-            {
-                if (_emptyProductoEmpresa == null)
-                {
-                    _emptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
-                    _emptyProductoEmpresa = _emptyProductoEmpresa.Where("it.Borrado = false");
-                }
-                return _emptyProductoEmpresa;
-            }
-        }
-        private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
-
-        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
-        {
-            get
-            {
-                if (_allEmptyProductoEmpresa == null)
-                {
-                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
-                }
-                return _allEmptyProductoEmpresa;
-            }
-        }
-        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
-
         public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
         {
             get
@@ -770,20 +836,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<StockCierre> _emptyStockCierre;
-
-        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
-        {
-            get
-            {
-                if (_emptyListaPrecio == null)
-                {
-                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
-                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
-                }
-                return _emptyListaPrecio;
-            }
-        }
-        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
 
         public ObjectQuery<PrecioSKU> EmptyPrecioSKUSet
         {

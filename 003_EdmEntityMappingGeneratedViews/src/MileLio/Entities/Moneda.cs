@@ -62,6 +62,23 @@ namespace MileLio.Entities
         private long _iDMoneda;
 
         [DataMember]
+        public int tTipoRedondeo
+        {
+            get { return _tTipoRedondeo; }
+            set
+            {
+                if (_tTipoRedondeo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoRedondeo", _tTipoRedondeo);
+                    _tTipoRedondeo = value;
+                    OnPropertyChanged("tTipoRedondeo");
+                }
+            }
+        }
+
+        private int _tTipoRedondeo;
+
+        [DataMember]
         public string Codigo
         {
             get { return _codigo; }

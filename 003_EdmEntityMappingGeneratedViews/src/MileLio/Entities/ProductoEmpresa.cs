@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Impuesto))]
     [KnownType(typeof(Producto))]
     [KnownType(typeof(PropiedadProducto))]
     public partial class ProductoEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -62,6 +63,30 @@ namespace MileLio.Entities
         }
 
         private long _iDProductoEmpresa;
+
+        [DataMember]
+        public Nullable<long> IDImpuesto
+        {
+            get { return _iDImpuesto; }
+            set
+            {
+                if (_iDImpuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuesto", _iDImpuesto);
+                    if (!IsDeserializing)
+                    {
+                        if (Impuesto != null && Impuesto.IDImpuesto != value)
+                        {
+                            Impuesto = null;
+                        }
+                    }
+                    _iDImpuesto = value;
+                    OnPropertyChanged("IDImpuesto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpuesto;
 
         [DataMember]
         public long IDProducto
@@ -192,6 +217,27 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Impuesto Impuesto
+        {
+            get { return _impuesto; }
+            set
+            {
+                if (!ReferenceEquals(_impuesto, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _impuesto;
+                    _impuesto = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImpuesto(previousValue);
+                        OnNavigationPropertyChanged("Impuesto");
+                    }
+                }
+            }
+        }
+
+        private Impuesto _impuesto;
 
         [DataMember]
         public Producto Producto
@@ -334,6 +380,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Impuesto = null;
             Producto = null;
             Propiedades.Clear();
         }
@@ -341,6 +388,34 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupImpuesto(Impuesto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Impuesto != null)
+            {
+                IDImpuesto = Impuesto.IDImpuesto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Impuesto")
+                    && (((Impuesto)ChangeTracker.OriginalValues["Impuesto"]) == Impuesto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Impuesto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Impuesto", previousValue);
+                }
+                if (Impuesto != null && !Impuesto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Impuesto.StartTracking();
+                }
+            }
+        }
 
         private void FixupProducto(Producto previousValue)
         {

@@ -67,6 +67,23 @@ namespace MileLio.Entities
         private long _iDSKUEmpresa;
 
         [DataMember]
+        public Nullable<long> IDUnidadVentas
+        {
+            get { return _iDUnidadVentas; }
+            set
+            {
+                if (_iDUnidadVentas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadVentas", _iDUnidadVentas);
+                    _iDUnidadVentas = value;
+                    OnPropertyChanged("IDUnidadVentas");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUnidadVentas;
+
+        [DataMember]
         public long IDSKU
         {
             get { return _iDSKU; }

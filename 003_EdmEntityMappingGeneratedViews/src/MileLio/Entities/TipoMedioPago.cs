@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Sucursal))]
     public partial class TipoMedioPago : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -184,6 +185,42 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public TrackableCollection<Sucursal> Sucursales
+        {
+            get
+            {
+                if (_sucursales == null)
+                {
+                    _sucursales = new TrackableCollection<Sucursal>();
+                    _sucursales.CollectionChanged += FixupSucursales;
+                }
+                return _sucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sucursales != null)
+                    {
+                        _sucursales.CollectionChanged -= FixupSucursales;
+                    }
+                    _sucursales = value;
+                    if (_sucursales != null)
+                    {
+                        _sucursales.CollectionChanged += FixupSucursales;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Sucursales");
+                }
+            }
+        }
+
+        private TrackableCollection<Sucursal> _sucursales;
+
         #endregion
 
         #region Change Tracking
@@ -268,11 +305,44 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Sucursales.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Sucursal item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Sucursales", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Sucursal item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 
