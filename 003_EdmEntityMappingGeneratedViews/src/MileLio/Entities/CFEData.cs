@@ -7,7 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
-    public partial class CFEData : IObjectWithChangeTracker, INotifyPropertyChanged, ISTEntity
+    [KnownType(typeof(Documento))]
+    public partial class CFEData : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
 
@@ -53,6 +54,13 @@ namespace MileLio.Entities
                     {
                         throw new InvalidOperationException("The property 'IDDocumento' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                     }
+                    if (!IsDeserializing)
+                    {
+                        if (Documento != null && Documento.IDDocumento != value)
+                        {
+                            Documento = null;
+                        }
+                    }
                     _iDDocumento = value;
                     OnPropertyChanged("IDDocumento");
                 }
@@ -60,6 +68,91 @@ namespace MileLio.Entities
         }
 
         private long _iDDocumento;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> HoraFirmado
+        {
+            get { return _horaFirmado; }
+            set
+            {
+                if (_horaFirmado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("HoraFirmado", _horaFirmado);
+                    _horaFirmado = value;
+                    OnPropertyChanged("HoraFirmado");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _horaFirmado;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
         public string CodSeguridad
@@ -218,6 +311,27 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public Documento Documento
+        {
+            get { return _documento; }
+            set
+            {
+                if (!ReferenceEquals(_documento, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _documento;
+                    _documento = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDocumento(previousValue);
+                        OnNavigationPropertyChanged("Documento");
+                    }
+                }
+            }
+        }
+
+        private Documento _documento;
+
         #endregion
 
         #region Change Tracking
@@ -302,11 +416,40 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Documento = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupDocumento(Documento previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Documento != null)
+            {
+                IDDocumento = Documento.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Documento")
+                    && (((Documento)ChangeTracker.OriginalValues["Documento"]) == Documento))
+                {
+                    ChangeTracker.OriginalValues.Remove("Documento");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Documento", previousValue);
+                }
+                if (Documento != null && !Documento.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Documento.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

@@ -64,40 +64,6 @@ namespace MileLio.Entities
         private long _iDListaPrecioSucursal;
 
         [DataMember]
-        public global::System.DateTime VigenciaDesde
-        {
-            get { return _vigenciaDesde; }
-            set
-            {
-                if (_vigenciaDesde != value)
-                {
-                    ChangeTracker.RecordOriginalValue("VigenciaDesde", _vigenciaDesde);
-                    _vigenciaDesde = value;
-                    OnPropertyChanged("VigenciaDesde");
-                }
-            }
-        }
-
-        private global::System.DateTime _vigenciaDesde;
-
-        [DataMember]
-        public Nullable<global::System.DateTime> VigenciaHasta
-        {
-            get { return _vigenciaHasta; }
-            set
-            {
-                if (_vigenciaHasta != value)
-                {
-                    ChangeTracker.RecordOriginalValue("VigenciaHasta", _vigenciaHasta);
-                    _vigenciaHasta = value;
-                    OnPropertyChanged("VigenciaHasta");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _vigenciaHasta;
-
-        [DataMember]
         public long IDListaPrecio
         {
             get { return _iDListaPrecio; }
@@ -144,6 +110,40 @@ namespace MileLio.Entities
         }
 
         private long _iDSucursal;
+
+        [DataMember]
+        public global::System.DateTime VigenciaDesde
+        {
+            get { return _vigenciaDesde; }
+            set
+            {
+                if (_vigenciaDesde != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaDesde", _vigenciaDesde);
+                    _vigenciaDesde = value;
+                    OnPropertyChanged("VigenciaDesde");
+                }
+            }
+        }
+
+        private global::System.DateTime _vigenciaDesde;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> VigenciaHasta
+        {
+            get { return _vigenciaHasta; }
+            set
+            {
+                if (_vigenciaHasta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaHasta", _vigenciaHasta);
+                    _vigenciaHasta = value;
+                    OnPropertyChanged("VigenciaHasta");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _vigenciaHasta;
 
         [DataMember]
         public int Ordenbusqueda
@@ -235,27 +235,6 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
-        public Sucursal Sucursal
-        {
-            get { return _sucursal; }
-            set
-            {
-                if (!ReferenceEquals(_sucursal, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
-                    _sucursal = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupSucursal(previousValue);
-                        OnNavigationPropertyChanged("Sucursal");
-                    }
-                }
-            }
-        }
-
-        private Sucursal _sucursal;
-
-        [DataMember]
         public ListaPrecio ListaPrecio
         {
             get { return _listaPrecio; }
@@ -275,6 +254,27 @@ namespace MileLio.Entities
         }
 
         private ListaPrecio _listaPrecio;
+
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursal;
+                    _sucursal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursal(previousValue);
+                        OnNavigationPropertyChanged("Sucursal");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
 
         #endregion
 
@@ -360,13 +360,41 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            Sucursal = null;
             ListaPrecio = null;
+            Sucursal = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ListaPrecio != null)
+            {
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio")
+                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaPrecio"]) == ListaPrecio))
+                {
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                }
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ListaPrecio.StartTracking();
+                }
+            }
+        }
 
         private void FixupSucursal(Sucursal previousValue)
         {
@@ -400,34 +428,6 @@ namespace MileLio.Entities
                 if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Sucursal.StartTracking();
-                }
-            }
-        }
-
-        private void FixupListaPrecio(ListaPrecio previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (ListaPrecio != null)
-            {
-                IDListaPrecio = ListaPrecio.IDListaPrecio;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio")
-                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaPrecio"]) == ListaPrecio))
-                {
-                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
-                }
-                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    ListaPrecio.StartTracking();
                 }
             }
         }

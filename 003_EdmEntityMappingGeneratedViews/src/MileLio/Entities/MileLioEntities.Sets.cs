@@ -44,18 +44,31 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Documento> _allEmptyDocumento;
 
-        public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
+        public ObjectQuery<Orden> EmptyOrdenSet
         {
             get
             {
-                if (_emptyReciboDocumentoPago == null)
+                if (_emptyOrden == null)
                 {
-                    _emptyReciboDocumentoPago = CreateObjectSet<ReciboDocumentoPago>("ReciboDocumentoPagoSet");
+                    _emptyOrden = CreateObjectSet<Orden>("OrdenSet");
                 }
-                return _emptyReciboDocumentoPago;
+                return _emptyOrden;
             }
         }
-        private ObjectQuery<ReciboDocumentoPago> _emptyReciboDocumentoPago;
+        private ObjectQuery<Orden> _emptyOrden;
+
+        public ObjectQuery<MovimientoCaja> EmptyMovimientoCajaSet
+        {
+            get
+            {
+                if (_emptyMovimientoCaja == null)
+                {
+                    _emptyMovimientoCaja = CreateObjectSet<MovimientoCaja>("MovimientoCajaSet");
+                }
+                return _emptyMovimientoCaja;
+            }
+        }
+        private ObjectQuery<MovimientoCaja> _emptyMovimientoCaja;
 
         public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
         {
@@ -84,19 +97,60 @@ namespace MileLio.Entities
         }
         private ObjectQuery<TipoDocumento> _allEmptyTipoDocumento;
 
-        public ObjectQuery<POS> EmptyPOSSet
+        public ObjectQuery<Empresa> EmpresaSet
         {
             get
             {
-                if (_emptyPOS == null)
+                if (_empresaSet == null)
                 {
-                    _emptyPOS = CreateObjectSet<POS>("POSSet");
-                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda").Include("GrupoComercial");
+                    _empresaSet = _empresaSet.Where("it.Borrado = false");
                 }
-                return _emptyPOS;
+                return _empresaSet;
             }
         }
-        private ObjectQuery<POS> _emptyPOS;
+        private ObjectQuery<Empresa> _empresaSet;
+
+        public ObjectQuery<Empresa> EmptyEmpresaSet
+        {
+            get
+            {
+                if (_emptyEmpresa == null)
+                {
+                    _emptyEmpresa = CreateObjectSet<Empresa>("EmpresaSet");
+                    _emptyEmpresa = _emptyEmpresa.Where("it.Borrado = false");
+                }
+                return _emptyEmpresa;
+            }
+        }
+        private ObjectQuery<Empresa> _emptyEmpresa;
+
+        public ObjectQuery<ClienteRetail> EmptyClienteRetailSet
+        {
+            get
+            {
+                if (_emptyClienteRetail == null)
+                {
+                    _emptyClienteRetail = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteRetail>();
+                    _emptyClienteRetail = _emptyClienteRetail.Where("it.Borrado = false");
+                }
+                return _emptyClienteRetail;
+            }
+        }
+        private ObjectQuery<ClienteRetail> _emptyClienteRetail;
+
+        public ObjectQuery<Sucursal> _EmptySucursalSet
+        {
+            get
+            {
+                if (_allEmptySucursal == null)
+                {
+                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                }
+                return _allEmptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allEmptySucursal;
 
         public ObjectQuery<Sucursal> SucursalSet
         {
@@ -139,18 +193,223 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Sucursal> _allSucursal;
 
-        public ObjectQuery<Sucursal> _EmptySucursalSet
+        public ObjectQuery<FacturaLinea> EmptyFacturaLineaSet
         {
             get
             {
-                if (_allEmptySucursal == null)
+                if (_emptyFacturaLinea == null)
                 {
-                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                    _emptyFacturaLinea = CreateObjectSet<FacturaLinea>("FacturaLineaSet");
                 }
-                return _allEmptySucursal;
+                return _emptyFacturaLinea;
             }
         }
-        private ObjectQuery<Sucursal> _allEmptySucursal;
+        private ObjectQuery<FacturaLinea> _emptyFacturaLinea;
+
+        public ObjectQuery<FacturaVencimiento> EmptyFacturaVencimientoSet
+        {
+            get
+            {
+                if (_emptyFacturaVencimiento == null)
+                {
+                    _emptyFacturaVencimiento = CreateObjectSet<FacturaVencimiento>("FacturaVencimientoSet");
+                }
+                return _emptyFacturaVencimiento;
+            }
+        }
+        private ObjectQuery<FacturaVencimiento> _emptyFacturaVencimiento;
+
+        public ObjectQuery<ProductoEmpresa> EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_emptyProductoEmpresa == null)
+                {
+                    _emptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                    _emptyProductoEmpresa = _emptyProductoEmpresa.Where("it.Borrado = false");
+                }
+                return _emptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
+
+        public ObjectQuery<ProductoEmpresa> ProductoEmpresaSet
+        {
+            get
+            {
+                if (_productoEmpresaSet == null)
+                {
+                    _productoEmpresaSet = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet").Include("Impuesto").Include("Producto").Include("Costo");
+                    _productoEmpresaSet = _productoEmpresaSet.Where("it.Borrado = false");
+                }
+                return _productoEmpresaSet;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _productoEmpresaSet;
+
+        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
+        {
+            get
+            {
+                if (_allEmptyProductoEmpresa == null)
+                {
+                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                }
+                return _allEmptyProductoEmpresa;
+            }
+        }
+        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
+
+        public ObjectQuery<SKUEmpresa> EmptySKUEmpresaSet
+        {
+            get
+            {
+                if (_emptySKUEmpresa == null)
+                {
+                    _emptySKUEmpresa = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
+                    _emptySKUEmpresa = _emptySKUEmpresa.Where("it.Borrado = false");
+                }
+                return _emptySKUEmpresa;
+            }
+        }
+        private ObjectQuery<SKUEmpresa> _emptySKUEmpresa;
+
+        public ObjectQuery<SKUEmpresa> SKUEmpresaSet
+        {
+            get
+            {
+                if (_sKUEmpresaSet == null)
+                {
+                    _sKUEmpresaSet = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet").Include("SKU").Include("ProductoEmpresa").Include("Calidad").Include("Costo");
+                    _sKUEmpresaSet = _sKUEmpresaSet.Where("it.Borrado = false");
+                }
+                return _sKUEmpresaSet;
+            }
+        }
+        private ObjectQuery<SKUEmpresa> _sKUEmpresaSet;
+
+        public ObjectQuery<Moneda> EmptyMonedaSet
+        {
+            get
+            {
+                if (_emptyMoneda == null)
+                {
+                    _emptyMoneda = CreateObjectSet<Moneda>("MonedaSet");
+                    _emptyMoneda = _emptyMoneda.Where("it.Borrado = false");
+                }
+                return _emptyMoneda;
+            }
+        }
+        private ObjectQuery<Moneda> _emptyMoneda;
+
+        public ObjectQuery<Moneda> MonedaSet
+        {
+            get
+            {
+                if (_monedaSet == null)
+                {
+                    _monedaSet = CreateObjectSet<Moneda>("MonedaSet");
+                    _monedaSet = _monedaSet.Where("it.Borrado = false");
+                }
+                return _monedaSet;
+            }
+        }
+        private ObjectQuery<Moneda> _monedaSet;
+
+        public ObjectQuery<ListaPrecio> ListaPrecioSet
+        {
+            get
+            {
+                if (_listaPrecioSet == null)
+                {
+                    _listaPrecioSet = CreateObjectSet<ListaPrecio>("ListaPrecioSet").Include("ListaBase").Include("Moneda");
+                    _listaPrecioSet = _listaPrecioSet.Where("it.Borrado = false");
+                }
+                return _listaPrecioSet;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _listaPrecioSet;
+
+        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
+        {
+            get
+            {
+                if (_emptyListaPrecio == null)
+                {
+                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
+                }
+                return _emptyListaPrecio;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
+        {
+            get
+            {
+                if (_emptyListaPrecioSucursal == null)
+                {
+                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
+                }
+                return _emptyListaPrecioSucursal;
+            }
+        }
+        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
+
+        public ObjectQuery<TipoMovimientoCaja> EmptyTipoMovimientoCajaSet
+        {
+            get
+            {
+                if (_emptyTipoMovimientoCaja == null)
+                {
+                    _emptyTipoMovimientoCaja = CreateObjectSet<TipoMovimientoCaja>("TipoMovimientoCajaSet");
+                    _emptyTipoMovimientoCaja = _emptyTipoMovimientoCaja.Where("it.Borrado = false");
+                }
+                return _emptyTipoMovimientoCaja;
+            }
+        }
+        private ObjectQuery<TipoMovimientoCaja> _emptyTipoMovimientoCaja;
+
+        public ObjectQuery<ArqueoValorCaja> EmptyArqueoValorCajaSet
+        {
+            get
+            {
+                if (_emptyArqueoValorCaja == null)
+                {
+                    _emptyArqueoValorCaja = CreateObjectSet<ArqueoValorCaja>("ArqueoValorCajaSet");
+                }
+                return _emptyArqueoValorCaja;
+            }
+        }
+        private ObjectQuery<ArqueoValorCaja> _emptyArqueoValorCaja;
+
+        public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
+        {
+            get
+            {
+                if (_emptyReciboDocumentoPago == null)
+                {
+                    _emptyReciboDocumentoPago = CreateObjectSet<ReciboDocumentoPago>("ReciboDocumentoPagoSet");
+                }
+                return _emptyReciboDocumentoPago;
+            }
+        }
+        private ObjectQuery<ReciboDocumentoPago> _emptyReciboDocumentoPago;
+
+        public ObjectQuery<POS> EmptyPOSSet
+        {
+            get
+            {
+                if (_emptyPOS == null)
+                {
+                    _emptyPOS = CreateObjectSet<POS>("POSSet");
+                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                }
+                return _emptyPOS;
+            }
+        }
+        private ObjectQuery<POS> _emptyPOS;
 
         public ObjectQuery<Imagen> EmptyImagenSet
         {
@@ -296,34 +555,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<SucursalEmpleadosVar> _emptySucursalEmpleadosVar;
 
-        public ObjectQuery<Empresa> EmpresaSet
-        {
-            get
-            {
-                if (_empresaSet == null)
-                {
-                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda").Include("GrupoComercial");
-                    _empresaSet = _empresaSet.Where("it.Borrado = false");
-                }
-                return _empresaSet;
-            }
-        }
-        private ObjectQuery<Empresa> _empresaSet;
-
-        public ObjectQuery<Empresa> EmptyEmpresaSet
-        {
-            get
-            {
-                if (_emptyEmpresa == null)
-                {
-                    _emptyEmpresa = CreateObjectSet<Empresa>("EmpresaSet");
-                    _emptyEmpresa = _emptyEmpresa.Where("it.Borrado = false");
-                }
-                return _emptyEmpresa;
-            }
-        }
-        private ObjectQuery<Empresa> _emptyEmpresa;
-
         public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
         {
             get
@@ -417,34 +648,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<PedidoSKU> _emptyPedidoSKU;
-
-        public ObjectQuery<SKUEmpresa> EmptySKUEmpresaSet
-        {
-            get
-            {
-                if (_emptySKUEmpresa == null)
-                {
-                    _emptySKUEmpresa = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
-                    _emptySKUEmpresa = _emptySKUEmpresa.Where("it.Borrado = false");
-                }
-                return _emptySKUEmpresa;
-            }
-        }
-        private ObjectQuery<SKUEmpresa> _emptySKUEmpresa;
-
-        public ObjectQuery<SKUEmpresa> SKUEmpresaSet
-        {
-            get
-            {
-                if (_sKUEmpresaSet == null)
-                {
-                    _sKUEmpresaSet = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet").Include("SKU").Include("ProductoEmpresa").Include("Calidad").Include("Costo");
-                    _sKUEmpresaSet = _sKUEmpresaSet.Where("it.Borrado = false");
-                }
-                return _sKUEmpresaSet;
-            }
-        }
-        private ObjectQuery<SKUEmpresa> _sKUEmpresaSet;
 
         public ObjectQuery<SKU> SKUSet
         {
@@ -732,20 +935,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Cliente> _emptyCliente;
 
-        public ObjectQuery<ClienteRetail> EmptyClienteRetailSet
-        {
-            get
-            {
-                if (_emptyClienteRetail == null)
-                {
-                    _emptyClienteRetail = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteRetail>();
-                    _emptyClienteRetail = _emptyClienteRetail.Where("it.Borrado = false");
-                }
-                return _emptyClienteRetail;
-            }
-        }
-        private ObjectQuery<ClienteRetail> _emptyClienteRetail;
-
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
             get
@@ -758,34 +947,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
-
-        public ObjectQuery<Moneda> EmptyMonedaSet
-        {
-            get
-            {
-                if (_emptyMoneda == null)
-                {
-                    _emptyMoneda = CreateObjectSet<Moneda>("MonedaSet");
-                    _emptyMoneda = _emptyMoneda.Where("it.Borrado = false");
-                }
-                return _emptyMoneda;
-            }
-        }
-        private ObjectQuery<Moneda> _emptyMoneda;
-
-        public ObjectQuery<Moneda> MonedaSet
-        {
-            get
-            {
-                if (_monedaSet == null)
-                {
-                    _monedaSet = CreateObjectSet<Moneda>("MonedaSet");
-                    _monedaSet = _monedaSet.Where("it.Borrado = false");
-                }
-                return _monedaSet;
-            }
-        }
-        private ObjectQuery<Moneda> _monedaSet;
 
         public ObjectQuery<Deposito> EmptyDepositoSet
         {
@@ -892,47 +1053,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<EstructuraUnidadGestion> _emptyEstructuraUnidadGestion;
 
-        public ObjectQuery<ListaPrecio> ListaPrecioSet
-        {
-            get
-            {
-                if (_listaPrecioSet == null)
-                {
-                    _listaPrecioSet = CreateObjectSet<ListaPrecio>("ListaPrecioSet").Include("Moneda");
-                    _listaPrecioSet = _listaPrecioSet.Where("it.Borrado = false");
-                }
-                return _listaPrecioSet;
-            }
-        }
-        private ObjectQuery<ListaPrecio> _listaPrecioSet;
-
-        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
-        {
-            get
-            {
-                if (_emptyListaPrecio == null)
-                {
-                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
-                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
-                }
-                return _emptyListaPrecio;
-            }
-        }
-        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
-
-        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
-        {
-            get
-            {
-                if (_emptyListaPrecioSucursal == null)
-                {
-                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
-                }
-                return _emptyListaPrecioSucursal;
-            }
-        }
-        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
-
         public ObjectQuery<Caja> EmptyCajaSet
         {
             get
@@ -1014,20 +1134,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<TipoMedioPago> _emptyTipoMedioPago;
 
-        public ObjectQuery<TipoMovimientoCaja> EmptyTipoMovimientoCajaSet
-        {
-            get
-            {
-                if (_emptyTipoMovimientoCaja == null)
-                {
-                    _emptyTipoMovimientoCaja = CreateObjectSet<TipoMovimientoCaja>("TipoMovimientoCajaSet");
-                    _emptyTipoMovimientoCaja = _emptyTipoMovimientoCaja.Where("it.Borrado = false");
-                }
-                return _emptyTipoMovimientoCaja;
-            }
-        }
-        private ObjectQuery<TipoMovimientoCaja> _emptyTipoMovimientoCaja;
-
         public ObjectQuery<Banco> EmptyBancoSet
         {
             get
@@ -1067,19 +1173,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<VWControlFormularios> _emptyVWControlFormularios;
-
-        public ObjectQuery<Orden> EmptyOrdenSet
-        {
-            get
-            {
-                if (_emptyOrden == null)
-                {
-                    _emptyOrden = CreateObjectSet<Orden>("OrdenSet");
-                }
-                return _emptyOrden;
-            }
-        }
-        private ObjectQuery<Orden> _emptyOrden;
 
         public ObjectQuery<AnulacionFormulario> EmptyAnulacionFormularioSet
         {
@@ -1171,47 +1264,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<UnidadGestion> _emptyUnidadGestion;
-
-        public ObjectQuery<ProductoEmpresa> EmptyProductoEmpresaSet
-        {
-            get
-            {
-                if (_emptyProductoEmpresa == null)
-                {
-                    _emptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
-                    _emptyProductoEmpresa = _emptyProductoEmpresa.Where("it.Borrado = false");
-                }
-                return _emptyProductoEmpresa;
-            }
-        }
-        private ObjectQuery<ProductoEmpresa> _emptyProductoEmpresa;
-
-        public ObjectQuery<ProductoEmpresa> ProductoEmpresaSet
-        {
-            get
-            {
-                if (_productoEmpresaSet == null)
-                {
-                    _productoEmpresaSet = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet").Include("Producto").Include("Costo").Include("Impuesto");
-                    _productoEmpresaSet = _productoEmpresaSet.Where("it.Borrado = false");
-                }
-                return _productoEmpresaSet;
-            }
-        }
-        private ObjectQuery<ProductoEmpresa> _productoEmpresaSet;
-
-        public ObjectQuery<ProductoEmpresa> _EmptyProductoEmpresaSet
-        {
-            get
-            {
-                if (_allEmptyProductoEmpresa == null)
-                {
-                    _allEmptyProductoEmpresa = CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
-                }
-                return _allEmptyProductoEmpresa;
-            }
-        }
-        private ObjectQuery<ProductoEmpresa> _allEmptyProductoEmpresa;
 
         public ObjectQuery<DepositoUbicacion> EmptyDepositoUbicacionSet
         {

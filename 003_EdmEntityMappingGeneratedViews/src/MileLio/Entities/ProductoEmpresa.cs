@@ -69,6 +69,30 @@ namespace MileLio.Entities
         private long _iDProductoEmpresa;
 
         [DataMember]
+        public Nullable<long> IDImpuesto
+        {
+            get { return _iDImpuesto; }
+            set
+            {
+                if (_iDImpuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuesto", _iDImpuesto);
+                    if (!IsDeserializing)
+                    {
+                        if (Impuesto != null && Impuesto.IDImpuesto != value)
+                        {
+                            Impuesto = null;
+                        }
+                    }
+                    _iDImpuesto = value;
+                    OnPropertyChanged("IDImpuesto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImpuesto;
+
+        [DataMember]
         public long IDProducto
         {
             get { return _iDProducto; }
@@ -269,33 +293,30 @@ namespace MileLio.Entities
 
         private bool _activo;
 
+        #endregion
+
+        #region Navigation Properties
+
         [DataMember]
-        public Nullable<long> IDImpuesto
+        public Impuesto Impuesto
         {
-            get { return _iDImpuesto; }
+            get { return _impuesto; }
             set
             {
-                if (_iDImpuesto != value)
+                if (!ReferenceEquals(_impuesto, value))
                 {
-                    ChangeTracker.RecordOriginalValue("IDImpuesto", _iDImpuesto);
-                    if (!IsDeserializing)
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _impuesto;
+                    _impuesto = value;
+                    if (!ChangeTracker.ManualPropertySet)
                     {
-                        if (Impuesto != null && Impuesto.IDImpuesto != value)
-                        {
-                            Impuesto = null;
-                        }
+                        FixupImpuesto(previousValue);
+                        OnNavigationPropertyChanged("Impuesto");
                     }
-                    _iDImpuesto = value;
-                    OnPropertyChanged("IDImpuesto");
                 }
             }
         }
 
-        private Nullable<long> _iDImpuesto;
-
-        #endregion
-
-        #region Navigation Properties
+        private Impuesto _impuesto;
 
         [DataMember]
         public Producto Producto
@@ -483,27 +504,6 @@ namespace MileLio.Entities
 
         private TrackableCollection<PropiedadProducto> _propiedades;
 
-        [DataMember]
-        public Impuesto Impuesto
-        {
-            get { return _impuesto; }
-            set
-            {
-                if (!ReferenceEquals(_impuesto, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _impuesto;
-                    _impuesto = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupImpuesto(previousValue);
-                        OnNavigationPropertyChanged("Impuesto");
-                    }
-                }
-            }
-        }
-
-        private Impuesto _impuesto;
-
         #endregion
 
         #region Change Tracking
@@ -588,18 +588,46 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Impuesto = null;
             Producto = null;
             SKUsEmpresa.Clear();
             Costo = null;
             PreciosCompetencia.Clear();
             PreciosProveedores.Clear();
             Propiedades.Clear();
-            Impuesto = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupImpuesto(Impuesto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Impuesto != null)
+            {
+                IDImpuesto = Impuesto.IDImpuesto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Impuesto")
+                    && (((Impuesto)ChangeTracker.OriginalValues["Impuesto"]) == Impuesto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Impuesto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Impuesto", previousValue);
+                }
+                if (Impuesto != null && !Impuesto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Impuesto.StartTracking();
+                }
+            }
+        }
 
         private void FixupProducto(Producto previousValue)
         {
@@ -804,34 +832,6 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
                     }
-                }
-            }
-        }
-
-        private void FixupImpuesto(Impuesto previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (Impuesto != null)
-            {
-                IDImpuesto = Impuesto.IDImpuesto;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("Impuesto")
-                    && (((Impuesto)ChangeTracker.OriginalValues["Impuesto"]) == Impuesto))
-                {
-                    ChangeTracker.OriginalValues.Remove("Impuesto");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("Impuesto", previousValue);
-                }
-                if (Impuesto != null && !Impuesto.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    Impuesto.StartTracking();
                 }
             }
         }

@@ -96,21 +96,21 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public bool InternoSistema
+        public int tSigno
         {
-            get { return _internoSistema; }
+            get { return _tSigno; }
             set
             {
-                if (_internoSistema != value)
+                if (_tSigno != value)
                 {
-                    ChangeTracker.RecordOriginalValue("InternoSistema", _internoSistema);
-                    _internoSistema = value;
-                    OnPropertyChanged("InternoSistema");
+                    ChangeTracker.RecordOriginalValue("tSigno", _tSigno);
+                    _tSigno = value;
+                    OnPropertyChanged("tSigno");
                 }
             }
         }
 
-        private bool _internoSistema;
+        private int _tSigno;
 
         [DataMember]
         public long UsrCreacion
@@ -179,6 +179,23 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool InternoSistema
+        {
+            get { return _internoSistema; }
+            set
+            {
+                if (_internoSistema != value)
+                {
+                    ChangeTracker.RecordOriginalValue("InternoSistema", _internoSistema);
+                    _internoSistema = value;
+                    OnPropertyChanged("InternoSistema");
+                }
+            }
+        }
+
+        private bool _internoSistema;
 
         [DataMember]
         public bool Borrado
