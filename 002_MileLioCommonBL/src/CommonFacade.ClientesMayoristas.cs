@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 
-using MileLio.Commons.DTO;
 using MileLio.Commons.Interfaces;
-using MileLio.Commons.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using MileLio.Entities.Extensions;
@@ -49,7 +47,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw Utils.BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw Utils.BLExceptionHandler.HandleException(ex, typeof(ClienteMayorista).Name);
             }
         }
 

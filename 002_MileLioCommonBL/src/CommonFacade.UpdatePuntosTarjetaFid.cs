@@ -2,13 +2,10 @@ using System;
 using System.Linq;
 
 using MileLio.Entities;
-using MileLio.Commons.DTO;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 using MileLio.Common.BL.Utils;
-using MileLio.Commons.Entities;
-using MileLio.Common.BL.Exceptions;
 
 namespace MileLio.Common.BL
 {
@@ -24,7 +21,7 @@ namespace MileLio.Common.BL
                 {
                     var fidelizacion = mileLioEntities.FidelizacionClienteSet.Where(x => x.IDFidelizacionCliente == idFidelizacion.ID).FirstOrDefault();
                     if (fidelizacion == null)
-                        throw new EntityNotFoundException(typeof(TarjetaFidelizacion),idFidelizacion.ID);
+                        throw new EntityNotFoundException(typeof(FidelizacionCliente),idFidelizacion.ID);
                     fidelizacion.Puntos = puntos;
                     mileLioEntities.SaveChanges();
                 }

@@ -9,6 +9,7 @@ properties and sets of all of them (its first line fixes base, set and table):
   entity Name [base=Base] set=XSet table=Store_Table [sets=XSet,EmptyXSet,...] [nocode]
       Property Type Column [key]      (Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
   ref Entity.Nav -> Target[.Inverse] fk=FkProperty [name=AssocName] [optional]   (many to one, foreign key)
+      [onkey]: the foreign key is the entity's own key (one to zero-or-one)
   ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName           (many to one, independent)
   many Entity.Nav <-> Target[.Inverse] table=Link_Table cols=Col_Entity,Col_Target name=AssocName
 """
@@ -131,7 +132,7 @@ def csdl(ents, assocs):
             fk = a.get('fk')
             optional = 'column' in a or 'optional' in a
             o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (role_tgt(a), NS, a['tgt'], '0..1' if optional else '1'))
-            o.append('    <End Role="%s" Type="%s.%s" Multiplicity="*" />' % (a['src'], NS, a['src']))
+            o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (a['src'], NS, a['src'], '0..1' if 'onkey' in a else '*'))
             if fk:
                 o.append('    <ReferentialConstraint><Principal Role="%s"><PropertyRef Name="%s" /></Principal>' % (role_tgt(a), ents[a['tgt']].key(ents)['name']))
                 o.append('      <Dependent Role="%s"><PropertyRef Name="%s" /></Dependent></ReferentialConstraint>' % (a['src'], fk))

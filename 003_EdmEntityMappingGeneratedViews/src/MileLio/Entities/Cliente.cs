@@ -7,7 +7,12 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(CategoriaClienteRetail))]
+    [KnownType(typeof(ClienteMayorista))]
     [KnownType(typeof(ClienteRetail))]
+    [KnownType(typeof(CuentaCliente))]
+    [KnownType(typeof(Empresa))]
+    [KnownType(typeof(Sucursal))]
     public partial class Cliente : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -61,6 +66,95 @@ namespace MileLio.Entities
         }
 
         private long _iDCliente;
+
+        [DataMember]
+        public Nullable<long> IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (Empresa != null && Empresa.IDEmpresa != value)
+                        {
+                            Empresa = null;
+                        }
+                    }
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private Nullable<long> _iDEmpresa;
+
+        [DataMember]
+        public Nullable<long> IDCategoriaCliente
+        {
+            get { return _iDCategoriaCliente; }
+            set
+            {
+                if (_iDCategoriaCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCategoriaCliente", _iDCategoriaCliente);
+                    if (!IsDeserializing)
+                    {
+                        if (CategoriaCliente != null && CategoriaCliente.IDCategoriaClienteRetail != value)
+                        {
+                            CategoriaCliente = null;
+                        }
+                    }
+                    _iDCategoriaCliente = value;
+                    OnPropertyChanged("IDCategoriaCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDCategoriaCliente;
+
+        [DataMember]
+        public Nullable<long> IDSucursalCreacion
+        {
+            get { return _iDSucursalCreacion; }
+            set
+            {
+                if (_iDSucursalCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalCreacion", _iDSucursalCreacion);
+                    if (!IsDeserializing)
+                    {
+                        if (SucursalCreacion != null && SucursalCreacion.IDSucursal != value)
+                        {
+                            SucursalCreacion = null;
+                        }
+                    }
+                    _iDSucursalCreacion = value;
+                    OnPropertyChanged("IDSucursalCreacion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDSucursalCreacion;
+
+        [DataMember]
+        public string Email
+        {
+            get { return _email; }
+            set
+            {
+                if (_email != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Email", _email);
+                    _email = value;
+                    OnPropertyChanged("Email");
+                }
+            }
+        }
+
+        private string _email;
 
         [DataMember]
         public string Nombre
@@ -168,6 +262,105 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empresa;
+                    _empresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEmpresa(previousValue);
+                        OnNavigationPropertyChanged("Empresa");
+                    }
+                }
+            }
+        }
+
+        private Empresa _empresa;
+
+        [DataMember]
+        public CategoriaClienteRetail CategoriaCliente
+        {
+            get { return _categoriaCliente; }
+            set
+            {
+                if (!ReferenceEquals(_categoriaCliente, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _categoriaCliente;
+                    _categoriaCliente = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCategoriaCliente(previousValue);
+                        OnNavigationPropertyChanged("CategoriaCliente");
+                    }
+                }
+            }
+        }
+
+        private CategoriaClienteRetail _categoriaCliente;
+
+        [DataMember]
+        public Sucursal SucursalCreacion
+        {
+            get { return _sucursalCreacion; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalCreacion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sucursalCreacion;
+                    _sucursalCreacion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSucursalCreacion(previousValue);
+                        OnNavigationPropertyChanged("SucursalCreacion");
+                    }
+                }
+            }
+        }
+
+        private Sucursal _sucursalCreacion;
+
+        [DataMember]
+        public TrackableCollection<CuentaCliente> CuentasSistExterno
+        {
+            get
+            {
+                if (_cuentasSistExterno == null)
+                {
+                    _cuentasSistExterno = new TrackableCollection<CuentaCliente>();
+                    _cuentasSistExterno.CollectionChanged += FixupCuentasSistExterno;
+                }
+                return _cuentasSistExterno;
+            }
+            set
+            {
+                if (!ReferenceEquals(_cuentasSistExterno, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_cuentasSistExterno != null)
+                    {
+                        _cuentasSistExterno.CollectionChanged -= FixupCuentasSistExterno;
+                    }
+                    _cuentasSistExterno = value;
+                    if (_cuentasSistExterno != null)
+                    {
+                        _cuentasSistExterno.CollectionChanged += FixupCuentasSistExterno;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("CuentasSistExterno");
+                }
+            }
+        }
+
+        private TrackableCollection<CuentaCliente> _cuentasSistExterno;
+
         #endregion
 
         #region Change Tracking
@@ -252,11 +445,136 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empresa = null;
+            CategoriaCliente = null;
+            SucursalCreacion = null;
+            CuentasSistExterno.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa")
+                    && (((Empresa)ChangeTracker.OriginalValues["Empresa"]) == Empresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                }
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Empresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCategoriaCliente(CategoriaClienteRetail previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (CategoriaCliente != null)
+            {
+                IDCategoriaCliente = CategoriaCliente.IDCategoriaClienteRetail;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CategoriaCliente")
+                    && (((CategoriaClienteRetail)ChangeTracker.OriginalValues["CategoriaCliente"]) == CategoriaCliente))
+                {
+                    ChangeTracker.OriginalValues.Remove("CategoriaCliente");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("CategoriaCliente", previousValue);
+                }
+                if (CategoriaCliente != null && !CategoriaCliente.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    CategoriaCliente.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursalCreacion(Sucursal previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (SucursalCreacion != null)
+            {
+                IDSucursalCreacion = SucursalCreacion.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalCreacion")
+                    && (((Sucursal)ChangeTracker.OriginalValues["SucursalCreacion"]) == SucursalCreacion))
+                {
+                    ChangeTracker.OriginalValues.Remove("SucursalCreacion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("SucursalCreacion", previousValue);
+                }
+                if (SucursalCreacion != null && !SucursalCreacion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    SucursalCreacion.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCuentasSistExterno(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (CuentaCliente item in e.NewItems)
+                {
+                    item.Cliente = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("CuentasSistExterno", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (CuentaCliente item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Cliente, this))
+                    {
+                        item.Cliente = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("CuentasSistExterno", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

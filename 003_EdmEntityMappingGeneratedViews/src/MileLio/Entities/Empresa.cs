@@ -64,6 +64,23 @@ namespace MileLio.Entities
         private long _iDEmpresa;
 
         [DataMember]
+        public Nullable<long> IDGrupoComercial
+        {
+            get { return _iDGrupoComercial; }
+            set
+            {
+                if (_iDGrupoComercial != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDGrupoComercial", _iDGrupoComercial);
+                    _iDGrupoComercial = value;
+                    OnPropertyChanged("IDGrupoComercial");
+                }
+            }
+        }
+
+        private Nullable<long> _iDGrupoComercial;
+
+        [DataMember]
         public string Codigo
         {
             get { return _codigo; }

@@ -4,32 +4,139 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
-        public ObjectQuery<Usuario> EmptyUsuarioSet
+        public ObjectQuery<CategoriaClienteRetail> EmptyCategoriaClienteRetailSet
         {
             get
             {
-                if (_emptyUsuario == null)
+                if (_emptyCategoriaClienteRetail == null)
                 {
-                    _emptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
-                    _emptyUsuario = _emptyUsuario.Where("it.Borrado = false");
+                    _emptyCategoriaClienteRetail = CreateObjectSet<CategoriaClienteRetail>("CategoriaClienteRetailSet");
+                    _emptyCategoriaClienteRetail = _emptyCategoriaClienteRetail.Where("it.Borrado = false");
                 }
-                return _emptyUsuario;
+                return _emptyCategoriaClienteRetail;
             }
         }
-        private ObjectQuery<Usuario> _emptyUsuario;
+        private ObjectQuery<CategoriaClienteRetail> _emptyCategoriaClienteRetail;
 
-        public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
+        public ObjectQuery<CategoriaClienteRetailSucursal> EmptyCategoriaClienteRetailSucursalSet
         {
             get
             {
-                if (_emptyGrupoComercial == null)
+                if (_emptyCategoriaClienteRetailSucursal == null)
                 {
-                    _emptyGrupoComercial = CreateObjectSet<GrupoComercial>("GrupoComercialSet");
+                    _emptyCategoriaClienteRetailSucursal = CreateObjectSet<CategoriaClienteRetailSucursal>("CategoriaClienteRetailSucursalSet");
+                    _emptyCategoriaClienteRetailSucursal = _emptyCategoriaClienteRetailSucursal.Where("it.Borrado = false");
                 }
-                return _emptyGrupoComercial;
+                return _emptyCategoriaClienteRetailSucursal;
             }
         }
-        private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
+        private ObjectQuery<CategoriaClienteRetailSucursal> _emptyCategoriaClienteRetailSucursal;
+
+        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
+        {
+            get
+            {
+                if (_emptyListaPrecio == null)
+                {
+                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
+                }
+                return _emptyListaPrecio;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<FidelizacionCliente> FidelizacionClienteSet
+        {
+            get
+            {
+                if (_fidelizacionClienteSet == null)
+                {
+                    _fidelizacionClienteSet = CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet").Include("Cliente").Include("TarjetaFidelizacion");
+                    _fidelizacionClienteSet = _fidelizacionClienteSet.Where("it.Borrado = false");
+                }
+                return _fidelizacionClienteSet;
+            }
+        }
+        private ObjectQuery<FidelizacionCliente> _fidelizacionClienteSet;
+
+        public ObjectQuery<SistemaExterno> SistemaExternoSet
+        {
+            get
+            {
+                if (_sistemaExternoSet == null)
+                {
+                    _sistemaExternoSet = CreateObjectSet<SistemaExterno>("SistemaExternoSet");
+                }
+                return _sistemaExternoSet;
+            }
+        }
+        private ObjectQuery<SistemaExterno> _sistemaExternoSet;
+
+        public ObjectQuery<CuentaCliente> CuentaClienteSet
+        {
+            get
+            {
+                if (_cuentaClienteSet == null)
+                {
+                    _cuentaClienteSet = CreateObjectSet<CuentaCliente>("CuentaClienteSet").Include("Cliente").Include("SistemaExterno");
+                }
+                return _cuentaClienteSet;
+            }
+        }
+        private ObjectQuery<CuentaCliente> _cuentaClienteSet;
+
+        public ObjectQuery<DataImportFormat> DataImportFormatSet
+        {
+            get
+            {
+                if (_dataImportFormatSet == null)
+                {
+                    _dataImportFormatSet = CreateObjectSet<DataImportFormat>("DataImportFormatSet");
+                }
+                return _dataImportFormatSet;
+            }
+        }
+        private ObjectQuery<DataImportFormat> _dataImportFormatSet;
+
+        public ObjectQuery<DataImportFormat> EmptyDataImportFormatSet
+        {
+            get
+            {
+                if (_emptyDataImportFormat == null)
+                {
+                    _emptyDataImportFormat = CreateObjectSet<DataImportFormat>("DataImportFormatSet");
+                }
+                return _emptyDataImportFormat;
+            }
+        }
+        private ObjectQuery<DataImportFormat> _emptyDataImportFormat;
+
+        public ObjectQuery<Parametro> EmptyParametroSet
+        {
+            get
+            {
+                if (_emptyParametro == null)
+                {
+                    _emptyParametro = CreateObjectSet<Parametro>("ParametroSet");
+                }
+                return _emptyParametro;
+            }
+        }
+        private ObjectQuery<Parametro> _emptyParametro;
+
+        public ObjectQuery<ParametroInst> EmptyParametroInstSet
+        {
+            get
+            {
+                if (_emptyParametroInst == null)
+                {
+                    _emptyParametroInst = CreateObjectSet<ParametroInst>("ParametroInstSet");
+                }
+                return _emptyParametroInst;
+            }
+        }
+        private ObjectQuery<ParametroInst> _emptyParametroInst;
 
         public ObjectQuery<Empresa> EmpresaSet
         {
@@ -58,6 +165,33 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Empresa> _emptyEmpresa;
+
+        public ObjectQuery<Usuario> EmptyUsuarioSet
+        {
+            get
+            {
+                if (_emptyUsuario == null)
+                {
+                    _emptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
+                    _emptyUsuario = _emptyUsuario.Where("it.Borrado = false");
+                }
+                return _emptyUsuario;
+            }
+        }
+        private ObjectQuery<Usuario> _emptyUsuario;
+
+        public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
+        {
+            get
+            {
+                if (_emptyGrupoComercial == null)
+                {
+                    _emptyGrupoComercial = CreateObjectSet<GrupoComercial>("GrupoComercialSet");
+                }
+                return _emptyGrupoComercial;
+            }
+        }
+        private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
 
         public ObjectQuery<Sucursal> SucursalSet
         {

@@ -1,0 +1,434 @@
+namespace MileLio.Entities
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using MileLio.Commons.Interfaces;
+
+    [DataContract(IsReference=true)]
+    [KnownType(typeof(CategoriaClienteRetailSucursal))]
+    [KnownType(typeof(ListaPrecio))]
+    public partial class CategoriaClienteRetail : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public long ID
+        {
+            get { return _iDCategoriaClienteRetail; }
+        }
+
+        [DataMember]
+        public static string StaticIDPropertyName
+        {
+            get { return "IDCategoriaClienteRetail"; }
+        }
+
+        [DataMember]
+        public string IDPropertyName
+        {
+            get { return "IDCategoriaClienteRetail"; }
+        }
+
+        [DataMember]
+        public static bool StaticHasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public bool HasOnePropertyID
+        {
+            get { return true; }
+        }
+
+        [DataMember]
+        public long IDCategoriaClienteRetail
+        {
+            get { return _iDCategoriaClienteRetail; }
+            set
+            {
+                if (_iDCategoriaClienteRetail != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'IDCategoriaClienteRetail' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _iDCategoriaClienteRetail = value;
+                    OnPropertyChanged("IDCategoriaClienteRetail");
+                }
+            }
+        }
+
+        private long _iDCategoriaClienteRetail;
+
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private string _nombre;
+
+        [DataMember]
+        public double Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private double _descuento;
+
+        [DataMember]
+        public Nullable<long> IDListaPrecio
+        {
+            get { return _iDListaPrecio; }
+            set
+            {
+                if (_iDListaPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing)
+                    {
+                        if (ListaPrecio != null && ListaPrecio.IDListaPrecio != value)
+                        {
+                            ListaPrecio = null;
+                        }
+                    }
+                    _iDListaPrecio = value;
+                    OnPropertyChanged("IDListaPrecio");
+                }
+            }
+        }
+
+        private Nullable<long> _iDListaPrecio;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public ListaPrecio ListaPrecio
+        {
+            get { return _listaPrecio; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecio, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _listaPrecio;
+                    _listaPrecio = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupListaPrecio(previousValue);
+                        OnNavigationPropertyChanged("ListaPrecio");
+                    }
+                }
+            }
+        }
+
+        private ListaPrecio _listaPrecio;
+
+        [DataMember]
+        public TrackableCollection<CategoriaClienteRetailSucursal> Sucursales
+        {
+            get
+            {
+                if (_sucursales == null)
+                {
+                    _sucursales = new TrackableCollection<CategoriaClienteRetailSucursal>();
+                    _sucursales.CollectionChanged += FixupSucursales;
+                }
+                return _sucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sucursales != null)
+                    {
+                        _sucursales.CollectionChanged -= FixupSucursales;
+                    }
+                    _sucursales = value;
+                    if (_sucursales != null)
+                    {
+                        _sucursales.CollectionChanged += FixupSucursales;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Sucursales");
+                }
+            }
+        }
+
+        private TrackableCollection<CategoriaClienteRetailSucursal> _sucursales;
+
+        #endregion
+
+        #region Change Tracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private event PropertyChangedEventHandler _propertyChanged;
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            ListaPrecio = null;
+            Sucursales.Clear();
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ListaPrecio != null)
+            {
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio")
+                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaPrecio"]) == ListaPrecio))
+                {
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                }
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ListaPrecio.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (CategoriaClienteRetailSucursal item in e.NewItems)
+                {
+                    item.CategoriaClienteRetail = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Sucursales", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (CategoriaClienteRetailSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.CategoriaClienteRetail, this))
+                    {
+                        item.CategoriaClienteRetail = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        public override int GetHashCode()
+        {
+            if (ID > 0) return (int)ID; else return base.GetHashCode();
+        }
+    }
+}
