@@ -169,7 +169,7 @@ def ssdl(ents, assocs):
         cols = [key] + [p for p in e.props if not p['key']] if e.base else e.props
         for p in cols:
             line = store_col(p)
-            if p['key'] and not e.base:
+            if p['key'] and not e.base and not any('onkey' in a and a['src'] == e.name for a in assocs):
                 line = line.replace(' />', ' StoreGeneratedPattern="Identity" />')
             o.append('    ' + line)
         for a in assocs:
