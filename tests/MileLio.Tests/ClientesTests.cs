@@ -82,6 +82,28 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void ModificarUnClienteMayoristaLeidoLoActualizaSinDuplicarlo()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-M4");
+            CommonFacade facade = s.Abrir();
+            var nuevo = new ClienteMayorista { Nombre = "C11-M4 SA", Codigo = "C11-M4", IDEmpresa = s.Empresa, DatosEmpresa = new DatosEmpresa { Contacto = new DatosEmpresaContacto { Nombre = "C11-M4 Eva" } } };
+            facade.SaveClienteMayorista(nuevo);
+
+            var leido = facade.GetClienteMayoristaByID(nuevo.IDCliente);
+            leido.StartTracking();
+            leido.Nombre = "C11-M4 SRL";
+            facade.SaveClienteMayorista(leido);
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var guardados = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteMayorista>().Where(x => x.Codigo == "C11-M4").ToList();
+                Assert.Equal("C11-M4 SRL", guardados.Single().Nombre);
+                Assert.Equal(s.Usuario, guardados.Single().UsrModificacion);
+                Assert.Equal(1, ctx.CreateObjectSet<DatosEmpresaContacto>("DatosEmpresaContactoSet").Count(x => x.Nombre == "C11-M4 Eva"));
+            }
+        }
+
+        [Fact]
         public void UnClienteMayoristaConSucursalDeCreacionLaConservaYSinSesionDeSucursalQuedaSinElla()
         {
             Sesion s = BaseDeDatos.NuevaSesion("C11-M2");
