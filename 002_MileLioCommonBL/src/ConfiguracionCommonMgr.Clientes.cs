@@ -22,7 +22,7 @@ namespace MileLio.Common.BL
             {
                 ParametroInst valor;
                 if (actual == null)
-                    valor = Context.EmptyParametroInstSet.Where(x => x.IDParametro == param.IDParametro && x.tEntidad == null).FirstOrDefault();
+                    valor = Context.EmptyParametroInstSet.Where(x => x.IDParametro == param.IDParametro && x.tEntidad == (int)Entidad.Global).FirstOrDefault();
                 else
                 {
                     int tipo = (int)EntidadDe(actual);
@@ -35,13 +35,13 @@ namespace MileLio.Common.BL
             }
         }
 
-        private static EntidadParametro EntidadDe(ISTEntity entity)
+        private static Entidad EntidadDe(ISTEntity entity)
         {
             if (entity is Sucursal)
-                return EntidadParametro.Sucursal;
+                return Entidad.Sucursal;
             if (entity is Empresa)
-                return EntidadParametro.Empresa;
-            return EntidadParametro.GrupoComercial;
+                return Entidad.Empresa;
+            return Entidad.GrupoComercial;
         }
 
         private ISTEntity Superior(ISTEntity entity)

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Commons.Exceptions;
+using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using Xunit;
@@ -188,6 +189,67 @@ namespace MileLio.Tests
             var cuenta = facade.GetSistemasExternosCliente(new EntityID<ClienteFinalRetail>(idCliente)).Single();
             Assert.Equal("C11-E1-fb", cuenta.IdentificadorExterno);
             Assert.Equal("FACEBOOK", cuenta.SistemaExterno.Implementacion);
+        }
+
+        [Fact]
+        public void GuardaUnaImagenNuevaYLaModificaSinPisarLaImagenCuandoSoloLlegaLaMiniatura()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("C11-G1").Abrir();
+            var img = new ImagenSelectionData { Nombre = "C11-G1", Img = new byte[] { 1, 2, 3 }, Thumbnail = new byte[] { 1 }, Categoria = CategoriaImagen.Producto, Formato = FormatoImagen.Png };
+
+            facade.SaveImagen(img);
+            Assert.True(img.ID > 0);
+            img.Nombre = "C11-G1 nueva";
+            img.Img = new byte[] { 9 };
+            img.Thumbnail = new byte[] { 8 };
+            facade.SaveImagen(img);
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var guardada = ctx.EmptyImagenSet.Single(x => x.IDImagen == img.ID);
+                Assert.Equal("C11-G1 nueva", guardada.Nombre);
+                Assert.Equal(new byte[] { 8 }, guardada.Thumbnail);
+                Assert.Equal(new byte[] { 1, 2, 3 }, guardada.Img);
+                Assert.Equal(FormatoImagen.Png, guardada.Formato);
+                Assert.Equal("Producto", guardada.Dato4);
+            }
+            Assert.Throws<EntityNotFoundException>(() => facade.SaveImagen(new ImagenSelectionData { ID = 987654321, Nombre = "x" }));
+        }
+
+        [Fact]
+        public void UnaImagenEnUsoNoSePuedeBorrarYUnaLibreSeBorra()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-G2");
+            CommonFacade facade = s.Abrir();
+            long libre, deSucursal, deProducto;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var imagenLibre = new Imagen { Nombre = "C11-G2 libre" };
+                var imagenSucursal = new Imagen { Nombre = "C11-G2 sucursal" };
+                var imagenProducto = new Imagen { Nombre = "C11-G2 producto" };
+                ctx.AddObject("ImagenSet", imagenLibre);
+                ctx.AddObject("ImagenSet", imagenSucursal);
+                var producto = new Producto { Nombre = "C11-G2" };
+                producto.Imagenes.Add(imagenProducto);
+                ctx.AddObject("ProductoSet", producto);
+                ctx.SaveChanges();
+                ctx.SucursalSet.Single(x => x.IDSucursal == s.Sucursal).IDImagen = imagenSucursal.IDImagen;
+                ctx.SaveChanges();
+                libre = imagenLibre.IDImagen;
+                deSucursal = imagenSucursal.IDImagen;
+                deProducto = imagenProducto.IDImagen;
+            }
+
+            Assert.Null(facade.CheckDeleteImagen(new EntityID<Imagen>(libre)));
+            Assert.Equal(ExceptionsMsgs.CannotDeleteImagenWithSucursales, facade.CheckDeleteImagen(new EntityID<Imagen>(deSucursal)));
+            Assert.Equal(ExceptionsMsgs.CannotDeleteImagenWithProductos, facade.CheckDeleteImagen(new EntityID<Imagen>(deProducto)));
+            Assert.Throws<EntityNotFoundException>(() => facade.CheckDeleteImagen(new EntityID<Imagen>(-1)));
+
+            facade.DeleteImagen(new EntityID<Imagen>(libre));
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.False(ctx.EmptyImagenSet.Any(x => x.IDImagen == libre));
+            Assert.Throws<EntityNotFoundException>(() => facade.DeleteImagen(new EntityID<Imagen>(libre)));
+            Assert.Throws<ArgumentNullException>(() => facade.DeleteImagen(null));
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Imagen))]
     [KnownType(typeof(Moneda))]
     [KnownType(typeof(Sucursal))]
     public partial class Empresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -79,6 +80,30 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDGrupoComercial;
+
+        [DataMember]
+        public Nullable<long> IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing)
+                    {
+                        if (Imagen != null && Imagen.IDImagen != value)
+                        {
+                            Imagen = null;
+                        }
+                    }
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagen;
 
         [DataMember]
         public string Codigo
@@ -228,6 +253,27 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public Imagen Imagen
+        {
+            get { return _imagen; }
+            set
+            {
+                if (!ReferenceEquals(_imagen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagen;
+                    _imagen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagen(previousValue);
+                        OnNavigationPropertyChanged("Imagen");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagen;
+
+        [DataMember]
         public Moneda Moneda
         {
             get { return _moneda; }
@@ -368,6 +414,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Imagen = null;
             Moneda = null;
             Sucursales.Clear();
         }
@@ -375,6 +422,42 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagen(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Empresas.Contains(this))
+            {
+                previousValue.Empresas.Remove(this);
+            }
+            if (Imagen != null)
+            {
+                if (!Imagen.Empresas.Contains(this))
+                {
+                    Imagen.Empresas.Add(this);
+                }
+                IDImagen = Imagen.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen")
+                    && (((Imagen)ChangeTracker.OriginalValues["Imagen"]) == Imagen))
+                {
+                    ChangeTracker.OriginalValues.Remove("Imagen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
+                }
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Imagen.StartTracking();
+                }
+            }
+        }
 
         private void FixupMoneda(Moneda previousValue)
         {

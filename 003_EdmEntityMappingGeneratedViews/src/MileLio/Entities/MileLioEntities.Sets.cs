@@ -144,7 +144,7 @@ namespace MileLio.Entities
             {
                 if (_empresaSet == null)
                 {
-                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda");
+                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Imagen").Include("Moneda");
                     _empresaSet = _empresaSet.Where("it.Borrado = false");
                 }
                 return _empresaSet;
@@ -165,6 +165,47 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Empresa> _emptyEmpresa;
+
+        public ObjectQuery<Imagen> EmptyImagenSet
+        {
+            get
+            {
+                if (_emptyImagen == null)
+                {
+                    _emptyImagen = CreateObjectSet<Imagen>("ImagenSet");
+                }
+                return _emptyImagen;
+            }
+        }
+        private ObjectQuery<Imagen> _emptyImagen;
+
+        public ObjectQuery<Sucursal> SucursalSet
+        {
+            get
+            {
+                if (_sucursalSet == null)
+                {
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Imagen").Include("Empresa");
+                    _sucursalSet = _sucursalSet.Where("it.Borrado = false");
+                }
+                return _sucursalSet;
+            }
+        }
+        private ObjectQuery<Sucursal> _sucursalSet;
+
+        public ObjectQuery<Sucursal> EmptySucursalSet
+        {
+            get
+            {
+                if (_emptySucursal == null)
+                {
+                    _emptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                    _emptySucursal = _emptySucursal.Where("it.Borrado = false");
+                }
+                return _emptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _emptySucursal;
 
         public ObjectQuery<Usuario> EmptyUsuarioSet
         {
@@ -192,34 +233,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<GrupoComercial> _emptyGrupoComercial;
-
-        public ObjectQuery<Sucursal> SucursalSet
-        {
-            get
-            {
-                if (_sucursalSet == null)
-                {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
-                    _sucursalSet = _sucursalSet.Where("it.Borrado = false");
-                }
-                return _sucursalSet;
-            }
-        }
-        private ObjectQuery<Sucursal> _sucursalSet;
-
-        public ObjectQuery<Sucursal> EmptySucursalSet
-        {
-            get
-            {
-                if (_emptySucursal == null)
-                {
-                    _emptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
-                    _emptySucursal = _emptySucursal.Where("it.Borrado = false");
-                }
-                return _emptySucursal;
-            }
-        }
-        private ObjectQuery<Sucursal> _emptySucursal;
 
     }
 }

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Imagen))]
     public partial class POS : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -60,6 +61,30 @@ namespace MileLio.Entities
         }
 
         private long _iDPOS;
+
+        [DataMember]
+        public Nullable<long> IDImagenFondo
+        {
+            get { return _iDImagenFondo; }
+            set
+            {
+                if (_iDImagenFondo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenFondo", _iDImagenFondo);
+                    if (!IsDeserializing)
+                    {
+                        if (ImagenFondo != null && ImagenFondo.IDImagen != value)
+                        {
+                            ImagenFondo = null;
+                        }
+                    }
+                    _iDImagenFondo = value;
+                    OnPropertyChanged("IDImagenFondo");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagenFondo;
 
         [DataMember]
         public long UsrCreacion
@@ -150,6 +175,27 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public Imagen ImagenFondo
+        {
+            get { return _imagenFondo; }
+            set
+            {
+                if (!ReferenceEquals(_imagenFondo, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenFondo;
+                    _imagenFondo = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagenFondo(previousValue);
+                        OnNavigationPropertyChanged("ImagenFondo");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagenFondo;
+
         #endregion
 
         #region Change Tracking
@@ -234,11 +280,48 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ImagenFondo = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagenFondo(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.POSsImgFondo.Contains(this))
+            {
+                previousValue.POSsImgFondo.Remove(this);
+            }
+            if (ImagenFondo != null)
+            {
+                if (!ImagenFondo.POSsImgFondo.Contains(this))
+                {
+                    ImagenFondo.POSsImgFondo.Add(this);
+                }
+                IDImagenFondo = ImagenFondo.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenFondo")
+                    && (((Imagen)ChangeTracker.OriginalValues["ImagenFondo"]) == ImagenFondo))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImagenFondo");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImagenFondo", previousValue);
+                }
+                if (ImagenFondo != null && !ImagenFondo.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImagenFondo.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

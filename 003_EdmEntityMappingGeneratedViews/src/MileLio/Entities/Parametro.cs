@@ -7,7 +7,6 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
-    [KnownType(typeof(ParametroInst))]
     public partial class Parametro : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -168,42 +167,6 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
-        [DataMember]
-        public TrackableCollection<ParametroInst> Instancias
-        {
-            get
-            {
-                if (_instancias == null)
-                {
-                    _instancias = new TrackableCollection<ParametroInst>();
-                    _instancias.CollectionChanged += FixupInstancias;
-                }
-                return _instancias;
-            }
-            set
-            {
-                if (!ReferenceEquals(_instancias, value))
-                {
-                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
-                    {
-                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
-                    }
-                    if (_instancias != null)
-                    {
-                        _instancias.CollectionChanged -= FixupInstancias;
-                    }
-                    _instancias = value;
-                    if (_instancias != null)
-                    {
-                        _instancias.CollectionChanged += FixupInstancias;
-                    }
-                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Instancias");
-                }
-            }
-        }
-
-        private TrackableCollection<ParametroInst> _instancias;
-
         #endregion
 
         #region Change Tracking
@@ -288,49 +251,11 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            Instancias.Clear();
         }
 
         #endregion
 
         #region Association Fixup
-
-        private void FixupInstancias(object sender, NotifyCollectionChangedEventArgs e)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (e.NewItems != null)
-            {
-                foreach (ParametroInst item in e.NewItems)
-                {
-                    item.Parametro = this;
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                    {
-                        if (!item.ChangeTracker.ChangeTrackingEnabled)
-                        {
-                            item.StartTracking();
-                        }
-                        ChangeTracker.RecordAdditionToCollectionProperties("Instancias", item);
-                    }
-                }
-            }
-            if (e.OldItems != null)
-            {
-                foreach (ParametroInst item in e.OldItems)
-                {
-                    if (ReferenceEquals(item.Parametro, this))
-                    {
-                        item.Parametro = null;
-                    }
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                    {
-                        ChangeTracker.RecordRemovalFromCollectionProperties("Instancias", item);
-                    }
-                }
-            }
-        }
 
         #endregion
 

@@ -87,7 +87,7 @@ namespace MileLio.Entities
         private long _iDParametro;
 
         [DataMember]
-        public Nullable<int> tEntidad
+        public int tEntidad
         {
             get { return _tEntidad; }
             set
@@ -101,7 +101,7 @@ namespace MileLio.Entities
             }
         }
 
-        private Nullable<int> _tEntidad;
+        private int _tEntidad;
 
         [DataMember]
         public Nullable<long> IDEntidadSistema
@@ -327,16 +327,8 @@ namespace MileLio.Entities
             {
                 return;
             }
-            if (previousValue != null && previousValue.Instancias.Contains(this))
-            {
-                previousValue.Instancias.Remove(this);
-            }
             if (Parametro != null)
             {
-                if (!Parametro.Instancias.Contains(this))
-                {
-                    Parametro.Instancias.Add(this);
-                }
                 IDParametro = Parametro.IDParametro;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

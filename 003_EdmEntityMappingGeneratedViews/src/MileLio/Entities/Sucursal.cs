@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(Deposito))]
     [KnownType(typeof(Empresa))]
+    [KnownType(typeof(Imagen))]
     public partial class Sucursal : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -62,6 +63,30 @@ namespace MileLio.Entities
         }
 
         private long _iDSucursal;
+
+        [DataMember]
+        public Nullable<long> IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing)
+                    {
+                        if (Imagen != null && Imagen.IDImagen != value)
+                        {
+                            Imagen = null;
+                        }
+                    }
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagen;
 
         [DataMember]
         public string Codigo
@@ -211,6 +236,27 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public Imagen Imagen
+        {
+            get { return _imagen; }
+            set
+            {
+                if (!ReferenceEquals(_imagen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagen;
+                    _imagen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagen(previousValue);
+                        OnNavigationPropertyChanged("Imagen");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagen;
+
+        [DataMember]
         public Empresa Empresa
         {
             get { return _empresa; }
@@ -351,6 +397,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Imagen = null;
             Empresa = null;
             Depositos.Clear();
         }
@@ -358,6 +405,42 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagen(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Sucursales.Contains(this))
+            {
+                previousValue.Sucursales.Remove(this);
+            }
+            if (Imagen != null)
+            {
+                if (!Imagen.Sucursales.Contains(this))
+                {
+                    Imagen.Sucursales.Add(this);
+                }
+                IDImagen = Imagen.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen")
+                    && (((Imagen)ChangeTracker.OriginalValues["Imagen"]) == Imagen))
+                {
+                    ChangeTracker.OriginalValues.Remove("Imagen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
+                }
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Imagen.StartTracking();
+                }
+            }
+        }
 
         private void FixupEmpresa(Empresa previousValue)
         {

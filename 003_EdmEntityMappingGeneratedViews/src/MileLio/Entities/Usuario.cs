@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Empleado))]
+    [KnownType(typeof(Imagen))]
     public partial class Usuario : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -61,6 +62,30 @@ namespace MileLio.Entities
         }
 
         private long _iDUsuario;
+
+        [DataMember]
+        public Nullable<long> IDFoto
+        {
+            get { return _iDFoto; }
+            set
+            {
+                if (_iDFoto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFoto", _iDFoto);
+                    if (!IsDeserializing)
+                    {
+                        if (Foto != null && Foto.IDImagen != value)
+                        {
+                            Foto = null;
+                        }
+                    }
+                    _iDFoto = value;
+                    OnPropertyChanged("IDFoto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFoto;
 
         [DataMember]
         public string NombreUsuario
@@ -186,6 +211,27 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public Imagen Foto
+        {
+            get { return _foto; }
+            set
+            {
+                if (!ReferenceEquals(_foto, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _foto;
+                    _foto = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupFoto(previousValue);
+                        OnNavigationPropertyChanged("Foto");
+                    }
+                }
+            }
+        }
+
+        private Imagen _foto;
+
+        [DataMember]
         public Empleado Empleado
         {
             get { return _empleado; }
@@ -290,12 +336,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Foto = null;
             Empleado = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupFoto(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Usuarios.Contains(this))
+            {
+                previousValue.Usuarios.Remove(this);
+            }
+            if (Foto != null)
+            {
+                if (!Foto.Usuarios.Contains(this))
+                {
+                    Foto.Usuarios.Add(this);
+                }
+                IDFoto = Foto.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Foto")
+                    && (((Imagen)ChangeTracker.OriginalValues["Foto"]) == Foto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Foto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Foto", previousValue);
+                }
+                if (Foto != null && !Foto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Foto.StartTracking();
+                }
+            }
+        }
 
         private void FixupEmpleado(Empleado previousValue)
         {
