@@ -21,6 +21,19 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
+        /// Marca el empleado como borrado; el llamador guarda.
+        /// </summary>
+        public void DeleteEmpleado(EntityID<Cliente> entityID)
+        {
+            var empleado = Context.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>()
+                .Where(x => x.IDCliente == entityID.ID && x.Borrado == false)
+                .FirstOrDefault();
+            if (empleado == null)
+                throw new EntityNotFoundException(typeof(Empleado), entityID.ID);
+            empleado.Borrado = true;
+        }
+
+        /// <summary>
         /// El descuento de la categoría en la sucursal (la dada o la de la sesión) si ésta lo redefine;
         /// si no, el de la categoría. Sin categoría, 0.
         /// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 
-using MileLio.Commons.Entities;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
@@ -114,7 +113,7 @@ Sucursal sucursalOverride = null, QueryHelper qHelper = null)
             }
             catch (Exception ex)
             {
-                throw Utils.BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw Utils.BLExceptionHandler.HandleException(ex, typeof(Empleado).Name);
             }
         }
 

@@ -252,6 +252,164 @@ namespace MileLio.Tests
             Assert.Throws<ArgumentNullException>(() => facade.DeleteImagen(null));
         }
 
+        [Fact]
+        public void LeeUnEmpleadoConSuEmpresaDocumentoCategoriaYDirecciones()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-EM1");
+            long id = NuevoEmpleado(s, "C11-EM1", "Ana", "EM1-1", true).IDCliente;
+
+            var empleado = s.Abrir().GetEmpleadoByID(id);
+
+            Assert.Equal("C11-EM1", empleado.Empresa.Codigo);
+            Assert.Equal("CI", empleado.TipoDocIdentidad.Nombre);
+            Assert.Equal("C11-EM1 categoria", empleado.CategoriaCliente.Nombre);
+            Assert.Equal("Yi", empleado.Direcciones.Single().Calle);
+            Assert.Null(s.Abrir().GetEmpleadoByID(NuevoClienteRetail("C11-EM1").IDCliente));
+        }
+
+        [Fact]
+        public void BuscaEmpleadosPorCadaFiltro()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-EM2");
+            CommonFacade facade = s.Abrir();
+            var ana = NuevoEmpleado(s, "C11-EM2x", "Ana", "EM2-1", true);
+            var beto = NuevoEmpleado(s, "C11-EM2x", "Beto", "EM2-2", true);
+            NuevoEmpleado(s, "C11-EM2x", "Caro", "EM2-3", false);
+            Zona zona;
+            long idCajero;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var cajero = new TipoEmpleado { Nombre = "C11-EM2 cajero" };
+                ctx.AddObject("TipoEmpleadoSet", cajero);
+                zona = new Zona { Codigo = "C11-EM2", Nombre = "Norte" };
+                var vendedor = new VendedorMayorista { Zona = zona };
+                ctx.AddObject("VendedorMayoristaSet", vendedor);
+                ctx.SaveChanges();
+                vendedor.Empleado = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Single(x => x.IDCliente == beto.IDCliente);
+                ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Single(x => x.IDCliente == ana.IDCliente).IDTipoEmpleado = cajero.IDTipoEmpleado;
+                var usuario = new Usuario { NombreUsuario = "C11-EM2-ana", CodigoBarras = "C11-EM2-CB", Foto = new Imagen { Nombre = "C11-EM2", Img = new byte[] { 7 } } };
+                ctx.AddObject("UsuarioSet", usuario);
+                usuario.Empleado = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Single(x => x.IDCliente == ana.IDCliente);
+                ctx.SaveChanges();
+                idCajero = cajero.IDTipoEmpleado;
+            }
+
+            Func<string, string, string, string, long?, bool?, Zona, bool, string[]> buscar = (codigo, nombre, documento, usuario, tipo, vendedorMayorista, z, soloHabilitados) =>
+                facade.GetEmpleadosByFilter(codigo, nombre, "C11-EM2x", documento, usuario, tipo, vendedorMayorista, z, false, soloHabilitados).Select(x => x.Nombre).ToArray();
+
+            Assert.Equal(new[] { "Ana", "Beto" }, buscar(null, null, null, null, null, null, null, true));
+            Assert.Equal(new[] { "Ana", "Beto", "Caro" }, buscar(null, null, null, null, null, null, null, false));
+            Assert.Equal(new[] { "Beto" }, buscar("EM2-2", null, null, null, null, null, null, true));
+            Assert.Equal(new[] { "Ana" }, buscar("C11-EM2-CB", null, null, null, null, null, null, true));
+            Assert.Equal(new[] { "Beto" }, buscar(null, "et", null, null, null, null, null, true));
+            Assert.Equal(new[] { "Caro" }, buscar(null, null, "EM2-3", null, null, null, null, false));
+            Assert.Equal(new[] { "Ana" }, buscar(null, null, null, "EM2-an", null, null, null, true));
+            Assert.Equal(new[] { "Ana" }, buscar(null, null, null, null, idCajero, null, null, true));
+            Assert.Equal(new[] { "Beto" }, buscar(null, null, null, null, null, true, null, true));
+            Assert.Equal(new[] { "Ana" }, buscar(null, null, null, null, null, false, null, true));
+            Assert.Equal(new[] { "Beto" }, buscar(null, null, null, null, null, null, zona, true));
+            var conFoto = facade.GetEmpleadosByFilter(null, "Ana", "C11-EM2x", null, null, null, null, null, true, true).Single();
+            Assert.Equal("C11-EM2-ana", conFoto.NombreUsuario);
+            Assert.Equal("C11-EM2 cajero", conFoto.TipoEmpleado);
+            Assert.Equal(new byte[] { 7 }, conFoto.Foto);
+            Assert.Null(facade.GetEmpleadosByFilter(null, "Ana", "C11-EM2x", null, null, null, null, null, false, true).Single().Foto);
+        }
+
+        [Fact]
+        public void LasVentasDeCadaVendedorDesdeUnaFechaEnLaSucursalSinSuspendidas()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-EM3");
+            Sesion otra = BaseDeDatos.NuevaSesion("C11-EM3b");
+            long idTipo;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var tipo = new TipoDocumento { Codigo = "C11-EM3", Nombre = "Factura" };
+                ctx.AddObject("TipoDocumentoSet", tipo);
+                ctx.SaveChanges();
+                idTipo = tipo.IDTipoDocumento;
+                var hoy = DateTime.Today;
+                Action<long, long, DateTime, decimal, bool> factura = (sucursal, vendedor, fecha, total, suspendida) =>
+                    ctx.AddObject("DocumentoSet", new Factura { IDTipoDocumento = idTipo, IDSucursal = sucursal, IDVendedor = vendedor, FechaDocumento = fecha, TotalFinalIVAIncl = total, Suspendida = suspendida });
+                factura(s.Sucursal, s.Usuario, hoy, 100m, false);
+                factura(s.Sucursal, s.Usuario, hoy.AddDays(-1), 50m, false);
+                factura(s.Sucursal, s.Usuario, hoy.AddDays(-30), 1000m, false);
+                factura(s.Sucursal, s.Usuario, hoy, 7m, true);
+                factura(s.Sucursal, otra.Usuario, hoy, 500m, false);
+                factura(otra.Sucursal, s.Usuario, hoy, 9m, false);
+                ctx.SaveChanges();
+            }
+
+            var ventas = (System.Collections.Generic.List<VentaEmpleadoSelectionData>)s.Abrir().GetVentasEmpleados(DateTime.Today.AddDays(-7));
+
+            Assert.Equal(new[] { "C11-EM3b", "C11-EM3" }, ventas.Select(x => x.NombreUsuario).ToArray());
+            Assert.Equal(500m, ventas[0].Total);
+            Assert.Equal(2, ventas[1].CantidadFacturas);
+            Assert.Equal(150m, ventas[1].Total);
+        }
+
+        [Fact]
+        public void ElPuestoDeUnEmpleadoEnLaSucursalEsSuFijoYSuExcepcionVigente()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-EM4");
+            Sesion otra = BaseDeDatos.NuevaSesion("C11-EM4b");
+            long idEmpleado = NuevoEmpleado(s, "C11-EM4", "Ana", "EM4-1", true).IDCliente;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var cajero = new TipoEmpleado { Nombre = "Cajero" };
+                var vendedor = new TipoEmpleado { Nombre = "Vendedor" };
+                ctx.AddObject("SucursalEmpleadosFijosSet", new SucursalEmpleadosFijos { IDSucursal = s.Sucursal, IDEmpleado = idEmpleado, TipoEmpleado = cajero });
+                ctx.AddObject("SucursalEmpleadosVarSet", new SucursalEmpleadosVar { IDSucursal = s.Sucursal, IDEmpleado = idEmpleado, TipoEmpleado = vendedor, VigenciaDesde = DateTime.Today.AddDays(-60), VigenciaHasta = DateTime.Today.AddDays(-30) });
+                ctx.AddObject("SucursalEmpleadosVarSet", new SucursalEmpleadosVar { IDSucursal = s.Sucursal, IDEmpleado = idEmpleado, TipoEmpleado = vendedor, VigenciaDesde = DateTime.Today.AddDays(-2) });
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+
+            var puesto = facade.GetPuestoEmpleadoPorDefectoOExcepcionEnSucursal(new EntityID<Empleado>(idEmpleado));
+            Assert.Equal("Vendedor", puesto.Item1.TipoEmpleado.Nombre);
+            Assert.Equal(DateTime.Today.AddDays(-2), puesto.Item1.VigenciaDesde);
+            Assert.Equal("Cajero", puesto.Item2.TipoEmpleado.Nombre);
+
+            var enOtra = facade.GetPuestoEmpleadoPorDefectoOExcepcionEnSucursal(new EntityID<Empleado>(idEmpleado), otra.Abrir().Sucursal);
+            Assert.Null(enOtra.Item1);
+            Assert.Null(enOtra.Item2);
+        }
+
+        [Fact]
+        public void BorrarUnEmpleadoLoMarcaBorradoYUnoQueNoExisteSeInforma()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-EM5");
+            CommonFacade facade = s.Abrir();
+            long id = NuevoEmpleado(s, "C11-EM5", "Ana", "EM5-1", true).IDCliente;
+
+            facade.DeleteEmpleado(new EntityID<Cliente>(id));
+
+            Assert.Null(facade.GetEmpleadoByID(id));
+            Assert.Equal(typeof(Empleado), Assert.Throws<EntityNotFoundException>(() => facade.DeleteEmpleado(new EntityID<Cliente>(id))).EntityType);
+            Assert.Equal(typeof(Empleado), Assert.Throws<EntityNotFoundException>(() => facade.DeleteEmpleado(new EntityID<Cliente>(NuevoClienteRetail("C11-EM5").IDCliente))).EntityType);
+        }
+
+        private static Empleado NuevoEmpleado(Sesion s, string codigo, string nombre, string numero, bool habilitado)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var empleado = new Empleado
+                {
+                    Nombre = nombre,
+                    Apellido = codigo,
+                    NumeroEmpleado = numero,
+                    DocumentoIdentidad = numero,
+                    EmpleadoHabilitado = habilitado,
+                    IDEmpresa = s.Empresa,
+                    TipoDocIdentidad = new TipoDocumentoIdentidad { Nombre = "CI" },
+                    CategoriaCliente = new CategoriaClienteRetail { Nombre = codigo + " categoria" }
+                };
+                empleado.Direcciones.Add(new Direccion { Calle = "Yi", Numero = "2" });
+                ctx.AddObject("ClienteSet", empleado);
+                ctx.SaveChanges();
+                return empleado;
+            }
+        }
+
         /// <summary>
         /// Un cliente final con documento, dirección, categoría y una fidelización con su tarjeta.
         /// </summary>

@@ -8,9 +8,51 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Area))]
+    [KnownType(typeof(TipoEmpleado))]
     public partial class Empleado : ClienteRetail
     {
         #region Primitive Properties
+
+        [DataMember]
+        public Nullable<long> IDTipoEmpleado
+        {
+            get { return _iDTipoEmpleado; }
+            set
+            {
+                if (_iDTipoEmpleado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoEmpleado != null && TipoEmpleado.IDTipoEmpleado != value)
+                        {
+                            TipoEmpleado = null;
+                        }
+                    }
+                    _iDTipoEmpleado = value;
+                    OnPropertyChanged("IDTipoEmpleado");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTipoEmpleado;
+
+        [DataMember]
+        public bool EmpleadoHabilitado
+        {
+            get { return _empleadoHabilitado; }
+            set
+            {
+                if (_empleadoHabilitado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EmpleadoHabilitado", _empleadoHabilitado);
+                    _empleadoHabilitado = value;
+                    OnPropertyChanged("EmpleadoHabilitado");
+                }
+            }
+        }
+
+        private bool _empleadoHabilitado;
 
         [DataMember]
         public string NumeroEmpleado
@@ -32,6 +74,27 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TipoEmpleado TipoEmpleado
+        {
+            get { return _tipoEmpleado; }
+            set
+            {
+                if (!ReferenceEquals(_tipoEmpleado, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tipoEmpleado;
+                    _tipoEmpleado = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTipoEmpleado(previousValue);
+                        OnNavigationPropertyChanged("TipoEmpleado");
+                    }
+                }
+            }
+        }
+
+        private TipoEmpleado _tipoEmpleado;
 
         [DataMember]
         public TrackableCollection<Area> Areas
@@ -76,12 +139,41 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            TipoEmpleado = null;
             Areas.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTipoEmpleado(TipoEmpleado previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TipoEmpleado != null)
+            {
+                IDTipoEmpleado = TipoEmpleado.IDTipoEmpleado;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoEmpleado")
+                    && (((TipoEmpleado)ChangeTracker.OriginalValues["TipoEmpleado"]) == TipoEmpleado))
+                {
+                    ChangeTracker.OriginalValues.Remove("TipoEmpleado");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TipoEmpleado", previousValue);
+                }
+                if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TipoEmpleado.StartTracking();
+                }
+            }
+        }
 
         private void FixupAreas(object sender, NotifyCollectionChangedEventArgs e)
         {

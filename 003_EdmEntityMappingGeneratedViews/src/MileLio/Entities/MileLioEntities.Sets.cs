@@ -221,6 +221,60 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Usuario> _emptyUsuario;
 
+        public ObjectQuery<Empleado> EmpleadoSet
+        {
+            get
+            {
+                if (_empleadoSet == null)
+                {
+                    _empleadoSet = CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Include("Empresa").Include("CategoriaCliente").Include("SucursalCreacion").Include("TipoDocIdentidad").Include("TipoEmpleado");
+                    _empleadoSet = _empleadoSet.Where("it.Borrado = false");
+                }
+                return _empleadoSet;
+            }
+        }
+        private ObjectQuery<Empleado> _empleadoSet;
+
+        public ObjectQuery<TipoEmpleado> EmptyTipoEmpleadoSet
+        {
+            get
+            {
+                if (_emptyTipoEmpleado == null)
+                {
+                    _emptyTipoEmpleado = CreateObjectSet<TipoEmpleado>("TipoEmpleadoSet");
+                    _emptyTipoEmpleado = _emptyTipoEmpleado.Where("it.Borrado = false");
+                }
+                return _emptyTipoEmpleado;
+            }
+        }
+        private ObjectQuery<TipoEmpleado> _emptyTipoEmpleado;
+
+        public ObjectQuery<SucursalEmpleadosFijos> EmptySucursalEmpleadosFijosSet
+        {
+            get
+            {
+                if (_emptySucursalEmpleadosFijos == null)
+                {
+                    _emptySucursalEmpleadosFijos = CreateObjectSet<SucursalEmpleadosFijos>("SucursalEmpleadosFijosSet");
+                }
+                return _emptySucursalEmpleadosFijos;
+            }
+        }
+        private ObjectQuery<SucursalEmpleadosFijos> _emptySucursalEmpleadosFijos;
+
+        public ObjectQuery<SucursalEmpleadosVar> EmptySucursalEmpleadosVarSet
+        {
+            get
+            {
+                if (_emptySucursalEmpleadosVar == null)
+                {
+                    _emptySucursalEmpleadosVar = CreateObjectSet<SucursalEmpleadosVar>("SucursalEmpleadosVarSet");
+                }
+                return _emptySucursalEmpleadosVar;
+            }
+        }
+        private ObjectQuery<SucursalEmpleadosVar> _emptySucursalEmpleadosVar;
+
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
             get

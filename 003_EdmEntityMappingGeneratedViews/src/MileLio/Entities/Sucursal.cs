@@ -10,6 +10,8 @@ namespace MileLio.Entities
     [KnownType(typeof(Deposito))]
     [KnownType(typeof(Empresa))]
     [KnownType(typeof(Imagen))]
+    [KnownType(typeof(SucursalEmpleadosFijos))]
+    [KnownType(typeof(SucursalEmpleadosVar))]
     public partial class Sucursal : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -257,6 +259,78 @@ namespace MileLio.Entities
         private Imagen _imagen;
 
         [DataMember]
+        public TrackableCollection<SucursalEmpleadosFijos> EmpleadosFijos
+        {
+            get
+            {
+                if (_empleadosFijos == null)
+                {
+                    _empleadosFijos = new TrackableCollection<SucursalEmpleadosFijos>();
+                    _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                }
+                return _empleadosFijos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosFijos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_empleadosFijos != null)
+                    {
+                        _empleadosFijos.CollectionChanged -= FixupEmpleadosFijos;
+                    }
+                    _empleadosFijos = value;
+                    if (_empleadosFijos != null)
+                    {
+                        _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosFijos");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosFijos> _empleadosFijos;
+
+        [DataMember]
+        public TrackableCollection<SucursalEmpleadosVar> EmpleadosVar
+        {
+            get
+            {
+                if (_empleadosVar == null)
+                {
+                    _empleadosVar = new TrackableCollection<SucursalEmpleadosVar>();
+                    _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                }
+                return _empleadosVar;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosVar, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_empleadosVar != null)
+                    {
+                        _empleadosVar.CollectionChanged -= FixupEmpleadosVar;
+                    }
+                    _empleadosVar = value;
+                    if (_empleadosVar != null)
+                    {
+                        _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosVar");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosVar> _empleadosVar;
+
+        [DataMember]
         public Empresa Empresa
         {
             get { return _empresa; }
@@ -398,6 +472,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Imagen = null;
+            EmpleadosFijos.Clear();
+            EmpleadosVar.Clear();
             Empresa = null;
             Depositos.Clear();
         }
@@ -438,6 +514,80 @@ namespace MileLio.Entities
                 if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Imagen.StartTracking();
+                }
+            }
+        }
+
+        private void FixupEmpleadosFijos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SucursalEmpleadosFijos item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosFijos", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SucursalEmpleadosFijos item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosFijos", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupEmpleadosVar(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (SucursalEmpleadosVar item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosVar", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (SucursalEmpleadosVar item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
+                    }
                 }
             }
         }

@@ -88,6 +88,23 @@ namespace MileLio.Entities
         private Nullable<long> _iDFoto;
 
         [DataMember]
+        public string CodigoBarras
+        {
+            get { return _codigoBarras; }
+            set
+            {
+                if (_codigoBarras != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoBarras", _codigoBarras);
+                    _codigoBarras = value;
+                    OnPropertyChanged("CodigoBarras");
+                }
+            }
+        }
+
+        private string _codigoBarras;
+
+        [DataMember]
         public string NombreUsuario
         {
             get { return _nombreUsuario; }

@@ -7,6 +7,8 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Empleado))]
+    [KnownType(typeof(Zona))]
     public partial class VendedorMayorista : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -146,9 +148,75 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public Nullable<long> IDZona
+        {
+            get { return _iDZona; }
+            set
+            {
+                if (_iDZona != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDZona", _iDZona);
+                    if (!IsDeserializing)
+                    {
+                        if (Zona != null && Zona.IDZona != value)
+                        {
+                            Zona = null;
+                        }
+                    }
+                    _iDZona = value;
+                    OnPropertyChanged("IDZona");
+                }
+            }
+        }
+
+        private Nullable<long> _iDZona;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Empleado Empleado
+        {
+            get { return _empleado; }
+            set
+            {
+                if (!ReferenceEquals(_empleado, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empleado;
+                    _empleado = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEmpleado(previousValue);
+                        OnNavigationPropertyChanged("Empleado");
+                    }
+                }
+            }
+        }
+
+        private Empleado _empleado;
+
+        [DataMember]
+        public Zona Zona
+        {
+            get { return _zona; }
+            set
+            {
+                if (!ReferenceEquals(_zona, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _zona;
+                    _zona = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupZona(previousValue);
+                        OnNavigationPropertyChanged("Zona");
+                    }
+                }
+            }
+        }
+
+        private Zona _zona;
 
         #endregion
 
@@ -234,11 +302,68 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empleado = null;
+            Zona = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupEmpleado(Empleado previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Empleado != null)
+            {
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empleado")
+                    && (((Empleado)ChangeTracker.OriginalValues["Empleado"]) == Empleado))
+                {
+                    ChangeTracker.OriginalValues.Remove("Empleado");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Empleado", previousValue);
+                }
+                if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Empleado.StartTracking();
+                }
+            }
+        }
+
+        private void FixupZona(Zona previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Zona != null)
+            {
+                IDZona = Zona.IDZona;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Zona")
+                    && (((Zona)ChangeTracker.OriginalValues["Zona"]) == Zona))
+                {
+                    ChangeTracker.OriginalValues.Remove("Zona");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Zona", previousValue);
+                }
+                if (Zona != null && !Zona.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Zona.StartTracking();
+                }
+            }
+        }
 
         #endregion
 
