@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MileLio.Commons.Exceptions;
 using MileLio.Common.BL.Utils;
+using MileLio.Common.BL.BLMgrs;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Interfaces;

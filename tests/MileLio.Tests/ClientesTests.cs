@@ -410,6 +410,45 @@ namespace MileLio.Tests
             }
         }
 
+        [Fact]
+        public void ElPrecioDeUnArticuloEsElDeLaListaDadaLaDelClienteOLaDeLaSucursal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-PR1");
+            CommonFacade facade = s.Abrir();
+            const long sku = 1101;
+            ListaPrecio dada, deCategoria, deSucursal, vencida;
+            long idCliente, idMayorista;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                dada = new ListaPrecio { Nombre = "C11-PR1 dada" };
+                deCategoria = new ListaPrecio { Nombre = "C11-PR1 categoria" };
+                deSucursal = new ListaPrecio { Nombre = "C11-PR1 sucursal" };
+                vencida = new ListaPrecio { Nombre = "C11-PR1 vencida" };
+                dada.Precios.Add(new PrecioSKU { IDSKUEmpresa = sku, Precio = 10m });
+                deCategoria.Precios.Add(new PrecioSKU { IDSKUEmpresa = sku, Precio = 20m });
+                deSucursal.Precios.Add(new PrecioSKU { IDSKUEmpresa = sku, Precio = 30m });
+                vencida.Precios.Add(new PrecioSKU { IDSKUEmpresa = sku, Precio = 40m });
+                ctx.AddObject("ListaPrecioSucursalSet", new ListaPrecioSucursal { IDSucursal = s.Sucursal, ListaPrecio = vencida, Ordenbusqueda = 1, VigenciaDesde = DateTime.Today.AddDays(-60), VigenciaHasta = DateTime.Today.AddDays(-1) });
+                ctx.AddObject("ListaPrecioSucursalSet", new ListaPrecioSucursal { IDSucursal = s.Sucursal, ListaPrecio = deSucursal, Ordenbusqueda = 2, VigenciaDesde = DateTime.Today.AddDays(-60) });
+                var cliente = new ClienteFinalRetail { Nombre = "C11-PR1", CategoriaCliente = new CategoriaClienteRetail { Nombre = "C11-PR1", ListaPrecio = deCategoria } };
+                var mayorista = new ClienteMayorista { Nombre = "C11-PR1 SA", Codigo = "C11-PR1", ListaPrecios = dada };
+                ctx.AddObject("ClienteSet", cliente);
+                ctx.AddObject("ClienteSet", mayorista);
+                ctx.AddObject("ListaPrecioSet", new ListaPrecio { Nombre = "C11-PR1 vacia" });
+                ctx.SaveChanges();
+                idCliente = cliente.IDCliente;
+                idMayorista = mayorista.IDCliente;
+            }
+            Sucursal sucursal = facade.Sucursal;
+
+            Assert.Equal(30m, facade.GetPrecioSKUEmpresaRetail(sku, sucursal));
+            Assert.Equal(10m, facade.GetPrecioSKUEmpresaRetail(sku, idCliente, null, dada, sucursal));
+            Assert.Equal(20m, facade.GetPrecioSKUEmpresaRetail(sku, idCliente, null, null, sucursal));
+            Assert.Equal(10m, facade.GetPrecioSKUEmpresaRetail(sku, idMayorista, null, null, sucursal));
+            Assert.Equal(0m, facade.GetPrecioSKUEmpresaRetail(sku + 1, sucursal));
+            Assert.Equal(0m, facade.GetPrecioSKUEmpresaRetail(sku, BaseDeDatos.NuevaSesion("C11-PR1b").Abrir().Sucursal));
+        }
+
         /// <summary>
         /// Un cliente final con documento, dirección, categoría y una fidelización con su tarjeta.
         /// </summary>

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(PrecioSKU))]
     public partial class ListaPrecio : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -167,6 +168,42 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public TrackableCollection<PrecioSKU> Precios
+        {
+            get
+            {
+                if (_precios == null)
+                {
+                    _precios = new TrackableCollection<PrecioSKU>();
+                    _precios.CollectionChanged += FixupPrecios;
+                }
+                return _precios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_precios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged -= FixupPrecios;
+                    }
+                    _precios = value;
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged += FixupPrecios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Precios");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioSKU> _precios;
+
         #endregion
 
         #region Change Tracking
@@ -251,11 +288,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Precios.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PrecioSKU item in e.NewItems)
+                {
+                    item.ListaPrecio = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Precios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PrecioSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ListaPrecio, this))
+                    {
+                        item.ListaPrecio = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Precios", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

@@ -275,6 +275,32 @@ namespace MileLio.Entities
         }
         private ObjectQuery<SucursalEmpleadosVar> _emptySucursalEmpleadosVar;
 
+        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
+        {
+            get
+            {
+                if (_emptyListaPrecioSucursal == null)
+                {
+                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
+                }
+                return _emptyListaPrecioSucursal;
+            }
+        }
+        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
+
+        public ObjectQuery<PrecioSKU> EmptyPrecioSKUSet
+        {
+            get
+            {
+                if (_emptyPrecioSKU == null)
+                {
+                    _emptyPrecioSKU = CreateObjectSet<PrecioSKU>("PrecioSKUSet");
+                }
+                return _emptyPrecioSKU;
+            }
+        }
+        private ObjectQuery<PrecioSKU> _emptyPrecioSKU;
+
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
             get

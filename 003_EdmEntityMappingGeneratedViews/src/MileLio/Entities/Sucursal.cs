@@ -10,6 +10,7 @@ namespace MileLio.Entities
     [KnownType(typeof(Deposito))]
     [KnownType(typeof(Empresa))]
     [KnownType(typeof(Imagen))]
+    [KnownType(typeof(ListaPrecioSucursal))]
     [KnownType(typeof(SucursalEmpleadosFijos))]
     [KnownType(typeof(SucursalEmpleadosVar))]
     public partial class Sucursal : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -331,6 +332,42 @@ namespace MileLio.Entities
         private TrackableCollection<SucursalEmpleadosVar> _empleadosVar;
 
         [DataMember]
+        public TrackableCollection<ListaPrecioSucursal> ListasPrecios
+        {
+            get
+            {
+                if (_listasPrecios == null)
+                {
+                    _listasPrecios = new TrackableCollection<ListaPrecioSucursal>();
+                    _listasPrecios.CollectionChanged += FixupListasPrecios;
+                }
+                return _listasPrecios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_listasPrecios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_listasPrecios != null)
+                    {
+                        _listasPrecios.CollectionChanged -= FixupListasPrecios;
+                    }
+                    _listasPrecios = value;
+                    if (_listasPrecios != null)
+                    {
+                        _listasPrecios.CollectionChanged += FixupListasPrecios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasPrecios");
+                }
+            }
+        }
+
+        private TrackableCollection<ListaPrecioSucursal> _listasPrecios;
+
+        [DataMember]
         public Empresa Empresa
         {
             get { return _empresa; }
@@ -474,6 +511,7 @@ namespace MileLio.Entities
             Imagen = null;
             EmpleadosFijos.Clear();
             EmpleadosVar.Clear();
+            ListasPrecios.Clear();
             Empresa = null;
             Depositos.Clear();
         }
@@ -587,6 +625,43 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupListasPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ListaPrecioSucursal item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("ListasPrecios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ListaPrecioSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("ListasPrecios", item);
                     }
                 }
             }
