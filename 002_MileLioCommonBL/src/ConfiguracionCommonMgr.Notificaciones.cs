@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Commons.Exceptions;
+using MileLio.Commons.Utils;
 using MileLio.Entities;
 
 namespace MileLio.Common.BL

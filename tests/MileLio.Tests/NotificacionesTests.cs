@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Commons.Exceptions;
+using MileLio.Commons.Utils;
 using MileLio.Entities;
 using Xunit;
 

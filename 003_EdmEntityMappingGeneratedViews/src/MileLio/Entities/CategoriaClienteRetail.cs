@@ -81,21 +81,21 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public bool Habilitado
+        public double Descuento
         {
-            get { return _habilitado; }
+            get { return _descuento; }
             set
             {
-                if (_habilitado != value)
+                if (_descuento != value)
                 {
-                    ChangeTracker.RecordOriginalValue("Habilitado", _habilitado);
-                    _habilitado = value;
-                    OnPropertyChanged("Habilitado");
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
                 }
             }
         }
 
-        private bool _habilitado;
+        private double _descuento;
 
         [DataMember]
         public Nullable<long> IDListaPrecio
@@ -205,6 +205,23 @@ namespace MileLio.Entities
         }
 
         private bool _borrado;
+
+        [DataMember]
+        public bool Habilitado
+        {
+            get { return _habilitado; }
+            set
+            {
+                if (_habilitado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Habilitado", _habilitado);
+                    _habilitado = value;
+                    OnPropertyChanged("Habilitado");
+                }
+            }
+        }
+
+        private bool _habilitado;
 
         #endregion
 

@@ -105,6 +105,23 @@ namespace MileLio.Entities
         private long _iDSucursal;
 
         [DataMember]
+        public Nullable<double> Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private Nullable<double> _descuento;
+
+        [DataMember]
         public Nullable<long> IDListaPrecio
         {
             get { return _iDListaPrecio; }

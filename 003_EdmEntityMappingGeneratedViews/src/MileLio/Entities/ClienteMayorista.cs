@@ -10,6 +10,7 @@ namespace MileLio.Entities
     [KnownType(typeof(DatosEmpresa))]
     [KnownType(typeof(ListaPrecio))]
     [KnownType(typeof(TerminoPago))]
+    [KnownType(typeof(VendedorMayorista))]
     public partial class ClienteMayorista : Cliente
     {
         #region Primitive Properties
@@ -30,6 +31,30 @@ namespace MileLio.Entities
         }
 
         private string _codigo;
+
+        [DataMember]
+        public Nullable<long> IDDatosEmpresa
+        {
+            get { return _iDDatosEmpresa; }
+            set
+            {
+                if (_iDDatosEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDatosEmpresa", _iDDatosEmpresa);
+                    if (!IsDeserializing)
+                    {
+                        if (DatosEmpresa != null && DatosEmpresa.IDDatosEmpresa != value)
+                        {
+                            DatosEmpresa = null;
+                        }
+                    }
+                    _iDDatosEmpresa = value;
+                    OnPropertyChanged("IDDatosEmpresa");
+                }
+            }
+        }
+
+        private Nullable<long> _iDDatosEmpresa;
 
         [DataMember]
         public Nullable<long> IDListaPrecio
@@ -56,6 +81,30 @@ namespace MileLio.Entities
         private Nullable<long> _iDListaPrecio;
 
         [DataMember]
+        public Nullable<long> IDVendedor
+        {
+            get { return _iDVendedor; }
+            set
+            {
+                if (_iDVendedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDVendedor", _iDVendedor);
+                    if (!IsDeserializing)
+                    {
+                        if (Vendedor != null && Vendedor.IDVendedorMayorista != value)
+                        {
+                            Vendedor = null;
+                        }
+                    }
+                    _iDVendedor = value;
+                    OnPropertyChanged("IDVendedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDVendedor;
+
+        [DataMember]
         public Nullable<long> IDTerminoPagoDefault
         {
             get { return _iDTerminoPagoDefault; }
@@ -78,30 +127,6 @@ namespace MileLio.Entities
         }
 
         private Nullable<long> _iDTerminoPagoDefault;
-
-        [DataMember]
-        public Nullable<long> IDDatosEmpresa
-        {
-            get { return _iDDatosEmpresa; }
-            set
-            {
-                if (_iDDatosEmpresa != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDDatosEmpresa", _iDDatosEmpresa);
-                    if (!IsDeserializing)
-                    {
-                        if (DatosEmpresa != null && DatosEmpresa.IDDatosEmpresa != value)
-                        {
-                            DatosEmpresa = null;
-                        }
-                    }
-                    _iDDatosEmpresa = value;
-                    OnPropertyChanged("IDDatosEmpresa");
-                }
-            }
-        }
-
-        private Nullable<long> _iDDatosEmpresa;
 
         [DataMember]
         public Nullable<int> PrioridadEntrega
@@ -142,6 +167,27 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public DatosEmpresa DatosEmpresa
+        {
+            get { return _datosEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_datosEmpresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _datosEmpresa;
+                    _datosEmpresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupDatosEmpresa(previousValue);
+                        OnNavigationPropertyChanged("DatosEmpresa");
+                    }
+                }
+            }
+        }
+
+        private DatosEmpresa _datosEmpresa;
+
+        [DataMember]
         public ListaPrecio ListaPrecios
         {
             get { return _listaPrecios; }
@@ -161,6 +207,27 @@ namespace MileLio.Entities
         }
 
         private ListaPrecio _listaPrecios;
+
+        [DataMember]
+        public VendedorMayorista Vendedor
+        {
+            get { return _vendedor; }
+            set
+            {
+                if (!ReferenceEquals(_vendedor, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _vendedor;
+                    _vendedor = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupVendedor(previousValue);
+                        OnNavigationPropertyChanged("Vendedor");
+                    }
+                }
+            }
+        }
+
+        private VendedorMayorista _vendedor;
 
         [DataMember]
         public TerminoPago TerminoPagoDefault
@@ -183,27 +250,6 @@ namespace MileLio.Entities
 
         private TerminoPago _terminoPagoDefault;
 
-        [DataMember]
-        public DatosEmpresa DatosEmpresa
-        {
-            get { return _datosEmpresa; }
-            set
-            {
-                if (!ReferenceEquals(_datosEmpresa, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _datosEmpresa;
-                    _datosEmpresa = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupDatosEmpresa(previousValue);
-                        OnNavigationPropertyChanged("DatosEmpresa");
-                    }
-                }
-            }
-        }
-
-        private DatosEmpresa _datosEmpresa;
-
         #endregion
 
         #region Change Tracking
@@ -211,14 +257,43 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
-            ListaPrecios = null;
-            TerminoPagoDefault = null;
             DatosEmpresa = null;
+            ListaPrecios = null;
+            Vendedor = null;
+            TerminoPagoDefault = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupDatosEmpresa(DatosEmpresa previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (DatosEmpresa != null)
+            {
+                IDDatosEmpresa = DatosEmpresa.IDDatosEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DatosEmpresa")
+                    && (((DatosEmpresa)ChangeTracker.OriginalValues["DatosEmpresa"]) == DatosEmpresa))
+                {
+                    ChangeTracker.OriginalValues.Remove("DatosEmpresa");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("DatosEmpresa", previousValue);
+                }
+                if (DatosEmpresa != null && !DatosEmpresa.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    DatosEmpresa.StartTracking();
+                }
+            }
+        }
 
         private void FixupListaPrecios(ListaPrecio previousValue)
         {
@@ -248,6 +323,34 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupVendedor(VendedorMayorista previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Vendedor != null)
+            {
+                IDVendedor = Vendedor.IDVendedorMayorista;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Vendedor")
+                    && (((VendedorMayorista)ChangeTracker.OriginalValues["Vendedor"]) == Vendedor))
+                {
+                    ChangeTracker.OriginalValues.Remove("Vendedor");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Vendedor", previousValue);
+                }
+                if (Vendedor != null && !Vendedor.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Vendedor.StartTracking();
+                }
+            }
+        }
+
         private void FixupTerminoPagoDefault(TerminoPago previousValue)
         {
             if (IsDeserializing)
@@ -272,34 +375,6 @@ namespace MileLio.Entities
                 if (TerminoPagoDefault != null && !TerminoPagoDefault.ChangeTracker.ChangeTrackingEnabled)
                 {
                     TerminoPagoDefault.StartTracking();
-                }
-            }
-        }
-
-        private void FixupDatosEmpresa(DatosEmpresa previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (DatosEmpresa != null)
-            {
-                IDDatosEmpresa = DatosEmpresa.IDDatosEmpresa;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("DatosEmpresa")
-                    && (((DatosEmpresa)ChangeTracker.OriginalValues["DatosEmpresa"]) == DatosEmpresa))
-                {
-                    ChangeTracker.OriginalValues.Remove("DatosEmpresa");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("DatosEmpresa", previousValue);
-                }
-                if (DatosEmpresa != null && !DatosEmpresa.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    DatosEmpresa.StartTracking();
                 }
             }
         }

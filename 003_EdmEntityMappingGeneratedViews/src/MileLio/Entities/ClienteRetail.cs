@@ -8,29 +8,13 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(ClienteFinalRetail))]
+    [KnownType(typeof(Direccion))]
     [KnownType(typeof(Empleado))]
     [KnownType(typeof(FidelizacionCliente))]
     [KnownType(typeof(TipoDocumentoIdentidad))]
     public partial class ClienteRetail : Cliente
     {
         #region Primitive Properties
-
-        [DataMember]
-        public string Apellido
-        {
-            get { return _apellido; }
-            set
-            {
-                if (_apellido != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Apellido", _apellido);
-                    _apellido = value;
-                    OnPropertyChanged("Apellido");
-                }
-            }
-        }
-
-        private string _apellido;
 
         [DataMember]
         public string DocumentoIdentidad
@@ -73,6 +57,23 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDTipoDocIdentidad;
 
+        [DataMember]
+        public string Apellido
+        {
+            get { return _apellido; }
+            set
+            {
+                if (_apellido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Apellido", _apellido);
+                    _apellido = value;
+                    OnPropertyChanged("Apellido");
+                }
+            }
+        }
+
+        private string _apellido;
+
         #endregion
 
         #region Navigation Properties
@@ -97,6 +98,42 @@ namespace MileLio.Entities
         }
 
         private TipoDocumentoIdentidad _tipoDocIdentidad;
+
+        [DataMember]
+        public TrackableCollection<Direccion> Direcciones
+        {
+            get
+            {
+                if (_direcciones == null)
+                {
+                    _direcciones = new TrackableCollection<Direccion>();
+                    _direcciones.CollectionChanged += FixupDirecciones;
+                }
+                return _direcciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_direcciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_direcciones != null)
+                    {
+                        _direcciones.CollectionChanged -= FixupDirecciones;
+                    }
+                    _direcciones = value;
+                    if (_direcciones != null)
+                    {
+                        _direcciones.CollectionChanged += FixupDirecciones;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Direcciones");
+                }
+            }
+        }
+
+        private TrackableCollection<Direccion> _direcciones;
 
         [DataMember]
         public TrackableCollection<FidelizacionCliente> Fidelizaciones
@@ -142,6 +179,7 @@ namespace MileLio.Entities
         {
             base.ClearNavigationProperties();
             TipoDocIdentidad = null;
+            Direcciones.Clear();
             Fidelizaciones.Clear();
         }
 
@@ -173,6 +211,38 @@ namespace MileLio.Entities
                 if (TipoDocIdentidad != null && !TipoDocIdentidad.ChangeTracker.ChangeTrackingEnabled)
                 {
                     TipoDocIdentidad.StartTracking();
+                }
+            }
+        }
+
+        private void FixupDirecciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Direccion item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Direcciones", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Direccion item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Direcciones", item);
+                    }
                 }
             }
         }

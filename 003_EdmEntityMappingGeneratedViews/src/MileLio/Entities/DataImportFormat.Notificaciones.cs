@@ -1,17 +1,9 @@
 using System.Collections.Generic;
+using MileLio.Commons.Utils;
 using MileLio.Entities.Utils.DataImportFormatTypes;
 
 namespace MileLio.Entities
 {
-    /// <summary>
-    /// Qué se importa con un formato de importación.
-    /// </summary>
-    public enum DataImportType
-    {
-        OrdenCompleta = 1,
-        ValesClientes = 2
-    }
-
     public partial class DataImportFormat
     {
         public DataImportType DataImportType

@@ -62,23 +62,6 @@ namespace MileLio.Entities
         private long _iDDataImportFormat;
 
         [DataMember]
-        public int tType
-        {
-            get { return _tType; }
-            set
-            {
-                if (_tType != value)
-                {
-                    ChangeTracker.RecordOriginalValue("tType", _tType);
-                    _tType = value;
-                    OnPropertyChanged("tType");
-                }
-            }
-        }
-
-        private int _tType;
-
-        [DataMember]
         public string Name
         {
             get { return _name; }
@@ -94,6 +77,23 @@ namespace MileLio.Entities
         }
 
         private string _name;
+
+        [DataMember]
+        public int tType
+        {
+            get { return _tType; }
+            set
+            {
+                if (_tType != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tType", _tType);
+                    _tType = value;
+                    OnPropertyChanged("tType");
+                }
+            }
+        }
+
+        private int _tType;
 
         [DataMember]
         public string Fields

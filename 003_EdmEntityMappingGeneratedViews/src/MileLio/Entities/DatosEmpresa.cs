@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(DatosEmpresaContacto))]
     [KnownType(typeof(DatosEmpresaDireccion))]
     public partial class DatosEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -61,6 +62,30 @@ namespace MileLio.Entities
         }
 
         private long _iDDatosEmpresa;
+
+        [DataMember]
+        public Nullable<long> IDContacto
+        {
+            get { return _iDContacto; }
+            set
+            {
+                if (_iDContacto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDContacto", _iDContacto);
+                    if (!IsDeserializing)
+                    {
+                        if (Contacto != null && Contacto.IDContacto != value)
+                        {
+                            Contacto = null;
+                        }
+                    }
+                    _iDContacto = value;
+                    OnPropertyChanged("IDContacto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDContacto;
 
         [DataMember]
         public long UsrCreacion
@@ -133,6 +158,27 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public DatosEmpresaContacto Contacto
+        {
+            get { return _contacto; }
+            set
+            {
+                if (!ReferenceEquals(_contacto, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _contacto;
+                    _contacto = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupContacto(previousValue);
+                        OnNavigationPropertyChanged("Contacto");
+                    }
+                }
+            }
+        }
+
+        private DatosEmpresaContacto _contacto;
 
         [DataMember]
         public TrackableCollection<DatosEmpresaDireccion> Direcciones
@@ -254,12 +300,41 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Contacto = null;
             Direcciones.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupContacto(DatosEmpresaContacto previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Contacto != null)
+            {
+                IDContacto = Contacto.IDContacto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Contacto")
+                    && (((DatosEmpresaContacto)ChangeTracker.OriginalValues["Contacto"]) == Contacto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Contacto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Contacto", previousValue);
+                }
+                if (Contacto != null && !Contacto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Contacto.StartTracking();
+                }
+            }
+        }
 
         private void FixupDirecciones(object sender, NotifyCollectionChangedEventArgs e)
         {

@@ -130,23 +130,6 @@ namespace MileLio.Entities
         private string _pais;
 
         [DataMember]
-        public bool Borrado
-        {
-            get { return _borrado; }
-            set
-            {
-                if (_borrado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
-                    _borrado = value;
-                    OnPropertyChanged("Borrado");
-                }
-            }
-        }
-
-        private bool _borrado;
-
-        [DataMember]
         public string Calle
         {
             get { return _calle; }
@@ -179,40 +162,6 @@ namespace MileLio.Entities
         }
 
         private string _numero;
-
-        [DataMember]
-        public string Apartamento
-        {
-            get { return _apartamento; }
-            set
-            {
-                if (_apartamento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Apartamento", _apartamento);
-                    _apartamento = value;
-                    OnPropertyChanged("Apartamento");
-                }
-            }
-        }
-
-        private string _apartamento;
-
-        [DataMember]
-        public string Localidad
-        {
-            get { return _localidad; }
-            set
-            {
-                if (_localidad != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Localidad", _localidad);
-                    _localidad = value;
-                    OnPropertyChanged("Localidad");
-                }
-            }
-        }
-
-        private string _localidad;
 
         [DataMember]
         public long UsrCreacion
@@ -281,6 +230,57 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        [DataMember]
+        public string Apartamento
+        {
+            get { return _apartamento; }
+            set
+            {
+                if (_apartamento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Apartamento", _apartamento);
+                    _apartamento = value;
+                    OnPropertyChanged("Apartamento");
+                }
+            }
+        }
+
+        private string _apartamento;
+
+        [DataMember]
+        public string Localidad
+        {
+            get { return _localidad; }
+            set
+            {
+                if (_localidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Localidad", _localidad);
+                    _localidad = value;
+                    OnPropertyChanged("Localidad");
+                }
+            }
+        }
+
+        private string _localidad;
 
         #endregion
 

@@ -77,6 +77,71 @@ namespace MileLio.Entities
         private long _iDDocumento;
 
         [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    if (!IsDeserializing)
+                    {
+                        if (TipoDocumento != null && TipoDocumento.IDTipoDocumento != value)
+                        {
+                            TipoDocumento = null;
+                        }
+                    }
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing)
+                    {
+                        if (Sucursal != null && Sucursal.IDSucursal != value)
+                        {
+                            Sucursal = null;
+                        }
+                    }
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
+        public global::System.DateTime FechaDocumento
+        {
+            get { return _fechaDocumento; }
+            set
+            {
+                if (_fechaDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
+                    _fechaDocumento = value;
+                    OnPropertyChanged("FechaDocumento");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaDocumento;
+
+        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -179,54 +244,6 @@ namespace MileLio.Entities
         private string _dato4;
 
         [DataMember]
-        public long IDTipoDocumento
-        {
-            get { return _iDTipoDocumento; }
-            set
-            {
-                if (_iDTipoDocumento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
-                    if (!IsDeserializing)
-                    {
-                        if (TipoDocumento != null && TipoDocumento.IDTipoDocumento != value)
-                        {
-                            TipoDocumento = null;
-                        }
-                    }
-                    _iDTipoDocumento = value;
-                    OnPropertyChanged("IDTipoDocumento");
-                }
-            }
-        }
-
-        private long _iDTipoDocumento;
-
-        [DataMember]
-        public long IDSucursal
-        {
-            get { return _iDSucursal; }
-            set
-            {
-                if (_iDSucursal != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
-                    if (!IsDeserializing)
-                    {
-                        if (Sucursal != null && Sucursal.IDSucursal != value)
-                        {
-                            Sucursal = null;
-                        }
-                    }
-                    _iDSucursal = value;
-                    OnPropertyChanged("IDSucursal");
-                }
-            }
-        }
-
-        private long _iDSucursal;
-
-        [DataMember]
         public Nullable<long> IDPOS
         {
             get { return _iDPOS; }
@@ -283,23 +300,6 @@ namespace MileLio.Entities
         }
 
         private long _numeroInterno;
-
-        [DataMember]
-        public global::System.DateTime FechaDocumento
-        {
-            get { return _fechaDocumento; }
-            set
-            {
-                if (_fechaDocumento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaDocumento", _fechaDocumento);
-                    _fechaDocumento = value;
-                    OnPropertyChanged("FechaDocumento");
-                }
-            }
-        }
-
-        private global::System.DateTime _fechaDocumento;
 
         [DataMember]
         public Nullable<global::System.DateTime> FechaImpresion

@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(ClienteRetail))]
+    [KnownType(typeof(TarjetaFidelizacion))]
     public partial class FidelizacionCliente : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -85,6 +86,30 @@ namespace MileLio.Entities
         }
 
         private long _iDClienteRetail;
+
+        [DataMember]
+        public long IDTarjetaFidelizacion
+        {
+            get { return _iDTarjetaFidelizacion; }
+            set
+            {
+                if (_iDTarjetaFidelizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTarjetaFidelizacion", _iDTarjetaFidelizacion);
+                    if (!IsDeserializing)
+                    {
+                        if (TarjetaFidelizacion != null && TarjetaFidelizacion.IDTarjetaFidelizacion != value)
+                        {
+                            TarjetaFidelizacion = null;
+                        }
+                    }
+                    _iDTarjetaFidelizacion = value;
+                    OnPropertyChanged("IDTarjetaFidelizacion");
+                }
+            }
+        }
+
+        private long _iDTarjetaFidelizacion;
 
         [DataMember]
         public string Numero
@@ -210,6 +235,27 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public TarjetaFidelizacion TarjetaFidelizacion
+        {
+            get { return _tarjetaFidelizacion; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaFidelizacion, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _tarjetaFidelizacion;
+                    _tarjetaFidelizacion = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTarjetaFidelizacion(previousValue);
+                        OnNavigationPropertyChanged("TarjetaFidelizacion");
+                    }
+                }
+            }
+        }
+
+        private TarjetaFidelizacion _tarjetaFidelizacion;
+
+        [DataMember]
         public ClienteRetail ClienteRetail
         {
             get { return _clienteRetail; }
@@ -314,12 +360,41 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TarjetaFidelizacion = null;
             ClienteRetail = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupTarjetaFidelizacion(TarjetaFidelizacion previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TarjetaFidelizacion != null)
+            {
+                IDTarjetaFidelizacion = TarjetaFidelizacion.IDTarjetaFidelizacion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaFidelizacion")
+                    && (((TarjetaFidelizacion)ChangeTracker.OriginalValues["TarjetaFidelizacion"]) == TarjetaFidelizacion))
+                {
+                    ChangeTracker.OriginalValues.Remove("TarjetaFidelizacion");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaFidelizacion", previousValue);
+                }
+                if (TarjetaFidelizacion != null && !TarjetaFidelizacion.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TarjetaFidelizacion.StartTracking();
+                }
+            }
+        }
 
         private void FixupClienteRetail(ClienteRetail previousValue)
         {

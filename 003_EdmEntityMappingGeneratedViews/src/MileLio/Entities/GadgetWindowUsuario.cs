@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(GadgetUsuario))]
+    [KnownType(typeof(Imagen))]
     public partial class GadgetWindowUsuario : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -80,55 +81,28 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public int Numero
+        public Nullable<long> IDImagenMenu
         {
-            get { return _numero; }
+            get { return _iDImagenMenu; }
             set
             {
-                if (_numero != value)
+                if (_iDImagenMenu != value)
                 {
-                    ChangeTracker.RecordOriginalValue("Numero", _numero);
-                    _numero = value;
-                    OnPropertyChanged("Numero");
+                    ChangeTracker.RecordOriginalValue("IDImagenMenu", _iDImagenMenu);
+                    if (!IsDeserializing)
+                    {
+                        if (ImagenMenu != null && ImagenMenu.IDImagen != value)
+                        {
+                            ImagenMenu = null;
+                        }
+                    }
+                    _iDImagenMenu = value;
+                    OnPropertyChanged("IDImagenMenu");
                 }
             }
         }
 
-        private int _numero;
-
-        [DataMember]
-        public string Layout
-        {
-            get { return _layout; }
-            set
-            {
-                if (_layout != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Layout", _layout);
-                    _layout = value;
-                    OnPropertyChanged("Layout");
-                }
-            }
-        }
-
-        private string _layout;
-
-        [DataMember]
-        public long IDUsuario
-        {
-            get { return _iDUsuario; }
-            set
-            {
-                if (_iDUsuario != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
-                    _iDUsuario = value;
-                    OnPropertyChanged("IDUsuario");
-                }
-            }
-        }
-
-        private long _iDUsuario;
+        private Nullable<long> _iDImagenMenu;
 
         [DataMember]
         public long UsrCreacion
@@ -198,9 +172,81 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public int Numero
+        {
+            get { return _numero; }
+            set
+            {
+                if (_numero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Numero", _numero);
+                    _numero = value;
+                    OnPropertyChanged("Numero");
+                }
+            }
+        }
+
+        private int _numero;
+
+        [DataMember]
+        public string Layout
+        {
+            get { return _layout; }
+            set
+            {
+                if (_layout != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Layout", _layout);
+                    _layout = value;
+                    OnPropertyChanged("Layout");
+                }
+            }
+        }
+
+        private string _layout;
+
+        [DataMember]
+        public long IDUsuario
+        {
+            get { return _iDUsuario; }
+            set
+            {
+                if (_iDUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
+                    _iDUsuario = value;
+                    OnPropertyChanged("IDUsuario");
+                }
+            }
+        }
+
+        private long _iDUsuario;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Imagen ImagenMenu
+        {
+            get { return _imagenMenu; }
+            set
+            {
+                if (!ReferenceEquals(_imagenMenu, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenMenu;
+                    _imagenMenu = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagenMenu(previousValue);
+                        OnNavigationPropertyChanged("ImagenMenu");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagenMenu;
 
         [DataMember]
         public TrackableCollection<GadgetUsuario> Gadgets
@@ -322,12 +368,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ImagenMenu = null;
             Gadgets.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagenMenu(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.GadgetWindowsUsuarios.Contains(this))
+            {
+                previousValue.GadgetWindowsUsuarios.Remove(this);
+            }
+            if (ImagenMenu != null)
+            {
+                if (!ImagenMenu.GadgetWindowsUsuarios.Contains(this))
+                {
+                    ImagenMenu.GadgetWindowsUsuarios.Add(this);
+                }
+                IDImagenMenu = ImagenMenu.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenMenu")
+                    && (((Imagen)ChangeTracker.OriginalValues["ImagenMenu"]) == ImagenMenu))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImagenMenu");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImagenMenu", previousValue);
+                }
+                if (ImagenMenu != null && !ImagenMenu.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImagenMenu.StartTracking();
+                }
+            }
+        }
 
         private void FixupGadgets(object sender, NotifyCollectionChangedEventArgs e)
         {

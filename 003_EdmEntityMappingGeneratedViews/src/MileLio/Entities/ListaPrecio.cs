@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(ListaPrecio))]
     [KnownType(typeof(Moneda))]
+    [KnownType(typeof(PrecioSKU))]
     public partial class ListaPrecio : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -64,23 +65,6 @@ namespace MileLio.Entities
         private long _iDListaPrecio;
 
         [DataMember]
-        public string Descripcion
-        {
-            get { return _descripcion; }
-            set
-            {
-                if (_descripcion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
-                    _descripcion = value;
-                    OnPropertyChanged("Descripcion");
-                }
-            }
-        }
-
-        private string _descripcion;
-
-        [DataMember]
         public string Nombre
         {
             get { return _nombre; }
@@ -96,23 +80,6 @@ namespace MileLio.Entities
         }
 
         private string _nombre;
-
-        [DataMember]
-        public long IDEmpresa
-        {
-            get { return _iDEmpresa; }
-            set
-            {
-                if (_iDEmpresa != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
-                    _iDEmpresa = value;
-                    OnPropertyChanged("IDEmpresa");
-                }
-            }
-        }
-
-        private long _iDEmpresa;
 
         [DataMember]
         public long UsrCreacion
@@ -200,6 +167,40 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _descripcion;
+
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long _iDEmpresa;
+
+        [DataMember]
         public int tTipoPrecios
         {
             get { return _tTipoPrecios; }
@@ -284,6 +285,42 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<PrecioSKU> Precios
+        {
+            get
+            {
+                if (_precios == null)
+                {
+                    _precios = new TrackableCollection<PrecioSKU>();
+                    _precios.CollectionChanged += FixupPrecios;
+                }
+                return _precios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_precios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged -= FixupPrecios;
+                    }
+                    _precios = value;
+                    if (_precios != null)
+                    {
+                        _precios.CollectionChanged += FixupPrecios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Precios");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioSKU> _precios;
 
         [DataMember]
         public ListaPrecio ListaBase
@@ -411,6 +448,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Precios.Clear();
             ListaBase = null;
             Moneda = null;
         }
@@ -418,6 +456,43 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PrecioSKU item in e.NewItems)
+                {
+                    item.ListaPrecio = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Precios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PrecioSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ListaPrecio, this))
+                    {
+                        item.ListaPrecio = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Precios", item);
+                    }
+                }
+            }
+        }
 
         private void FixupListaBase(ListaPrecio previousValue)
         {

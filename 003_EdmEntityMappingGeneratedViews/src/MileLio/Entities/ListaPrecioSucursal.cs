@@ -112,6 +112,23 @@ namespace MileLio.Entities
         private long _iDSucursal;
 
         [DataMember]
+        public int Ordenbusqueda
+        {
+            get { return _ordenbusqueda; }
+            set
+            {
+                if (_ordenbusqueda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Ordenbusqueda", _ordenbusqueda);
+                    _ordenbusqueda = value;
+                    OnPropertyChanged("Ordenbusqueda");
+                }
+            }
+        }
+
+        private int _ordenbusqueda;
+
+        [DataMember]
         public global::System.DateTime VigenciaDesde
         {
             get { return _vigenciaDesde; }
@@ -144,23 +161,6 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _vigenciaHasta;
-
-        [DataMember]
-        public int Ordenbusqueda
-        {
-            get { return _ordenbusqueda; }
-            set
-            {
-                if (_ordenbusqueda != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Ordenbusqueda", _ordenbusqueda);
-                    _ordenbusqueda = value;
-                    OnPropertyChanged("Ordenbusqueda");
-                }
-            }
-        }
-
-        private int _ordenbusqueda;
 
         [DataMember]
         public long UsrCreacion

@@ -17,58 +17,358 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Direccion> _allEmptyDireccion;
 
-        public ObjectQuery<Documento> EmptyDocumentoSet
+        public ObjectQuery<Cliente> _EmptyClienteSet
         {
             get
             {
-                if (_emptyDocumento == null)
+                if (_allEmptyCliente == null)
                 {
-                    _emptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
-                    _emptyDocumento = _emptyDocumento.Where("it.Borrado = false");
+                    _allEmptyCliente = CreateObjectSet<Cliente>("ClienteSet");
                 }
-                return _emptyDocumento;
+                return _allEmptyCliente;
             }
         }
-        private ObjectQuery<Documento> _emptyDocumento;
+        private ObjectQuery<Cliente> _allEmptyCliente;
 
-        public ObjectQuery<Documento> _EmptyDocumentoSet
+        public ObjectQuery<Cliente> EmptyClienteSet
         {
             get
             {
-                if (_allEmptyDocumento == null)
+                if (_emptyCliente == null)
                 {
-                    _allEmptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                    _emptyCliente = CreateObjectSet<Cliente>("ClienteSet");
+                    _emptyCliente = _emptyCliente.Where("it.Borrado = false");
                 }
-                return _allEmptyDocumento;
+                return _emptyCliente;
             }
         }
-        private ObjectQuery<Documento> _allEmptyDocumento;
+        private ObjectQuery<Cliente> _emptyCliente;
 
-        public ObjectQuery<Orden> EmptyOrdenSet
+        public ObjectQuery<ClienteRetail> EmptyClienteRetailSet
         {
             get
             {
-                if (_emptyOrden == null)
+                if (_emptyClienteRetail == null)
                 {
-                    _emptyOrden = CreateObjectSet<Orden>("OrdenSet");
+                    _emptyClienteRetail = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteRetail>();
+                    _emptyClienteRetail = _emptyClienteRetail.Where("it.Borrado = false");
                 }
-                return _emptyOrden;
+                return _emptyClienteRetail;
             }
         }
-        private ObjectQuery<Orden> _emptyOrden;
+        private ObjectQuery<ClienteRetail> _emptyClienteRetail;
 
-        public ObjectQuery<MovimientoCaja> EmptyMovimientoCajaSet
+        public ObjectQuery<ClienteMayorista> EmptyClienteMayoristaSet
         {
             get
             {
-                if (_emptyMovimientoCaja == null)
+                if (_emptyClienteMayorista == null)
                 {
-                    _emptyMovimientoCaja = CreateObjectSet<MovimientoCaja>("MovimientoCajaSet");
+                    _emptyClienteMayorista = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteMayorista>();
+                    _emptyClienteMayorista = _emptyClienteMayorista.Where("it.Borrado = false");
                 }
-                return _emptyMovimientoCaja;
+                return _emptyClienteMayorista;
             }
         }
-        private ObjectQuery<MovimientoCaja> _emptyMovimientoCaja;
+        private ObjectQuery<ClienteMayorista> _emptyClienteMayorista;
+
+        public ObjectQuery<CategoriaClienteRetail> EmptyCategoriaClienteRetailSet
+        {
+            get
+            {
+                if (_emptyCategoriaClienteRetail == null)
+                {
+                    _emptyCategoriaClienteRetail = CreateObjectSet<CategoriaClienteRetail>("CategoriaClienteRetailSet");
+                    _emptyCategoriaClienteRetail = _emptyCategoriaClienteRetail.Where("it.Borrado = false");
+                }
+                return _emptyCategoriaClienteRetail;
+            }
+        }
+        private ObjectQuery<CategoriaClienteRetail> _emptyCategoriaClienteRetail;
+
+        public ObjectQuery<CategoriaClienteRetailSucursal> EmptyCategoriaClienteRetailSucursalSet
+        {
+            get
+            {
+                if (_emptyCategoriaClienteRetailSucursal == null)
+                {
+                    _emptyCategoriaClienteRetailSucursal = CreateObjectSet<CategoriaClienteRetailSucursal>("CategoriaClienteRetailSucursalSet");
+                    _emptyCategoriaClienteRetailSucursal = _emptyCategoriaClienteRetailSucursal.Where("it.Borrado = false");
+                }
+                return _emptyCategoriaClienteRetailSucursal;
+            }
+        }
+        private ObjectQuery<CategoriaClienteRetailSucursal> _emptyCategoriaClienteRetailSucursal;
+
+        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
+        {
+            get
+            {
+                if (_emptyListaPrecio == null)
+                {
+                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
+                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
+                }
+                return _emptyListaPrecio;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
+
+        public ObjectQuery<ListaPrecio> ListaPrecioSet
+        {
+            get
+            {
+                if (_listaPrecioSet == null)
+                {
+                    _listaPrecioSet = CreateObjectSet<ListaPrecio>("ListaPrecioSet").Include("ListaBase").Include("Moneda");
+                    _listaPrecioSet = _listaPrecioSet.Where("it.Borrado = false");
+                }
+                return _listaPrecioSet;
+            }
+        }
+        private ObjectQuery<ListaPrecio> _listaPrecioSet;
+
+        public ObjectQuery<FidelizacionCliente> FidelizacionClienteSet
+        {
+            get
+            {
+                if (_fidelizacionClienteSet == null)
+                {
+                    _fidelizacionClienteSet = CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet").Include("TarjetaFidelizacion").Include("ClienteRetail");
+                    _fidelizacionClienteSet = _fidelizacionClienteSet.Where("it.Borrado = false");
+                }
+                return _fidelizacionClienteSet;
+            }
+        }
+        private ObjectQuery<FidelizacionCliente> _fidelizacionClienteSet;
+
+        public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
+        {
+            get
+            {
+                if (_emptyFidelizacionCliente == null)
+                {
+                    _emptyFidelizacionCliente = CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet");
+                    _emptyFidelizacionCliente = _emptyFidelizacionCliente.Where("it.Borrado = false");
+                }
+                return _emptyFidelizacionCliente;
+            }
+        }
+        private ObjectQuery<FidelizacionCliente> _emptyFidelizacionCliente;
+
+        public ObjectQuery<SistemaExterno> SistemaExternoSet
+        {
+            get
+            {
+                if (_sistemaExternoSet == null)
+                {
+                    _sistemaExternoSet = CreateObjectSet<SistemaExterno>("SistemaExternoSet");
+                }
+                return _sistemaExternoSet;
+            }
+        }
+        private ObjectQuery<SistemaExterno> _sistemaExternoSet;
+
+        public ObjectQuery<CuentaCliente> CuentaClienteSet
+        {
+            get
+            {
+                if (_cuentaClienteSet == null)
+                {
+                    _cuentaClienteSet = CreateObjectSet<CuentaCliente>("CuentaClienteSet").Include("Cliente").Include("SistemaExterno");
+                }
+                return _cuentaClienteSet;
+            }
+        }
+        private ObjectQuery<CuentaCliente> _cuentaClienteSet;
+
+        public ObjectQuery<DataImportFormat> DataImportFormatSet
+        {
+            get
+            {
+                if (_dataImportFormatSet == null)
+                {
+                    _dataImportFormatSet = CreateObjectSet<DataImportFormat>("DataImportFormatSet");
+                }
+                return _dataImportFormatSet;
+            }
+        }
+        private ObjectQuery<DataImportFormat> _dataImportFormatSet;
+
+        public ObjectQuery<DataImportFormat> EmptyDataImportFormatSet
+        {
+            get
+            {
+                if (_emptyDataImportFormat == null)
+                {
+                    _emptyDataImportFormat = CreateObjectSet<DataImportFormat>("DataImportFormatSet");
+                }
+                return _emptyDataImportFormat;
+            }
+        }
+        private ObjectQuery<DataImportFormat> _emptyDataImportFormat;
+
+        public ObjectQuery<Parametro> EmptyParametroSet
+        {
+            get
+            {
+                if (_emptyParametro == null)
+                {
+                    _emptyParametro = CreateObjectSet<Parametro>("ParametroSet");
+                }
+                return _emptyParametro;
+            }
+        }
+        private ObjectQuery<Parametro> _emptyParametro;
+
+        public ObjectQuery<ParametroInst> EmptyParametroInstSet
+        {
+            get
+            {
+                if (_emptyParametroInst == null)
+                {
+                    _emptyParametroInst = CreateObjectSet<ParametroInst>("ParametroInstSet");
+                }
+                return _emptyParametroInst;
+            }
+        }
+        private ObjectQuery<ParametroInst> _emptyParametroInst;
+
+        public ObjectQuery<Empresa> EmpresaSet
+        {
+            get
+            {
+                if (_empresaSet == null)
+                {
+                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Imagen").Include("Moneda").Include("GrupoComercial");
+                    _empresaSet = _empresaSet.Where("it.Borrado = false");
+                }
+                return _empresaSet;
+            }
+        }
+        private ObjectQuery<Empresa> _empresaSet;
+
+        public ObjectQuery<Empresa> EmptyEmpresaSet
+        {
+            get
+            {
+                if (_emptyEmpresa == null)
+                {
+                    _emptyEmpresa = CreateObjectSet<Empresa>("EmpresaSet");
+                    _emptyEmpresa = _emptyEmpresa.Where("it.Borrado = false");
+                }
+                return _emptyEmpresa;
+            }
+        }
+        private ObjectQuery<Empresa> _emptyEmpresa;
+
+        public ObjectQuery<Imagen> EmptyImagenSet
+        {
+            get
+            {
+                if (_emptyImagen == null)
+                {
+                    _emptyImagen = CreateObjectSet<Imagen>("ImagenSet");
+                }
+                return _emptyImagen;
+            }
+        }
+        private ObjectQuery<Imagen> _emptyImagen;
+
+        public ObjectQuery<Sucursal> _EmptySucursalSet
+        {
+            get
+            {
+                if (_allEmptySucursal == null)
+                {
+                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                }
+                return _allEmptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allEmptySucursal;
+
+        public ObjectQuery<Sucursal> SucursalSet
+        {
+            get
+            {
+                if (_sucursalSet == null)
+                {
+                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("Imagen").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("DepositoTransferencias");
+                    _sucursalSet = _sucursalSet.Where("it.Borrado = false");
+                }
+                return _sucursalSet;
+            }
+        }
+        private ObjectQuery<Sucursal> _sucursalSet;
+
+        public ObjectQuery<Sucursal> EmptySucursalSet
+        {
+            get
+            {
+                if (_emptySucursal == null)
+                {
+                    _emptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                    _emptySucursal = _emptySucursal.Where("it.Borrado = false");
+                }
+                return _emptySucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _emptySucursal;
+
+        public ObjectQuery<Sucursal> _SucursalSet
+        {
+            get
+            {
+                if (_allSucursal == null)
+                {
+                    _allSucursal = CreateObjectSet<Sucursal>("SucursalSet").Include("Imagen").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("DepositoTransferencias");
+                }
+                return _allSucursal;
+            }
+        }
+        private ObjectQuery<Sucursal> _allSucursal;
+
+        public ObjectQuery<Usuario> EmptyUsuarioSet
+        {
+            get
+            {
+                if (_emptyUsuario == null)
+                {
+                    _emptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
+                    _emptyUsuario = _emptyUsuario.Where("it.Borrado = false");
+                }
+                return _emptyUsuario;
+            }
+        }
+        private ObjectQuery<Usuario> _emptyUsuario;
+
+        public ObjectQuery<Usuario> _EmptyUsuarioSet
+        {
+            get
+            {
+                if (_allEmptyUsuario == null)
+                {
+                    _allEmptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
+                }
+                return _allEmptyUsuario;
+            }
+        }
+        private ObjectQuery<Usuario> _allEmptyUsuario;
+
+        public ObjectQuery<POS> EmptyPOSSet
+        {
+            get
+            {
+                if (_emptyPOS == null)
+                {
+                    _emptyPOS = CreateObjectSet<POS>("POSSet");
+                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
+                }
+                return _emptyPOS;
+            }
+        }
+        private ObjectQuery<POS> _emptyPOS;
 
         public ObjectQuery<TipoDocumento> EmptyTipoDocumentoSet
         {
@@ -97,101 +397,247 @@ namespace MileLio.Entities
         }
         private ObjectQuery<TipoDocumento> _allEmptyTipoDocumento;
 
-        public ObjectQuery<Empresa> EmpresaSet
+        public ObjectQuery<TarjetaCredito> EmptyTarjetaCreditoSet
         {
             get
             {
-                if (_empresaSet == null)
+                if (_emptyTarjetaCredito == null)
                 {
-                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Moneda").Include("GrupoComercial");
-                    _empresaSet = _empresaSet.Where("it.Borrado = false");
+                    _emptyTarjetaCredito = CreateObjectSet<TarjetaCredito>("TarjetaCreditoSet");
+                    _emptyTarjetaCredito = _emptyTarjetaCredito.Where("it.Borrado = false");
                 }
-                return _empresaSet;
+                return _emptyTarjetaCredito;
             }
         }
-        private ObjectQuery<Empresa> _empresaSet;
+        private ObjectQuery<TarjetaCredito> _emptyTarjetaCredito;
 
-        public ObjectQuery<Empresa> EmptyEmpresaSet
+        public ObjectQuery<Producto> EmptyProductoSet
         {
             get
             {
-                if (_emptyEmpresa == null)
+                if (_emptyProducto == null)
                 {
-                    _emptyEmpresa = CreateObjectSet<Empresa>("EmpresaSet");
-                    _emptyEmpresa = _emptyEmpresa.Where("it.Borrado = false");
+                    _emptyProducto = CreateObjectSet<Producto>("ProductoSet");
+                    _emptyProducto = _emptyProducto.Where("it.Borrado = false");
                 }
-                return _emptyEmpresa;
+                return _emptyProducto;
             }
         }
-        private ObjectQuery<Empresa> _emptyEmpresa;
+        private ObjectQuery<Producto> _emptyProducto;
 
-        public ObjectQuery<ClienteRetail> EmptyClienteRetailSet
+        public ObjectQuery<Producto> ProductoSet
         {
             get
             {
-                if (_emptyClienteRetail == null)
+                if (_productoSet == null)
                 {
-                    _emptyClienteRetail = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteRetail>();
-                    _emptyClienteRetail = _emptyClienteRetail.Where("it.Borrado = false");
+                    _productoSet = CreateObjectSet<Producto>("ProductoSet").Include("ImagenPrincipal").Include("Talleria").Include("CurvaTalles").Include("UnidadGestion").Include("ProductoSustituto").Include("UnidadStockDefecto").Include("UnidadVtaDefecto").Include("Temporada").Include("TipoProducto");
+                    _productoSet = _productoSet.Where("it.Borrado = false");
                 }
-                return _emptyClienteRetail;
+                return _productoSet;
             }
         }
-        private ObjectQuery<ClienteRetail> _emptyClienteRetail;
+        private ObjectQuery<Producto> _productoSet;
 
-        public ObjectQuery<Sucursal> _EmptySucursalSet
+        public ObjectQuery<Producto> _ProductoSet
         {
             get
             {
-                if (_allEmptySucursal == null)
+                if (_allProducto == null)
                 {
-                    _allEmptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
+                    _allProducto = CreateObjectSet<Producto>("ProductoSet").Include("ImagenPrincipal").Include("Talleria").Include("CurvaTalles").Include("UnidadGestion").Include("ProductoSustituto").Include("UnidadStockDefecto").Include("UnidadVtaDefecto").Include("Temporada").Include("TipoProducto");
                 }
-                return _allEmptySucursal;
+                return _allProducto;
             }
         }
-        private ObjectQuery<Sucursal> _allEmptySucursal;
+        private ObjectQuery<Producto> _allProducto;
 
-        public ObjectQuery<Sucursal> SucursalSet
+        public ObjectQuery<SKU> SKUSet
         {
             get
             {
-                if (_sucursalSet == null)
+                if (_sKUSet == null)
                 {
-                    _sucursalSet = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("Imagen").Include("DepositoTransferencias");
-                    _sucursalSet = _sucursalSet.Where("it.Borrado = false");
+                    _sKUSet = CreateObjectSet<SKU>("SKUSet").Include("Producto").Include("Talle");
+                    _sKUSet = _sKUSet.Where("it.Borrado = false");
                 }
-                return _sucursalSet;
+                return _sKUSet;
             }
         }
-        private ObjectQuery<Sucursal> _sucursalSet;
+        private ObjectQuery<SKU> _sKUSet;
 
-        public ObjectQuery<Sucursal> EmptySucursalSet
+        public ObjectQuery<SKU> EmptySKUSet
         {
             get
             {
-                if (_emptySucursal == null)
+                if (_emptySKU == null)
                 {
-                    _emptySucursal = CreateObjectSet<Sucursal>("SucursalSet");
-                    _emptySucursal = _emptySucursal.Where("it.Borrado = false");
+                    _emptySKU = CreateObjectSet<SKU>("SKUSet");
+                    _emptySKU = _emptySKU.Where("it.Borrado = false");
                 }
-                return _emptySucursal;
+                return _emptySKU;
             }
         }
-        private ObjectQuery<Sucursal> _emptySucursal;
+        private ObjectQuery<SKU> _emptySKU;
 
-        public ObjectQuery<Sucursal> _SucursalSet
+        public ObjectQuery<SKU> _EmptySKUSet
         {
             get
             {
-                if (_allSucursal == null)
+                if (_allEmptySKU == null)
                 {
-                    _allSucursal = CreateObjectSet<Sucursal>("SucursalSet").Include("ImagenReportes").Include("Direccion").Include("Empresa").Include("Imagen").Include("DepositoTransferencias");
+                    _allEmptySKU = CreateObjectSet<SKU>("SKUSet");
                 }
-                return _allSucursal;
+                return _allEmptySKU;
             }
         }
-        private ObjectQuery<Sucursal> _allSucursal;
+        private ObjectQuery<SKU> _allEmptySKU;
+
+        public ObjectQuery<GadgetWindowUsuario> EmptyGadgetWindowUsuarioSet
+        {
+            get
+            {
+                if (_emptyGadgetWindowUsuario == null)
+                {
+                    _emptyGadgetWindowUsuario = CreateObjectSet<GadgetWindowUsuario>("GadgetWindowUsuarioSet");
+                }
+                return _emptyGadgetWindowUsuario;
+            }
+        }
+        private ObjectQuery<GadgetWindowUsuario> _emptyGadgetWindowUsuario;
+
+        public ObjectQuery<Empleado> EmpleadoSet
+        {
+            get
+            {
+                if (_empleadoSet == null)
+                {
+                    _empleadoSet = CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Include("Empresa").Include("CategoriaCliente").Include("SucursalCreacion").Include("TipoDocIdentidad").Include("TipoEmpleado");
+                    _empleadoSet = _empleadoSet.Where("it.Borrado = false");
+                }
+                return _empleadoSet;
+            }
+        }
+        private ObjectQuery<Empleado> _empleadoSet;
+
+        public ObjectQuery<TipoEmpleado> EmptyTipoEmpleadoSet
+        {
+            get
+            {
+                if (_emptyTipoEmpleado == null)
+                {
+                    _emptyTipoEmpleado = CreateObjectSet<TipoEmpleado>("TipoEmpleadoSet");
+                    _emptyTipoEmpleado = _emptyTipoEmpleado.Where("it.Borrado = false");
+                }
+                return _emptyTipoEmpleado;
+            }
+        }
+        private ObjectQuery<TipoEmpleado> _emptyTipoEmpleado;
+
+        public ObjectQuery<SucursalEmpleadosFijos> EmptySucursalEmpleadosFijosSet
+        {
+            get
+            {
+                if (_emptySucursalEmpleadosFijos == null)
+                {
+                    _emptySucursalEmpleadosFijos = CreateObjectSet<SucursalEmpleadosFijos>("SucursalEmpleadosFijosSet");
+                }
+                return _emptySucursalEmpleadosFijos;
+            }
+        }
+        private ObjectQuery<SucursalEmpleadosFijos> _emptySucursalEmpleadosFijos;
+
+        public ObjectQuery<SucursalEmpleadosVar> EmptySucursalEmpleadosVarSet
+        {
+            get
+            {
+                if (_emptySucursalEmpleadosVar == null)
+                {
+                    _emptySucursalEmpleadosVar = CreateObjectSet<SucursalEmpleadosVar>("SucursalEmpleadosVarSet");
+                }
+                return _emptySucursalEmpleadosVar;
+            }
+        }
+        private ObjectQuery<SucursalEmpleadosVar> _emptySucursalEmpleadosVar;
+
+        public ObjectQuery<Documento> EmptyDocumentoSet
+        {
+            get
+            {
+                if (_emptyDocumento == null)
+                {
+                    _emptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                    _emptyDocumento = _emptyDocumento.Where("it.Borrado = false");
+                }
+                return _emptyDocumento;
+            }
+        }
+        private ObjectQuery<Documento> _emptyDocumento;
+
+        public ObjectQuery<Documento> _EmptyDocumentoSet
+        {
+            get
+            {
+                if (_allEmptyDocumento == null)
+                {
+                    _allEmptyDocumento = CreateObjectSet<Documento>("DocumentoSet");
+                }
+                return _allEmptyDocumento;
+            }
+        }
+        private ObjectQuery<Documento> _allEmptyDocumento;
+
+        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
+        {
+            get
+            {
+                if (_emptyListaPrecioSucursal == null)
+                {
+                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
+                }
+                return _emptyListaPrecioSucursal;
+            }
+        }
+        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
+
+        public ObjectQuery<PrecioSKU> EmptyPrecioSKUSet
+        {
+            get
+            {
+                if (_emptyPrecioSKU == null)
+                {
+                    _emptyPrecioSKU = CreateObjectSet<PrecioSKU>("PrecioSKUSet");
+                }
+                return _emptyPrecioSKU;
+            }
+        }
+        private ObjectQuery<PrecioSKU> _emptyPrecioSKU;
+
+        public ObjectQuery<Orden> EmptyOrdenSet
+        {
+            get
+            {
+                if (_emptyOrden == null)
+                {
+                    _emptyOrden = CreateObjectSet<Orden>("OrdenSet");
+                }
+                return _emptyOrden;
+            }
+        }
+        private ObjectQuery<Orden> _emptyOrden;
+
+        public ObjectQuery<MovimientoCaja> EmptyMovimientoCajaSet
+        {
+            get
+            {
+                if (_emptyMovimientoCaja == null)
+                {
+                    _emptyMovimientoCaja = CreateObjectSet<MovimientoCaja>("MovimientoCajaSet");
+                }
+                return _emptyMovimientoCaja;
+            }
+        }
+        private ObjectQuery<MovimientoCaja> _emptyMovimientoCaja;
 
         public ObjectQuery<FacturaLinea> EmptyFacturaLineaSet
         {
@@ -316,47 +762,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Moneda> _monedaSet;
 
-        public ObjectQuery<ListaPrecio> ListaPrecioSet
-        {
-            get
-            {
-                if (_listaPrecioSet == null)
-                {
-                    _listaPrecioSet = CreateObjectSet<ListaPrecio>("ListaPrecioSet").Include("ListaBase").Include("Moneda");
-                    _listaPrecioSet = _listaPrecioSet.Where("it.Borrado = false");
-                }
-                return _listaPrecioSet;
-            }
-        }
-        private ObjectQuery<ListaPrecio> _listaPrecioSet;
-
-        public ObjectQuery<ListaPrecio> EmptyListaPrecioSet
-        {
-            get
-            {
-                if (_emptyListaPrecio == null)
-                {
-                    _emptyListaPrecio = CreateObjectSet<ListaPrecio>("ListaPrecioSet");
-                    _emptyListaPrecio = _emptyListaPrecio.Where("it.Borrado = false");
-                }
-                return _emptyListaPrecio;
-            }
-        }
-        private ObjectQuery<ListaPrecio> _emptyListaPrecio;
-
-        public ObjectQuery<ListaPrecioSucursal> EmptyListaPrecioSucursalSet
-        {
-            get
-            {
-                if (_emptyListaPrecioSucursal == null)
-                {
-                    _emptyListaPrecioSucursal = CreateObjectSet<ListaPrecioSucursal>("ListaPrecioSucursalSet");
-                }
-                return _emptyListaPrecioSucursal;
-            }
-        }
-        private ObjectQuery<ListaPrecioSucursal> _emptyListaPrecioSucursal;
-
         public ObjectQuery<TipoMovimientoCaja> EmptyTipoMovimientoCajaSet
         {
             get
@@ -396,33 +801,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<ReciboDocumentoPago> _emptyReciboDocumentoPago;
-
-        public ObjectQuery<POS> EmptyPOSSet
-        {
-            get
-            {
-                if (_emptyPOS == null)
-                {
-                    _emptyPOS = CreateObjectSet<POS>("POSSet");
-                    _emptyPOS = _emptyPOS.Where("it.Borrado = false");
-                }
-                return _emptyPOS;
-            }
-        }
-        private ObjectQuery<POS> _emptyPOS;
-
-        public ObjectQuery<Imagen> EmptyImagenSet
-        {
-            get
-            {
-                if (_emptyImagen == null)
-                {
-                    _emptyImagen = CreateObjectSet<Imagen>("ImagenSet");
-                }
-                return _emptyImagen;
-            }
-        }
-        private ObjectQuery<Imagen> _emptyImagen;
 
         public ObjectQuery<SucursalNumeradorDoc> EmptySucursalNumeradorDocSet
         {
@@ -488,72 +866,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<ReporteLayout> _reporteLayoutSet;
-
-        public ObjectQuery<Parametro> EmptyParametroSet
-        {
-            get
-            {
-                if (_emptyParametro == null)
-                {
-                    _emptyParametro = CreateObjectSet<Parametro>("ParametroSet");
-                }
-                return _emptyParametro;
-            }
-        }
-        private ObjectQuery<Parametro> _emptyParametro;
-
-        public ObjectQuery<ParametroInst> EmptyParametroInstSet
-        {
-            get
-            {
-                if (_emptyParametroInst == null)
-                {
-                    _emptyParametroInst = CreateObjectSet<ParametroInst>("ParametroInstSet");
-                }
-                return _emptyParametroInst;
-            }
-        }
-        private ObjectQuery<ParametroInst> _emptyParametroInst;
-
-        public ObjectQuery<TipoEmpleado> EmptyTipoEmpleadoSet
-        {
-            get
-            {
-                if (_emptyTipoEmpleado == null)
-                {
-                    _emptyTipoEmpleado = CreateObjectSet<TipoEmpleado>("TipoEmpleadoSet");
-                    _emptyTipoEmpleado = _emptyTipoEmpleado.Where("it.Borrado = false");
-                }
-                return _emptyTipoEmpleado;
-            }
-        }
-        private ObjectQuery<TipoEmpleado> _emptyTipoEmpleado;
-
-        public ObjectQuery<SucursalEmpleadosFijos> EmptySucursalEmpleadosFijosSet
-        {
-            get
-            {
-                if (_emptySucursalEmpleadosFijos == null)
-                {
-                    _emptySucursalEmpleadosFijos = CreateObjectSet<SucursalEmpleadosFijos>("SucursalEmpleadosFijosSet");
-                }
-                return _emptySucursalEmpleadosFijos;
-            }
-        }
-        private ObjectQuery<SucursalEmpleadosFijos> _emptySucursalEmpleadosFijos;
-
-        public ObjectQuery<SucursalEmpleadosVar> EmptySucursalEmpleadosVarSet
-        {
-            get
-            {
-                if (_emptySucursalEmpleadosVar == null)
-                {
-                    _emptySucursalEmpleadosVar = CreateObjectSet<SucursalEmpleadosVar>("SucursalEmpleadosVarSet");
-                }
-                return _emptySucursalEmpleadosVar;
-            }
-        }
-        private ObjectQuery<SucursalEmpleadosVar> _emptySucursalEmpleadosVar;
 
         public ObjectQuery<ArqueoCaja> EmptyArqueoCajaSet
         {
@@ -648,88 +960,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<PedidoSKU> _emptyPedidoSKU;
-
-        public ObjectQuery<SKU> SKUSet
-        {
-            get
-            {
-                if (_sKUSet == null)
-                {
-                    _sKUSet = CreateObjectSet<SKU>("SKUSet").Include("Producto").Include("Talle");
-                    _sKUSet = _sKUSet.Where("it.Borrado = false");
-                }
-                return _sKUSet;
-            }
-        }
-        private ObjectQuery<SKU> _sKUSet;
-
-        public ObjectQuery<SKU> EmptySKUSet
-        {
-            get
-            {
-                if (_emptySKU == null)
-                {
-                    _emptySKU = CreateObjectSet<SKU>("SKUSet");
-                    _emptySKU = _emptySKU.Where("it.Borrado = false");
-                }
-                return _emptySKU;
-            }
-        }
-        private ObjectQuery<SKU> _emptySKU;
-
-        public ObjectQuery<SKU> _EmptySKUSet
-        {
-            get
-            {
-                if (_allEmptySKU == null)
-                {
-                    _allEmptySKU = CreateObjectSet<SKU>("SKUSet");
-                }
-                return _allEmptySKU;
-            }
-        }
-        private ObjectQuery<SKU> _allEmptySKU;
-
-        public ObjectQuery<Producto> EmptyProductoSet
-        {
-            get
-            {
-                if (_emptyProducto == null)
-                {
-                    _emptyProducto = CreateObjectSet<Producto>("ProductoSet");
-                    _emptyProducto = _emptyProducto.Where("it.Borrado = false");
-                }
-                return _emptyProducto;
-            }
-        }
-        private ObjectQuery<Producto> _emptyProducto;
-
-        public ObjectQuery<Producto> ProductoSet
-        {
-            get
-            {
-                if (_productoSet == null)
-                {
-                    _productoSet = CreateObjectSet<Producto>("ProductoSet").Include("Talleria").Include("CurvaTalles").Include("ImagenPrincipal").Include("UnidadGestion").Include("ProductoSustituto").Include("UnidadStockDefecto").Include("UnidadVtaDefecto").Include("Temporada").Include("TipoProducto");
-                    _productoSet = _productoSet.Where("it.Borrado = false");
-                }
-                return _productoSet;
-            }
-        }
-        private ObjectQuery<Producto> _productoSet;
-
-        public ObjectQuery<Producto> _ProductoSet
-        {
-            get
-            {
-                if (_allProducto == null)
-                {
-                    _allProducto = CreateObjectSet<Producto>("ProductoSet").Include("Talleria").Include("CurvaTalles").Include("ImagenPrincipal").Include("UnidadGestion").Include("ProductoSustituto").Include("UnidadStockDefecto").Include("UnidadVtaDefecto").Include("Temporada").Include("TipoProducto");
-                }
-                return _allProducto;
-            }
-        }
-        private ObjectQuery<Producto> _allProducto;
 
         public ObjectQuery<CodigoBarra> EmptyCodigoBarraSet
         {
@@ -880,60 +1110,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Calidad> _calidadSet;
-
-        public ObjectQuery<Usuario> EmptyUsuarioSet
-        {
-            get
-            {
-                if (_emptyUsuario == null)
-                {
-                    _emptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
-                    _emptyUsuario = _emptyUsuario.Where("it.Borrado = false");
-                }
-                return _emptyUsuario;
-            }
-        }
-        private ObjectQuery<Usuario> _emptyUsuario;
-
-        public ObjectQuery<Usuario> _EmptyUsuarioSet
-        {
-            get
-            {
-                if (_allEmptyUsuario == null)
-                {
-                    _allEmptyUsuario = CreateObjectSet<Usuario>("UsuarioSet");
-                }
-                return _allEmptyUsuario;
-            }
-        }
-        private ObjectQuery<Usuario> _allEmptyUsuario;
-
-        public ObjectQuery<Cliente> _EmptyClienteSet
-        {
-            get
-            {
-                if (_allEmptyCliente == null)
-                {
-                    _allEmptyCliente = CreateObjectSet<Cliente>("ClienteSet");
-                }
-                return _allEmptyCliente;
-            }
-        }
-        private ObjectQuery<Cliente> _allEmptyCliente;
-
-        public ObjectQuery<Cliente> EmptyClienteSet
-        {
-            get
-            {
-                if (_emptyCliente == null)
-                {
-                    _emptyCliente = CreateObjectSet<Cliente>("ClienteSet");
-                    _emptyCliente = _emptyCliente.Where("it.Borrado = false");
-                }
-                return _emptyCliente;
-            }
-        }
-        private ObjectQuery<Cliente> _emptyCliente;
 
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
@@ -1305,19 +1481,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<StockCierre> _emptyStockCierre;
 
-        public ObjectQuery<PrecioSKU> EmptyPrecioSKUSet
-        {
-            get
-            {
-                if (_emptyPrecioSKU == null)
-                {
-                    _emptyPrecioSKU = CreateObjectSet<PrecioSKU>("PrecioSKUSet");
-                }
-                return _emptyPrecioSKU;
-            }
-        }
-        private ObjectQuery<PrecioSKU> _emptyPrecioSKU;
-
         public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
         {
             get
@@ -1358,34 +1521,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<PropiedadProducto> _emptyPropiedadProducto;
 
-        public ObjectQuery<ClienteMayorista> EmptyClienteMayoristaSet
-        {
-            get
-            {
-                if (_emptyClienteMayorista == null)
-                {
-                    _emptyClienteMayorista = CreateObjectSet<Cliente>("ClienteSet").OfType<ClienteMayorista>();
-                    _emptyClienteMayorista = _emptyClienteMayorista.Where("it.Borrado = false");
-                }
-                return _emptyClienteMayorista;
-            }
-        }
-        private ObjectQuery<ClienteMayorista> _emptyClienteMayorista;
-
-        public ObjectQuery<CategoriaClienteRetail> EmptyCategoriaClienteRetailSet
-        {
-            get
-            {
-                if (_emptyCategoriaClienteRetail == null)
-                {
-                    _emptyCategoriaClienteRetail = CreateObjectSet<CategoriaClienteRetail>("CategoriaClienteRetailSet");
-                    _emptyCategoriaClienteRetail = _emptyCategoriaClienteRetail.Where("it.Borrado = false");
-                }
-                return _emptyCategoriaClienteRetail;
-            }
-        }
-        private ObjectQuery<CategoriaClienteRetail> _emptyCategoriaClienteRetail;
-
         public ObjectQuery<GadgetUsuario> EmptyGadgetUsuarioSet
         {
             get
@@ -1398,19 +1533,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<GadgetUsuario> _emptyGadgetUsuario;
-
-        public ObjectQuery<GadgetWindowUsuario> EmptyGadgetWindowUsuarioSet
-        {
-            get
-            {
-                if (_emptyGadgetWindowUsuario == null)
-                {
-                    _emptyGadgetWindowUsuario = CreateObjectSet<GadgetWindowUsuario>("GadgetWindowUsuarioSet");
-                }
-                return _emptyGadgetWindowUsuario;
-            }
-        }
-        private ObjectQuery<GadgetWindowUsuario> _emptyGadgetWindowUsuario;
 
         public ObjectQuery<Promocion> EmptyPromocionSet
         {
@@ -1491,19 +1613,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<RecalculoComision> _emptyRecalculoComision;
 
-        public ObjectQuery<SistemaExterno> SistemaExternoSet
-        {
-            get
-            {
-                if (_sistemaExternoSet == null)
-                {
-                    _sistemaExternoSet = CreateObjectSet<SistemaExterno>("SistemaExternoSet");
-                }
-                return _sistemaExternoSet;
-            }
-        }
-        private ObjectQuery<SistemaExterno> _sistemaExternoSet;
-
         public ObjectQuery<CasoUsoGridView> CasoUsoGridViewSet
         {
             get
@@ -1570,20 +1679,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<TipoMovimientoStock> _emptyTipoMovimientoStock;
 
-        public ObjectQuery<TarjetaCredito> EmptyTarjetaCreditoSet
-        {
-            get
-            {
-                if (_emptyTarjetaCredito == null)
-                {
-                    _emptyTarjetaCredito = CreateObjectSet<TarjetaCredito>("TarjetaCreditoSet");
-                    _emptyTarjetaCredito = _emptyTarjetaCredito.Where("it.Borrado = false");
-                }
-                return _emptyTarjetaCredito;
-            }
-        }
-        private ObjectQuery<TarjetaCredito> _emptyTarjetaCredito;
-
         public ObjectQuery<FacturaMedioPago> EmptyFacturaMedioPagoSet
         {
             get
@@ -1596,20 +1691,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<FacturaMedioPago> _emptyFacturaMedioPago;
-
-        public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
-        {
-            get
-            {
-                if (_emptyFidelizacionCliente == null)
-                {
-                    _emptyFidelizacionCliente = CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet");
-                    _emptyFidelizacionCliente = _emptyFidelizacionCliente.Where("it.Borrado = false");
-                }
-                return _emptyFidelizacionCliente;
-            }
-        }
-        private ObjectQuery<FidelizacionCliente> _emptyFidelizacionCliente;
 
     }
 }

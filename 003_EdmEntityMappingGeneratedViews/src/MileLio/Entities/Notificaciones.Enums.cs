@@ -14,19 +14,4 @@ namespace MileLio.Entities
         RECHAZADA = 2
     }
 
-    /// <summary>
-    /// Para qué se usa una imagen; se guarda por su nombre en Imagen.Dato4.
-    /// </summary>
-    public enum CategoriaImagen
-    {
-        Sucursal,
-        Usuario,
-        TipoDocumento,
-        TarjetaCredito,
-        SKU,
-        Producto,
-        Fondo,
-        GadgetWindow,
-        Empresa
-    }
 }

@@ -49,12 +49,4 @@ namespace MileLio.Entities
         public EstadoAuditoriaAutorizacion Estado { get; set; }
         public string ComentariosAuditoria { get; set; }
     }
-
-    public class ImagenSelectionData : EntitySelectionData<Imagen>
-    {
-        public string Nombre { get; set; }
-        public string Descripcion { get; set; }
-        public CategoriaImagen Categoria { get; set; }
-        public byte[] Thumbnail { get; set; }
-    }
 }

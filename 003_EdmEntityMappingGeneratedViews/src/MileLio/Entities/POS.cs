@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Caja))]
+    [KnownType(typeof(Imagen))]
     [KnownType(typeof(Moneda))]
     [KnownType(typeof(Sucursal))]
     [KnownType(typeof(TipoDocumento))]
@@ -64,6 +65,30 @@ namespace MileLio.Entities
         }
 
         private long _iDPOS;
+
+        [DataMember]
+        public Nullable<long> IDImagenFondo
+        {
+            get { return _iDImagenFondo; }
+            set
+            {
+                if (_iDImagenFondo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenFondo", _iDImagenFondo);
+                    if (!IsDeserializing)
+                    {
+                        if (ImagenFondo != null && ImagenFondo.IDImagen != value)
+                        {
+                            ImagenFondo = null;
+                        }
+                    }
+                    _iDImagenFondo = value;
+                    OnPropertyChanged("IDImagenFondo");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagenFondo;
 
         [DataMember]
         public int Numero
@@ -319,6 +344,27 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
+        public Imagen ImagenFondo
+        {
+            get { return _imagenFondo; }
+            set
+            {
+                if (!ReferenceEquals(_imagenFondo, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenFondo;
+                    _imagenFondo = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagenFondo(previousValue);
+                        OnNavigationPropertyChanged("ImagenFondo");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagenFondo;
+
+        [DataMember]
         public Sucursal Sucursal
         {
             get { return _sucursal; }
@@ -486,6 +532,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ImagenFondo = null;
             Sucursal = null;
             CajaAcumula = null;
             MonedaFacturacionDefault = null;
@@ -495,6 +542,42 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagenFondo(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.POSsImgFondo.Contains(this))
+            {
+                previousValue.POSsImgFondo.Remove(this);
+            }
+            if (ImagenFondo != null)
+            {
+                if (!ImagenFondo.POSsImgFondo.Contains(this))
+                {
+                    ImagenFondo.POSsImgFondo.Add(this);
+                }
+                IDImagenFondo = ImagenFondo.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenFondo")
+                    && (((Imagen)ChangeTracker.OriginalValues["ImagenFondo"]) == ImagenFondo))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImagenFondo");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImagenFondo", previousValue);
+                }
+                if (ImagenFondo != null && !ImagenFondo.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImagenFondo.StartTracking();
+                }
+            }
+        }
 
         private void FixupSucursal(Sucursal previousValue)
         {

@@ -96,40 +96,6 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public int tTipoParametro
-        {
-            get { return _tTipoParametro; }
-            set
-            {
-                if (_tTipoParametro != value)
-                {
-                    ChangeTracker.RecordOriginalValue("tTipoParametro", _tTipoParametro);
-                    _tTipoParametro = value;
-                    OnPropertyChanged("tTipoParametro");
-                }
-            }
-        }
-
-        private int _tTipoParametro;
-
-        [DataMember]
-        public string Query
-        {
-            get { return _query; }
-            set
-            {
-                if (_query != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Query", _query);
-                    _query = value;
-                    OnPropertyChanged("Query");
-                }
-            }
-        }
-
-        private string _query;
-
-        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
@@ -196,6 +162,40 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public int tTipoParametro
+        {
+            get { return _tTipoParametro; }
+            set
+            {
+                if (_tTipoParametro != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoParametro", _tTipoParametro);
+                    _tTipoParametro = value;
+                    OnPropertyChanged("tTipoParametro");
+                }
+            }
+        }
+
+        private int _tTipoParametro;
+
+        [DataMember]
+        public string Query
+        {
+            get { return _query; }
+            set
+            {
+                if (_query != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Query", _query);
+                    _query = value;
+                    OnPropertyChanged("Query");
+                }
+            }
+        }
+
+        private string _query;
 
         #endregion
 

@@ -121,23 +121,6 @@ namespace MileLio.Entities
         private Nullable<long> _iDEntidadSistema;
 
         [DataMember]
-        public Nullable<long> IDValor
-        {
-            get { return _iDValor; }
-            set
-            {
-                if (_iDValor != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDValor", _iDValor);
-                    _iDValor = value;
-                    OnPropertyChanged("IDValor");
-                }
-            }
-        }
-
-        private Nullable<long> _iDValor;
-
-        [DataMember]
         public string ValorPrimitivo
         {
             get { return _valorPrimitivo; }
@@ -221,6 +204,23 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public Nullable<long> IDValor
+        {
+            get { return _iDValor; }
+            set
+            {
+                if (_iDValor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDValor", _iDValor);
+                    _iDValor = value;
+                    OnPropertyChanged("IDValor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDValor;
 
         #endregion
 

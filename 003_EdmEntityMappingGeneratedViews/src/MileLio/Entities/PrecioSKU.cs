@@ -64,40 +64,6 @@ namespace MileLio.Entities
         private long _iDPrecioSKU;
 
         [DataMember]
-        public decimal Precio
-        {
-            get { return _precio; }
-            set
-            {
-                if (_precio != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Precio", _precio);
-                    _precio = value;
-                    OnPropertyChanged("Precio");
-                }
-            }
-        }
-
-        private decimal _precio;
-
-        [DataMember]
-        public Nullable<decimal> Porcentaje
-        {
-            get { return _porcentaje; }
-            set
-            {
-                if (_porcentaje != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Porcentaje", _porcentaje);
-                    _porcentaje = value;
-                    OnPropertyChanged("Porcentaje");
-                }
-            }
-        }
-
-        private Nullable<decimal> _porcentaje;
-
-        [DataMember]
         public long IDListaPrecio
         {
             get { return _iDListaPrecio; }
@@ -144,6 +110,23 @@ namespace MileLio.Entities
         }
 
         private long _iDSKUEmpresa;
+
+        [DataMember]
+        public decimal Precio
+        {
+            get { return _precio; }
+            set
+            {
+                if (_precio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Precio", _precio);
+                    _precio = value;
+                    OnPropertyChanged("Precio");
+                }
+            }
+        }
+
+        private decimal _precio;
 
         [DataMember]
         public long UsrCreacion
@@ -213,30 +196,26 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
-        #endregion
-
-        #region Navigation Properties
-
         [DataMember]
-        public SKUEmpresa SKUEmpresa
+        public Nullable<decimal> Porcentaje
         {
-            get { return _sKUEmpresa; }
+            get { return _porcentaje; }
             set
             {
-                if (!ReferenceEquals(_sKUEmpresa, value))
+                if (_porcentaje != value)
                 {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sKUEmpresa;
-                    _sKUEmpresa = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupSKUEmpresa(previousValue);
-                        OnNavigationPropertyChanged("SKUEmpresa");
-                    }
+                    ChangeTracker.RecordOriginalValue("Porcentaje", _porcentaje);
+                    _porcentaje = value;
+                    OnPropertyChanged("Porcentaje");
                 }
             }
         }
 
-        private SKUEmpresa _sKUEmpresa;
+        private Nullable<decimal> _porcentaje;
+
+        #endregion
+
+        #region Navigation Properties
 
         [DataMember]
         public ListaPrecio ListaPrecio
@@ -258,6 +237,27 @@ namespace MileLio.Entities
         }
 
         private ListaPrecio _listaPrecio;
+
+        [DataMember]
+        public SKUEmpresa SKUEmpresa
+        {
+            get { return _sKUEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_sKUEmpresa, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _sKUEmpresa;
+                    _sKUEmpresa = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupSKUEmpresa(previousValue);
+                        OnNavigationPropertyChanged("SKUEmpresa");
+                    }
+                }
+            }
+        }
+
+        private SKUEmpresa _sKUEmpresa;
 
         #endregion
 
@@ -343,13 +343,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            SKUEmpresa = null;
             ListaPrecio = null;
+            SKUEmpresa = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Precios.Contains(this))
+            {
+                previousValue.Precios.Remove(this);
+            }
+            if (ListaPrecio != null)
+            {
+                if (!ListaPrecio.Precios.Contains(this))
+                {
+                    ListaPrecio.Precios.Add(this);
+                }
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio")
+                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaPrecio"]) == ListaPrecio))
+                {
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                }
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ListaPrecio.StartTracking();
+                }
+            }
+        }
 
         private void FixupSKUEmpresa(SKUEmpresa previousValue)
         {
@@ -383,34 +419,6 @@ namespace MileLio.Entities
                 if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled)
                 {
                     SKUEmpresa.StartTracking();
-                }
-            }
-        }
-
-        private void FixupListaPrecio(ListaPrecio previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (ListaPrecio != null)
-            {
-                IDListaPrecio = ListaPrecio.IDListaPrecio;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio")
-                    && (((ListaPrecio)ChangeTracker.OriginalValues["ListaPrecio"]) == ListaPrecio))
-                {
-                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
-                }
-                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    ListaPrecio.StartTracking();
                 }
             }
         }

@@ -92,62 +92,28 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public bool Borrado
+        public Nullable<long> IDImagenPrincipal
         {
-            get { return _borrado; }
+            get { return _iDImagenPrincipal; }
             set
             {
-                if (_borrado != value)
+                if (_iDImagenPrincipal != value)
                 {
-                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
-                    _borrado = value;
-                    OnPropertyChanged("Borrado");
-                }
-            }
-        }
-
-        private bool _borrado;
-
-        [DataMember]
-        public string CodigoInterno
-        {
-            get { return _codigoInterno; }
-            set
-            {
-                if (_codigoInterno != value)
-                {
-                    ChangeTracker.RecordOriginalValue("CodigoInterno", _codigoInterno);
-                    _codigoInterno = value;
-                    OnPropertyChanged("CodigoInterno");
-                }
-            }
-        }
-
-        private string _codigoInterno;
-
-        [DataMember]
-        public Nullable<long> IDUnidadGestion
-        {
-            get { return _iDUnidadGestion; }
-            set
-            {
-                if (_iDUnidadGestion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    ChangeTracker.RecordOriginalValue("IDImagenPrincipal", _iDImagenPrincipal);
                     if (!IsDeserializing)
                     {
-                        if (UnidadGestion != null && UnidadGestion.IDUnidadGestion != value)
+                        if (ImagenPrincipal != null && ImagenPrincipal.IDImagen != value)
                         {
-                            UnidadGestion = null;
+                            ImagenPrincipal = null;
                         }
                     }
-                    _iDUnidadGestion = value;
-                    OnPropertyChanged("IDUnidadGestion");
+                    _iDImagenPrincipal = value;
+                    OnPropertyChanged("IDImagenPrincipal");
                 }
             }
         }
 
-        private Nullable<long> _iDUnidadGestion;
+        private Nullable<long> _iDImagenPrincipal;
 
         [DataMember]
         public long UsrCreacion
@@ -216,6 +182,64 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        [DataMember]
+        public string CodigoInterno
+        {
+            get { return _codigoInterno; }
+            set
+            {
+                if (_codigoInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoInterno", _codigoInterno);
+                    _codigoInterno = value;
+                    OnPropertyChanged("CodigoInterno");
+                }
+            }
+        }
+
+        private string _codigoInterno;
+
+        [DataMember]
+        public Nullable<long> IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    if (!IsDeserializing)
+                    {
+                        if (UnidadGestion != null && UnidadGestion.IDUnidadGestion != value)
+                        {
+                            UnidadGestion = null;
+                        }
+                    }
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
+        private Nullable<long> _iDUnidadGestion;
 
         [DataMember]
         public Nullable<long> IDProductoSustituto
@@ -362,30 +386,6 @@ namespace MileLio.Entities
         private Nullable<long> _iDUnidadStockDefecto;
 
         [DataMember]
-        public Nullable<long> IDImagenPrincipal
-        {
-            get { return _iDImagenPrincipal; }
-            set
-            {
-                if (_iDImagenPrincipal != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDImagenPrincipal", _iDImagenPrincipal);
-                    if (!IsDeserializing)
-                    {
-                        if (ImagenPrincipal != null && ImagenPrincipal.IDImagen != value)
-                        {
-                            ImagenPrincipal = null;
-                        }
-                    }
-                    _iDImagenPrincipal = value;
-                    OnPropertyChanged("IDImagenPrincipal");
-                }
-            }
-        }
-
-        private Nullable<long> _iDImagenPrincipal;
-
-        [DataMember]
         public Nullable<long> IDCurvaTalles
         {
             get { return _iDCurvaTalles; }
@@ -429,6 +429,63 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Imagen ImagenPrincipal
+        {
+            get { return _imagenPrincipal; }
+            set
+            {
+                if (!ReferenceEquals(_imagenPrincipal, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenPrincipal;
+                    _imagenPrincipal = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagenPrincipal(previousValue);
+                        OnNavigationPropertyChanged("ImagenPrincipal");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagenPrincipal;
+
+        [DataMember]
+        public TrackableCollection<Imagen> Imagenes
+        {
+            get
+            {
+                if (_imagenes == null)
+                {
+                    _imagenes = new TrackableCollection<Imagen>();
+                    _imagenes.CollectionChanged += FixupImagenes;
+                }
+                return _imagenes;
+            }
+            set
+            {
+                if (!ReferenceEquals(_imagenes, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_imagenes != null)
+                    {
+                        _imagenes.CollectionChanged -= FixupImagenes;
+                    }
+                    _imagenes = value;
+                    if (_imagenes != null)
+                    {
+                        _imagenes.CollectionChanged += FixupImagenes;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Imagenes");
+                }
+            }
+        }
+
+        private TrackableCollection<Imagen> _imagenes;
 
         [DataMember]
         public TrackableCollection<SKU> SKUs
@@ -579,27 +636,6 @@ namespace MileLio.Entities
         }
 
         private CurvaTalles _curvaTalles;
-
-        [DataMember]
-        public Imagen ImagenPrincipal
-        {
-            get { return _imagenPrincipal; }
-            set
-            {
-                if (!ReferenceEquals(_imagenPrincipal, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenPrincipal;
-                    _imagenPrincipal = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupImagenPrincipal(previousValue);
-                        OnNavigationPropertyChanged("ImagenPrincipal");
-                    }
-                }
-            }
-        }
-
-        private Imagen _imagenPrincipal;
 
         [DataMember]
         public UnidadGestion UnidadGestion
@@ -919,12 +955,13 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ImagenPrincipal = null;
+            Imagenes.Clear();
             SKUs.Clear();
             ProductosEmpresa.Clear();
             ValoresCategoria.Clear();
             Talleria = null;
             CurvaTalles = null;
-            ImagenPrincipal = null;
             UnidadGestion = null;
             ProductoSustituto = null;
             UnidadStockDefecto = null;
@@ -939,6 +976,82 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagenPrincipal(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.ProductosImagenPrincipal.Contains(this))
+            {
+                previousValue.ProductosImagenPrincipal.Remove(this);
+            }
+            if (ImagenPrincipal != null)
+            {
+                if (!ImagenPrincipal.ProductosImagenPrincipal.Contains(this))
+                {
+                    ImagenPrincipal.ProductosImagenPrincipal.Add(this);
+                }
+                IDImagenPrincipal = ImagenPrincipal.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenPrincipal")
+                    && (((Imagen)ChangeTracker.OriginalValues["ImagenPrincipal"]) == ImagenPrincipal))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImagenPrincipal");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImagenPrincipal", previousValue);
+                }
+                if (ImagenPrincipal != null && !ImagenPrincipal.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImagenPrincipal.StartTracking();
+                }
+            }
+        }
+
+        private void FixupImagenes(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Imagen item in e.NewItems)
+                {
+                    if (!item.Productos.Contains(this))
+                    {
+                        item.Productos.Add(this);
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Imagenes", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Imagen item in e.OldItems)
+                {
+                    if (item.Productos.Contains(this))
+                    {
+                        item.Productos.Remove(this);
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Imagenes", item);
+                    }
+                }
+            }
+        }
 
         private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -1098,34 +1211,6 @@ namespace MileLio.Entities
                 if (CurvaTalles != null && !CurvaTalles.ChangeTracker.ChangeTrackingEnabled)
                 {
                     CurvaTalles.StartTracking();
-                }
-            }
-        }
-
-        private void FixupImagenPrincipal(Imagen previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (ImagenPrincipal != null)
-            {
-                IDImagenPrincipal = ImagenPrincipal.IDImagen;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("ImagenPrincipal")
-                    && (((Imagen)ChangeTracker.OriginalValues["ImagenPrincipal"]) == ImagenPrincipal))
-                {
-                    ChangeTracker.OriginalValues.Remove("ImagenPrincipal");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("ImagenPrincipal", previousValue);
-                }
-                if (ImagenPrincipal != null && !ImagenPrincipal.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    ImagenPrincipal.StartTracking();
                 }
             }
         }

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Imagen))]
     [KnownType(typeof(Producto))]
     [KnownType(typeof(SKUEmpresa))]
     [KnownType(typeof(Talle))]
@@ -64,71 +65,6 @@ namespace MileLio.Entities
         }
 
         private long _iDSKU;
-
-        [DataMember]
-        public long IDProducto
-        {
-            get { return _iDProducto; }
-            set
-            {
-                if (_iDProducto != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDProducto", _iDProducto);
-                    if (!IsDeserializing)
-                    {
-                        if (Producto != null && Producto.IDProducto != value)
-                        {
-                            Producto = null;
-                        }
-                    }
-                    _iDProducto = value;
-                    OnPropertyChanged("IDProducto");
-                }
-            }
-        }
-
-        private long _iDProducto;
-
-        [DataMember]
-        public bool Borrado
-        {
-            get { return _borrado; }
-            set
-            {
-                if (_borrado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
-                    _borrado = value;
-                    OnPropertyChanged("Borrado");
-                }
-            }
-        }
-
-        private bool _borrado;
-
-        [DataMember]
-        public Nullable<long> IDTalle
-        {
-            get { return _iDTalle; }
-            set
-            {
-                if (_iDTalle != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDTalle", _iDTalle);
-                    if (!IsDeserializing)
-                    {
-                        if (Talle != null && Talle.IDTalle != value)
-                        {
-                            Talle = null;
-                        }
-                    }
-                    _iDTalle = value;
-                    OnPropertyChanged("IDTalle");
-                }
-            }
-        }
-
-        private Nullable<long> _iDTalle;
 
         [DataMember]
         public long UsrCreacion
@@ -198,9 +134,110 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        [DataMember]
+        public long IDProducto
+        {
+            get { return _iDProducto; }
+            set
+            {
+                if (_iDProducto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProducto", _iDProducto);
+                    if (!IsDeserializing)
+                    {
+                        if (Producto != null && Producto.IDProducto != value)
+                        {
+                            Producto = null;
+                        }
+                    }
+                    _iDProducto = value;
+                    OnPropertyChanged("IDProducto");
+                }
+            }
+        }
+
+        private long _iDProducto;
+
+        [DataMember]
+        public Nullable<long> IDTalle
+        {
+            get { return _iDTalle; }
+            set
+            {
+                if (_iDTalle != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTalle", _iDTalle);
+                    if (!IsDeserializing)
+                    {
+                        if (Talle != null && Talle.IDTalle != value)
+                        {
+                            Talle = null;
+                        }
+                    }
+                    _iDTalle = value;
+                    OnPropertyChanged("IDTalle");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTalle;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<Imagen> Imagenes
+        {
+            get
+            {
+                if (_imagenes == null)
+                {
+                    _imagenes = new TrackableCollection<Imagen>();
+                    _imagenes.CollectionChanged += FixupImagenes;
+                }
+                return _imagenes;
+            }
+            set
+            {
+                if (!ReferenceEquals(_imagenes, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_imagenes != null)
+                    {
+                        _imagenes.CollectionChanged -= FixupImagenes;
+                    }
+                    _imagenes = value;
+                    if (_imagenes != null)
+                    {
+                        _imagenes.CollectionChanged += FixupImagenes;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Imagenes");
+                }
+            }
+        }
+
+        private TrackableCollection<Imagen> _imagenes;
 
         [DataMember]
         public TrackableCollection<SKUEmpresa> SKUsEmpresa
@@ -400,6 +437,7 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Imagenes.Clear();
             SKUsEmpresa.Clear();
             Producto = null;
             Talle = null;
@@ -409,6 +447,46 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagenes(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Imagen item in e.NewItems)
+                {
+                    if (!item.SKUs.Contains(this))
+                    {
+                        item.SKUs.Add(this);
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Imagenes", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Imagen item in e.OldItems)
+                {
+                    if (item.SKUs.Contains(this))
+                    {
+                        item.SKUs.Remove(this);
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Imagenes", item);
+                    }
+                }
+            }
+        }
 
         private void FixupSKUsEmpresa(object sender, NotifyCollectionChangedEventArgs e)
         {

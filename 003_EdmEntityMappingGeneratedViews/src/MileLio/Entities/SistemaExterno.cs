@@ -79,23 +79,6 @@ namespace MileLio.Entities
         private string _nombre;
 
         [DataMember]
-        public string ConexionDatos
-        {
-            get { return _conexionDatos; }
-            set
-            {
-                if (_conexionDatos != value)
-                {
-                    ChangeTracker.RecordOriginalValue("ConexionDatos", _conexionDatos);
-                    _conexionDatos = value;
-                    OnPropertyChanged("ConexionDatos");
-                }
-            }
-        }
-
-        private string _conexionDatos;
-
-        [DataMember]
         public string Implementacion
         {
             get { return _implementacion; }
@@ -111,6 +94,23 @@ namespace MileLio.Entities
         }
 
         private string _implementacion;
+
+        [DataMember]
+        public string ConexionDatos
+        {
+            get { return _conexionDatos; }
+            set
+            {
+                if (_conexionDatos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ConexionDatos", _conexionDatos);
+                    _conexionDatos = value;
+                    OnPropertyChanged("ConexionDatos");
+                }
+            }
+        }
+
+        private string _conexionDatos;
 
         [DataMember]
         public long UsrCreacion

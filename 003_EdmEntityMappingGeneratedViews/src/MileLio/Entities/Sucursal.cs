@@ -74,6 +74,30 @@ namespace MileLio.Entities
         private long _iDSucursal;
 
         [DataMember]
+        public Nullable<long> IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing)
+                    {
+                        if (Imagen != null && Imagen.IDImagen != value)
+                        {
+                            Imagen = null;
+                        }
+                    }
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagen;
+
+        [DataMember]
         public Nullable<long> IDImagenReportes
         {
             get { return _iDImagenReportes; }
@@ -282,30 +306,6 @@ namespace MileLio.Entities
         private int _tTipoSucursal;
 
         [DataMember]
-        public Nullable<long> IDImagen
-        {
-            get { return _iDImagen; }
-            set
-            {
-                if (_iDImagen != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
-                    if (!IsDeserializing)
-                    {
-                        if (Imagen != null && Imagen.IDImagen != value)
-                        {
-                            Imagen = null;
-                        }
-                    }
-                    _iDImagen = value;
-                    OnPropertyChanged("IDImagen");
-                }
-            }
-        }
-
-        private Nullable<long> _iDImagen;
-
-        [DataMember]
         public string PrefijoNumeracion
         {
             get { return _prefijoNumeracion; }
@@ -402,25 +402,25 @@ namespace MileLio.Entities
         #region Navigation Properties
 
         [DataMember]
-        public Imagen ImagenReportes
+        public Imagen Imagen
         {
-            get { return _imagenReportes; }
+            get { return _imagen; }
             set
             {
-                if (!ReferenceEquals(_imagenReportes, value))
+                if (!ReferenceEquals(_imagen, value))
                 {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenReportes;
-                    _imagenReportes = value;
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagen;
+                    _imagen = value;
                     if (!ChangeTracker.ManualPropertySet)
                     {
-                        FixupImagenReportes(previousValue);
-                        OnNavigationPropertyChanged("ImagenReportes");
+                        FixupImagen(previousValue);
+                        OnNavigationPropertyChanged("Imagen");
                     }
                 }
             }
         }
 
-        private Imagen _imagenReportes;
+        private Imagen _imagen;
 
         [DataMember]
         public TrackableCollection<SucursalEmpleadosFijos> EmpleadosFijos
@@ -493,6 +493,63 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<SucursalEmpleadosVar> _empleadosVar;
+
+        [DataMember]
+        public TrackableCollection<ListaPrecioSucursal> ListasPrecios
+        {
+            get
+            {
+                if (_listasPrecios == null)
+                {
+                    _listasPrecios = new TrackableCollection<ListaPrecioSucursal>();
+                    _listasPrecios.CollectionChanged += FixupListasPrecios;
+                }
+                return _listasPrecios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_listasPrecios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_listasPrecios != null)
+                    {
+                        _listasPrecios.CollectionChanged -= FixupListasPrecios;
+                    }
+                    _listasPrecios = value;
+                    if (_listasPrecios != null)
+                    {
+                        _listasPrecios.CollectionChanged += FixupListasPrecios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasPrecios");
+                }
+            }
+        }
+
+        private TrackableCollection<ListaPrecioSucursal> _listasPrecios;
+
+        [DataMember]
+        public Imagen ImagenReportes
+        {
+            get { return _imagenReportes; }
+            set
+            {
+                if (!ReferenceEquals(_imagenReportes, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenReportes;
+                    _imagenReportes = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagenReportes(previousValue);
+                        OnNavigationPropertyChanged("ImagenReportes");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagenReportes;
 
         [DataMember]
         public Direccion Direccion
@@ -573,27 +630,6 @@ namespace MileLio.Entities
         private TrackableCollection<Deposito> _depositos;
 
         [DataMember]
-        public Imagen Imagen
-        {
-            get { return _imagen; }
-            set
-            {
-                if (!ReferenceEquals(_imagen, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagen;
-                    _imagen = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupImagen(previousValue);
-                        OnNavigationPropertyChanged("Imagen");
-                    }
-                }
-            }
-        }
-
-        private Imagen _imagen;
-
-        [DataMember]
         public TrackableCollection<SucursalDatos> Datos
         {
             get
@@ -628,42 +664,6 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<SucursalDatos> _datos;
-
-        [DataMember]
-        public TrackableCollection<ListaPrecioSucursal> ListasPrecios
-        {
-            get
-            {
-                if (_listasPrecios == null)
-                {
-                    _listasPrecios = new TrackableCollection<ListaPrecioSucursal>();
-                    _listasPrecios.CollectionChanged += FixupListasPrecios;
-                }
-                return _listasPrecios;
-            }
-            set
-            {
-                if (!ReferenceEquals(_listasPrecios, value))
-                {
-                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
-                    {
-                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
-                    }
-                    if (_listasPrecios != null)
-                    {
-                        _listasPrecios.CollectionChanged -= FixupListasPrecios;
-                    }
-                    _listasPrecios = value;
-                    if (_listasPrecios != null)
-                    {
-                        _listasPrecios.CollectionChanged += FixupListasPrecios;
-                    }
-                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasPrecios");
-                }
-            }
-        }
-
-        private TrackableCollection<ListaPrecioSucursal> _listasPrecios;
 
         [DataMember]
         public TrackableCollection<Caja> Cajas
@@ -914,15 +914,15 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            ImagenReportes = null;
+            Imagen = null;
             EmpleadosFijos.Clear();
             EmpleadosVar.Clear();
+            ListasPrecios.Clear();
+            ImagenReportes = null;
             Direccion = null;
             Empresa = null;
             Depositos.Clear();
-            Imagen = null;
             Datos.Clear();
-            ListasPrecios.Clear();
             Cajas.Clear();
             POSs.Clear();
             AutorizaVales2.Clear();
@@ -934,30 +934,38 @@ namespace MileLio.Entities
 
         #region Association Fixup
 
-        private void FixupImagenReportes(Imagen previousValue)
+        private void FixupImagen(Imagen previousValue)
         {
             if (IsDeserializing)
             {
                 return;
             }
-            if (ImagenReportes != null)
+            if (previousValue != null && previousValue.Sucursales.Contains(this))
             {
-                IDImagenReportes = ImagenReportes.IDImagen;
+                previousValue.Sucursales.Remove(this);
+            }
+            if (Imagen != null)
+            {
+                if (!Imagen.Sucursales.Contains(this))
+                {
+                    Imagen.Sucursales.Add(this);
+                }
+                IDImagen = Imagen.IDImagen;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
-                if (ChangeTracker.OriginalValues.ContainsKey("ImagenReportes")
-                    && (((Imagen)ChangeTracker.OriginalValues["ImagenReportes"]) == ImagenReportes))
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen")
+                    && (((Imagen)ChangeTracker.OriginalValues["Imagen"]) == Imagen))
                 {
-                    ChangeTracker.OriginalValues.Remove("ImagenReportes");
+                    ChangeTracker.OriginalValues.Remove("Imagen");
                 }
                 else
                 {
-                    ChangeTracker.RecordOriginalValue("ImagenReportes", previousValue);
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
                 }
-                if (ImagenReportes != null && !ImagenReportes.ChangeTracker.ChangeTrackingEnabled)
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled)
                 {
-                    ImagenReportes.StartTracking();
+                    Imagen.StartTracking();
                 }
             }
         }
@@ -1032,6 +1040,71 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
                     }
+                }
+            }
+        }
+
+        private void FixupListasPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (ListaPrecioSucursal item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("ListasPrecios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (ListaPrecioSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this))
+                    {
+                        item.Sucursal = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("ListasPrecios", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupImagenReportes(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (ImagenReportes != null)
+            {
+                IDImagenReportes = ImagenReportes.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenReportes")
+                    && (((Imagen)ChangeTracker.OriginalValues["ImagenReportes"]) == ImagenReportes))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImagenReportes");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImagenReportes", previousValue);
+                }
+                if (ImagenReportes != null && !ImagenReportes.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImagenReportes.StartTracking();
                 }
             }
         }
@@ -1137,34 +1210,6 @@ namespace MileLio.Entities
             }
         }
 
-        private void FixupImagen(Imagen previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (Imagen != null)
-            {
-                IDImagen = Imagen.IDImagen;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("Imagen")
-                    && (((Imagen)ChangeTracker.OriginalValues["Imagen"]) == Imagen))
-                {
-                    ChangeTracker.OriginalValues.Remove("Imagen");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
-                }
-                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    Imagen.StartTracking();
-                }
-            }
-        }
-
         private void FixupDatos(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing)
@@ -1197,43 +1242,6 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Datos", item);
-                    }
-                }
-            }
-        }
-
-        private void FixupListasPrecios(object sender, NotifyCollectionChangedEventArgs e)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (e.NewItems != null)
-            {
-                foreach (ListaPrecioSucursal item in e.NewItems)
-                {
-                    item.Sucursal = this;
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                    {
-                        if (!item.ChangeTracker.ChangeTrackingEnabled)
-                        {
-                            item.StartTracking();
-                        }
-                        ChangeTracker.RecordAdditionToCollectionProperties("ListasPrecios", item);
-                    }
-                }
-            }
-            if (e.OldItems != null)
-            {
-                foreach (ListaPrecioSucursal item in e.OldItems)
-                {
-                    if (ReferenceEquals(item.Sucursal, this))
-                    {
-                        item.Sucursal = null;
-                    }
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                    {
-                        ChangeTracker.RecordRemovalFromCollectionProperties("ListasPrecios", item);
                     }
                 }
             }

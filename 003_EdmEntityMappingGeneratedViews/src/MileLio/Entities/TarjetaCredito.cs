@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Imagen))]
     public partial class TarjetaCredito : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -62,6 +63,23 @@ namespace MileLio.Entities
         private long _iDTarjetaCredito;
 
         [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _codigo;
+
+        [DataMember]
         public string Nombre
         {
             get { return _nombre; }
@@ -77,6 +95,30 @@ namespace MileLio.Entities
         }
 
         private string _nombre;
+
+        [DataMember]
+        public Nullable<long> IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing)
+                    {
+                        if (Imagen != null && Imagen.IDImagen != value)
+                        {
+                            Imagen = null;
+                        }
+                    }
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagen;
 
         [DataMember]
         public long UsrCreacion
@@ -167,6 +209,27 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public Imagen Imagen
+        {
+            get { return _imagen; }
+            set
+            {
+                if (!ReferenceEquals(_imagen, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagen;
+                    _imagen = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagen(previousValue);
+                        OnNavigationPropertyChanged("Imagen");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagen;
+
         #endregion
 
         #region Change Tracking
@@ -251,11 +314,48 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Imagen = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagen(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.TarjetasCredito.Contains(this))
+            {
+                previousValue.TarjetasCredito.Remove(this);
+            }
+            if (Imagen != null)
+            {
+                if (!Imagen.TarjetasCredito.Contains(this))
+                {
+                    Imagen.TarjetasCredito.Add(this);
+                }
+                IDImagen = Imagen.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen")
+                    && (((Imagen)ChangeTracker.OriginalValues["Imagen"]) == Imagen))
+                {
+                    ChangeTracker.OriginalValues.Remove("Imagen");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
+                }
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Imagen.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

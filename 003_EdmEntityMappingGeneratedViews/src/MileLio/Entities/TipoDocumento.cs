@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Imagen))]
     public partial class TipoDocumento : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -62,40 +63,6 @@ namespace MileLio.Entities
         private long _iDTipoDocumento;
 
         [DataMember]
-        public int DiasVencimiento
-        {
-            get { return _diasVencimiento; }
-            set
-            {
-                if (_diasVencimiento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("DiasVencimiento", _diasVencimiento);
-                    _diasVencimiento = value;
-                    OnPropertyChanged("DiasVencimiento");
-                }
-            }
-        }
-
-        private int _diasVencimiento;
-
-        [DataMember]
-        public bool CalculaImpuestos
-        {
-            get { return _calculaImpuestos; }
-            set
-            {
-                if (_calculaImpuestos != value)
-                {
-                    ChangeTracker.RecordOriginalValue("CalculaImpuestos", _calculaImpuestos);
-                    _calculaImpuestos = value;
-                    OnPropertyChanged("CalculaImpuestos");
-                }
-            }
-        }
-
-        private bool _calculaImpuestos;
-
-        [DataMember]
         public string Codigo
         {
             get { return _codigo; }
@@ -128,6 +95,149 @@ namespace MileLio.Entities
         }
 
         private string _nombre;
+
+        [DataMember]
+        public Nullable<long> IDImagenMenu
+        {
+            get { return _iDImagenMenu; }
+            set
+            {
+                if (_iDImagenMenu != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenMenu", _iDImagenMenu);
+                    if (!IsDeserializing)
+                    {
+                        if (ImagenMenu != null && ImagenMenu.IDImagen != value)
+                        {
+                            ImagenMenu = null;
+                        }
+                    }
+                    _iDImagenMenu = value;
+                    OnPropertyChanged("IDImagenMenu");
+                }
+            }
+        }
+
+        private Nullable<long> _iDImagenMenu;
+
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+
+        [DataMember]
+        public global::System.DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private global::System.DateTime _fechaCreacion;
+
+        [DataMember]
+        public Nullable<long> UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private Nullable<long> _usrModificacion;
+
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        [DataMember]
+        public int DiasVencimiento
+        {
+            get { return _diasVencimiento; }
+            set
+            {
+                if (_diasVencimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DiasVencimiento", _diasVencimiento);
+                    _diasVencimiento = value;
+                    OnPropertyChanged("DiasVencimiento");
+                }
+            }
+        }
+
+        private int _diasVencimiento;
+
+        [DataMember]
+        public bool CalculaImpuestos
+        {
+            get { return _calculaImpuestos; }
+            set
+            {
+                if (_calculaImpuestos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CalculaImpuestos", _calculaImpuestos);
+                    _calculaImpuestos = value;
+                    OnPropertyChanged("CalculaImpuestos");
+                }
+            }
+        }
+
+        private bool _calculaImpuestos;
 
         [DataMember]
         public int tTipo
@@ -232,91 +342,6 @@ namespace MileLio.Entities
         private Nullable<long> _iD_Reporte_Layout;
 
         [DataMember]
-        public long UsrCreacion
-        {
-            get { return _usrCreacion; }
-            set
-            {
-                if (_usrCreacion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
-                    _usrCreacion = value;
-                    OnPropertyChanged("UsrCreacion");
-                }
-            }
-        }
-
-        private long _usrCreacion;
-
-        [DataMember]
-        public global::System.DateTime FechaCreacion
-        {
-            get { return _fechaCreacion; }
-            set
-            {
-                if (_fechaCreacion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
-                    _fechaCreacion = value;
-                    OnPropertyChanged("FechaCreacion");
-                }
-            }
-        }
-
-        private global::System.DateTime _fechaCreacion;
-
-        [DataMember]
-        public Nullable<long> UsrModificacion
-        {
-            get { return _usrModificacion; }
-            set
-            {
-                if (_usrModificacion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
-                    _usrModificacion = value;
-                    OnPropertyChanged("UsrModificacion");
-                }
-            }
-        }
-
-        private Nullable<long> _usrModificacion;
-
-        [DataMember]
-        public Nullable<global::System.DateTime> FechaModificacion
-        {
-            get { return _fechaModificacion; }
-            set
-            {
-                if (_fechaModificacion != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
-                    _fechaModificacion = value;
-                    OnPropertyChanged("FechaModificacion");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaModificacion;
-
-        [DataMember]
-        public bool Borrado
-        {
-            get { return _borrado; }
-            set
-            {
-                if (_borrado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
-                    _borrado = value;
-                    OnPropertyChanged("Borrado");
-                }
-            }
-        }
-
-        private bool _borrado;
-
-        [DataMember]
         public string Prefijo
         {
             get { return _prefijo; }
@@ -370,6 +395,27 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Imagen ImagenMenu
+        {
+            get { return _imagenMenu; }
+            set
+            {
+                if (!ReferenceEquals(_imagenMenu, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _imagenMenu;
+                    _imagenMenu = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupImagenMenu(previousValue);
+                        OnNavigationPropertyChanged("ImagenMenu");
+                    }
+                }
+            }
+        }
+
+        private Imagen _imagenMenu;
 
         #endregion
 
@@ -455,11 +501,48 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ImagenMenu = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupImagenMenu(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.TiposDocumento.Contains(this))
+            {
+                previousValue.TiposDocumento.Remove(this);
+            }
+            if (ImagenMenu != null)
+            {
+                if (!ImagenMenu.TiposDocumento.Contains(this))
+                {
+                    ImagenMenu.TiposDocumento.Add(this);
+                }
+                IDImagenMenu = ImagenMenu.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenMenu")
+                    && (((Imagen)ChangeTracker.OriginalValues["ImagenMenu"]) == ImagenMenu))
+                {
+                    ChangeTracker.OriginalValues.Remove("ImagenMenu");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("ImagenMenu", previousValue);
+                }
+                if (ImagenMenu != null && !ImagenMenu.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    ImagenMenu.StartTracking();
+                }
+            }
+        }
 
         #endregion
 

@@ -64,6 +64,47 @@ namespace MileLio.Entities
         private long _iDUsuario;
 
         [DataMember]
+        public Nullable<long> IDFoto
+        {
+            get { return _iDFoto; }
+            set
+            {
+                if (_iDFoto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFoto", _iDFoto);
+                    if (!IsDeserializing)
+                    {
+                        if (Foto != null && Foto.IDImagen != value)
+                        {
+                            Foto = null;
+                        }
+                    }
+                    _iDFoto = value;
+                    OnPropertyChanged("IDFoto");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFoto;
+
+        [DataMember]
+        public string CodigoBarras
+        {
+            get { return _codigoBarras; }
+            set
+            {
+                if (_codigoBarras != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoBarras", _codigoBarras);
+                    _codigoBarras = value;
+                    OnPropertyChanged("CodigoBarras");
+                }
+            }
+        }
+
+        private string _codigoBarras;
+
+        [DataMember]
         public string NombreUsuario
         {
             get { return _nombreUsuario; }
@@ -182,71 +223,9 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
-        [DataMember]
-        public string CodigoBarras
-        {
-            get { return _codigoBarras; }
-            set
-            {
-                if (_codigoBarras != value)
-                {
-                    ChangeTracker.RecordOriginalValue("CodigoBarras", _codigoBarras);
-                    _codigoBarras = value;
-                    OnPropertyChanged("CodigoBarras");
-                }
-            }
-        }
-
-        private string _codigoBarras;
-
-        [DataMember]
-        public Nullable<long> IDFoto
-        {
-            get { return _iDFoto; }
-            set
-            {
-                if (_iDFoto != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDFoto", _iDFoto);
-                    if (!IsDeserializing)
-                    {
-                        if (Foto != null && Foto.IDImagen != value)
-                        {
-                            Foto = null;
-                        }
-                    }
-                    _iDFoto = value;
-                    OnPropertyChanged("IDFoto");
-                }
-            }
-        }
-
-        private Nullable<long> _iDFoto;
-
         #endregion
 
         #region Navigation Properties
-
-        [DataMember]
-        public Empleado Empleado
-        {
-            get { return _empleado; }
-            set
-            {
-                if (!ReferenceEquals(_empleado, value))
-                {
-                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empleado;
-                    _empleado = value;
-                    if (!ChangeTracker.ManualPropertySet)
-                    {
-                        FixupEmpleado(previousValue);
-                        OnNavigationPropertyChanged("Empleado");
-                    }
-                }
-            }
-        }
-
-        private Empleado _empleado;
 
         [DataMember]
         public Imagen Foto
@@ -268,6 +247,27 @@ namespace MileLio.Entities
         }
 
         private Imagen _foto;
+
+        [DataMember]
+        public Empleado Empleado
+        {
+            get { return _empleado; }
+            set
+            {
+                if (!ReferenceEquals(_empleado, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _empleado;
+                    _empleado = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEmpleado(previousValue);
+                        OnNavigationPropertyChanged("Empleado");
+                    }
+                }
+            }
+        }
+
+        private Empleado _empleado;
 
         #endregion
 
@@ -353,13 +353,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
-            Empleado = null;
             Foto = null;
+            Empleado = null;
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupFoto(Imagen previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.Usuarios.Contains(this))
+            {
+                previousValue.Usuarios.Remove(this);
+            }
+            if (Foto != null)
+            {
+                if (!Foto.Usuarios.Contains(this))
+                {
+                    Foto.Usuarios.Add(this);
+                }
+                IDFoto = Foto.IDImagen;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Foto")
+                    && (((Imagen)ChangeTracker.OriginalValues["Foto"]) == Foto))
+                {
+                    ChangeTracker.OriginalValues.Remove("Foto");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Foto", previousValue);
+                }
+                if (Foto != null && !Foto.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Foto.StartTracking();
+                }
+            }
+        }
 
         private void FixupEmpleado(Empleado previousValue)
         {
@@ -384,34 +420,6 @@ namespace MileLio.Entities
                 if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Empleado.StartTracking();
-                }
-            }
-        }
-
-        private void FixupFoto(Imagen previousValue)
-        {
-            if (IsDeserializing)
-            {
-                return;
-            }
-            if (Foto != null)
-            {
-                IDFoto = Foto.IDImagen;
-            }
-            if (ChangeTracker.ChangeTrackingEnabled)
-            {
-                if (ChangeTracker.OriginalValues.ContainsKey("Foto")
-                    && (((Imagen)ChangeTracker.OriginalValues["Foto"]) == Foto))
-                {
-                    ChangeTracker.OriginalValues.Remove("Foto");
-                }
-                else
-                {
-                    ChangeTracker.RecordOriginalValue("Foto", previousValue);
-                }
-                if (Foto != null && !Foto.ChangeTracker.ChangeTrackingEnabled)
-                {
-                    Foto.StartTracking();
                 }
             }
         }
