@@ -1,6 +1,8 @@
 // Stand-in for SQL Server's IN: Effort (the stand-in database) cannot translate the IN expression that
 // EF6 builds from a list's Contains (x => ids.Contains(x.ID)), which SQL Server runs. Query trees are
 // rewritten before they reach Effort: "a IN (1, 2)" becomes "a = 1 OR a = 2" (an empty list, false).
+// SQL Server's LIKE is false for a NULL value, where Effort's throws: "a LIKE p" becomes
+// "a IS NOT NULL AND a LIKE p".
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Common.CommandTrees.ExpressionBuilder;
 using System.Linq;
@@ -27,6 +29,12 @@ namespace MileLio.Stubs.SqlServerEffort
             if (comparaciones.Count == 0)
                 return DbExpressionBuilder.False;
             return comparaciones.Aggregate((a, b) => a.Or(b));
+        }
+
+        public override DbExpression Visit(DbLikeExpression expression)
+        {
+            DbExpression argumento = VisitExpression(expression.Argument);
+            return argumento.IsNull().Not().And(argumento.Like(VisitExpression(expression.Pattern), VisitExpression(expression.Escape)));
         }
     }
 }
