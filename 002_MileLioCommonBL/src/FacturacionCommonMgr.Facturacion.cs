@@ -156,16 +156,7 @@ namespace MileLio.Common.BL
                 query = query.Where(x => x.IDTipoDocumento == tipoDoc.IDTipoDocumento);
             if (moneda != null)
                 query = query.Where(x => x.IDMoneda == moneda.IDMoneda);
-            if (fechaDesde.HasValue)
-            {
-                DateTime desde = fechaDesde.Value.Date;
-                query = query.Where(x => x.FechaDocumento >= desde);
-            }
-            if (fechaHasta.HasValue)
-            {
-                DateTime hasta = fechaHasta.Value.Date.AddDays(1);
-                query = query.Where(x => x.FechaDocumento < hasta);
-            }
+            query = DelPeriodo(query, fechaDesde, fechaHasta);
             if (!string.IsNullOrEmpty(serieInterna))
                 query = query.Where(x => x.SerieInterna == serieInterna);
             if (numeroInterno.HasValue)
@@ -309,22 +300,13 @@ namespace MileLio.Common.BL
             int manual = (int)ModoImpresion.Manual;
             var tipos = Context.EmptyTipoDocumentoSet.Where(x => x.tModo != null && (x.tModoImpresion == manual) == facturasDeContingencia).Select(x => x.IDTipoDocumento);
             var firmadas = Context.EmptyCFE_DATA.Where(x => x.HoraFirmado != null).Select(x => x.IDDocumento);
-            var query = Context.EmptyFacturaSet.Where(x => tipos.Contains(x.IDTipoDocumento) && !firmadas.Contains(x.IDDocumento));
+            IQueryable<Factura> query = Context.EmptyFacturaSet.Where(x => tipos.Contains(x.IDTipoDocumento) && !firmadas.Contains(x.IDDocumento));
             if (Empresa != null)
             {
                 long idEmpresa = Empresa.IDEmpresa;
                 query = query.Where(x => x.IDEmpresa == idEmpresa);
             }
-            if (fechaDesde.HasValue)
-            {
-                DateTime desde = fechaDesde.Value.Date;
-                query = query.Where(x => x.FechaDocumento >= desde);
-            }
-            if (fechaHasta.HasValue)
-            {
-                DateTime hasta = fechaHasta.Value.Date.AddDays(1);
-                query = query.Where(x => x.FechaDocumento < hasta);
-            }
+            query = DelPeriodo(query, fechaDesde, fechaHasta);
             return query.OrderBy(x => x.IDDocumento).Select(x => x.IDDocumento).ToList();
         }
 
@@ -407,6 +389,24 @@ namespace MileLio.Common.BL
         {
             long idSucursal = (sucursal ?? Sucursal).IDSucursal;
             return Context.EmptyTipoMedioPagoSet.Where(x => x.Sucursales.Any(s => s.IDSucursal == idSucursal)).OrderBy(x => x.Nombre).ToList();
+        }
+
+        /// <summary>
+        /// The invoices dated from the first day to the last one, both whole; a missing bound doesn't filter.
+        /// </summary>
+        private static IQueryable<Factura> DelPeriodo(IQueryable<Factura> query, DateTime? fechaDesde, DateTime? fechaHasta)
+        {
+            if (fechaDesde.HasValue)
+            {
+                DateTime desde = fechaDesde.Value.Date;
+                query = query.Where(x => x.FechaDocumento >= desde);
+            }
+            if (fechaHasta.HasValue)
+            {
+                DateTime hasta = fechaHasta.Value.Date.AddDays(1);
+                query = query.Where(x => x.FechaDocumento < hasta);
+            }
+            return query;
         }
     }
 }
