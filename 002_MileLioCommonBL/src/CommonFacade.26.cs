@@ -75,9 +75,9 @@ namespace MileLio.Common.BL
             {
                 dynamic likes = fb.Get("me?fields=likes");
                 dynamic picture = fb.Get("me?fields=picture");
-                string url = picture.picture;
+                string url = picture.picture.data.url;
 
-                return new Tuple<int, Uri>(likes, new Uri(url));
+                return new Tuple<int, Uri>(likes.likes, new Uri(url));
             }
             catch (Exception e)
             {

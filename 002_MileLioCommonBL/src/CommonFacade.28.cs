@@ -6,18 +6,13 @@ using MileLio.Commons.Utils;
 using MileLio.Entities;
 using MileLio.Entities.Utils;
 using System.Web.Script.Serialization;
-using MileLio.Common.BL.WebApi;
 using MileLio.Common.BL.Model;
 using MileLio.Common.BL.Utils;
+using ZaltaRio;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
-using System.ServiceModel.Syndication;
-using MileLio.Promociones;
 using System.Linq.Expressions;
-using AsientoContable = MileLio.Contabilidad.AsientoContable;
 using Impuesto = MileLio.Entities.Impuesto;
-using OperativaVenta = MileLio.Entities.OperativaVenta;
-using Comision = MileLio.Entities.Comision;
 
 namespace MileLio.Common.BL
 {

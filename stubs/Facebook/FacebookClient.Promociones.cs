@@ -31,7 +31,7 @@ namespace Facebook
                 res["access_token"] = "app-token";
             else if (path.EndsWith("?fields=id"))
                 res["id"] = path.Substring(0, path.Length - "?fields=id".Length);
-            else
+            else if (!Responder(path, res))
                 throw new FacebookOAuthException("Sin acceso a Facebook: " + path, 803);
             return res;
         }

@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(ArqueoCaja))]
+    [KnownType(typeof(Cliente))]
     [KnownType(typeof(FacturaLinea))]
     [KnownType(typeof(FacturaMedioPago))]
     [KnownType(typeof(FacturaVencimiento))]
@@ -282,6 +283,13 @@ namespace MileLio.Entities
                 if (_iDCliente != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing)
+                    {
+                        if (Cliente != null && Cliente.IDCliente != value)
+                        {
+                            Cliente = null;
+                        }
+                    }
                     _iDCliente = value;
                     OnPropertyChanged("IDCliente");
                 }
@@ -590,6 +598,27 @@ namespace MileLio.Entities
         private Vale _valeVendido;
 
         [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _cliente;
+                    _cliente = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupCliente(previousValue);
+                        OnNavigationPropertyChanged("Cliente");
+                    }
+                }
+            }
+        }
+
+        private Cliente _cliente;
+
+        [DataMember]
         public ArqueoCaja ArqueoApertura
         {
             get { return _arqueoApertura; }
@@ -714,6 +743,7 @@ namespace MileLio.Entities
             Vencimientos.Clear();
             ValeAutoGenerado = null;
             ValeVendido = null;
+            Cliente = null;
             ArqueoApertura = null;
             MediosPago.Clear();
             RecalculoComision = null;
@@ -866,6 +896,34 @@ namespace MileLio.Entities
                 if (ValeVendido != null && !ValeVendido.ChangeTracker.ChangeTrackingEnabled)
                 {
                     ValeVendido.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente")
+                    && (((Cliente)ChangeTracker.OriginalValues["Cliente"]) == Cliente))
+                {
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                }
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Cliente.StartTracking();
                 }
             }
         }

@@ -1389,6 +1389,46 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Notificacion> _emptyNotificacion;
 
+        public ObjectQuery<PrecioProveedor> EmptyPrecioProveedorSet
+        {
+            get
+            {
+                if (_emptyPrecioProveedor == null)
+                {
+                    _emptyPrecioProveedor = CreateObjectSet<PrecioProveedor>("PrecioProveedorSet");
+                }
+                return _emptyPrecioProveedor;
+            }
+        }
+        private ObjectQuery<PrecioProveedor> _emptyPrecioProveedor;
+
+        public ObjectQuery<CuentaContable> EmptyCuentaContableSet
+        {
+            get
+            {
+                if (_emptyCuentaContable == null)
+                {
+                    _emptyCuentaContable = CreateObjectSet<CuentaContable>("CuentaContableSet");
+                    _emptyCuentaContable = _emptyCuentaContable.Where("it.Borrado = false");
+                }
+                return _emptyCuentaContable;
+            }
+        }
+        private ObjectQuery<CuentaContable> _emptyCuentaContable;
+
+        public ObjectQuery<ObjetivoSucursal> EmptyObjetivoSucursalSet
+        {
+            get
+            {
+                if (_emptyObjetivoSucursal == null)
+                {
+                    _emptyObjetivoSucursal = CreateObjectSet<ObjetivoSucursal>("ObjetivoSucursalSet");
+                }
+                return _emptyObjetivoSucursal;
+            }
+        }
+        private ObjectQuery<ObjetivoSucursal> _emptyObjetivoSucursal;
+
         public ObjectQuery<MonedaCotizacion> EmptyMonedaCotizacionSet
         {
             get

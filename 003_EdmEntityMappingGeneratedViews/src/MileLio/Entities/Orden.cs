@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(Cliente))]
     [KnownType(typeof(OrdenEntregaParcial))]
+    [KnownType(typeof(OrdenSKU))]
     [KnownType(typeof(Proveedor))]
     [KnownType(typeof(Sucursal))]
     public partial class Orden : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -393,6 +394,42 @@ namespace MileLio.Entities
 
         private TrackableCollection<OrdenEntregaParcial> _entregasParciales;
 
+        [DataMember]
+        public TrackableCollection<OrdenSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<OrdenSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged -= FixupSKUs;
+                    }
+                    _sKUs = value;
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged += FixupSKUs;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
+                }
+            }
+        }
+
+        private TrackableCollection<OrdenSKU> _sKUs;
+
         #endregion
 
         #region Change Tracking
@@ -481,6 +518,7 @@ namespace MileLio.Entities
             Cliente = null;
             SucursalRecepcion = null;
             EntregasParciales.Clear();
+            SKUs.Clear();
         }
 
         #endregion
@@ -603,6 +641,43 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("EntregasParciales", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (OrdenSKU item in e.NewItems)
+                {
+                    item.Orden = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (OrdenSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Orden, this))
+                    {
+                        item.Orden = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
                     }
                 }
             }

@@ -8,6 +8,8 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Orden))]
+    [KnownType(typeof(OrdenEntregaParcialSKU))]
+    [KnownType(typeof(Proveedor))]
     public partial class OrdenEntregaParcial : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -95,6 +97,13 @@ namespace MileLio.Entities
                 if (_iDProveedor != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing)
+                    {
+                        if (Proveedor != null && Proveedor.IDProveedor != value)
+                        {
+                            Proveedor = null;
+                        }
+                    }
                     _iDProveedor = value;
                     OnPropertyChanged("IDProveedor");
                 }
@@ -247,6 +256,63 @@ namespace MileLio.Entities
 
         private Orden _orden;
 
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _proveedor;
+                    _proveedor = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupProveedor(previousValue);
+                        OnNavigationPropertyChanged("Proveedor");
+                    }
+                }
+            }
+        }
+
+        private Proveedor _proveedor;
+
+        [DataMember]
+        public TrackableCollection<OrdenEntregaParcialSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<OrdenEntregaParcialSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged -= FixupSKUs;
+                    }
+                    _sKUs = value;
+                    if (_sKUs != null)
+                    {
+                        _sKUs.CollectionChanged += FixupSKUs;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
+                }
+            }
+        }
+
+        private TrackableCollection<OrdenEntregaParcialSKU> _sKUs;
+
         #endregion
 
         #region Change Tracking
@@ -332,6 +398,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Orden = null;
+            Proveedor = null;
+            SKUs.Clear();
         }
 
         #endregion
@@ -370,6 +438,71 @@ namespace MileLio.Entities
                 if (Orden != null && !Orden.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Orden.StartTracking();
+                }
+            }
+        }
+
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor")
+                    && (((Proveedor)ChangeTracker.OriginalValues["Proveedor"]) == Proveedor))
+                {
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                }
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Proveedor.StartTracking();
+                }
+            }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (OrdenEntregaParcialSKU item in e.NewItems)
+                {
+                    item.EntregaParcial = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (OrdenEntregaParcialSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.EntregaParcial, this))
+                    {
+                        item.EntregaParcial = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                    }
                 }
             }
         }

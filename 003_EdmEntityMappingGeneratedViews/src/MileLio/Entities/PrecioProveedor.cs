@@ -64,6 +64,23 @@ namespace MileLio.Entities
         private long _iDPrecioProveedor;
 
         [DataMember]
+        public decimal Costo
+        {
+            get { return _costo; }
+            set
+            {
+                if (_costo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Costo", _costo);
+                    _costo = value;
+                    OnPropertyChanged("Costo");
+                }
+            }
+        }
+
+        private decimal _costo;
+
+        [DataMember]
         public Nullable<long> IDProductoEmpresa
         {
             get { return _iDProductoEmpresa; }

@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(Empleado))]
     [KnownType(typeof(Imagen))]
+    [KnownType(typeof(UsuarioMinutiae))]
     public partial class Usuario : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -269,6 +270,42 @@ namespace MileLio.Entities
 
         private Empleado _empleado;
 
+        [DataMember]
+        public TrackableCollection<UsuarioMinutiae> Minutiaes
+        {
+            get
+            {
+                if (_minutiaes == null)
+                {
+                    _minutiaes = new TrackableCollection<UsuarioMinutiae>();
+                    _minutiaes.CollectionChanged += FixupMinutiaes;
+                }
+                return _minutiaes;
+            }
+            set
+            {
+                if (!ReferenceEquals(_minutiaes, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_minutiaes != null)
+                    {
+                        _minutiaes.CollectionChanged -= FixupMinutiaes;
+                    }
+                    _minutiaes = value;
+                    if (_minutiaes != null)
+                    {
+                        _minutiaes.CollectionChanged += FixupMinutiaes;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Minutiaes");
+                }
+            }
+        }
+
+        private TrackableCollection<UsuarioMinutiae> _minutiaes;
+
         #endregion
 
         #region Change Tracking
@@ -355,6 +392,7 @@ namespace MileLio.Entities
         {
             Foto = null;
             Empleado = null;
+            Minutiaes.Clear();
         }
 
         #endregion
@@ -420,6 +458,43 @@ namespace MileLio.Entities
                 if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Empleado.StartTracking();
+                }
+            }
+        }
+
+        private void FixupMinutiaes(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (UsuarioMinutiae item in e.NewItems)
+                {
+                    item.Usuario = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Minutiaes", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (UsuarioMinutiae item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Usuario, this))
+                    {
+                        item.Usuario = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Minutiaes", item);
+                    }
                 }
             }
         }

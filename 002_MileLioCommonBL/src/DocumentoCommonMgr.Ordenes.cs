@@ -1,0 +1,39 @@
+using System.Linq;
+using MileLio.Commons.Exceptions;
+using MileLio.Commons.Utils;
+using MileLio.Entities;
+
+namespace MileLio.Common.BL
+{
+    public partial class DocumentoCommonMgr
+    {
+        /// <summary>
+        /// Crea el formulario (numerador) de la impresora fiscal nroFiscal de la sucursal; el llamador guarda.
+        /// </summary>
+        public void CreateFormulariosFiscales(EntityID<Sucursal> sucursal, int nroFiscal)
+        {
+            string nombre = "FISCAL " + nroFiscal;
+            if (Context.EmptyFormularioNumeradorSet.Any(x => x.IDSucursal == sucursal.ID && x.Nombre == nombre))
+                throw new BusinessException(StringUtils.FormatString("La sucursal ya tiene el formulario {0}", nombre), ExceptionType.Duplicado);
+            Context.AddObject("FormularioNumeradorSet", new FormularioNumerador { IDSucursal = sucursal.ID, Nombre = nombre });
+        }
+
+        /// <summary>
+        /// Borra los formularios (preimpresos) del documento; el llamador guarda.
+        /// </summary>
+        public void EliminarDocumentoFormularios(EntityID<Documento> idDocumento)
+        {
+            Context.EmptyDocumentoFormularioSet.Where(x => x.IDDocumento == idDocumento.ID).ToList()
+                .ForEach(x => Context.DeleteObject(x));
+        }
+
+        /// <summary>
+        /// Borra los datos del CFE firmado del documento; el llamador guarda.
+        /// </summary>
+        public void EliminarCFEData(EntityID<Documento> idDocumento)
+        {
+            Context.EmptyCFE_DATA.Where(x => x.IDDocumento == idDocumento.ID).ToList()
+                .ForEach(x => Context.DeleteObject(x));
+        }
+    }
+}
