@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Common.BL.Utils;
-using MileLio.Commons.Resources;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
@@ -230,8 +229,7 @@ namespace MileLio.Common.BL
         /// <returns></returns>
         public List<MileLio.Server.BL.Model.ReportsDTO.RptVentasPorArticulo> GetVentasPorArticulo(List<SKUEmpresaSelectionData> skusEmpresa, List<long> idsSucursales, DateTime? fechaDesde, DateTime? fechaHasta, TipoReporteVentas tipoHistoricoVentas, QueryHelper qHelper)
         {
-            // The report type picks the query path, and both paths use the context held by
-            // qHelper.
+            // The report type picks the query path, and both paths use ctx.
             MileLioEntities ctx = this.GetContext(qHelper);
             try
             {
@@ -239,9 +237,9 @@ namespace MileLio.Common.BL
                 // type goes to GetVentasPorArticulo, with the last flag true only for
                 // UNIDADES_SKU_SUCURSAL.
                 if (tipoHistoricoVentas == TipoReporteVentas.HISTORICO_COSTO_PRECIOS_SALDO)
-                    return new FacturacionCommonMgr(qHelper.GetContext(), this.CallerUser, this.Empresa, this.Sucursal).GetVentasPortArticutloHistorialEnUnidades(skusEmpresa, idsSucursales, fechaDesde, fechaHasta);
+                    return new FacturacionCommonMgr(ctx, this.CallerUser, this.Empresa, this.Sucursal).GetVentasPortArticutloHistorialEnUnidades(skusEmpresa, idsSucursales, fechaDesde, fechaHasta);
                 else
-                    return new FacturacionCommonMgr(qHelper.GetContext(), this.CallerUser, this.Empresa, this.Sucursal).GetVentasPorArticulo(skusEmpresa, idsSucursales, fechaDesde, fechaHasta, tipoHistoricoVentas == TipoReporteVentas.UNIDADES_SKU_SUCURSAL);
+                    return new FacturacionCommonMgr(ctx, this.CallerUser, this.Empresa, this.Sucursal).GetVentasPorArticulo(skusEmpresa, idsSucursales, fechaDesde, fechaHasta, tipoHistoricoVentas == TipoReporteVentas.UNIDADES_SKU_SUCURSAL);
             }
             catch (Exception ex)
             {
@@ -264,7 +262,7 @@ namespace MileLio.Common.BL
                 // Returns each financial promotion name once, read through the shared or new
                 // context.
                 return ctx.EmptyPromocionFinancieraSet.Select(x => x.Nombre).
-                    OrderBy(x => x).Distinct().ToList();
+                    Distinct().OrderBy(x => x).ToList();
             }
             catch (Exception ex)
             {

@@ -249,23 +249,6 @@ namespace MileLio.Entities
         private bool _borrado;
 
         [DataMember]
-        public string Apartamento
-        {
-            get { return _apartamento; }
-            set
-            {
-                if (_apartamento != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Apartamento", _apartamento);
-                    _apartamento = value;
-                    OnPropertyChanged("Apartamento");
-                }
-            }
-        }
-
-        private string _apartamento;
-
-        [DataMember]
         public string Localidad
         {
             get { return _localidad; }
@@ -281,6 +264,23 @@ namespace MileLio.Entities
         }
 
         private string _localidad;
+
+        [DataMember]
+        public string Apartamento
+        {
+            get { return _apartamento; }
+            set
+            {
+                if (_apartamento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Apartamento", _apartamento);
+                    _apartamento = value;
+                    OnPropertyChanged("Apartamento");
+                }
+            }
+        }
+
+        private string _apartamento;
 
         #endregion
 

@@ -153,8 +153,16 @@ namespace MileLio.Entities
             {
                 return;
             }
+            if (previousValue != null && previousValue.Empleados.Contains(this))
+            {
+                previousValue.Empleados.Remove(this);
+            }
             if (TipoEmpleado != null)
             {
+                if (!TipoEmpleado.Empleados.Contains(this))
+                {
+                    TipoEmpleado.Empleados.Add(this);
+                }
                 IDTipoEmpleado = TipoEmpleado.IDTipoEmpleado;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

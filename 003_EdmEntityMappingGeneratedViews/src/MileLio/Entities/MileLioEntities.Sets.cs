@@ -4,6 +4,20 @@ namespace MileLio.Entities
 
     public partial class MileLioEntities
     {
+        public ObjectQuery<Direccion> EmptyDireccionSet
+        {
+            get
+            {
+                if (_emptyDireccion == null)
+                {
+                    _emptyDireccion = CreateObjectSet<Direccion>("DireccionSet");
+                    _emptyDireccion = _emptyDireccion.Where("it.Borrado = false");
+                }
+                return _emptyDireccion;
+            }
+        }
+        private ObjectQuery<Direccion> _emptyDireccion;
+
         public ObjectQuery<Direccion> _EmptyDireccionSet
         {
             get
@@ -534,6 +548,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<TipoEmpleado> _emptyTipoEmpleado;
 
+        public ObjectQuery<TipoEmpleado> TipoEmpleadoSet
+        {
+            get
+            {
+                if (_tipoEmpleadoSet == null)
+                {
+                    _tipoEmpleadoSet = CreateObjectSet<TipoEmpleado>("TipoEmpleadoSet");
+                    _tipoEmpleadoSet = _tipoEmpleadoSet.Where("it.Borrado = false");
+                }
+                return _tipoEmpleadoSet;
+            }
+        }
+        private ObjectQuery<TipoEmpleado> _tipoEmpleadoSet;
+
         public ObjectQuery<SucursalEmpleadosFijos> EmptySucursalEmpleadosFijosSet
         {
             get
@@ -788,6 +816,59 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<ArqueoValorCaja> _emptyArqueoValorCaja;
+
+        public ObjectQuery<SKUComponente> EmptySKUComponenteSet
+        {
+            get
+            {
+                if (_emptySKUComponente == null)
+                {
+                    _emptySKUComponente = CreateObjectSet<SKUComponente>("SKUComponenteSet");
+                }
+                return _emptySKUComponente;
+            }
+        }
+        private ObjectQuery<SKUComponente> _emptySKUComponente;
+
+        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        {
+            get
+            {
+                if (_emptyRemitoLinea == null)
+                {
+                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                }
+                return _emptyRemitoLinea;
+            }
+        }
+        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
+
+        public ObjectQuery<PromocionFinanciera> EmptyPromocionFinancieraSet
+        {
+            get
+            {
+                if (_emptyPromocionFinanciera == null)
+                {
+                    _emptyPromocionFinanciera = CreateObjectSet<PromocionFinanciera>("PromocionFinancieraSet");
+                    _emptyPromocionFinanciera = _emptyPromocionFinanciera.Where("it.Borrado = false");
+                }
+                return _emptyPromocionFinanciera;
+            }
+        }
+        private ObjectQuery<PromocionFinanciera> _emptyPromocionFinanciera;
+
+        public ObjectQuery<MapeoCodigosSistema> EmptyMapeoCodigosSistemaSet
+        {
+            get
+            {
+                if (_emptyMapeoCodigosSistema == null)
+                {
+                    _emptyMapeoCodigosSistema = CreateObjectSet<MapeoCodigosSistema>("MapeoCodigosSistemaSet");
+                }
+                return _emptyMapeoCodigosSistema;
+            }
+        }
+        private ObjectQuery<MapeoCodigosSistema> _emptyMapeoCodigosSistema;
 
         public ObjectQuery<ReciboDocumentoPago> EmptyReciboDocumentoPagoSet
         {
@@ -1480,19 +1561,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<StockCierre> _emptyStockCierre;
-
-        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
-        {
-            get
-            {
-                if (_emptyRemitoLinea == null)
-                {
-                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
-                }
-                return _emptyRemitoLinea;
-            }
-        }
-        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
 
         public ObjectQuery<SKUSucursal> EmptySKUSucursalSet
         {

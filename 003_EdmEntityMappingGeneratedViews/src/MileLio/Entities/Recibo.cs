@@ -30,6 +30,40 @@ namespace MileLio.Entities
         private Nullable<long> _iDCliente;
 
         [DataMember]
+        public Nullable<long> IDProveedor
+        {
+            get { return _iDProveedor; }
+            set
+            {
+                if (_iDProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    _iDProveedor = value;
+                    OnPropertyChanged("IDProveedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDProveedor;
+
+        [DataMember]
+        public Nullable<long> IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
+        private Nullable<long> _iDArqueoApertura;
+
+        [DataMember]
         public decimal MontoTotal
         {
             get { return _montoTotal; }
@@ -45,6 +79,23 @@ namespace MileLio.Entities
         }
 
         private decimal _montoTotal;
+
+        [DataMember]
+        public decimal MontoPendienteAsignar
+        {
+            get { return _montoPendienteAsignar; }
+            set
+            {
+                if (_montoPendienteAsignar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoPendienteAsignar", _montoPendienteAsignar);
+                    _montoPendienteAsignar = value;
+                    OnPropertyChanged("MontoPendienteAsignar");
+                }
+            }
+        }
+
+        private decimal _montoPendienteAsignar;
 
         [DataMember]
         public string Observaciones

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(Empleado))]
     public partial class TipoEmpleado : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -163,9 +164,62 @@ namespace MileLio.Entities
 
         private bool _borrado;
 
+        [DataMember]
+        public bool HabilitadoControlHorario
+        {
+            get { return _habilitadoControlHorario; }
+            set
+            {
+                if (_habilitadoControlHorario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("HabilitadoControlHorario", _habilitadoControlHorario);
+                    _habilitadoControlHorario = value;
+                    OnPropertyChanged("HabilitadoControlHorario");
+                }
+            }
+        }
+
+        private bool _habilitadoControlHorario;
+
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<Empleado> Empleados
+        {
+            get
+            {
+                if (_empleados == null)
+                {
+                    _empleados = new TrackableCollection<Empleado>();
+                    _empleados.CollectionChanged += FixupEmpleados;
+                }
+                return _empleados;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleados, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_empleados != null)
+                    {
+                        _empleados.CollectionChanged -= FixupEmpleados;
+                    }
+                    _empleados = value;
+                    if (_empleados != null)
+                    {
+                        _empleados.CollectionChanged += FixupEmpleados;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Empleados");
+                }
+            }
+        }
+
+        private TrackableCollection<Empleado> _empleados;
 
         #endregion
 
@@ -251,11 +305,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empleados.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupEmpleados(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Empleado item in e.NewItems)
+                {
+                    item.TipoEmpleado = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Empleados", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Empleado item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.TipoEmpleado, this))
+                    {
+                        item.TipoEmpleado = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Empleados", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 
