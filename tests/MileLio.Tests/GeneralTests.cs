@@ -180,20 +180,20 @@ namespace MileLio.Tests
         {
             Sesion s = BaseDeDatos.NuevaSesion("GEN8");
             long tipo = TipoDocumento("GEN8-R");
-            Factura factura = Factura(s, tipo, DateTime.Today, 60, cliente: 8001);
-            var recibo = new Recibo { IDTipoDocumento = tipo, IDEmpresa = s.Empresa, IDSucursal = s.Sucursal, SerieInterna = "GEN8", NumeroInterno = 1, FechaDocumento = DateTime.Today, IDCliente = 8001, MontoTotal = 40 };
+            Factura factura = Factura(s, tipo, DateTime.Today, 60, cliente: 908001);
+            var recibo = new Recibo { IDTipoDocumento = tipo, IDEmpresa = s.Empresa, IDSucursal = s.Sucursal, SerieInterna = "GEN8", NumeroInterno = 1, FechaDocumento = DateTime.Today, IDCliente = 908001, MontoTotal = 40 };
             recibo.DocumentosPagos.Add(new ReciboDocumentoPago { IDDocumentoPago = factura.IDDocumento, MontoPago = 40 });
             Agregar("DocumentoSet", recibo);
             Agregar("MovimientoCajaSet", new MovimientoCaja { IDDocumento = recibo.IDDocumento, Monto = 40, FechaHora = DateTime.Now });
-            var compra = Agregar("DocumentoSet", new Recibo { IDTipoDocumento = tipo, IDEmpresa = s.Empresa, IDSucursal = s.Sucursal, SerieInterna = "GEN8", NumeroInterno = 2, FechaDocumento = DateTime.Today, IDProveedor = 8002 });
+            var compra = Agregar("DocumentoSet", new Recibo { IDTipoDocumento = tipo, IDEmpresa = s.Empresa, IDSucursal = s.Sucursal, SerieInterna = "GEN8", NumeroInterno = 2, FechaDocumento = DateTime.Today, IDProveedor = 908002 });
             CommonFacade facade = s.Abrir();
 
-            Assert.Equal(recibo.IDDocumento, facade.GetRecibosByFilter(null, new EntityID<Cliente>(8001)).Single().ID);
+            Assert.Equal(recibo.IDDocumento, facade.GetRecibosByFilter(null, new EntityID<Cliente>(908001)).Single().ID);
             Assert.Equal(recibo.IDDocumento, facade.GetRecibosByFilter(null, serieInterno: "GEN8", facturaPagaID: new EntityID<Factura>(factura.IDDocumento)).Single().ID);
             Assert.Equal(compra.IDDocumento, facade.GetRecibosCompraByFilter(null, serieInterno: "GEN8").Single().ID);
 
             facade.DeleteRecibo(new EntityID<Recibo>(recibo.IDDocumento), null);
-            Assert.Empty(facade.GetRecibosByFilter(null, new EntityID<Cliente>(8001)));
+            Assert.Empty(facade.GetRecibosByFilter(null, new EntityID<Cliente>(908001)));
             using (var ctx = BaseDeDatos.Contexto())
             {
                 Assert.Equal(100m, ctx.EmptyFacturaSet.Single(x => x.IDDocumento == factura.IDDocumento).ImportePendiente);
@@ -205,7 +205,7 @@ namespace MileLio.Tests
         public void UnReciboDeUnaCajaNoSeBorraDesdeOtra()
         {
             Sesion s = BaseDeDatos.NuevaSesion("GEN9");
-            var recibo = Agregar("DocumentoSet", new Recibo { IDTipoDocumento = TipoDocumento("GEN9-R"), IDEmpresa = s.Empresa, IDSucursal = s.Sucursal, SerieInterna = "GEN9", FechaDocumento = DateTime.Today, IDArqueoApertura = 9001 });
+            var recibo = Agregar("DocumentoSet", new Recibo { IDTipoDocumento = TipoDocumento("GEN9-R"), IDEmpresa = s.Empresa, IDSucursal = s.Sucursal, SerieInterna = "GEN9", FechaDocumento = DateTime.Today, IDArqueoApertura = 909001 });
             CommonFacade facade = s.Abrir();
             Assert.Throws<BusinessException>(() => facade.DeleteRecibo(new EntityID<Recibo>(recibo.IDDocumento), null));
             Assert.Single(facade.GetRecibosByFilter(new EntityID<Recibo>(recibo.IDDocumento)));
@@ -216,15 +216,15 @@ namespace MileLio.Tests
         {
             Sesion s = BaseDeDatos.NuevaSesion("GEN10");
             long tipo = TipoDocumento("GEN10-F");
-            Factura vencida = Factura(s, tipo, DateTime.Today.AddDays(-40), 100, cliente: 10001);
-            Factura alDia = Factura(s, tipo, DateTime.Today, 50, cliente: 10001);
+            Factura vencida = Factura(s, tipo, DateTime.Today.AddDays(-40), 100, cliente: 9010001);
+            Factura alDia = Factura(s, tipo, DateTime.Today, 50, cliente: 9010001);
             Agregar("FacturaVencimientoSet", new FacturaVencimiento { IDFactura = vencida.IDDocumento, Monto = 100, FechaVencimiento = DateTime.Today.AddDays(-10) });
             Agregar("FacturaVencimientoSet", new FacturaVencimiento { IDFactura = alDia.IDDocumento, Monto = 50, FechaVencimiento = DateTime.Today.AddDays(20) });
             CommonFacade facade = s.Abrir();
-            var cliente = new EntityID<Cliente>(10001);
+            var cliente = new EntityID<Cliente>(9010001);
             Assert.Equal(10, facade.GetDiasAtrasoMaximoCliente(cliente));
             Assert.Equal(Tuple.Create(150m, 100m), facade.GetSaldoClienteML(cliente));
-            Assert.Equal(0, facade.GetDiasAtrasoMaximoCliente(new EntityID<Cliente>(10002)));
+            Assert.Equal(0, facade.GetDiasAtrasoMaximoCliente(new EntityID<Cliente>(9010002)));
         }
 
         [Fact]

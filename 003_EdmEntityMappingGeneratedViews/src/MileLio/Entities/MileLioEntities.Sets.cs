@@ -830,19 +830,6 @@ namespace MileLio.Entities
         }
         private ObjectQuery<SKUComponente> _emptySKUComponente;
 
-        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
-        {
-            get
-            {
-                if (_emptyRemitoLinea == null)
-                {
-                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
-                }
-                return _emptyRemitoLinea;
-            }
-        }
-        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
-
         public ObjectQuery<PromocionFinanciera> EmptyPromocionFinancieraSet
         {
             get
@@ -1561,6 +1548,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<StockCierre> _emptyStockCierre;
+
+        public ObjectQuery<RemitoLinea> EmptyRemitoLineaSet
+        {
+            get
+            {
+                if (_emptyRemitoLinea == null)
+                {
+                    _emptyRemitoLinea = CreateObjectSet<RemitoLinea>("RemitoLineaSet");
+                }
+                return _emptyRemitoLinea;
+            }
+        }
+        private ObjectQuery<RemitoLinea> _emptyRemitoLinea;
 
         public ObjectQuery<SKUSucursal> EmptySKUSucursalSet
         {

@@ -66,57 +66,6 @@ namespace MileLio.Entities
         private long _iDRemitoLinea;
 
         [DataMember]
-        public decimal PrecioUnitario
-        {
-            get { return _precioUnitario; }
-            set
-            {
-                if (_precioUnitario != value)
-                {
-                    ChangeTracker.RecordOriginalValue("PrecioUnitario", _precioUnitario);
-                    _precioUnitario = value;
-                    OnPropertyChanged("PrecioUnitario");
-                }
-            }
-        }
-
-        private decimal _precioUnitario;
-
-        [DataMember]
-        public decimal PrecioUnitarioLista
-        {
-            get { return _precioUnitarioLista; }
-            set
-            {
-                if (_precioUnitarioLista != value)
-                {
-                    ChangeTracker.RecordOriginalValue("PrecioUnitarioLista", _precioUnitarioLista);
-                    _precioUnitarioLista = value;
-                    OnPropertyChanged("PrecioUnitarioLista");
-                }
-            }
-        }
-
-        private decimal _precioUnitarioLista;
-
-        [DataMember]
-        public bool PrecioManual
-        {
-            get { return _precioManual; }
-            set
-            {
-                if (_precioManual != value)
-                {
-                    ChangeTracker.RecordOriginalValue("PrecioManual", _precioManual);
-                    _precioManual = value;
-                    OnPropertyChanged("PrecioManual");
-                }
-            }
-        }
-
-        private bool _precioManual;
-
-        [DataMember]
         public long IDRemito
         {
             get { return _iDRemito; }
@@ -265,6 +214,57 @@ namespace MileLio.Entities
         }
 
         private Nullable<global::System.DateTime> _fechaModificacion;
+
+        [DataMember]
+        public decimal PrecioUnitario
+        {
+            get { return _precioUnitario; }
+            set
+            {
+                if (_precioUnitario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioUnitario", _precioUnitario);
+                    _precioUnitario = value;
+                    OnPropertyChanged("PrecioUnitario");
+                }
+            }
+        }
+
+        private decimal _precioUnitario;
+
+        [DataMember]
+        public decimal PrecioUnitarioLista
+        {
+            get { return _precioUnitarioLista; }
+            set
+            {
+                if (_precioUnitarioLista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioUnitarioLista", _precioUnitarioLista);
+                    _precioUnitarioLista = value;
+                    OnPropertyChanged("PrecioUnitarioLista");
+                }
+            }
+        }
+
+        private decimal _precioUnitarioLista;
+
+        [DataMember]
+        public bool PrecioManual
+        {
+            get { return _precioManual; }
+            set
+            {
+                if (_precioManual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioManual", _precioManual);
+                    _precioManual = value;
+                    OnPropertyChanged("PrecioManual");
+                }
+            }
+        }
+
+        private bool _precioManual;
 
         [DataMember]
         public decimal Descuento1
