@@ -30,6 +30,14 @@ namespace DevExpress.XtraReports.UI
             DocumentCreated = true;
         }
 
+        /// <summary>Renders nothing: the stream gets no bytes.</summary>
+        public void ExportToPdf(Stream stream)
+        {
+            Exportaciones++;
+        }
+
+        public int Exportaciones { get; private set; }
+
         public void Print(string printerName)
         {
             lock (_impresiones)

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace MileLio.Common.Utils
 {
-    public static class MailUtils
+    public static partial class MailUtils
     {
         public static readonly List<string[]> Enviados = new List<string[]>();
 

@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(Area))]
     [KnownType(typeof(TipoEmpleado))]
+    [KnownType(typeof(Usuario))]
     public partial class Empleado : ClienteRetail
     {
         #region Primitive Properties
@@ -97,6 +98,42 @@ namespace MileLio.Entities
         private TipoEmpleado _tipoEmpleado;
 
         [DataMember]
+        public TrackableCollection<Usuario> Usuarios
+        {
+            get
+            {
+                if (_usuarios == null)
+                {
+                    _usuarios = new TrackableCollection<Usuario>();
+                    _usuarios.CollectionChanged += FixupUsuarios;
+                }
+                return _usuarios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_usuarios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_usuarios != null)
+                    {
+                        _usuarios.CollectionChanged -= FixupUsuarios;
+                    }
+                    _usuarios = value;
+                    if (_usuarios != null)
+                    {
+                        _usuarios.CollectionChanged += FixupUsuarios;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Usuarios");
+                }
+            }
+        }
+
+        private TrackableCollection<Usuario> _usuarios;
+
+        [DataMember]
         public TrackableCollection<Area> Areas
         {
             get
@@ -140,6 +177,7 @@ namespace MileLio.Entities
         {
             base.ClearNavigationProperties();
             TipoEmpleado = null;
+            Usuarios.Clear();
             Areas.Clear();
         }
 
@@ -171,6 +209,43 @@ namespace MileLio.Entities
                 if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled)
                 {
                     TipoEmpleado.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUsuarios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (Usuario item in e.NewItems)
+                {
+                    item.Empleado = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Usuarios", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (Usuario item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Empleado, this))
+                    {
+                        item.Empleado = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Usuarios", item);
+                    }
                 }
             }
         }

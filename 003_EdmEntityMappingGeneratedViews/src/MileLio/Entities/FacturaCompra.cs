@@ -11,10 +11,35 @@ namespace MileLio.Entities
     [KnownType(typeof(FacturaCompraMedioPago))]
     [KnownType(typeof(FacturaCompraVencimiento))]
     [KnownType(typeof(Orden))]
+    [KnownType(typeof(Proveedor))]
     [KnownType(typeof(TerminoPago))]
     public partial class FacturaCompra : Documento
     {
         #region Primitive Properties
+
+        [DataMember]
+        public Nullable<long> IDProveedor
+        {
+            get { return _iDProveedor; }
+            set
+            {
+                if (_iDProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing)
+                    {
+                        if (Proveedor != null && Proveedor.IDProveedor != value)
+                        {
+                            Proveedor = null;
+                        }
+                    }
+                    _iDProveedor = value;
+                    OnPropertyChanged("IDProveedor");
+                }
+            }
+        }
+
+        private Nullable<long> _iDProveedor;
 
         [DataMember]
         public decimal TotalFinalIvaIncl
@@ -135,6 +160,27 @@ namespace MileLio.Entities
         #endregion
 
         #region Navigation Properties
+
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _proveedor;
+                    _proveedor = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupProveedor(previousValue);
+                        OnNavigationPropertyChanged("Proveedor");
+                    }
+                }
+            }
+        }
+
+        private Proveedor _proveedor;
 
         [DataMember]
         public TrackableCollection<FacturaCompraLinea> Lineas
@@ -293,6 +339,7 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Proveedor = null;
             Lineas.Clear();
             MediosPago.Clear();
             Vencimientos.Clear();
@@ -303,6 +350,34 @@ namespace MileLio.Entities
         #endregion
 
         #region Association Fixup
+
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor")
+                    && (((Proveedor)ChangeTracker.OriginalValues["Proveedor"]) == Proveedor))
+                {
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                }
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Proveedor.StartTracking();
+                }
+            }
+        }
 
         private void FixupLineas(object sender, NotifyCollectionChangedEventArgs e)
         {

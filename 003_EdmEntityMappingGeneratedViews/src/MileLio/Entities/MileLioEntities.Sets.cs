@@ -520,6 +520,20 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Empleado> _empleadoSet;
 
+        public ObjectQuery<Empleado> EmptyEmpleadoSet
+        {
+            get
+            {
+                if (_emptyEmpleado == null)
+                {
+                    _emptyEmpleado = CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>();
+                    _emptyEmpleado = _emptyEmpleado.Where("it.Borrado = false");
+                }
+                return _emptyEmpleado;
+            }
+        }
+        private ObjectQuery<Empleado> _emptyEmpleado;
+
         public ObjectQuery<TipoEmpleado> EmptyTipoEmpleadoSet
         {
             get
@@ -612,6 +626,72 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<PrecioSKU> _emptyPrecioSKU;
+
+        public ObjectQuery<ChequeEmitido> EmptyChequeEmitidoSet
+        {
+            get
+            {
+                if (_emptyChequeEmitido == null)
+                {
+                    _emptyChequeEmitido = CreateObjectSet<ChequeEmitido>("ChequeEmitidoSet");
+                }
+                return _emptyChequeEmitido;
+            }
+        }
+        private ObjectQuery<ChequeEmitido> _emptyChequeEmitido;
+
+        public ObjectQuery<TipoMovimientoCaja> EmptyTipoMovimientoCajaSet
+        {
+            get
+            {
+                if (_emptyTipoMovimientoCaja == null)
+                {
+                    _emptyTipoMovimientoCaja = CreateObjectSet<TipoMovimientoCaja>("TipoMovimientoCajaSet");
+                    _emptyTipoMovimientoCaja = _emptyTipoMovimientoCaja.Where("it.Borrado = false");
+                }
+                return _emptyTipoMovimientoCaja;
+            }
+        }
+        private ObjectQuery<TipoMovimientoCaja> _emptyTipoMovimientoCaja;
+
+        public ObjectQuery<TipoMovimientoCaja> _EmptyTipoMovimientoCajaSet
+        {
+            get
+            {
+                if (_allEmptyTipoMovimientoCaja == null)
+                {
+                    _allEmptyTipoMovimientoCaja = CreateObjectSet<TipoMovimientoCaja>("TipoMovimientoCajaSet");
+                }
+                return _allEmptyTipoMovimientoCaja;
+            }
+        }
+        private ObjectQuery<TipoMovimientoCaja> _allEmptyTipoMovimientoCaja;
+
+        public ObjectQuery<CuponPromo> EmptyCuponPromoSet
+        {
+            get
+            {
+                if (_emptyCuponPromo == null)
+                {
+                    _emptyCuponPromo = CreateObjectSet<CuponPromo>("CUPON_PROMO");
+                }
+                return _emptyCuponPromo;
+            }
+        }
+        private ObjectQuery<CuponPromo> _emptyCuponPromo;
+
+        public ObjectQuery<FacturaCompraLinea> EmptyFacturaCompraLineaSet
+        {
+            get
+            {
+                if (_emptyFacturaCompraLinea == null)
+                {
+                    _emptyFacturaCompraLinea = CreateObjectSet<FacturaCompraLinea>("FacturaCompraLineaSet");
+                }
+                return _emptyFacturaCompraLinea;
+            }
+        }
+        private ObjectQuery<FacturaCompraLinea> _emptyFacturaCompraLinea;
 
         public ObjectQuery<Orden> EmptyOrdenSet
         {
@@ -761,20 +841,6 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<Moneda> _monedaSet;
-
-        public ObjectQuery<TipoMovimientoCaja> EmptyTipoMovimientoCajaSet
-        {
-            get
-            {
-                if (_emptyTipoMovimientoCaja == null)
-                {
-                    _emptyTipoMovimientoCaja = CreateObjectSet<TipoMovimientoCaja>("TipoMovimientoCajaSet");
-                    _emptyTipoMovimientoCaja = _emptyTipoMovimientoCaja.Where("it.Borrado = false");
-                }
-                return _emptyTipoMovimientoCaja;
-            }
-        }
-        private ObjectQuery<TipoMovimientoCaja> _emptyTipoMovimientoCaja;
 
         public ObjectQuery<ArqueoValorCaja> EmptyArqueoValorCajaSet
         {

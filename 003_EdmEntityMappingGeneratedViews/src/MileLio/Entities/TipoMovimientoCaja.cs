@@ -62,23 +62,6 @@ namespace MileLio.Entities
         private long _iDTipoMovimientoCaja;
 
         [DataMember]
-        public string Codigo
-        {
-            get { return _codigo; }
-            set
-            {
-                if (_codigo != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
-                    _codigo = value;
-                    OnPropertyChanged("Codigo");
-                }
-            }
-        }
-
-        private string _codigo;
-
-        [DataMember]
         public string Nombre
         {
             get { return _nombre; }
@@ -94,6 +77,40 @@ namespace MileLio.Entities
         }
 
         private string _nombre;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
+
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _codigo;
 
         [DataMember]
         public int tSigno
@@ -196,23 +213,6 @@ namespace MileLio.Entities
         }
 
         private bool _internoSistema;
-
-        [DataMember]
-        public bool Borrado
-        {
-            get { return _borrado; }
-            set
-            {
-                if (_borrado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
-                    _borrado = value;
-                    OnPropertyChanged("Borrado");
-                }
-            }
-        }
-
-        private bool _borrado;
 
         #endregion
 

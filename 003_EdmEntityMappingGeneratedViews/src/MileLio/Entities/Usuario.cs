@@ -403,8 +403,16 @@ namespace MileLio.Entities
             {
                 return;
             }
+            if (previousValue != null && previousValue.Usuarios.Contains(this))
+            {
+                previousValue.Usuarios.Remove(this);
+            }
             if (Empleado != null)
             {
+                if (!Empleado.Usuarios.Contains(this))
+                {
+                    Empleado.Usuarios.Add(this);
+                }
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

@@ -1,0 +1,17 @@
+using System.Linq;
+using MileLio.Commons.Exceptions;
+using MileLio.Entities;
+
+namespace MileLio.Common.BL
+{
+    public partial class ProductoCommonMgr
+    {
+        public Temporada GetTemporadaByID(EntityID<Temporada> idTemporada)
+        {
+            var temporada = Context.EmptyTemporadaSet.FirstOrDefault(x => x.IDTemporada == idTemporada.ID);
+            if (temporada == null)
+                throw new EntityNotFoundException(typeof(Temporada), idTemporada.ID);
+            return temporada;
+        }
+    }
+}

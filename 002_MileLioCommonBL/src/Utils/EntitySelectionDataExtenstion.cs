@@ -1,0 +1,16 @@
+using MileLio.Commons.Interfaces;
+using MileLio.Entities;
+
+namespace MileLio.Common.BL.Utils
+{
+    public static class EntitySelectionDataExtenstion
+    {
+        /// <summary>
+        /// El ID de la entidad que muestran los datos de selección, como ID de tipo T.
+        /// </summary>
+        public static EntityID<T> GetSelectionEntityID<T>(this EntitySelectionData data) where T : ISTEntity
+        {
+            return data == null ? null : new EntityID<T>(data.ID);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace MileLio.Entities
+{
+    public partial class Empleado
+    {
+        /// <summary>
+        /// Da al empleado el usuario con que entra al sistema.
+        /// </summary>
+        public void SetUsuario(Usuario usuario)
+        {
+            if (!Usuarios.Contains(usuario))
+                Usuarios.Add(usuario);
+        }
+    }
+}
