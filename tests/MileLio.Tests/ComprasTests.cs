@@ -191,6 +191,11 @@ namespace MileLio.Tests
             var datos = new ClienteFinalRetailSelectionData { ID = cliente.IDCliente };
             Assert.Equal(ExceptionType.Error, Assert.Throws<BusinessException>(() => facade.ConvertirCliAEmp(datos, 1, 1, "CMP6", "clave")).ExceptionType);
             Assert.Equal(ExceptionType.Error, Assert.Throws<BusinessException>(() => CommonFacade.EsSucursalDB()).ExceptionType);
+
+            Parametro(ParametrosCodes.EFACTURA_CONNECTION_STRING, s.Sucursal, "Data Source=127.0.0.1,1;Initial Catalog=Efactura;Connect Timeout=1");
+            Parametro(ParametrosCodes.EFACTURA_ID_EMPRESA, s.Sucursal, "6");
+            var factura = new Factura { TipoDocumento = new TipoDocumento { Codigo = "CMP6", Nombre = "e-Ticket" } };
+            Assert.Equal(ExceptionType.Error, Assert.Throws<BusinessException>(() => facade.GetSiguienteNumeroCFE(factura)).ExceptionType);
         }
 
         [Fact]

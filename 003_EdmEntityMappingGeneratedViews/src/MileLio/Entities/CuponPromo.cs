@@ -121,23 +121,6 @@ namespace MileLio.Entities
         private global::System.DateTime _vencimiento;
 
         [DataMember]
-        public Nullable<global::System.DateTime> FechaUso
-        {
-            get { return _fechaUso; }
-            set
-            {
-                if (_fechaUso != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaUso", _fechaUso);
-                    _fechaUso = value;
-                    OnPropertyChanged("FechaUso");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaUso;
-
-        [DataMember]
         public Nullable<double> ValorDto
         {
             get { return _valorDto; }

@@ -63,6 +63,23 @@ namespace MileLio.Entities
         private long _iDFacturaCompraLinea;
 
         [DataMember]
+        public string TextoLote
+        {
+            get { return _textoLote; }
+            set
+            {
+                if (_textoLote != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoLote", _textoLote);
+                    _textoLote = value;
+                    OnPropertyChanged("TextoLote");
+                }
+            }
+        }
+
+        private string _textoLote;
+
+        [DataMember]
         public long IDFacturaCompra
         {
             get { return _iDFacturaCompra; }
@@ -85,23 +102,6 @@ namespace MileLio.Entities
         }
 
         private long _iDFacturaCompra;
-
-        [DataMember]
-        public string TextoLote
-        {
-            get { return _textoLote; }
-            set
-            {
-                if (_textoLote != value)
-                {
-                    ChangeTracker.RecordOriginalValue("TextoLote", _textoLote);
-                    _textoLote = value;
-                    OnPropertyChanged("TextoLote");
-                }
-            }
-        }
-
-        private string _textoLote;
 
         [DataMember]
         public long IDSKUEmpresa

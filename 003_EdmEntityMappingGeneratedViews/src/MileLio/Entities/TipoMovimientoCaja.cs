@@ -62,40 +62,6 @@ namespace MileLio.Entities
         private long _iDTipoMovimientoCaja;
 
         [DataMember]
-        public string Nombre
-        {
-            get { return _nombre; }
-            set
-            {
-                if (_nombre != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
-                    _nombre = value;
-                    OnPropertyChanged("Nombre");
-                }
-            }
-        }
-
-        private string _nombre;
-
-        [DataMember]
-        public bool Borrado
-        {
-            get { return _borrado; }
-            set
-            {
-                if (_borrado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
-                    _borrado = value;
-                    OnPropertyChanged("Borrado");
-                }
-            }
-        }
-
-        private bool _borrado;
-
-        [DataMember]
         public string Codigo
         {
             get { return _codigo; }
@@ -111,6 +77,23 @@ namespace MileLio.Entities
         }
 
         private string _codigo;
+
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private string _nombre;
 
         [DataMember]
         public int tSigno
@@ -213,6 +196,23 @@ namespace MileLio.Entities
         }
 
         private bool _internoSistema;
+
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        private bool _borrado;
 
         #endregion
 
