@@ -19,15 +19,6 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Borra los formularios (preimpresos) del documento; el llamador guarda.
-        /// </summary>
-        public void EliminarDocumentoFormularios(EntityID<Documento> idDocumento)
-        {
-            Context.EmptyDocumentoFormularioSet.Where(x => x.IDDocumento == idDocumento.ID).ToList()
-                .ForEach(x => Context.DeleteObject(x));
-        }
-
-        /// <summary>
         /// Borra los datos del CFE firmado del documento; el llamador guarda.
         /// </summary>
         public void EliminarCFEData(EntityID<Documento> idDocumento)
