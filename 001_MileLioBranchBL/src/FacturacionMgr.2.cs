@@ -5,13 +5,11 @@ using System.Text;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using MileLio.Common.BL.ParamObjects.Factory;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
 using MileLio.Common.BL;
 using MileLio.Common.BL.Model;
 using MileLio.Commons.Properties;
-using MileLio.Entities.ReportsData;
 using System.ServiceModel;
 using System.Data.Entity.Core.Objects;
 

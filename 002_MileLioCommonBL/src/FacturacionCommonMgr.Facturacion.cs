@@ -100,7 +100,7 @@ namespace MileLio.Common.BL
             {
                 linea.TotalLinea = TotalLinea(linea);
                 decimal bruto = linea.PrecioUnitario * (decimal)linea.Cantidad;
-                decimal netoLinea = bruto * (1 - linea.DescuentoUsuarioYPromoReglas / 100) * (1 - factura.Descuento / 100);
+                decimal netoLinea = bruto * (1 - linea.DescuentoUsuarioYPromoReglas / 100) * (1 - (decimal)factura.Descuento / 100);
                 monto += bruto;
                 neto += netoLinea;
                 impuestos += netoLinea * linea.Impuesto / 100;
@@ -242,6 +242,8 @@ namespace MileLio.Common.BL
                     ID = f.IDDocumento,
                     FechaDocumento = f.FechaDocumento,
                     FechaImpresion = f.FechaImpresion,
+                    Suspendida = f.Suspendida,
+                    IDCliente = f.IDCliente,
                     SerieInterna = f.SerieInterna,
                     NumeroInterno = f.NumeroInterno,
                     IDTipoDocumento = f.IDTipoDocumento,

@@ -10,10 +10,7 @@ using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 using MileLio.Common.BL;
 using MileLio.Common.BL.Utils;
-using MileLio.Common.Enums;
 using MileLio.Entities;
-using MileLio.Entities.DTO;
-using MileLio.Entities.Reporting.RDLC_DS;
 using MileLio.Entities.Utils;
 
 

@@ -58,12 +58,12 @@ namespace MileLio.Tests
             using (var ctx = BaseDeDatos.Contexto())
             {
                 var lista = new ListaPrecio { Nombre = "C11-M1 lista" };
-                var vendedor = new VendedorMayorista();
+                var vendedor = new Empleado { Nombre = "C11-M1 vendedor" };
                 ctx.AddObject("ListaPrecioSet", lista);
-                ctx.AddObject("VendedorMayoristaSet", vendedor);
+                ctx.AddObject("ClienteSet", vendedor);
                 ctx.SaveChanges();
                 idLista = lista.IDListaPrecio;
-                idVendedor = vendedor.IDVendedorMayorista;
+                idVendedor = vendedor.IDCliente;
             }
             var datos = new DatosEmpresa { Contacto = new DatosEmpresaContacto { Nombre = "Eva", Apellido = "C11-M1" } };
             datos.Direcciones.Add(new DatosEmpresaDireccion { NombreSucursal = "Central", Direccion = new Direccion { Calle = "Rambla", Numero = "11" } });
@@ -78,7 +78,7 @@ namespace MileLio.Tests
             Assert.Equal("Eva", leido.DatosEmpresa.Contacto.Nombre);
             Assert.Equal("Rambla", leido.DatosEmpresa.Direcciones.Single().Direccion.Calle);
             Assert.Equal("C11-M1 lista", leido.ListaPrecios.Nombre);
-            Assert.Equal(idVendedor, leido.Vendedor.IDVendedorMayorista);
+            Assert.Equal(idVendedor, leido.Vendedor.IDCliente);
             Assert.Null(facade.GetClienteMayoristaByID(NuevoClienteRetail("C11-M1").IDCliente));
         }
 

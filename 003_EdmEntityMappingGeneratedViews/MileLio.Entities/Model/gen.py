@@ -10,7 +10,7 @@ properties and sets of all of them (its first line fixes base, set and table):
       Property Type Column [key]      (several key lines: a composite key, not store-generated; Type: long int short string bool decimal double DateTime byte[], '?' = nullable)
   ref Entity.Nav -> Target[.Inverse] fk=FkProperty [name=AssocName] [optional]   (many to one, foreign key)
       (an fk that is the key of Entity makes it one to one, the key not store-generated)
-  ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName           (many to one, independent)
+  ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName [one]     (many to one, independent; one: one to one, a single inverse)
   many Entity.Nav <-> Target[.Inverse] table=Link_Table cols=Col_Entity,Col_Target name=AssocName
 """
 import os, re, sys
@@ -89,6 +89,8 @@ def parse(paths):
                 # Named again: an inverse navigation the first line lacked is taken.
                 if same[0]['inv'] is None and len(tgt) > 1:
                     same[0]['inv'] = tgt[1]
+                    if 'one' in opts:
+                        same[0]['one'] = ''
                 continue
             assocs.append(dict(kind=words[0], src=src[0], nav=src[1], tgt=tgt[0], inv=tgt[1] if len(tgt) > 1 else None, **opts))
         else:
@@ -102,7 +104,7 @@ def parse(paths):
         a.setdefault('name', a['tgt'] + '_' + a['src'] + '_' + a['nav'])
         ents[a['src']].navs.append(Nav(a['src'], a['nav'], a['tgt'], a['kind'] == 'many', a, a['inv']))
         if a['inv']:
-            ents[a['tgt']].navs.append(Nav(a['tgt'], a['inv'], a['src'], True, a, a['nav']))
+            ents[a['tgt']].navs.append(Nav(a['tgt'], a['inv'], a['src'], 'one' not in a, a, a['nav']))
     return ents, assocs
 
 
@@ -146,7 +148,7 @@ def csdl(ents, assocs):
             fkprop = [p for p in ents[a['src']].all_props(ents) if p['name'] == fk]
             optional = 'column' in a or (fkprop[0]['optional'] if fkprop else 'optional' in a)
             o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (role_tgt(a), NS, a['tgt'], '0..1' if optional else '1'))
-            o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (a['src'], NS, a['src'], '0..1' if fk and fk == ents[a['src']].key(ents)['name'] and len([k for k in ents[a['src']].root(ents).props if k['key']]) == 1 else '*'))
+            o.append('    <End Role="%s" Type="%s.%s" Multiplicity="%s" />' % (a['src'], NS, a['src'], '0..1' if 'one' in a or fk and fk == ents[a['src']].key(ents)['name'] and len([k for k in ents[a['src']].root(ents).props if k['key']]) == 1 else '*'))
             if fk:
                 o.append('    <ReferentialConstraint><Principal Role="%s"><PropertyRef Name="%s" /></Principal>' % (role_tgt(a), ents[a['tgt']].key(ents)['name']))
                 o.append('      <Dependent Role="%s"><PropertyRef Name="%s" /></Dependent></ReferentialConstraint>' % (a['src'], fk))
@@ -367,12 +369,17 @@ def entity_code(e, ents):
                   '                        ChangeTracker.RecordRemovalFromCollectionProperties("%s", item);' % n.name, '                    }', '                }', '            }', '        }', '']
         else:
             o += ['        private void Fixup%s(%s previousValue)' % (n.name, n.target), '        {', '            if (IsDeserializing)', '            {', '                return;', '            }']
-            if other:
+            if other and other.many:
                 o += ['            if (previousValue != null && previousValue.%s.Contains(this))' % other.name, '            {',
                       '                previousValue.%s.Remove(this);' % other.name, '            }']
+            elif other:
+                o += ['            if (previousValue != null && ReferenceEquals(previousValue.%s, this))' % other.name, '            {',
+                      '                previousValue.%s = null;' % other.name, '            }']
             o += ['            if (%s != null)' % n.name, '            {']
-            if other:
+            if other and other.many:
                 o += ['                if (!%s.%s.Contains(this))' % (n.name, other.name), '                {', '                    %s.%s.Add(this);' % (n.name, other.name), '                }']
+            elif other:
+                o += ['                %s.%s = this;' % (n.name, other.name)]
             fk = n.assoc.get('fk')
             if fk and n.owner == n.assoc['src']:
                 o.append('                %s = %s.%s;' % (fk, n.name, ents[n.target].key(ents)['name']))

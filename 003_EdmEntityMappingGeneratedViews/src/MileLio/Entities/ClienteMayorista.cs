@@ -8,9 +8,9 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(DatosEmpresa))]
+    [KnownType(typeof(Empleado))]
     [KnownType(typeof(ListaPrecio))]
     [KnownType(typeof(TerminoPago))]
-    [KnownType(typeof(VendedorMayorista))]
     public partial class ClienteMayorista : Cliente
     {
         #region Primitive Properties
@@ -91,7 +91,7 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("IDVendedor", _iDVendedor);
                     if (!IsDeserializing)
                     {
-                        if (Vendedor != null && Vendedor.IDVendedorMayorista != value)
+                        if (Vendedor != null && Vendedor.IDCliente != value)
                         {
                             Vendedor = null;
                         }
@@ -209,7 +209,7 @@ namespace MileLio.Entities
         private ListaPrecio _listaPrecios;
 
         [DataMember]
-        public VendedorMayorista Vendedor
+        public Empleado Vendedor
         {
             get { return _vendedor; }
             set
@@ -227,7 +227,7 @@ namespace MileLio.Entities
             }
         }
 
-        private VendedorMayorista _vendedor;
+        private Empleado _vendedor;
 
         [DataMember]
         public TerminoPago TerminoPagoDefault
@@ -323,7 +323,7 @@ namespace MileLio.Entities
             }
         }
 
-        private void FixupVendedor(VendedorMayorista previousValue)
+        private void FixupVendedor(Empleado previousValue)
         {
             if (IsDeserializing)
             {
@@ -331,12 +331,12 @@ namespace MileLio.Entities
             }
             if (Vendedor != null)
             {
-                IDVendedor = Vendedor.IDVendedorMayorista;
+                IDVendedor = Vendedor.IDCliente;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
                 if (ChangeTracker.OriginalValues.ContainsKey("Vendedor")
-                    && (((VendedorMayorista)ChangeTracker.OriginalValues["Vendedor"]) == Vendedor))
+                    && (((Empleado)ChangeTracker.OriginalValues["Vendedor"]) == Vendedor))
                 {
                     ChangeTracker.OriginalValues.Remove("Vendedor");
                 }

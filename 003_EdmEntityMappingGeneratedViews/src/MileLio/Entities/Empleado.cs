@@ -9,6 +9,7 @@ namespace MileLio.Entities
     [DataContract(IsReference=true)]
     [KnownType(typeof(Area))]
     [KnownType(typeof(TipoEmpleado))]
+    [KnownType(typeof(Usuario))]
     public partial class Empleado : ClienteRetail
     {
         #region Primitive Properties
@@ -97,6 +98,27 @@ namespace MileLio.Entities
         private TipoEmpleado _tipoEmpleado;
 
         [DataMember]
+        public Usuario User
+        {
+            get { return _user; }
+            set
+            {
+                if (!ReferenceEquals(_user, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _user;
+                    _user = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupUser(previousValue);
+                        OnNavigationPropertyChanged("User");
+                    }
+                }
+            }
+        }
+
+        private Usuario _user;
+
+        [DataMember]
         public TrackableCollection<Area> Areas
         {
             get
@@ -140,6 +162,7 @@ namespace MileLio.Entities
         {
             base.ClearNavigationProperties();
             TipoEmpleado = null;
+            User = null;
             Areas.Clear();
         }
 
@@ -171,6 +194,38 @@ namespace MileLio.Entities
                 if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled)
                 {
                     TipoEmpleado.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUser(Usuario previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && ReferenceEquals(previousValue.Empleado, this))
+            {
+                previousValue.Empleado = null;
+            }
+            if (User != null)
+            {
+                User.Empleado = this;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("User")
+                    && (((Usuario)ChangeTracker.OriginalValues["User"]) == User))
+                {
+                    ChangeTracker.OriginalValues.Remove("User");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("User", previousValue);
+                }
+                if (User != null && !User.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    User.StartTracking();
                 }
             }
         }

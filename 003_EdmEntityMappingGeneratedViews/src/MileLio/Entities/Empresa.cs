@@ -11,6 +11,7 @@ namespace MileLio.Entities
     [KnownType(typeof(Imagen))]
     [KnownType(typeof(Moneda))]
     [KnownType(typeof(Sucursal))]
+    [KnownType(typeof(TerminoPago))]
     public partial class Empresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -307,6 +308,30 @@ namespace MileLio.Entities
 
         private string _razonSocial;
 
+        [DataMember]
+        public Nullable<long> IDTerminoPagoDefault
+        {
+            get { return _iDTerminoPagoDefault; }
+            set
+            {
+                if (_iDTerminoPagoDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTerminoPagoDefault", _iDTerminoPagoDefault);
+                    if (!IsDeserializing)
+                    {
+                        if (TerminoPagoDefault != null && TerminoPagoDefault.IDTerminoPago != value)
+                        {
+                            TerminoPagoDefault = null;
+                        }
+                    }
+                    _iDTerminoPagoDefault = value;
+                    OnPropertyChanged("IDTerminoPagoDefault");
+                }
+            }
+        }
+
+        private Nullable<long> _iDTerminoPagoDefault;
+
         #endregion
 
         #region Navigation Properties
@@ -410,6 +435,27 @@ namespace MileLio.Entities
 
         private GrupoComercial _grupoComercial;
 
+        [DataMember]
+        public TerminoPago TerminoPagoDefault
+        {
+            get { return _terminoPagoDefault; }
+            set
+            {
+                if (!ReferenceEquals(_terminoPagoDefault, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _terminoPagoDefault;
+                    _terminoPagoDefault = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupTerminoPagoDefault(previousValue);
+                        OnNavigationPropertyChanged("TerminoPagoDefault");
+                    }
+                }
+            }
+        }
+
+        private TerminoPago _terminoPagoDefault;
+
         #endregion
 
         #region Change Tracking
@@ -498,6 +544,7 @@ namespace MileLio.Entities
             Moneda = null;
             Sucursales.Clear();
             GrupoComercial = null;
+            TerminoPagoDefault = null;
         }
 
         #endregion
@@ -629,6 +676,34 @@ namespace MileLio.Entities
                 if (GrupoComercial != null && !GrupoComercial.ChangeTracker.ChangeTrackingEnabled)
                 {
                     GrupoComercial.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTerminoPagoDefault(TerminoPago previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (TerminoPagoDefault != null)
+            {
+                IDTerminoPagoDefault = TerminoPagoDefault.IDTerminoPago;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TerminoPagoDefault")
+                    && (((TerminoPago)ChangeTracker.OriginalValues["TerminoPagoDefault"]) == TerminoPagoDefault))
+                {
+                    ChangeTracker.OriginalValues.Remove("TerminoPagoDefault");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("TerminoPagoDefault", previousValue);
+                }
+                if (TerminoPagoDefault != null && !TerminoPagoDefault.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    TerminoPagoDefault.StartTracking();
                 }
             }
         }

@@ -8,8 +8,10 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(ArqueoCaja))]
+    [KnownType(typeof(EnvioVenta))]
     [KnownType(typeof(FacturaLinea))]
     [KnownType(typeof(FacturaMedioPago))]
+    [KnownType(typeof(FacturaTerminoPago))]
     [KnownType(typeof(FacturaVencimiento))]
     [KnownType(typeof(PromocionAplicada))]
     [KnownType(typeof(RecalculoComision))]
@@ -138,7 +140,7 @@ namespace MileLio.Entities
         private decimal _redondeo;
 
         [DataMember]
-        public decimal Descuento
+        public double Descuento
         {
             get { return _descuento; }
             set
@@ -152,7 +154,7 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _descuento;
+        private double _descuento;
 
         [DataMember]
         public int tTipo
@@ -471,6 +473,149 @@ namespace MileLio.Entities
 
         private Nullable<long> _iDArqueoApertura;
 
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaVencimiento
+        {
+            get { return _fechaVencimiento; }
+            set
+            {
+                if (_fechaVencimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaVencimiento", _fechaVencimiento);
+                    _fechaVencimiento = value;
+                    OnPropertyChanged("FechaVencimiento");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaVencimiento;
+
+        [DataMember]
+        public string SerieFacturaAnulacion
+        {
+            get { return _serieFacturaAnulacion; }
+            set
+            {
+                if (_serieFacturaAnulacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieFacturaAnulacion", _serieFacturaAnulacion);
+                    _serieFacturaAnulacion = value;
+                    OnPropertyChanged("SerieFacturaAnulacion");
+                }
+            }
+        }
+
+        private string _serieFacturaAnulacion;
+
+        [DataMember]
+        public Nullable<long> NumeroFacturaAnulacion
+        {
+            get { return _numeroFacturaAnulacion; }
+            set
+            {
+                if (_numeroFacturaAnulacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroFacturaAnulacion", _numeroFacturaAnulacion);
+                    _numeroFacturaAnulacion = value;
+                    OnPropertyChanged("NumeroFacturaAnulacion");
+                }
+            }
+        }
+
+        private Nullable<long> _numeroFacturaAnulacion;
+
+        [DataMember]
+        public string EmpresaCliente
+        {
+            get { return _empresaCliente; }
+            set
+            {
+                if (_empresaCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EmpresaCliente", _empresaCliente);
+                    _empresaCliente = value;
+                    OnPropertyChanged("EmpresaCliente");
+                }
+            }
+        }
+
+        private string _empresaCliente;
+
+        [DataMember]
+        public Nullable<long> IDFidelizacionCliente
+        {
+            get { return _iDFidelizacionCliente; }
+            set
+            {
+                if (_iDFidelizacionCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFidelizacionCliente", _iDFidelizacionCliente);
+                    _iDFidelizacionCliente = value;
+                    OnPropertyChanged("IDFidelizacionCliente");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFidelizacionCliente;
+
+        [DataMember]
+        public Nullable<long> IDPedido
+        {
+            get { return _iDPedido; }
+            set
+            {
+                if (_iDPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
+                    _iDPedido = value;
+                    OnPropertyChanged("IDPedido");
+                }
+            }
+        }
+
+        private Nullable<long> _iDPedido;
+
+        [DataMember]
+        public Nullable<long> IDEnvioVenta
+        {
+            get { return _iDEnvioVenta; }
+            set
+            {
+                if (_iDEnvioVenta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEnvioVenta", _iDEnvioVenta);
+                    if (!IsDeserializing)
+                    {
+                        if (EnvioVenta != null && EnvioVenta.IDEnvio != value)
+                        {
+                            EnvioVenta = null;
+                        }
+                    }
+                    _iDEnvioVenta = value;
+                    OnPropertyChanged("IDEnvioVenta");
+                }
+            }
+        }
+
+        private Nullable<long> _iDEnvioVenta;
+
+        [DataMember]
+        public bool IngresoManual
+        {
+            get { return _ingresoManual; }
+            set
+            {
+                if (_ingresoManual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IngresoManual", _ingresoManual);
+                    _ingresoManual = value;
+                    OnPropertyChanged("IngresoManual");
+                }
+            }
+        }
+
+        private bool _ingresoManual;
+
         #endregion
 
         #region Navigation Properties
@@ -703,6 +848,63 @@ namespace MileLio.Entities
 
         private TrackableCollection<PromocionAplicada> _promocionesAplicadas;
 
+        [DataMember]
+        public EnvioVenta EnvioVenta
+        {
+            get { return _envioVenta; }
+            set
+            {
+                if (!ReferenceEquals(_envioVenta, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _envioVenta;
+                    _envioVenta = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupEnvioVenta(previousValue);
+                        OnNavigationPropertyChanged("EnvioVenta");
+                    }
+                }
+            }
+        }
+
+        private EnvioVenta _envioVenta;
+
+        [DataMember]
+        public TrackableCollection<FacturaTerminoPago> TerminosPago
+        {
+            get
+            {
+                if (_terminosPago == null)
+                {
+                    _terminosPago = new TrackableCollection<FacturaTerminoPago>();
+                    _terminosPago.CollectionChanged += FixupTerminosPago;
+                }
+                return _terminosPago;
+            }
+            set
+            {
+                if (!ReferenceEquals(_terminosPago, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_terminosPago != null)
+                    {
+                        _terminosPago.CollectionChanged -= FixupTerminosPago;
+                    }
+                    _terminosPago = value;
+                    if (_terminosPago != null)
+                    {
+                        _terminosPago.CollectionChanged += FixupTerminosPago;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("TerminosPago");
+                }
+            }
+        }
+
+        private TrackableCollection<FacturaTerminoPago> _terminosPago;
+
         #endregion
 
         #region Change Tracking
@@ -718,6 +920,8 @@ namespace MileLio.Entities
             MediosPago.Clear();
             RecalculoComision = null;
             PromocionesAplicadas.Clear();
+            EnvioVenta = null;
+            TerminosPago.Clear();
         }
 
         #endregion
@@ -1003,6 +1207,71 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesAplicadas", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupEnvioVenta(EnvioVenta previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (EnvioVenta != null)
+            {
+                IDEnvioVenta = EnvioVenta.IDEnvio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("EnvioVenta")
+                    && (((EnvioVenta)ChangeTracker.OriginalValues["EnvioVenta"]) == EnvioVenta))
+                {
+                    ChangeTracker.OriginalValues.Remove("EnvioVenta");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("EnvioVenta", previousValue);
+                }
+                if (EnvioVenta != null && !EnvioVenta.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    EnvioVenta.StartTracking();
+                }
+            }
+        }
+
+        private void FixupTerminosPago(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FacturaTerminoPago item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("TerminosPago", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FacturaTerminoPago item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this))
+                    {
+                        item.Factura = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("TerminosPago", item);
                     }
                 }
             }

@@ -8,6 +8,7 @@ namespace MileLio.Entities
         public decimal PrecioUnitarioImpuestoInc
         {
             get { return PrecioUnitario * (1 + Impuesto / 100); }
+            set { PrecioUnitario = value / (1 + Impuesto / 100); }
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Factura))]
+    [KnownType(typeof(PromocionAplicada))]
     [KnownType(typeof(SKUEmpresa))]
     public partial class FacturaLinea : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -451,6 +452,40 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public bool PrecioManual
+        {
+            get { return _precioManual; }
+            set
+            {
+                if (_precioManual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioManual", _precioManual);
+                    _precioManual = value;
+                    OnPropertyChanged("PrecioManual");
+                }
+            }
+        }
+
+        private bool _precioManual;
+
+        [DataMember]
+        public Nullable<double> StockActual
+        {
+            get { return _stockActual; }
+            set
+            {
+                if (_stockActual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("StockActual", _stockActual);
+                    _stockActual = value;
+                    OnPropertyChanged("StockActual");
+                }
+            }
+        }
+
+        private Nullable<double> _stockActual;
+
         #endregion
 
         #region Navigation Properties
@@ -496,6 +531,42 @@ namespace MileLio.Entities
         }
 
         private SKUEmpresa _sKUEmpresa;
+
+        [DataMember]
+        public TrackableCollection<PromocionAplicada> PromocionesAplicadas
+        {
+            get
+            {
+                if (_promocionesAplicadas == null)
+                {
+                    _promocionesAplicadas = new TrackableCollection<PromocionAplicada>();
+                    _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                }
+                return _promocionesAplicadas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesAplicadas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_promocionesAplicadas != null)
+                    {
+                        _promocionesAplicadas.CollectionChanged -= FixupPromocionesAplicadas;
+                    }
+                    _promocionesAplicadas = value;
+                    if (_promocionesAplicadas != null)
+                    {
+                        _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesAplicadas");
+                }
+            }
+        }
+
+        private TrackableCollection<PromocionAplicada> _promocionesAplicadas;
 
         #endregion
 
@@ -583,6 +654,7 @@ namespace MileLio.Entities
         {
             Factura = null;
             SKUEmpresa = null;
+            PromocionesAplicadas.Clear();
         }
 
         #endregion
@@ -649,6 +721,43 @@ namespace MileLio.Entities
                 if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled)
                 {
                     SKUEmpresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupPromocionesAplicadas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PromocionAplicada item in e.NewItems)
+                {
+                    item.FacturaLinea = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("PromocionesAplicadas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PromocionAplicada item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.FacturaLinea, this))
+                    {
+                        item.FacturaLinea = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesAplicadas", item);
+                    }
                 }
             }
         }

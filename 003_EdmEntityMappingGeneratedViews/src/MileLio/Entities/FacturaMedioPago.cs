@@ -314,6 +314,40 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public long IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private long _iDMoneda;
+
+        [DataMember]
+        public decimal ValorCotizacion
+        {
+            get { return _valorCotizacion; }
+            set
+            {
+                if (_valorCotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValorCotizacion", _valorCotizacion);
+                    _valorCotizacion = value;
+                    OnPropertyChanged("ValorCotizacion");
+                }
+            }
+        }
+
+        private decimal _valorCotizacion;
+
         #endregion
 
         #region Navigation Properties

@@ -6,7 +6,7 @@ using MileLio.Commons.Utils;
 
 namespace MileLio.Entities
 {
-    public class FacturaSelectionData : DocumentoSelectionData<Factura>
+    public partial class FacturaSelectionData : DocumentoSelectionData<Factura>
     {
         public List<FacturaLineaSelectionData> Lineas { get; set; } = new List<FacturaLineaSelectionData>();
 
@@ -125,7 +125,7 @@ namespace MileLio.Entities
             return linea.TotalLinea * (1 - (decimal)DescuentoTotalPorcentajeSinConsiderarVales / 100);
         }
 
-        public class FacturaLineaSelectionData : IFacturaLinea
+        public partial class FacturaLineaSelectionData : IFacturaLinea
         {
             public string CodigoSKU { get; set; }
 

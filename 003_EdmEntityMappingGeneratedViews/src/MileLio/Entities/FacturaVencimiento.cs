@@ -205,6 +205,23 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public Nullable<global::System.DateTime> FechaGeneracionDeMora
+        {
+            get { return _fechaGeneracionDeMora; }
+            set
+            {
+                if (_fechaGeneracionDeMora != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaGeneracionDeMora", _fechaGeneracionDeMora);
+                    _fechaGeneracionDeMora = value;
+                    OnPropertyChanged("FechaGeneracionDeMora");
+                }
+            }
+        }
+
+        private Nullable<global::System.DateTime> _fechaGeneracionDeMora;
+
         #endregion
 
         #region Navigation Properties

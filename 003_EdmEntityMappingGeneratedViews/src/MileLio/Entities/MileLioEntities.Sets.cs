@@ -240,7 +240,7 @@ namespace MileLio.Entities
             {
                 if (_empresaSet == null)
                 {
-                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Imagen").Include("Moneda").Include("GrupoComercial");
+                    _empresaSet = CreateObjectSet<Empresa>("EmpresaSet").Include("Imagen").Include("Moneda").Include("GrupoComercial").Include("TerminoPagoDefault");
                     _empresaSet = _empresaSet.Where("it.Borrado = false");
                 }
                 return _empresaSet;
@@ -512,7 +512,7 @@ namespace MileLio.Entities
             {
                 if (_empleadoSet == null)
                 {
-                    _empleadoSet = CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Include("Empresa").Include("CategoriaCliente").Include("SucursalCreacion").Include("TipoDocIdentidad").Include("TipoEmpleado");
+                    _empleadoSet = CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Include("Empresa").Include("CategoriaCliente").Include("SucursalCreacion").Include("TipoDocIdentidad").Include("TipoEmpleado").Include("User");
                     _empleadoSet = _empleadoSet.Where("it.Borrado = false");
                 }
                 return _empleadoSet;
@@ -626,6 +626,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Orden> _emptyOrden;
 
+        public ObjectQuery<TerminoPago> EmptyTerminoPagoSet
+        {
+            get
+            {
+                if (_emptyTerminoPago == null)
+                {
+                    _emptyTerminoPago = CreateObjectSet<TerminoPago>("TerminoPagoSet");
+                }
+                return _emptyTerminoPago;
+            }
+        }
+        private ObjectQuery<TerminoPago> _emptyTerminoPago;
+
         public ObjectQuery<MovimientoCaja> EmptyMovimientoCajaSet
         {
             get
@@ -726,7 +739,7 @@ namespace MileLio.Entities
             {
                 if (_sKUEmpresaSet == null)
                 {
-                    _sKUEmpresaSet = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet").Include("SKU").Include("ProductoEmpresa").Include("Calidad").Include("Costo");
+                    _sKUEmpresaSet = CreateObjectSet<SKUEmpresa>("SKUEmpresaSet").Include("SKU").Include("ProductoEmpresa").Include("Calidad").Include("Costo").Include("UnidadVentas");
                     _sKUEmpresaSet = _sKUEmpresaSet.Where("it.Borrado = false");
                 }
                 return _sKUEmpresaSet;
@@ -1691,6 +1704,19 @@ namespace MileLio.Entities
             }
         }
         private ObjectQuery<FacturaMedioPago> _emptyFacturaMedioPago;
+
+        public ObjectQuery<CuponesConciliacion> CuponesConciliacionSet
+        {
+            get
+            {
+                if (_cuponesConciliacionSet == null)
+                {
+                    _cuponesConciliacionSet = CreateObjectSet<CuponesConciliacion>("CuponesConciliacionSet");
+                }
+                return _cuponesConciliacionSet;
+            }
+        }
+        private ObjectQuery<CuponesConciliacion> _cuponesConciliacionSet;
 
     }
 }

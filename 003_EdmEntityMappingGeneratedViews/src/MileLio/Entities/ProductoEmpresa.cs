@@ -293,6 +293,23 @@ namespace MileLio.Entities
 
         private bool _activo;
 
+        [DataMember]
+        public bool CostoNivelProducto
+        {
+            get { return _costoNivelProducto; }
+            set
+            {
+                if (_costoNivelProducto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CostoNivelProducto", _costoNivelProducto);
+                    _costoNivelProducto = value;
+                    OnPropertyChanged("CostoNivelProducto");
+                }
+            }
+        }
+
+        private bool _costoNivelProducto;
+
         #endregion
 
         #region Navigation Properties

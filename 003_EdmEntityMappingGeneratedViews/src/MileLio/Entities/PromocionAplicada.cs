@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Factura))]
+    [KnownType(typeof(FacturaLinea))]
     [KnownType(typeof(Promocion))]
     public partial class PromocionAplicada : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
@@ -230,6 +231,30 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public Nullable<long> IDFacturaLinea
+        {
+            get { return _iDFacturaLinea; }
+            set
+            {
+                if (_iDFacturaLinea != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaLinea", _iDFacturaLinea);
+                    if (!IsDeserializing)
+                    {
+                        if (FacturaLinea != null && FacturaLinea.IDFacturaLinea != value)
+                        {
+                            FacturaLinea = null;
+                        }
+                    }
+                    _iDFacturaLinea = value;
+                    OnPropertyChanged("IDFacturaLinea");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFacturaLinea;
+
         #endregion
 
         #region Navigation Properties
@@ -275,6 +300,27 @@ namespace MileLio.Entities
         }
 
         private Promocion _promocion;
+
+        [DataMember]
+        public FacturaLinea FacturaLinea
+        {
+            get { return _facturaLinea; }
+            set
+            {
+                if (!ReferenceEquals(_facturaLinea, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _facturaLinea;
+                    _facturaLinea = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupFacturaLinea(previousValue);
+                        OnNavigationPropertyChanged("FacturaLinea");
+                    }
+                }
+            }
+        }
+
+        private FacturaLinea _facturaLinea;
 
         #endregion
 
@@ -362,6 +408,7 @@ namespace MileLio.Entities
         {
             Factura = null;
             Promocion = null;
+            FacturaLinea = null;
         }
 
         #endregion
@@ -428,6 +475,42 @@ namespace MileLio.Entities
                 if (Promocion != null && !Promocion.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Promocion.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFacturaLinea(FacturaLinea previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.PromocionesAplicadas.Contains(this))
+            {
+                previousValue.PromocionesAplicadas.Remove(this);
+            }
+            if (FacturaLinea != null)
+            {
+                if (!FacturaLinea.PromocionesAplicadas.Contains(this))
+                {
+                    FacturaLinea.PromocionesAplicadas.Add(this);
+                }
+                IDFacturaLinea = FacturaLinea.IDFacturaLinea;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FacturaLinea")
+                    && (((FacturaLinea)ChangeTracker.OriginalValues["FacturaLinea"]) == FacturaLinea))
+                {
+                    ChangeTracker.OriginalValues.Remove("FacturaLinea");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("FacturaLinea", previousValue);
+                }
+                if (FacturaLinea != null && !FacturaLinea.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    FacturaLinea.StartTracking();
                 }
             }
         }

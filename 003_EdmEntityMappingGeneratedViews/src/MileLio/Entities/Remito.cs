@@ -10,6 +10,7 @@ namespace MileLio.Entities
     [KnownType(typeof(Cliente))]
     [KnownType(typeof(Deposito))]
     [KnownType(typeof(Direccion))]
+    [KnownType(typeof(Factura))]
     [KnownType(typeof(Pedido))]
     [KnownType(typeof(RemitoLinea))]
     public partial class Remito : Documento
@@ -172,6 +173,13 @@ namespace MileLio.Entities
                 if (_iDFactura != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    if (!IsDeserializing)
+                    {
+                        if (Factura != null && Factura.IDDocumento != value)
+                        {
+                            Factura = null;
+                        }
+                    }
                     _iDFactura = value;
                     OnPropertyChanged("IDFactura");
                 }
@@ -519,6 +527,27 @@ namespace MileLio.Entities
 
         private Direccion _direccionDestino;
 
+        [DataMember]
+        public Factura Factura
+        {
+            get { return _factura; }
+            set
+            {
+                if (!ReferenceEquals(_factura, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _factura;
+                    _factura = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupFactura(previousValue);
+                        OnNavigationPropertyChanged("Factura");
+                    }
+                }
+            }
+        }
+
+        private Factura _factura;
+
         #endregion
 
         #region Change Tracking
@@ -532,6 +561,7 @@ namespace MileLio.Entities
             Lineas.Clear();
             Cliente = null;
             DireccionDestino = null;
+            Factura = null;
         }
 
         #endregion
@@ -719,6 +749,34 @@ namespace MileLio.Entities
                 if (DireccionDestino != null && !DireccionDestino.ChangeTracker.ChangeTrackingEnabled)
                 {
                     DireccionDestino.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFactura(Factura previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Factura != null)
+            {
+                IDFactura = Factura.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Factura")
+                    && (((Factura)ChangeTracker.OriginalValues["Factura"]) == Factura))
+                {
+                    ChangeTracker.OriginalValues.Remove("Factura");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Factura", previousValue);
+                }
+                if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Factura.StartTracking();
                 }
             }
         }

@@ -284,7 +284,7 @@ namespace MileLio.Entities
         private decimal _descuento1;
 
         [DataMember]
-        public decimal Descuento2
+        public double Descuento2
         {
             get { return _descuento2; }
             set
@@ -298,7 +298,7 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _descuento2;
+        private double _descuento2;
 
         [DataMember]
         public string TextoLote
@@ -374,6 +374,23 @@ namespace MileLio.Entities
         }
 
         private bool _esSaldo;
+
+        [DataMember]
+        public string Comentario
+        {
+            get { return _comentario; }
+            set
+            {
+                if (_comentario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentario", _comentario);
+                    _comentario = value;
+                    OnPropertyChanged("Comentario");
+                }
+            }
+        }
+
+        private string _comentario;
 
         #endregion
 

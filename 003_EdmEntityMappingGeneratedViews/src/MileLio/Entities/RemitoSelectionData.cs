@@ -122,7 +122,7 @@ namespace MileLio.Entities
             public decimal? PrecioUnitarioLista { get; set; }
             public bool PrecioManual { get; set; }
             public decimal Descuento1 { get; set; }
-            public decimal Descuento2 { get; set; }
+            public double Descuento2 { get; set; }
             public string TextoLote { get; set; }
             public string CodigoSKU { get; set; }
             public string CodigoProducto { get; set; }

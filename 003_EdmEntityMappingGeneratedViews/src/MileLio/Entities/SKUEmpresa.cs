@@ -12,8 +12,10 @@ namespace MileLio.Entities
     [KnownType(typeof(Costo))]
     [KnownType(typeof(PrecioSKU))]
     [KnownType(typeof(ProductoEmpresa))]
+    [KnownType(typeof(PropiedadProducto))]
     [KnownType(typeof(SKU))]
     [KnownType(typeof(SKUSucursal))]
+    [KnownType(typeof(Unidad))]
     public partial class SKUEmpresa : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -77,6 +79,13 @@ namespace MileLio.Entities
                 if (_iDUnidadVentas != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUnidadVentas", _iDUnidadVentas);
+                    if (!IsDeserializing)
+                    {
+                        if (UnidadVentas != null && UnidadVentas.IDUnidad != value)
+                        {
+                            UnidadVentas = null;
+                        }
+                    }
                     _iDUnidadVentas = value;
                     OnPropertyChanged("IDUnidadVentas");
                 }
@@ -513,6 +522,63 @@ namespace MileLio.Entities
 
         private Costo _costo;
 
+        [DataMember]
+        public Unidad UnidadVentas
+        {
+            get { return _unidadVentas; }
+            set
+            {
+                if (!ReferenceEquals(_unidadVentas, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _unidadVentas;
+                    _unidadVentas = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupUnidadVentas(previousValue);
+                        OnNavigationPropertyChanged("UnidadVentas");
+                    }
+                }
+            }
+        }
+
+        private Unidad _unidadVentas;
+
+        [DataMember]
+        public TrackableCollection<PropiedadProducto> Propiedades
+        {
+            get
+            {
+                if (_propiedades == null)
+                {
+                    _propiedades = new TrackableCollection<PropiedadProducto>();
+                    _propiedades.CollectionChanged += FixupPropiedades;
+                }
+                return _propiedades;
+            }
+            set
+            {
+                if (!ReferenceEquals(_propiedades, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_propiedades != null)
+                    {
+                        _propiedades.CollectionChanged -= FixupPropiedades;
+                    }
+                    _propiedades = value;
+                    if (_propiedades != null)
+                    {
+                        _propiedades.CollectionChanged += FixupPropiedades;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Propiedades");
+                }
+            }
+        }
+
+        private TrackableCollection<PropiedadProducto> _propiedades;
+
         #endregion
 
         #region Change Tracking
@@ -604,6 +670,8 @@ namespace MileLio.Entities
             SKUsSucursal.Clear();
             Precios.Clear();
             Costo = null;
+            UnidadVentas = null;
+            Propiedades.Clear();
         }
 
         #endregion
@@ -845,6 +913,66 @@ namespace MileLio.Entities
                 if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Costo.StartTracking();
+                }
+            }
+        }
+
+        private void FixupUnidadVentas(Unidad previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (UnidadVentas != null)
+            {
+                IDUnidadVentas = UnidadVentas.IDUnidad;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadVentas")
+                    && (((Unidad)ChangeTracker.OriginalValues["UnidadVentas"]) == UnidadVentas))
+                {
+                    ChangeTracker.OriginalValues.Remove("UnidadVentas");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("UnidadVentas", previousValue);
+                }
+                if (UnidadVentas != null && !UnidadVentas.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    UnidadVentas.StartTracking();
+                }
+            }
+        }
+
+        private void FixupPropiedades(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (PropiedadProducto item in e.NewItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Propiedades", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (PropiedadProducto item in e.OldItems)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
+                    }
                 }
             }
         }

@@ -364,6 +364,23 @@ namespace MileLio.Entities
         private Nullable<long> _iDDepositoTransferencias;
 
         [DataMember]
+        public string MensajeImpresion
+        {
+            get { return _mensajeImpresion; }
+            set
+            {
+                if (_mensajeImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MensajeImpresion", _mensajeImpresion);
+                    _mensajeImpresion = value;
+                    OnPropertyChanged("MensajeImpresion");
+                }
+            }
+        }
+
+        private string _mensajeImpresion;
+
+        [DataMember]
         public Nullable<int> PrioridadEntrega
         {
             get { return _prioridadEntrega; }

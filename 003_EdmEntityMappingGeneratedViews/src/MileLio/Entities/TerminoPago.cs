@@ -163,6 +163,23 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public int DiasVencimientoFactura
+        {
+            get { return _diasVencimientoFactura; }
+            set
+            {
+                if (_diasVencimientoFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DiasVencimientoFactura", _diasVencimientoFactura);
+                    _diasVencimientoFactura = value;
+                    OnPropertyChanged("DiasVencimientoFactura");
+                }
+            }
+        }
+
+        private int _diasVencimientoFactura;
+
         #endregion
 
         #region Navigation Properties

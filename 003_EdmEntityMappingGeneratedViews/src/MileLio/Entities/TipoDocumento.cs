@@ -392,6 +392,23 @@ namespace MileLio.Entities
 
         private bool _mueveStock;
 
+        [DataMember]
+        public bool EsContado
+        {
+            get { return _esContado; }
+            set
+            {
+                if (_esContado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsContado", _esContado);
+                    _esContado = value;
+                    OnPropertyChanged("EsContado");
+                }
+            }
+        }
+
+        private bool _esContado;
+
         #endregion
 
         #region Navigation Properties

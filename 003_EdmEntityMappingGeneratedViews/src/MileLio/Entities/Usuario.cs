@@ -403,8 +403,13 @@ namespace MileLio.Entities
             {
                 return;
             }
+            if (previousValue != null && ReferenceEquals(previousValue.User, this))
+            {
+                previousValue.User = null;
+            }
             if (Empleado != null)
             {
+                Empleado.User = this;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
