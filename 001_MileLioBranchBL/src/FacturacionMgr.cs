@@ -85,7 +85,8 @@ namespace MileLio.Branch.BL
                 x => x.SKUEmpresa.SKU.Producto,
                 x => x.SKUEmpresa.Calidad,
                 x => x.SKUEmpresa.SKU.Talle,
-                x => x.SKUEmpresa.SKU.Valores);
+                x => x.SKUEmpresa.SKU.Valores,
+                x => x.SKUEmpresa.Propiedades);
 
             remito.StartTracking();
 

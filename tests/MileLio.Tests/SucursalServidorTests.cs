@@ -48,6 +48,7 @@ namespace MileLio.Tests
                     var pe = new ProductoEmpresa { Producto = producto, IDEmpresa = d.S.Empresa, Activo = true, Impuesto = new Impuesto { Codigo = codigo, Nombre = "IVA", Tasa = 22 } };
                     var sku = new SKUEmpresa { SKU = new SKU { Producto = producto }, ProductoEmpresa = pe, IDEmpresa = d.S.Empresa, UnidadVentas = new Unidad { Codigo = codigo, Nombre = "Unidad" } };
                     sku.CodigosBarras.Add(new CodigoBarra { CodigoBarras = codigo + "-CB", EsInterno = true });
+                    sku.Propiedades.Add(new PropiedadProducto { Nombre = "Algodón" });
                     var lista = new ListaPrecio { Nombre = "Lista " + codigo, IDEmpresa = d.S.Empresa, IDMoneda = d.Moneda, Activa = true, TipoPrecios = TipoListaPrecios.MONEDA_IVA_NO_INC };
                     lista.Precios.Add(new PrecioSKU { SKUEmpresa = sku, Precio = 100 });
                     ctx.AddObject("TipoDocumentoSet", tipo);
@@ -123,7 +124,7 @@ namespace MileLio.Tests
         public void FacturarRemitoLoFacturaAlPrecioDeLaListaConElTerminoYElVendedorDelCliente()
         {
             Datos d = Datos.Nuevos("SRV-F1");
-            d.Parametro(ParametrosCodes.TXT_LIN_FACTURA, "{0} {1}");
+            d.Parametro(ParametrosCodes.TXT_LIN_FACTURA, "{0} {1} {2}");
             long idVendedor;
             Remito remito = RemitoMayorista(d, out idVendedor);
 
@@ -134,7 +135,8 @@ namespace MileLio.Tests
                 Factura leida = ctx.EmptyFacturaSet.First(x => x.IDDocumento == factura.IDDocumento);
                 ctx.LoadPropertiesIfNull(leida, x => x.Lineas, x => x.TerminosPago, x => x.Vencimientos);
                 FacturaLinea linea = leida.Lineas.Single();
-                Assert.Equal("SRV-F1 Remera SRV-F1", linea.TextoLinea);
+                Assert.Equal("SRV-F1 Remera SRV-F1 Algodón", linea.TextoLinea);
+                Assert.Equal("Algodón", linea.ProductoPropiedades);
                 Assert.Equal(100m, linea.PrecioUnitario);
                 Assert.Equal("frágil", linea.Comentario);
                 Assert.Equal(200m, leida.TotalFinalIVAIncl);

@@ -1,0 +1,10 @@
+namespace MileLio.Entities
+{
+    public partial class PropiedadProducto
+    {
+        public override string ToString()
+        {
+            return Nombre;
+        }
+    }
+}
