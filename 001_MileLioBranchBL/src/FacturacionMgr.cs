@@ -85,7 +85,8 @@ namespace MileLio.Branch.BL
                 x => x.SKUEmpresa.SKU.Producto,
                 x => x.SKUEmpresa.Calidad,
                 x => x.SKUEmpresa.SKU.Talle,
-                x => x.SKUEmpresa.SKU.Valores);
+                x => x.SKUEmpresa.SKU.Valores,
+                x => x.SKUEmpresa.Propiedades);
 
             remito.StartTracking();
 
@@ -105,6 +106,7 @@ namespace MileLio.Branch.BL
 
             var currentAperturaCaja
                 = new FacturacionMgr(Context, CallerUser, Sucursal, Pos).GetAperturaCajaActual();
+            if (currentAperturaCaja == null) throw new BusinessException(Messages.MovimientoCaja_CajaCerrada, ExceptionType.Basic);
 
             var factura = new Factura
             {

@@ -23,6 +23,8 @@ namespace MileLio.Commons.Interfaces
         bool LastDocumentPrintedOK(string paramsImpresora);
 
         RetornoPrintFactura GetLastPrintedDocument(int condicionIVA, bool esDevolucion, int numeroFiscal, string paramsImpresora);
+
+        void PrintTicketCambio(IDocumentoSelectionData factura, IEnumerable<IFacturaLinea> lineas, List<string> header, List<string> footer, string paramsImpresora, string nroTicket);
     }
 
     /// <summary>

@@ -65,6 +65,11 @@ namespace MileLio.Stubs.ImpresoraFiscal
             }
         }
 
+        public void PrintTicketCambio(IDocumentoSelectionData factura, IEnumerable<IFacturaLinea> lineas, List<string> header, List<string> footer, string paramsImpresora, string nroTicket)
+        {
+            Registrar("PrintTicketCambio " + nroTicket + " (" + paramsImpresora + ")");
+        }
+
         /// <summary>What the plug-in was sent, in order.</summary>
         public static List<string> Enviados
         {

@@ -7,8 +7,7 @@ namespace MileLio.Entities
         /// </summary>
         public void SetUsuario(Usuario usuario)
         {
-            if (!Usuarios.Contains(usuario))
-                Usuarios.Add(usuario);
+            User = usuario;
         }
     }
 }

@@ -98,40 +98,25 @@ namespace MileLio.Entities
         private TipoEmpleado _tipoEmpleado;
 
         [DataMember]
-        public TrackableCollection<Usuario> Usuarios
+        public Usuario User
         {
-            get
-            {
-                if (_usuarios == null)
-                {
-                    _usuarios = new TrackableCollection<Usuario>();
-                    _usuarios.CollectionChanged += FixupUsuarios;
-                }
-                return _usuarios;
-            }
+            get { return _user; }
             set
             {
-                if (!ReferenceEquals(_usuarios, value))
+                if (!ReferenceEquals(_user, value))
                 {
-                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _user;
+                    _user = value;
+                    if (!ChangeTracker.ManualPropertySet)
                     {
-                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                        FixupUser(previousValue);
+                        OnNavigationPropertyChanged("User");
                     }
-                    if (_usuarios != null)
-                    {
-                        _usuarios.CollectionChanged -= FixupUsuarios;
-                    }
-                    _usuarios = value;
-                    if (_usuarios != null)
-                    {
-                        _usuarios.CollectionChanged += FixupUsuarios;
-                    }
-                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Usuarios");
                 }
             }
         }
 
-        private TrackableCollection<Usuario> _usuarios;
+        private Usuario _user;
 
         [DataMember]
         public TrackableCollection<Area> Areas
@@ -177,7 +162,7 @@ namespace MileLio.Entities
         {
             base.ClearNavigationProperties();
             TipoEmpleado = null;
-            Usuarios.Clear();
+            User = null;
             Areas.Clear();
         }
 
@@ -221,39 +206,34 @@ namespace MileLio.Entities
             }
         }
 
-        private void FixupUsuarios(object sender, NotifyCollectionChangedEventArgs e)
+        private void FixupUser(Usuario previousValue)
         {
             if (IsDeserializing)
             {
                 return;
             }
-            if (e.NewItems != null)
+            if (previousValue != null && ReferenceEquals(previousValue.Empleado, this))
             {
-                foreach (Usuario item in e.NewItems)
-                {
-                    item.Empleado = this;
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                    {
-                        if (!item.ChangeTracker.ChangeTrackingEnabled)
-                        {
-                            item.StartTracking();
-                        }
-                        ChangeTracker.RecordAdditionToCollectionProperties("Usuarios", item);
-                    }
-                }
+                previousValue.Empleado = null;
             }
-            if (e.OldItems != null)
+            if (User != null)
             {
-                foreach (Usuario item in e.OldItems)
+                User.Empleado = this;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("User")
+                    && (((Usuario)ChangeTracker.OriginalValues["User"]) == User))
                 {
-                    if (ReferenceEquals(item.Empleado, this))
-                    {
-                        item.Empleado = null;
-                    }
-                    if (ChangeTracker.ChangeTrackingEnabled)
-                    {
-                        ChangeTracker.RecordRemovalFromCollectionProperties("Usuarios", item);
-                    }
+                    ChangeTracker.OriginalValues.Remove("User");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("User", previousValue);
+                }
+                if (User != null && !User.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    User.StartTracking();
                 }
             }
         }

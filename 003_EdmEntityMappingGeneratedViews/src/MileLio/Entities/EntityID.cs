@@ -46,7 +46,7 @@ namespace MileLio.Entities
         /// <summary>
         /// The typed ID of the entity that the given navigation of entity points to, or null.
         /// </summary>
-        public static EntityID<TRef> GetReferenceEntityID<T, TRef>(T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
+        public static EntityID<TRef> GetReferenceEntityID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
         {
             return GetEntityID(reference.Compile()(entity));
         }

@@ -441,16 +441,13 @@ namespace MileLio.Entities
             {
                 return;
             }
-            if (previousValue != null && previousValue.Usuarios.Contains(this))
+            if (previousValue != null && ReferenceEquals(previousValue.User, this))
             {
-                previousValue.Usuarios.Remove(this);
+                previousValue.User = null;
             }
             if (Empleado != null)
             {
-                if (!Empleado.Usuarios.Contains(this))
-                {
-                    Empleado.Usuarios.Add(this);
-                }
+                Empleado.User = this;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
