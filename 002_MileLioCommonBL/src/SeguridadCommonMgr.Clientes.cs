@@ -69,7 +69,8 @@ namespace MileLio.Common.BL
                 .OrderBy(x => x.Apellido).ThenBy(x => x.Nombre)
                 .ToList();
 
-            var deUsuarios = usuarios.Where(u => query.Any(x => x.IDCliente == u.Empleado.IDCliente))
+            var ids = empleados.Select(x => x.ID).ToList();
+            var deUsuarios = usuarios.Where(u => ids.Contains(u.Empleado.IDCliente))
                 .Select(u => new { IDEmpleado = u.Empleado.IDCliente, u.NombreUsuario, Foto = incluirFoto ? u.Foto.Img : null })
                 .ToList();
             foreach (var empleado in empleados)
