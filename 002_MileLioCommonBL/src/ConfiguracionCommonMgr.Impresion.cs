@@ -8,6 +8,7 @@ using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
+using ZaltaRio;
 
 namespace MileLio.Common.BL
 {
@@ -72,6 +73,20 @@ namespace MileLio.Common.BL
             niveles.Add(Tuple.Create(Entidad.Global, (long?)null));
 
             return recursivo ? niveles : niveles.Take(1).ToList();
+        }
+
+        /// <summary>
+        /// El firmador de CFE de la empresa, con los parámetros EFACTURA_* de la sucursal (o de sus
+        /// niveles superiores) y el RUT de la empresa; los indicadores valen "S".
+        /// </summary>
+        public EFactura GetFirmador()
+        {
+            Func<string, string> valor = cod => { ParametroInst p = GetValorParametro(Sucursal, cod, true); return p == null ? null : p.ValorPrimitivo; };
+            Func<string, bool> si = cod => string.Equals(valor(cod), "S", StringComparison.OrdinalIgnoreCase);
+            return new EFactura(Convert.ToInt32(valor(ParametrosCodes.EFACTURA_ID_EMPRESA)), valor(ParametrosCodes.EFACTURA_MAIL_EMISOR),
+                Convert.ToInt16(valor(ParametrosCodes.EFACTURA_COD_SUCURSAL_DGI)), valor(ParametrosCodes.EFACTURA_CONNECTION_STRING),
+                valor(ParametrosCodes.EFACTURA_PATH_FIRMADOR), valor(ParametrosCodes.EFACTURA_PATH_INSTALADOR), Empresa == null ? null : Empresa.NroRegImpositivo,
+                si(ParametrosCodes.EFACTURA_USAR_DEMONIO_FIRMADOR), si(ParametrosCodes.EFACTURA_LINEAS_RESUMIDAS), si(ParametrosCodes.EFACTURA_REDONDEO_CON_IVA));
         }
 
         /// <summary>

@@ -112,6 +112,20 @@ namespace MileLio.Common.BL
             report.Print(impresora);
         }
 
+        public IEnumerable<RemitoSelectionData> GetRemitoByID(EntityID<Remito> idRemito)
+        {
+            return GetRemitosByFilter(idRemito);
+        }
+
+        /// <summary>
+        /// Anula los formularios en la apertura de caja dada o, sin ella, en la abierta del POS, sin avisar a la interfaz del shopping.
+        /// </summary>
+        public void AnularFormulario(DateTime fecha, string seriePreImpresa, long numeroPreImpresoDesde, long numeroPreImpresoHasta, EntityID<MotivoReimpresionDocumento> motivo,
+            EntityID<FormularioNumerador> formulario, EntityID<POS> pos, string comentarios, EntityID<ArqueoCaja> aperturaCaja)
+        {
+            AnularFormulario(fecha, seriePreImpresa, numeroPreImpresoDesde, numeroPreImpresoHasta, motivo, formulario, pos, comentarios, aperturaCaja, aperturaCaja != null, false);
+        }
+
         /// <summary>
         /// El numerador de la sucursal de la sesión para el tipo de documento.
         /// </summary>

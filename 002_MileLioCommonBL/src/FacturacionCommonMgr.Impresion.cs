@@ -13,6 +13,20 @@ namespace MileLio.Common.BL
     public partial class FacturacionCommonMgr
     {
         /// <summary>
+        /// La factura o nota de crédito; con conFacturaAnulacion, también la factura que la nota anula.
+        /// </summary>
+        public FacturaSelectionData GetFacturaOrNotaCredito(EntityID<Factura> facturaID, bool conFacturaAnulacion)
+        {
+            FacturaSelectionData factura = GetFactura(facturaID);
+            if (conFacturaAnulacion)
+            {
+                long? idAnulada = Context.EmptyFacturaSet.Where(x => x.IDDocumento == facturaID.ID).Select(x => x.IDFacturaAnulacion).FirstOrDefault();
+                if (idAnulada.HasValue) factura.FacturaAnulacion = GetFactura(new EntityID<Factura>(idAnulada.Value));
+            }
+            return factura;
+        }
+
+        /// <summary>
         /// El recibo con los documentos que paga.
         /// </summary>
         public List<ReciboSelectionData> GetRecibosByFilter(EntityID<Recibo> reciboID)

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 
 namespace MileLio.Commons.Utils
@@ -10,6 +11,15 @@ namespace MileLio.Commons.Utils
         public static void LogFacturacionMessage(string mensaje)
         {
             Trace.TraceInformation("Facturación: {0}", mensaje);
+        }
+
+        /// <summary>
+        /// Registra la excepción; devuelve su texto completo (con las internas) y su mensaje, para informarla.
+        /// </summary>
+        public static Tuple<string, string> LogUnhandledException(Exception ex)
+        {
+            LogUnhandledException(ex, null);
+            return Tuple.Create(ex.ToString(), ex.Message);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace MileLio.Common.Utils
     {
         public static readonly List<string[]> Enviados = new List<string[]>();
 
-        public static void SendMailToSupport(string cuerpo, string asunto, bool html)
+        public static void SendMailToSupport(string cuerpo, string asunto, bool html = false)
         {
             lock (Enviados)
                 Enviados.Add(new[] { asunto, cuerpo });

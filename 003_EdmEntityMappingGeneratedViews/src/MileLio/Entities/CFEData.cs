@@ -155,6 +155,57 @@ namespace MileLio.Entities
         private Nullable<global::System.DateTime> _fechaModificacion;
 
         [DataMember]
+        public Nullable<long> AutorizacionCAE
+        {
+            get { return _autorizacionCAE; }
+            set
+            {
+                if (_autorizacionCAE != value)
+                {
+                    ChangeTracker.RecordOriginalValue("AutorizacionCAE", _autorizacionCAE);
+                    _autorizacionCAE = value;
+                    OnPropertyChanged("AutorizacionCAE");
+                }
+            }
+        }
+
+        private Nullable<long> _autorizacionCAE;
+
+        [DataMember]
+        public string XMLGenerado
+        {
+            get { return _xMLGenerado; }
+            set
+            {
+                if (_xMLGenerado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("XMLGenerado", _xMLGenerado);
+                    _xMLGenerado = value;
+                    OnPropertyChanged("XMLGenerado");
+                }
+            }
+        }
+
+        private string _xMLGenerado;
+
+        [DataMember]
+        public long IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDSucursal;
+
+        [DataMember]
         public string CodSeguridad
         {
             get { return _codSeguridad; }
@@ -170,23 +221,6 @@ namespace MileLio.Entities
         }
 
         private string _codSeguridad;
-
-        [DataMember]
-        public string AutorizacionCAE
-        {
-            get { return _autorizacionCAE; }
-            set
-            {
-                if (_autorizacionCAE != value)
-                {
-                    ChangeTracker.RecordOriginalValue("AutorizacionCAE", _autorizacionCAE);
-                    _autorizacionCAE = value;
-                    OnPropertyChanged("AutorizacionCAE");
-                }
-            }
-        }
-
-        private string _autorizacionCAE;
 
         [DataMember]
         public Nullable<global::System.DateTime> VencimientoCAE

@@ -6,7 +6,7 @@ using MileLio.Commons.Utils;
 
 namespace MileLio.Entities
 {
-    public class FacturaSelectionData : DocumentoSelectionData<Factura>
+    public partial class FacturaSelectionData : DocumentoSelectionData<Factura>
     {
         public List<FacturaLineaSelectionData> Lineas { get; set; } = new List<FacturaLineaSelectionData>();
 

@@ -1111,6 +1111,19 @@ namespace MileLio.Entities
         }
         private ObjectQuery<Calidad> _calidadSet;
 
+        public ObjectQuery<SKUEmpresaUbicacion> EmptySKUEmpresaUbicacionSet
+        {
+            get
+            {
+                if (_emptySKUEmpresaUbicacion == null)
+                {
+                    _emptySKUEmpresaUbicacion = CreateObjectSet<SKUEmpresaUbicacion>("SKUEmpresaUbicacionSet");
+                }
+                return _emptySKUEmpresaUbicacion;
+            }
+        }
+        private ObjectQuery<SKUEmpresaUbicacion> _emptySKUEmpresaUbicacion;
+
         public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
         {
             get

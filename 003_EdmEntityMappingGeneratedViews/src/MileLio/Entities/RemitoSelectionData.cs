@@ -10,7 +10,7 @@ namespace MileLio.Entities
     /// A delivery note as the searches show it: its header, where it goes from and to, its customer,
     /// invoice, address and lines.
     /// </summary>
-    public class RemitoSelectionData : DocumentoSelectionData<Remito>
+    public partial class RemitoSelectionData : DocumentoSelectionData<Remito>
     {
         public RemitoSelectionData()
         {

@@ -1,0 +1,7 @@
+namespace MileLio.Entities
+{
+    public partial class RemitoSelectionData
+    {
+        public byte[] LogoSucursal { get; set; }
+    }
+}
