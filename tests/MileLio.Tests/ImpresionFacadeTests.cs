@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraReports.UI;
+using MileLio.Common.BL;
+using MileLio.Common.BL.Model;
+using MileLio.Commons.Exceptions;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Properties;
+using MileLio.Commons.Utils;
+using MileLio.Entities;
+using MileLio.Stubs.ImpresoraFiscal;
+using Xunit;
+
+namespace MileLio.Tests
+{
+    /// <summary>
+    /// Los trabajos de CommonFacade.14 a .18 por la fachada (etiqueta IMF).
+    /// </summary>
+    public class ImpresionFacadeTests
+    {
+        [Fact]
+        public void ElPuestoActualDelEmpleadoEsElDeSuSucursal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF1");
+            CommonFacade facade = s.Abrir();
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("SucursalEmpleadosFijosSet", new SucursalEmpleadosFijos { IDSucursal = s.Sucursal, IDEmpleado = facade.CallerUser.Empleado.IDCliente, TipoEmpleado = new TipoEmpleado { Nombre = "IMF1 Cajero" } });
+                ctx.SaveChanges();
+            }
+            Assert.Equal("IMF1 Cajero", facade.GetPuestoActualEmpleado(new EntityID<Usuario>(s.Usuario)).Nombre);
+        }
+
+        [Fact]
+        public void ElValorDeUnParametroSeLeePorCodigoOPorElParametro()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF2");
+            CommonFacade facade = s.Abrir();
+            Parametro param;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                long p = ImpresionDatos.Parametro(ctx, "IMF2");
+                ctx.AddObject("ParametroInstSet", new ParametroInst { IDParametro = p, tEntidad = (int)Entidad.Empresa, IDEntidadSistema = s.Empresa, ValorPrimitivo = "IMF2 empresa" });
+                ctx.SaveChanges();
+                param = ctx.EmptyParametroSet.Single(x => x.IDParametro == p);
+            }
+            Assert.Equal("IMF2 empresa", facade.GetValorParametro(facade.Sucursal, "IMF2", true).ValorPrimitivo);
+            Assert.Equal("IMF2 empresa", facade.GetValorParametro(param, facade.Empresa, false).ValorPrimitivo);
+        }
+
+        [Fact]
+        public void UnaFacturaFiscalTomaElNumeroQueDaLaImpresoraFiscal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF3");
+            long td = Tipo("IMF3", ModoImpresion.Fiscal, TipoDoc.Factura);
+            long formulario = ImpresionDatos.FormularioNumerador(s.Sucursal, 0);
+            long pos = PosFiscal(s, td, formulario, 7);
+            long factura = Factura(s, td);
+
+            FacturaSelectionData impresa = s.Abrir().PrintFactura(factura, new EntityID<POS>(pos));
+
+            Assert.Equal("A", impresa.SerieInterna);
+            Assert.Equal(impresa.NumeroInterno, impresa.NumeroPreImpresoFormVia1);
+            Assert.Contains(ImpresoraFiscalRegistro.Enviados, x => x.StartsWith("PrintFactura " + factura + " POS 7 ") && x.EndsWith("-> A-" + impresa.NumeroInterno));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Documento doc = ctx.EmptyDocumentoSet.Include("Formularios").Single(x => x.IDDocumento == factura);
+                Assert.Equal("A-" + impresa.NumeroInterno, Documento.GetSerieYNumero(doc.SerieInterna, doc.NumeroInterno));
+                Assert.NotNull(doc.FechaImpresion);
+                Assert.Equal(formulario, doc.Formularios.Single().IDFormulario);
+                Assert.Equal(impresa.NumeroInterno, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
+            }
+        }
+
+        [Fact]
+        public void UnaFacturaSinModoDeImpresionYaImpresaOEnUnPOSSinNumeroFiscalNoSeImprime()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF3E");
+            CommonFacade facade = s.Abrir();
+            long sinModo = Tipo("IMF3N", ModoImpresion.No_Imprimir, TipoDoc.Factura);
+            long fiscal = Tipo("IMF3F", ModoImpresion.Fiscal, TipoDoc.Factura);
+            long formulario = ImpresionDatos.FormularioNumerador(s.Sucursal, 0);
+            long pos = PosFiscal(s, fiscal, formulario, 8);
+            long posSinNumero = PosFiscal(s, fiscal, formulario, null);
+
+            var noConfigurada = Assert.Throws<BusinessException>(() => facade.PrintFactura(Factura(s, sinModo), new EntityID<POS>(pos)));
+            Assert.Equal(string.Format(Messages.ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting, "Tipo IMF3N"), noConfigurada.Message);
+
+            var sinNumeroFiscal = Assert.Throws<BusinessException>(() => facade.PrintFactura(Factura(s, fiscal), new EntityID<POS>(posSinNumero)));
+            Assert.Equal(ExceptionsMsgs.ImpresionFiscal_NumeroFiscalPosNull, sinNumeroFiscal.Message);
+
+            long factura = Factura(s, fiscal);
+            facade.PrintFactura(factura, new EntityID<POS>(pos));
+            var yaImpresa = Assert.Throws<BusinessException>(() => facade.PrintFactura(factura, new EntityID<POS>(pos)));
+            Assert.Equal(string.Format(Messages.ImpresionDocumento_DocumentoYaImpreso, "Tipo IMF3F"), yaImpresa.Message);
+        }
+
+        /// <summary>
+        /// Vale, pedido y remito sin modo de impresión no se imprimen; con modo pasan el control y
+        /// llegan a PrepareForPrint, que el sustituto de SQL Server no ejecuta.
+        /// </summary>
+        [Fact]
+        public void ValePedidoYRemitoSeImprimenSoloSiSuTipoTieneModoDeImpresion()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF4");
+            CommonFacade facade = s.Abrir();
+            var casos = new[]
+            {
+                Tuple.Create("IMF4V", TipoDoc.Vale, (Action<long, long>)((doc, pos) => facade.PrintVale(doc, pos))),
+                Tuple.Create("IMF4P", TipoDoc.Pedido, (Action<long, long>)((doc, pos) => facade.PrintPedido(new EntityID<Documento>(doc), new EntityID<POS>(pos)))),
+                Tuple.Create("IMF4R", TipoDoc.Remito, (Action<long, long>)((doc, pos) => facade.PrintRemito(doc, pos)))
+            };
+            foreach (var caso in casos)
+            {
+                long sinModo = Tipo(caso.Item1 + "N", ModoImpresion.No_Imprimir, caso.Item2);
+                long interna = Tipo(caso.Item1, ModoImpresion.Interna, caso.Item2);
+                long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(sinModo), ImpresionDatos.Mapeo(interna));
+
+                var noConfigurado = Assert.Throws<BusinessException>(() => caso.Item3(Doc(s, caso.Item2, sinModo, 1), pos));
+                Assert.Equal(string.Format(Messages.ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting, "Tipo " + caso.Item1 + "N"), noConfigurado.Message);
+
+                var enLaBase = Assert.Throws<BusinessException>(() => caso.Item3(Doc(s, caso.Item2, interna, 2), pos));
+                Assert.Contains("PrepareForPrint", enLaBase.InnerException.Message);
+            }
+
+            var noExiste = Assert.Throws<EntityNotFoundException>(() => facade.PrintPedido(new EntityID<Documento>(-48), new EntityID<POS>(1)));
+            Assert.Equal(typeof(Pedido), noExiste.EntityType);
+            Assert.Equal(-48, noExiste.ID);
+        }
+
+        /// <summary>
+        /// La reimpresión busca el documento por tipo, serie (sin importar mayúsculas) y número en la
+        /// sucursal. Lo que sigue lee el documento que acaba de escribir dentro de la transacción, y
+        /// el sustituto de SQL Server (Effort) espera ahí su propio bloqueo: se prueba hasta el motivo.
+        /// </summary>
+        [Fact]
+        public void ReimprimirBuscaElDocumentoPorSerieYNumeroEnLaSucursal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF7");
+            CommonFacade facade = s.Abrir();
+            long td = Tipo("IMF7", ModoImpresion.Interna, TipoDoc.Remito);
+            long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(td));
+            Doc(s, TipoDoc.Remito, td, 5);
+
+            var sinMotivo = Assert.Throws<EntityNotFoundException>(() => facade.ReimprimirDocumento(td, "imf7", 5, -7, pos, "IMF7 copia"));
+            Assert.Equal(typeof(MotivoReimpresionDocumento), sinMotivo.EntityType);
+
+            var noExiste = Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(td, "IMF7", 6, Motivo("IMF7"), pos, null));
+            Assert.Equal(string.Format(Messages.ImpresionDocs_DocumentoSerieNumeroNotFound, "IMF7", 6), noExiste.Message);
+        }
+
+        [Fact]
+        public void ElReporteDeCierreDeCajaSeCreaYLaVistaPreviaNoDaReporte()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF8");
+            CommonFacade facade = s.Abrir();
+            long arqueo;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var a = new ArqueoCaja { Fecha = DateTime.Today, Comentarios = "IMF8" };
+                ctx.AddObject("ArqueoCajaSet", a);
+                ctx.SaveChanges();
+                arqueo = a.IDArqueoCaja;
+            }
+            Assert.Equal("IMF8", ((IEnumerable<ArqueoCaja>)facade.CreateCierreCajaReport(new EntityID<ArqueoCaja>(arqueo)).DataSource).Single().Comentarios);
+            Assert.Null(facade.PreviewDocument<Factura>(arqueo));
+        }
+
+        [Fact]
+        public void ElSiguienteNumeroDeDocumentoSaleDelNumeradorDeLaSucursal()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF9");
+            long td = Tipo("IMF9", ModoImpresion.Interna, TipoDoc.Factura);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("SucursalNumeradorDocSet", new SucursalNumeradorDoc { IDSucursal = s.Sucursal, IDTipoDocumento = td, SerieInt = "B", NumeroInt = 9 });
+                ctx.SaveChanges();
+            }
+            Assert.Equal("B-10", s.Abrir().GetSiguienteNumeroDocumento(new EntityID<TipoDocumento>(td)).ToString());
+        }
+
+        [Fact]
+        public void UnDisenoDeReporteSeGuardaSeCambiaSeListaYSeBorra()
+        {
+            CommonFacade facade = BaseDeDatos.NuevaSesion("IMF10").Abrir();
+            var diseno = new ReporteLayout { Nombre = "IMF10 cierre", Tipo = TipoReporte.CierreCaja, Layout = "<a/>" };
+            facade.SaveReporteLayout(diseno);
+            long id;
+            using (var ctx = BaseDeDatos.Contexto())
+                id = ctx.EmptyReporteLayoutSet.Single(x => x.Nombre == "IMF10 cierre").IDReporteLayout;
+
+            facade.SaveReporteLayout(new ReporteLayout { IDReporteLayout = id, Nombre = "IMF10 cierre", Tipo = TipoReporte.CierreCaja, Layout = "<b/>" });
+            Assert.Equal("<b/>", facade.GetAllReprteLayout("IMF10", TipoReporte.CierreCaja, true, true).Single().Layout);
+            Assert.Throws<EntityNotFoundException>(() => facade.SaveReporteLayout(new ReporteLayout { IDReporteLayout = 99999910, Nombre = "IMF10 otro" }));
+
+            facade.DeleteReporteLayout(new ReporteLayout { IDReporteLayout = id });
+            Assert.Empty(facade.GetAllReprteLayout("IMF10", null, true, false));
+        }
+
+        [Fact]
+        public void LasUbicacionesActivasDeUnDepositoSeFiltranPorLosSKUsUbicados()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF12");
+            long deposito;
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                deposito = ctx.EmptyDepositoSet.Single(x => x.IDSucursal == s.Sucursal).IDDeposito;
+                var a = new DepositoUbicacion { IDDeposito = deposito, CodigoBarras = "IMF12-A" };
+                ctx.AddObject("DepositoUbicacionSet", a);
+                ctx.AddObject("DepositoUbicacionSet", new DepositoUbicacion { IDDeposito = deposito, CodigoBarras = "IMF12-B" });
+                ctx.AddObject("DepositoUbicacionSet", new DepositoUbicacion { IDDeposito = deposito, CodigoBarras = "IMF12-C", Borrado = true });
+                ctx.SaveChanges();
+                ctx.AddObject("SKUEmpresaUbicacionSet", new SKUEmpresaUbicacion { IDUbicacion = a.IDDepositoUbicacion, IDSKUEmpresa = 1212 });
+                ctx.SaveChanges();
+            }
+            CommonFacade facade = s.Abrir();
+            Assert.Equal(new[] { "IMF12-A", "IMF12-B" }, facade.GetAllDepositoUbicacionesActivas(deposito, null).Select(x => x.CodigoBarras));
+            Assert.Equal("IMF12-A", facade.GetAllDepositoUbicacionesActivas(deposito, new List<long> { 1212 }).Single().CodigoBarras);
+        }
+
+        private static long Tipo(string codigo, ModoImpresion modo, TipoDoc tipo)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var td = new TipoDocumento { Codigo = codigo, Nombre = "Tipo " + codigo, ModoImpresion = modo, Tipo = tipo };
+                ctx.AddObject("TipoDocumentoSet", td);
+                ctx.SaveChanges();
+                return td.IDTipoDocumento;
+            }
+        }
+
+        /// <summary>
+        /// Un POS con número fiscal que imprime el tipo con el plug-in de impresora fiscal.
+        /// </summary>
+        private static long PosFiscal(Sesion s, long td, long formulario, int? numeroFiscal)
+        {
+            long pos = ImpresionDatos.POS(s.Sucursal, new MapeoImpresoraLocal { IDTipoDocumento = td, NombreImpresoraSistema = "Impresora I8", IDImpresoraVirtual = formulario, IsImpresionCustomizada = true, ImplImprimible = ImpresoraFiscalRegistro.IDImprimible });
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.EmptyPOSSet.Single(x => x.IDPOS == pos).NumeroFiscal = numeroFiscal;
+                ctx.SaveChanges();
+            }
+            return pos;
+        }
+
+        private static long Factura(Sesion s, long td)
+        {
+            return Doc(s, TipoDoc.Factura, td, 0);
+        }
+
+        private static long Doc(Sesion s, TipoDoc tipo, long td, long numero)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Documento doc;
+                if (tipo == TipoDoc.Factura) doc = new Factura { IDEmpresa = s.Empresa };
+                else if (tipo == TipoDoc.Vale) doc = new Vale();
+                else if (tipo == TipoDoc.Pedido) doc = new Pedido { IDSucursalOrigen = s.Sucursal };
+                else doc = new Remito { IDEmpresa = s.Empresa, DepositoOrigen = ctx.EmptyDepositoSet.Single(x => x.IDSucursal == s.Sucursal) };
+                doc.IDTipoDocumento = td;
+                doc.IDSucursal = s.Sucursal;
+                doc.SerieInterna = "IMF7";
+                doc.NumeroInterno = numero;
+                doc.FechaDocumento = DateTime.Today;
+                ctx.AddObject("DocumentoSet", doc);
+                ctx.SaveChanges();
+                return doc.IDDocumento;
+            }
+        }
+
+        private static long Motivo(string codigo)
+        {
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var m = new MotivoReimpresionDocumento { Motivo = codigo + " motivo" };
+                ctx.AddObject("MotivoReimpresionDocumentoSet", m);
+                ctx.SaveChanges();
+                return m.IDMotivoReimpDoc;
+            }
+        }
+    }
+}
