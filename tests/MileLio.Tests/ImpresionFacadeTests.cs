@@ -73,6 +73,50 @@ namespace MileLio.Tests
             }
         }
 
+        /// <summary>
+        /// Un remito electrónico se firma con el firmador de la configuración (parámetros EFACTURA_*
+        /// de la empresa), guarda sus datos de CFE, toma la serie y el número de la firma y se imprime.
+        /// </summary>
+        [Fact]
+        public void UnRemitoElectronicoSeFirmaGuardaSuCFEYSeImprime()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF5");
+            string efactura = "Data Source=efactura;Initial Catalog=IMF5";
+            EFacturaFirmador.BaseEfactura.AgregarCAE(efactura, new EFacturaFirmador.BaseEfactura.CAE { EmpresaId = 5, TipoCFE = 181, Serie = "R", Desde = 501, Hasta = 600, NroAutorizacion = 90501, Vencimiento = DateTime.Today.AddYears(1) });
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                foreach (var p in new[] { Tuple.Create(ParametrosCodes.EFACTURA_ID_EMPRESA, "5"), Tuple.Create(ParametrosCodes.EFACTURA_COD_SUCURSAL_DGI, "1"), Tuple.Create(ParametrosCodes.EFACTURA_CONNECTION_STRING, efactura) })
+                    ctx.AddObject("ParametroInstSet", new ParametroInst { IDParametro = ImpresionDatos.Parametro(ctx, p.Item1), tEntidad = (int)Entidad.Empresa, IDEntidadSistema = s.Empresa, ValorPrimitivo = p.Item2 });
+                Empresa empresa = ctx.EmptyEmpresaSet.Single(x => x.IDEmpresa == s.Empresa);
+                empresa.NroRegImpositivo = "210000000012";
+                empresa.RazonSocial = "IMF5 SA";
+                ctx.SaveChanges();
+            }
+            long td = Tipo("IMF5", ModoImpresion.No_Imprimir, TipoDoc.Remito);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.EmptyTipoDocumentoSet.Single(x => x.IDTipoDocumento == td).tModo = (int)ModoTipoDocumento.Factura;
+                ctx.SaveChanges();
+            }
+            long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(td));
+            long remito = Doc(s, TipoDoc.Remito, td, 0);
+
+            s.Abrir().PrintRemito(remito, pos);
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                CFEData cfe = ctx.EmptyCFE_DATA.Single(x => x.IDDocumento == remito);
+                Assert.Equal(EstadoCFE.Firmado, cfe.Estado);
+                Assert.Equal(90501, cfe.AutorizacionCAE);
+                Assert.Equal(s.Sucursal, cfe.IDSucursal);
+                Assert.NotNull(cfe.XMLGenerado);
+                Assert.Equal("R-501", ctx.EmptyDocumentoSet.Where(x => x.IDDocumento == remito).Select(x => x.SerieInterna + "-" + x.NumeroInterno).Single());
+            }
+            var impreso = (RemitoSelectionData)((IEnumerable<IDocumentoSelectionData>)XtraReport.Impresiones.Last(x => x.DataSource is IEnumerable<IDocumentoSelectionData> l && l.Single().ID == remito).DataSource).Single();
+            Assert.Equal(181, impreso.CFEData.TipoCFE);
+            Assert.Equal("R-501", impreso.SerieYNroInterno);
+        }
+
         [Fact]
         public void UnaFacturaSinModoDeImpresionYaImpresaOEnUnPOSSinNumeroFiscalNoSeImprime()
         {
@@ -254,7 +298,7 @@ namespace MileLio.Tests
             using (var ctx = BaseDeDatos.Contexto())
             {
                 Documento doc;
-                if (tipo == TipoDoc.Factura) doc = new Factura { IDEmpresa = s.Empresa };
+                if (tipo == TipoDoc.Factura) doc = new Factura { IDEmpresa = s.Empresa, IDMoneda = ctx.EmptyEmpresaSet.Single(x => x.IDEmpresa == s.Empresa).IDMonedaLocal };
                 else if (tipo == TipoDoc.Vale) doc = new Vale();
                 else if (tipo == TipoDoc.Pedido) doc = new Pedido { IDSucursalOrigen = s.Sucursal };
                 else doc = new Remito { IDEmpresa = s.Empresa, DepositoOrigen = ctx.EmptyDepositoSet.Single(x => x.IDSucursal == s.Sucursal) };
