@@ -169,11 +169,8 @@ namespace MileLio.Tests
             long idDocumento;
             using (var ctx = BaseDeDatos.Contexto())
             {
-                foreach (var par in new[] { Tuple.Create(ParametrosCodes.EFACTURA_ID_EMPRESA, "7"), Tuple.Create(ParametrosCodes.EFACTURA_MAIL_EMISOR, "e@ord.test"),
-                    Tuple.Create(ParametrosCodes.EFACTURA_COD_SUCURSAL_DGI, "2"), Tuple.Create(ParametrosCodes.EFACTURA_CONNECTION_STRING, "ORD-CFE"),
-                    Tuple.Create(ParametrosCodes.EFACTURA_PATH_FIRMADOR, "/f"), Tuple.Create(ParametrosCodes.EFACTURA_PATH_INSTALADOR, "/i"),
-                    Tuple.Create(ParametrosCodes.EFACTURA_RUT_EMPRESA, "210000000012"), Tuple.Create(ParametrosCodes.EFACTURA_USAR_DEMONIO, "N"),
-                    Tuple.Create(ParametrosCodes.EFACTURA_LINEAS_RESUMIDAS, "N"), Tuple.Create(ParametrosCodes.EFACTURA_REDONDEO_CON_IVA, "N") })
+                foreach (var par in new[] { Tuple.Create(ParametrosCodes.EFACTURA_ID_EMPRESA, "7"), Tuple.Create(ParametrosCodes.EFACTURA_COD_SUCURSAL_DGI, "2"),
+                    Tuple.Create(ParametrosCodes.EFACTURA_CONNECTION_STRING, "ORD-CFE") })
                     ctx.AddObject("ParametroInstSet", new ParametroInst { IDParametro = ImpresionDatos.Parametro(ctx, par.Item1), tEntidad = (int)Entidad.Sucursal, IDEntidadSistema = s.Sucursal, ValorPrimitivo = par.Item2 });
                 var factura = new Factura { IDTipoDocumento = ImpresionDatos.TipoDocumento("ORD-CFE", ModoImpresion.Interna), IDSucursal = s.Sucursal, SerieInterna = "A", NumeroInterno = 1, FechaDocumento = DateTime.Today };
                 ctx.AddObject("DocumentoSet", factura);
