@@ -43,7 +43,7 @@ namespace MileLio.Common.BL
                 query = query.Where(x => x.IDTipoDocumento == tipoDoc.IDTipoDocumento);
             if (moneda != null)
                 query = query.Where(x => x.IDMoneda == moneda.IDMoneda);
-            query = DocumentosDelPeriodo(query, fechaDesde, fechaHasta);
+            query = DelPeriodo(query, fechaDesde, fechaHasta);
             if (!string.IsNullOrEmpty(serie))
                 query = query.Where(x => x.SerieInterna == serie);
             if (numero.HasValue)
@@ -98,7 +98,7 @@ namespace MileLio.Common.BL
                 long idEmpresa = Empresa.IDEmpresa;
                 query = query.Where(x => x.IDEmpresa == idEmpresa);
             }
-            query = DocumentosDelPeriodo(query, fechaDesde, fechaHasta);
+            query = DelPeriodo(query, fechaDesde, fechaHasta);
             return query.OrderBy(x => x.IDDocumento).Select(x => x.IDDocumento).ToList();
         }
 
@@ -112,21 +112,6 @@ namespace MileLio.Common.BL
                 throw new EntityNotFoundException(typeof(ArqueoValorCaja), arqueoValorID.ID);
             valor.MontoTeorico = valorTeo;
             valor.MontoReal = valorReal;
-        }
-
-        private static IQueryable<T> DocumentosDelPeriodo<T>(IQueryable<T> query, DateTime? fechaDesde, DateTime? fechaHasta) where T : Documento
-        {
-            if (fechaDesde.HasValue)
-            {
-                DateTime desde = fechaDesde.Value.Date;
-                query = query.Where(x => x.FechaDocumento >= desde);
-            }
-            if (fechaHasta.HasValue)
-            {
-                DateTime hasta = fechaHasta.Value.Date.AddDays(1);
-                query = query.Where(x => x.FechaDocumento < hasta);
-            }
-            return query;
         }
     }
 }

@@ -398,9 +398,9 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// The invoices dated from the first day to the last one, both whole; a missing bound doesn't filter.
+        /// The documents dated from the first day to the last one, both whole; a missing bound doesn't filter.
         /// </summary>
-        private static IQueryable<Factura> DelPeriodo(IQueryable<Factura> query, DateTime? fechaDesde, DateTime? fechaHasta)
+        private static IQueryable<T> DelPeriodo<T>(IQueryable<T> query, DateTime? fechaDesde, DateTime? fechaHasta) where T : Documento
         {
             if (fechaDesde.HasValue)
             {

@@ -101,16 +101,7 @@ namespace MileLio.Common.BL
                 query = query.Where(x => x.IDCliente == idCliente.ID);
             if (idProveedor != null)
                 query = query.Where(x => x.IDProveedor == idProveedor.ID);
-            if (desde.HasValue)
-            {
-                DateTime d = desde.Value.Date;
-                query = query.Where(x => x.FechaDocumento >= d);
-            }
-            if (hasta.HasValue)
-            {
-                DateTime h = hasta.Value.Date.AddDays(1);
-                query = query.Where(x => x.FechaDocumento < h);
-            }
+            query = DelPeriodo(query, desde, hasta);
             if (idMoneda != null)
                 query = query.Where(x => x.IDMoneda == idMoneda.ID);
             if (idArqueo != null)
