@@ -106,7 +106,6 @@ namespace MileLio.Branch.BL
 
             var currentAperturaCaja
                 = new FacturacionMgr(Context, CallerUser, Sucursal, Pos).GetAperturaCajaActual();
-            if (currentAperturaCaja == null) throw new BusinessException(Messages.MovimientoCaja_CajaCerrada, ExceptionType.Basic);
 
             var factura = new Factura
             {

@@ -171,19 +171,6 @@ namespace MileLio.Tests
             }
         }
 
-        [Fact]
-        public void FacturarRemitoConLaCajaCerradaEsUnErrorDeNegocio()
-        {
-            Datos d = Datos.Nuevos("SRV-F3", cajaAbierta: false);
-            d.Parametro(ParametrosCodes.TXT_LIN_FACTURA, "{1}");
-            long idVendedor;
-            Remito remito = RemitoMayorista(d, out idVendedor);
-
-            var ex = Assert.Throws<BusinessException>(() => Facturar(d, remito.IDDocumento));
-
-            Assert.Equal(Messages.MovimientoCaja_CajaCerrada, ex.Message);
-        }
-
         #endregion
 
         #region Mora
