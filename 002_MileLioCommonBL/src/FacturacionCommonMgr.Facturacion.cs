@@ -215,7 +215,8 @@ namespace MileLio.Common.BL
             var idsPos = facturas.Where(x => x.IDPOS.HasValue).Select(x => x.IDPOS.Value).Distinct().ToList();
             var tipos = Context.EmptyTipoDocumentoSet.Where(x => idsTipo.Contains(x.IDTipoDocumento)).ToDictionary(x => x.IDTipoDocumento);
             var monedas = Context.EmptyMonedaSet.Where(x => idsMoneda.Contains(x.IDMoneda)).ToDictionary(x => x.IDMoneda);
-            var sucursales = Context.EmptySucursalSet.Where(x => idsSucursal.Contains(x.IDSucursal)).ToDictionary(x => x.IDSucursal, x => x.Nombre);
+            var sucursales = Context.EmptySucursalSet.Where(x => idsSucursal.Contains(x.IDSucursal))
+                .Select(x => new { x.IDSucursal, x.Nombre, EmpresaNombre = x.Empresa.Nombre, x.Empresa.NroRegImpositivo }).ToDictionary(x => x.IDSucursal);
             var clientes = Context.EmptyClienteSet.Where(x => idsCliente.Contains(x.IDCliente)).ToDictionary(x => x.IDCliente, x => x.Nombre);
             var poses = Context.EmptyPOSSet.Where(x => idsPos.Contains(x.IDPOS)).ToDictionary(x => x.IDPOS, x => x.Numero);
             var lineas = Context.EmptyFacturaLineaSet.Where(x => ids.Contains(x.IDFacura)).OrderBy(x => x.IDFacturaLinea).ToList().ToLookup(x => x.IDFacura);
@@ -230,11 +231,11 @@ namespace MileLio.Common.BL
                 Moneda moneda = null;
                 if (f.IDMoneda.HasValue)
                     monedas.TryGetValue(f.IDMoneda.Value, out moneda);
-                string cliente = null, sucursal = null;
+                string cliente = null;
                 int numeroPos = 0;
                 if (f.IDCliente.HasValue)
                     clientes.TryGetValue(f.IDCliente.Value, out cliente);
-                sucursales.TryGetValue(f.IDSucursal, out sucursal);
+                var sucursal = sucursales.ContainsKey(f.IDSucursal) ? sucursales[f.IDSucursal] : null;
                 if (f.IDPOS.HasValue)
                     poses.TryGetValue(f.IDPOS.Value, out numeroPos);
                 return new FacturaSelectionData
@@ -256,7 +257,9 @@ namespace MileLio.Common.BL
                     Moneda = moneda == null ? null : moneda.Codigo,
                     MonedaCodigo = moneda == null ? null : moneda.Codigo,
                     MonedaSimbolo = moneda == null ? null : moneda.Simbolo,
-                    SucursalNombre = sucursal,
+                    SucursalNombre = sucursal == null ? null : sucursal.Nombre,
+                    EmpresaNombre = sucursal == null ? null : sucursal.EmpresaNombre,
+                    NroRegImpositivoSucursal = sucursal == null ? null : sucursal.NroRegImpositivo,
                     ClienteString = cliente,
                     NumRegImpositivo = f.NumRegImpositivo,
                     Direccion = f.Direccion,

@@ -81,23 +81,7 @@ namespace MileLio.Tests
         public void UnRemitoElectronicoSeFirmaGuardaSuCFEYSeImprime()
         {
             Sesion s = BaseDeDatos.NuevaSesion("IMF5");
-            string efactura = "Data Source=efactura;Initial Catalog=IMF5";
-            EFacturaFirmador.BaseEfactura.AgregarCAE(efactura, new EFacturaFirmador.BaseEfactura.CAE { EmpresaId = 5, TipoCFE = 181, Serie = "R", Desde = 501, Hasta = 600, NroAutorizacion = 90501, Vencimiento = DateTime.Today.AddYears(1) });
-            using (var ctx = BaseDeDatos.Contexto())
-            {
-                foreach (var p in new[] { Tuple.Create(ParametrosCodes.EFACTURA_ID_EMPRESA, "5"), Tuple.Create(ParametrosCodes.EFACTURA_COD_SUCURSAL_DGI, "1"), Tuple.Create(ParametrosCodes.EFACTURA_CONNECTION_STRING, efactura) })
-                    ctx.AddObject("ParametroInstSet", new ParametroInst { IDParametro = ImpresionDatos.Parametro(ctx, p.Item1), tEntidad = (int)Entidad.Empresa, IDEntidadSistema = s.Empresa, ValorPrimitivo = p.Item2 });
-                Empresa empresa = ctx.EmptyEmpresaSet.Single(x => x.IDEmpresa == s.Empresa);
-                empresa.NroRegImpositivo = "210000000012";
-                empresa.RazonSocial = "IMF5 SA";
-                ctx.SaveChanges();
-            }
-            long td = Tipo("IMF5", ModoImpresion.No_Imprimir, TipoDoc.Remito);
-            using (var ctx = BaseDeDatos.Contexto())
-            {
-                ctx.EmptyTipoDocumentoSet.Single(x => x.IDTipoDocumento == td).tModo = (int)ModoTipoDocumento.Factura;
-                ctx.SaveChanges();
-            }
+            long td = TipoElectronico(s, "IMF5", 181, "R", TipoDoc.Remito);
             long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(td));
             long remito = Doc(s, TipoDoc.Remito, td, 0);
 
@@ -115,6 +99,22 @@ namespace MileLio.Tests
             var impreso = (RemitoSelectionData)((IEnumerable<IDocumentoSelectionData>)XtraReport.Impresiones.Last(x => x.DataSource is IEnumerable<IDocumentoSelectionData> l && l.Single().ID == remito).DataSource).Single();
             Assert.Equal(181, impreso.CFEData.TipoCFE);
             Assert.Equal("R-501", impreso.SerieYNroInterno);
+        }
+
+        /// <summary>
+        /// Una factura electrónica se firma con el RUT de la empresa de su sucursal como emisor.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaElectronicaSeFirmaConElRUTDeLaEmpresa()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF3C");
+            long td = TipoElectronico(s, "IMF3C", 101, "T", TipoDoc.Factura);
+            long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(td));
+
+            FacturaSelectionData impresa = s.Abrir().PrintFactura(Factura(s, td), new EntityID<POS>(pos));
+
+            Assert.Equal("210000000012", impresa.NroRegImpositivoSucursal);
+            Assert.Equal(90501, impresa.CFEData.AutorizacionCAE);
         }
 
         [Fact]
@@ -261,6 +261,32 @@ namespace MileLio.Tests
             CommonFacade facade = s.Abrir();
             Assert.Equal(new[] { "IMF12-A", "IMF12-B" }, facade.GetAllDepositoUbicacionesActivas(deposito, null).Select(x => x.CodigoBarras));
             Assert.Equal("IMF12-A", facade.GetAllDepositoUbicacionesActivas(deposito, new List<long> { 1212 }).Single().CodigoBarras);
+        }
+
+        /// <summary>
+        /// Un tipo de documento electrónico de la sucursal, con el firmador configurado (parámetros EFACTURA_*
+        /// de la empresa y su RUT) y un CAE vigente de la serie dada desde el número 501.
+        /// </summary>
+        private static long TipoElectronico(Sesion s, string codigo, short tipoCFE, string serie, TipoDoc tipo)
+        {
+            string efactura = "Data Source=efactura;Initial Catalog=" + codigo;
+            EFacturaFirmador.BaseEfactura.AgregarCAE(efactura, new EFacturaFirmador.BaseEfactura.CAE { EmpresaId = 5, TipoCFE = tipoCFE, Serie = serie, Desde = 501, Hasta = 600, NroAutorizacion = 90501, Vencimiento = DateTime.Today.AddYears(1) });
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                foreach (var p in new[] { Tuple.Create(ParametrosCodes.EFACTURA_ID_EMPRESA, "5"), Tuple.Create(ParametrosCodes.EFACTURA_COD_SUCURSAL_DGI, "1"), Tuple.Create(ParametrosCodes.EFACTURA_CONNECTION_STRING, efactura) })
+                    ctx.AddObject("ParametroInstSet", new ParametroInst { IDParametro = ImpresionDatos.Parametro(ctx, p.Item1), tEntidad = (int)Entidad.Empresa, IDEntidadSistema = s.Empresa, ValorPrimitivo = p.Item2 });
+                Empresa empresa = ctx.EmptyEmpresaSet.Single(x => x.IDEmpresa == s.Empresa);
+                empresa.NroRegImpositivo = "210000000012";
+                empresa.RazonSocial = codigo + " SA";
+                ctx.SaveChanges();
+            }
+            long td = Tipo(codigo, ModoImpresion.No_Imprimir, tipo);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.EmptyTipoDocumentoSet.Single(x => x.IDTipoDocumento == td).tModo = (int)ModoTipoDocumento.Factura;
+                ctx.SaveChanges();
+            }
+            return td;
         }
 
         private static long Tipo(string codigo, ModoImpresion modo, TipoDoc tipo)
