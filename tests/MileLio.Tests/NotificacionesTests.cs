@@ -517,18 +517,7 @@ namespace MileLio.Tests
         }
 
         #endregion
-            #region Notificaciones (el facade que las llama, CommonFacade.18.cs, aún no está en la compilación)
-
-        private static T ConManager<T>(CommonFacade facade, Func<NotificacionesCommonMgr, T> trabajo)
-        {
-            using (var ctx = BaseDeDatos.Contexto())
-            {
-                ctx.CallerUser = facade.CallerUser;
-                T resultado = trabajo(new NotificacionesCommonMgr(ctx, facade.CallerUser, facade.Empresa, facade.Sucursal));
-                ctx.SaveChanges();
-                return resultado;
-            }
-        }
+        #region Notificaciones
 
         [Fact]
         public void UnMensajeAlAreaSeTomaSeCierraSeReabreYSeReasignaDesdeLaBandeja()
@@ -536,22 +525,22 @@ namespace MileLio.Tests
             Sesion s = BaseDeDatos.NuevaSesion("N9N1");
             CommonFacade facade = s.Abrir();
             long area = facade.CallerUser.Empleado.Areas.Single().IDArea;
-            ConManager(facade, m => { m.CreateNotifiacionMensaje(TipoDestinatarioMensaje.Area, "N9N1", "Revisar stock", s.Empresa, s.Sucursal, null, null, area, null); return 0; });
+            facade.CreateNotificacionMensaje(TipoDestinatarioMensaje.Area, "N9N1", "Revisar stock", s.Empresa, s.Sucursal, null, null, area, null);
 
-            long id = ConManager(facade, m => m.GetNotificacionesInbox(NotificationFilterType.Area, DateTime.Today, DateTime.Today, false)).Single().ID;
-            Assert.Equal(1, ConManager(facade, m => m.GetNotificacionesInboxCount()));
-            Assert.Empty(ConManager(facade, m => m.GetNotificacionesInbox(NotificationFilterType.Sucursal, null, null, false)));
+            long id = facade.GetNotificacionesInbox(NotificationFilterType.Area, DateTime.Today, DateTime.Today, false).Single().ID;
+            Assert.Equal(1, facade.CountNewNotifications());
+            Assert.Empty(facade.GetNotificacionesInbox(NotificationFilterType.Sucursal, null, null, false));
 
-            Assert.Equal(s.Usuario, ConManager(facade, m => m.TomarNotificacion(id)).IDUsuarioAsignado);
-            Assert.Equal(0, ConManager(facade, m => m.GetNotificacionesInboxCount()));
-            Assert.Equal(EstadoNotificacion.Cerrada, ConManager(facade, m => NotificacionesCommonMgr.CreateSelectionDataFromNotificacion(m.CerrarNotificacion(id, "hecho"))).Estado);
-            Assert.Empty(ConManager(facade, m => m.GetNotificacionesInbox(NotificationFilterType.Todas, null, null, false)));
-            Assert.Single(ConManager(facade, m => m.GetNotificacionesInbox(NotificationFilterType.Todas, null, null, true)));
-            Assert.Equal(EstadoNotificacion.EnProceso, ConManager(facade, m => m.ReabrirNotificacion(id, "falta")).Estado);
-            Assert.Equal(EstadoNotificacion.Nueva, ConManager(facade, m => m.NotificationUsuarioAsignadoChanged(id, null, "a otro")).Estado);
+            facade.TomarNotificacion(id);
+            Assert.Equal(0, facade.CountNewNotifications());
+            Assert.Equal(EstadoNotificacion.Cerrada, facade.CerrarNotificacion(id, "hecho").Estado);
+            Assert.Empty(facade.GetNotificacionesInbox(NotificationFilterType.Todas, null, null, false));
+            Assert.Single(facade.GetNotificacionesInbox(NotificationFilterType.Todas, null, null, true));
+            Assert.Equal(EstadoNotificacion.EnProceso, facade.ReabrirNotificacion(id, "falta").Estado);
+            Assert.Equal(EstadoNotificacion.Nueva, facade.NotificationUsuarioAsignadoChanged(id, null, "a otro").Estado);
 
-            Assert.Equal(id, ConManager(facade, m => m.GetNotificacionesOutbox(NotificationFilterType.Area, null, null)).Single().ID);
-            Assert.Equal(id, ConManager(facade, m => m.GetLastNNotificaciones(1)).Single().ID);
+            Assert.Equal(id, facade.GetNotificacionesOutbox(NotificationFilterType.Area, null, null).Single().ID);
+            Assert.Equal(id, facade.GetLastNNotificaciones(1).Single().ID);
             using (var ctx = BaseDeDatos.Contexto())
                 Assert.Equal(4, ctx.CreateObjectSet<NotificacionAccion>("NotificacionAccionSet").Count(x => x.IDNotificacion == id));
         }
@@ -561,14 +550,14 @@ namespace MileLio.Tests
         {
             Sesion s = BaseDeDatos.NuevaSesion("N9N2");
             CommonFacade facade = s.Abrir();
-            ConManager(facade, m => { m.CreateNotifiacionMensaje(TipoDestinatarioMensaje.Usuario, "N9N2", "Hola", s.Empresa, s.Sucursal, null, s.Usuario, null, null); return 0; });
-            long id = ConManager(facade, m => m.GetNotificacionesInbox(NotificationFilterType.Asignadas, null, null, false)).Single().ID;
+            facade.CreateNotificacionMensaje(TipoDestinatarioMensaje.Usuario, "N9N2", "Hola", s.Empresa, s.Sucursal, null, s.Usuario, null, null);
+            long id = facade.GetNotificacionesInbox(NotificationFilterType.Asignadas, null, null, false).Single().ID;
 
-            Assert.Throws<BusinessException>(() => ConManager(facade, m => m.ReabrirNotificacion(id, null)));
-            ConManager(facade, m => m.CerrarNotificacion(id, null));
-            Assert.Throws<BusinessException>(() => ConManager(facade, m => m.CerrarNotificacion(id, null)));
-            Assert.Throws<BusinessException>(() => ConManager(facade, m => m.TomarNotificacion(id)));
-            Assert.Equal(typeof(Notificacion), Assert.Throws<EntityNotFoundException>(() => ConManager(facade, m => m.TomarNotificacion(-1))).EntityType);
+            Assert.Throws<BusinessException>(() => facade.ReabrirNotificacion(id, null));
+            facade.CerrarNotificacion(id, null);
+            Assert.Throws<BusinessException>(() => facade.CerrarNotificacion(id, null));
+            Assert.Throws<BusinessException>(() => facade.TomarNotificacion(id));
+            Assert.Equal(typeof(Notificacion), Assert.Throws<EntityNotFoundException>(() => facade.TomarNotificacion(-1)).EntityType);
         }
 
         #endregion
