@@ -350,11 +350,11 @@ namespace MileLio.Tests
         public void GetPromocionesQueUilizanVariableNegocioBuscaEnLosTresTextosSinMayusculas()
         {
             Sesion s = BaseDeDatos.NuevaSesion("SRV-P1");
-            Agregar("PromocionSet", new Promocion { Nombre = "SRV-P1 condición", TextoCondicion = "srvpunometa > 10", TextoAccion = "5", IDEmpresa = s.Empresa });
-            Agregar("PromocionSet", new Promocion { Nombre = "SRV-P1 acción", TextoCondicion = "VERDADERO", TextoAccion = "SRVPUNOMETA * 2", IDEmpresa = s.Empresa });
+            Agregar("PromocionSet", new Promocion { Nombre = "SRV-P1 condición", TextoCondicion = "srvp_unometa > 10", TextoAccion = "5", IDEmpresa = s.Empresa });
+            Agregar("PromocionSet", new Promocion { Nombre = "SRV-P1 acción", TextoCondicion = "VERDADERO", TextoAccion = "SRVP_UNOMETA * 2", IDEmpresa = s.Empresa });
             Agregar("PromocionSet", new Promocion { Nombre = "SRV-P1 otra", TextoCondicion = "VERDADERO", TextoAccion = "1", IDEmpresa = s.Empresa });
 
-            var nombres = Servidor(s).GetPromocionesQueUilizanVariableNegocio("SrvPUnoMeta");
+            var nombres = Servidor(s).GetPromocionesQueUilizanVariableNegocio("SrvP_UnoMeta");
 
             Assert.Equal(new[] { "SRV-P1 acción", "SRV-P1 condición" }, nombres.OrderBy(x => x));
         }
