@@ -8,6 +8,7 @@ namespace MileLio.Entities
 
     [DataContract(IsReference=true)]
     [KnownType(typeof(Factura))]
+    [KnownType(typeof(Moneda))]
     [KnownType(typeof(PlanPagos))]
     [KnownType(typeof(PromocionFinanciera))]
     [KnownType(typeof(TipoMedioPago))]
@@ -323,6 +324,13 @@ namespace MileLio.Entities
                 if (_iDMoneda != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing)
+                    {
+                        if (Moneda != null && Moneda.IDMoneda != value)
+                        {
+                            Moneda = null;
+                        }
+                    }
                     _iDMoneda = value;
                     OnPropertyChanged("IDMoneda");
                 }
@@ -436,6 +444,27 @@ namespace MileLio.Entities
 
         private PromocionFinanciera _promocionFinanciera;
 
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _moneda;
+                    _moneda = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupMoneda(previousValue);
+                        OnNavigationPropertyChanged("Moneda");
+                    }
+                }
+            }
+        }
+
+        private Moneda _moneda;
+
         #endregion
 
         #region Change Tracking
@@ -524,6 +553,7 @@ namespace MileLio.Entities
             TipoMedioPago = null;
             PlanPagos = null;
             PromocionFinanciera = null;
+            Moneda = null;
         }
 
         #endregion
@@ -646,6 +676,34 @@ namespace MileLio.Entities
                 if (PromocionFinanciera != null && !PromocionFinanciera.ChangeTracker.ChangeTrackingEnabled)
                 {
                     PromocionFinanciera.StartTracking();
+                }
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda")
+                    && (((Moneda)ChangeTracker.OriginalValues["Moneda"]) == Moneda))
+                {
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                }
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Moneda.StartTracking();
                 }
             }
         }

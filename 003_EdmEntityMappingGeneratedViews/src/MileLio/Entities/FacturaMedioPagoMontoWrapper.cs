@@ -24,7 +24,7 @@ namespace MileLio.Entities
 
         public override string ToString()
         {
-            return (FMP.TipoMPago == TipoMPago.Puntos) ? string.Format("{0:0,#.##} ptos.", Monto) : string.Format(Moneda.Simbolo + " {0:0,0.00}", Monto);
+            return (FMP.TipoMPago == TipoMPago.Puntos) ? string.Format("{0:#,0.##} ptos.", Monto) : string.Format(Moneda.Simbolo + " {0:#,0.00}", Monto);
         }
     }
 }

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(FacturaTerceros))]
     [KnownType(typeof(Orden))]
     [KnownType(typeof(OrdenEntregaParcialSKU))]
     [KnownType(typeof(Proveedor))]
@@ -231,6 +232,30 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public Nullable<long> IDFacturaTerceros
+        {
+            get { return _iDFacturaTerceros; }
+            set
+            {
+                if (_iDFacturaTerceros != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaTerceros", _iDFacturaTerceros);
+                    if (!IsDeserializing)
+                    {
+                        if (FacturaTerceros != null && FacturaTerceros.IDFacturaTerceros != value)
+                        {
+                            FacturaTerceros = null;
+                        }
+                    }
+                    _iDFacturaTerceros = value;
+                    OnPropertyChanged("IDFacturaTerceros");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFacturaTerceros;
+
         #endregion
 
         #region Navigation Properties
@@ -312,6 +337,27 @@ namespace MileLio.Entities
         }
 
         private TrackableCollection<OrdenEntregaParcialSKU> _sKUs;
+
+        [DataMember]
+        public FacturaTerceros FacturaTerceros
+        {
+            get { return _facturaTerceros; }
+            set
+            {
+                if (!ReferenceEquals(_facturaTerceros, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _facturaTerceros;
+                    _facturaTerceros = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupFacturaTerceros(previousValue);
+                        OnNavigationPropertyChanged("FacturaTerceros");
+                    }
+                }
+            }
+        }
+
+        private FacturaTerceros _facturaTerceros;
 
         #endregion
 
@@ -400,6 +446,7 @@ namespace MileLio.Entities
             Orden = null;
             Proveedor = null;
             SKUs.Clear();
+            FacturaTerceros = null;
         }
 
         #endregion
@@ -503,6 +550,42 @@ namespace MileLio.Entities
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
                     }
+                }
+            }
+        }
+
+        private void FixupFacturaTerceros(FacturaTerceros previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.EntregasParciales.Contains(this))
+            {
+                previousValue.EntregasParciales.Remove(this);
+            }
+            if (FacturaTerceros != null)
+            {
+                if (!FacturaTerceros.EntregasParciales.Contains(this))
+                {
+                    FacturaTerceros.EntregasParciales.Add(this);
+                }
+                IDFacturaTerceros = FacturaTerceros.IDFacturaTerceros;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FacturaTerceros")
+                    && (((FacturaTerceros)ChangeTracker.OriginalValues["FacturaTerceros"]) == FacturaTerceros))
+                {
+                    ChangeTracker.OriginalValues.Remove("FacturaTerceros");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("FacturaTerceros", previousValue);
+                }
+                if (FacturaTerceros != null && !FacturaTerceros.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    FacturaTerceros.StartTracking();
                 }
             }
         }

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(FacturaTercerosLinea))]
     [KnownType(typeof(OrdenEntregaParcial))]
     [KnownType(typeof(SKUEmpresa))]
     public partial class OrdenEntregaParcialSKU : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
@@ -213,6 +214,30 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaModificacion;
 
+        [DataMember]
+        public Nullable<long> IDFacturaTercerosLinea
+        {
+            get { return _iDFacturaTercerosLinea; }
+            set
+            {
+                if (_iDFacturaTercerosLinea != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaTercerosLinea", _iDFacturaTercerosLinea);
+                    if (!IsDeserializing)
+                    {
+                        if (FacturaTercerosLinea != null && FacturaTercerosLinea.IDFacturaTercerosLinea != value)
+                        {
+                            FacturaTercerosLinea = null;
+                        }
+                    }
+                    _iDFacturaTercerosLinea = value;
+                    OnPropertyChanged("IDFacturaTercerosLinea");
+                }
+            }
+        }
+
+        private Nullable<long> _iDFacturaTercerosLinea;
+
         #endregion
 
         #region Navigation Properties
@@ -258,6 +283,27 @@ namespace MileLio.Entities
         }
 
         private SKUEmpresa _sKUEmpresa;
+
+        [DataMember]
+        public FacturaTercerosLinea FacturaTercerosLinea
+        {
+            get { return _facturaTercerosLinea; }
+            set
+            {
+                if (!ReferenceEquals(_facturaTercerosLinea, value))
+                {
+                    var previousValue = ChangeTracker.ManualPropertySet ? null : _facturaTercerosLinea;
+                    _facturaTercerosLinea = value;
+                    if (!ChangeTracker.ManualPropertySet)
+                    {
+                        FixupFacturaTercerosLinea(previousValue);
+                        OnNavigationPropertyChanged("FacturaTercerosLinea");
+                    }
+                }
+            }
+        }
+
+        private FacturaTercerosLinea _facturaTercerosLinea;
 
         #endregion
 
@@ -345,6 +391,7 @@ namespace MileLio.Entities
         {
             EntregaParcial = null;
             SKUEmpresa = null;
+            FacturaTercerosLinea = null;
         }
 
         #endregion
@@ -411,6 +458,42 @@ namespace MileLio.Entities
                 if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled)
                 {
                     SKUEmpresa.StartTracking();
+                }
+            }
+        }
+
+        private void FixupFacturaTercerosLinea(FacturaTercerosLinea previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (previousValue != null && previousValue.EntregasParcialesSKUs.Contains(this))
+            {
+                previousValue.EntregasParcialesSKUs.Remove(this);
+            }
+            if (FacturaTercerosLinea != null)
+            {
+                if (!FacturaTercerosLinea.EntregasParcialesSKUs.Contains(this))
+                {
+                    FacturaTercerosLinea.EntregasParcialesSKUs.Add(this);
+                }
+                IDFacturaTercerosLinea = FacturaTercerosLinea.IDFacturaTercerosLinea;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FacturaTercerosLinea")
+                    && (((FacturaTercerosLinea)ChangeTracker.OriginalValues["FacturaTercerosLinea"]) == FacturaTercerosLinea))
+                {
+                    ChangeTracker.OriginalValues.Remove("FacturaTercerosLinea");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("FacturaTercerosLinea", previousValue);
+                }
+                if (FacturaTercerosLinea != null && !FacturaTercerosLinea.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    FacturaTercerosLinea.StartTracking();
                 }
             }
         }

@@ -7,6 +7,7 @@ namespace MileLio.Entities
     using MileLio.Commons.Interfaces;
 
     [DataContract(IsReference=true)]
+    [KnownType(typeof(FacturaTerceros))]
     public partial class Proveedor : IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
     {
         #region Primitive Properties
@@ -218,6 +219,42 @@ namespace MileLio.Entities
 
         #region Navigation Properties
 
+        [DataMember]
+        public TrackableCollection<FacturaTerceros> FacturasTerceros
+        {
+            get
+            {
+                if (_facturasTerceros == null)
+                {
+                    _facturasTerceros = new TrackableCollection<FacturaTerceros>();
+                    _facturasTerceros.CollectionChanged += FixupFacturasTerceros;
+                }
+                return _facturasTerceros;
+            }
+            set
+            {
+                if (!ReferenceEquals(_facturasTerceros, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_facturasTerceros != null)
+                    {
+                        _facturasTerceros.CollectionChanged -= FixupFacturasTerceros;
+                    }
+                    _facturasTerceros = value;
+                    if (_facturasTerceros != null)
+                    {
+                        _facturasTerceros.CollectionChanged += FixupFacturasTerceros;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FacturasTerceros");
+                }
+            }
+        }
+
+        private TrackableCollection<FacturaTerceros> _facturasTerceros;
+
         #endregion
 
         #region Change Tracking
@@ -302,11 +339,49 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            FacturasTerceros.Clear();
         }
 
         #endregion
 
         #region Association Fixup
+
+        private void FixupFacturasTerceros(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FacturaTerceros item in e.NewItems)
+                {
+                    item.Proveedor = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("FacturasTerceros", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FacturaTerceros item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Proveedor, this))
+                    {
+                        item.Proveedor = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("FacturasTerceros", item);
+                    }
+                }
+            }
+        }
 
         #endregion
 

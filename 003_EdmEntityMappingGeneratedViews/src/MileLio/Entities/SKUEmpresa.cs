@@ -10,6 +10,7 @@ namespace MileLio.Entities
     [KnownType(typeof(Calidad))]
     [KnownType(typeof(CodigoBarra))]
     [KnownType(typeof(Costo))]
+    [KnownType(typeof(FacturaTercerosLinea))]
     [KnownType(typeof(PrecioSKU))]
     [KnownType(typeof(ProductoEmpresa))]
     [KnownType(typeof(PropiedadProducto))]
@@ -579,6 +580,42 @@ namespace MileLio.Entities
 
         private TrackableCollection<PropiedadProducto> _propiedades;
 
+        [DataMember]
+        public TrackableCollection<FacturaTercerosLinea> FacturasTercerosLineas
+        {
+            get
+            {
+                if (_facturasTercerosLineas == null)
+                {
+                    _facturasTercerosLineas = new TrackableCollection<FacturaTercerosLinea>();
+                    _facturasTercerosLineas.CollectionChanged += FixupFacturasTercerosLineas;
+                }
+                return _facturasTercerosLineas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_facturasTercerosLineas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_facturasTercerosLineas != null)
+                    {
+                        _facturasTercerosLineas.CollectionChanged -= FixupFacturasTercerosLineas;
+                    }
+                    _facturasTercerosLineas = value;
+                    if (_facturasTercerosLineas != null)
+                    {
+                        _facturasTercerosLineas.CollectionChanged += FixupFacturasTercerosLineas;
+                    }
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FacturasTercerosLineas");
+                }
+            }
+        }
+
+        private TrackableCollection<FacturaTercerosLinea> _facturasTercerosLineas;
+
         #endregion
 
         #region Change Tracking
@@ -672,6 +709,7 @@ namespace MileLio.Entities
             Costo = null;
             UnidadVentas = null;
             Propiedades.Clear();
+            FacturasTercerosLineas.Clear();
         }
 
         #endregion
@@ -972,6 +1010,43 @@ namespace MileLio.Entities
                     if (ChangeTracker.ChangeTrackingEnabled)
                     {
                         ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupFacturasTercerosLineas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+            if (e.NewItems != null)
+            {
+                foreach (FacturaTercerosLinea item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("FacturasTercerosLineas", item);
+                    }
+                }
+            }
+            if (e.OldItems != null)
+            {
+                foreach (FacturaTercerosLinea item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this))
+                    {
+                        item.SKUEmpresa = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("FacturasTercerosLineas", item);
                     }
                 }
             }
