@@ -19,6 +19,7 @@ namespace MileLio.Stubs.SqlServerEffort
 
         public SqlServerEffortConfiguration()
         {
+            AddInterceptor(new EffortTransaccionAmbiente());
             Loaded += (sender, e) =>
             {
                 e.AddDependencyResolver(new SingletonDependencyResolver<DbProviderFactory>(EffortProviderFactory.Instance, InvariantName), true);

@@ -175,11 +175,10 @@ namespace MileLio.Tests
 
         /// <summary>
         /// La reimpresión busca el documento por tipo, serie (sin importar mayúsculas) y número en la
-        /// sucursal. Lo que sigue lee el documento que acaba de escribir dentro de la transacción, y
-        /// el sustituto de SQL Server (Effort) espera ahí su propio bloqueo: se prueba hasta el motivo.
+        /// sucursal, registra la reimpresión y vuelve a imprimir el documento.
         /// </summary>
         [Fact]
-        public void ReimprimirBuscaElDocumentoPorSerieYNumeroEnLaSucursal()
+        public void ReimprimirBuscaElDocumentoPorSerieYNumeroEnLaSucursalYLoVuelveAImprimir()
         {
             Sesion s = BaseDeDatos.NuevaSesion("IMF7");
             CommonFacade facade = s.Abrir();
@@ -192,6 +191,12 @@ namespace MileLio.Tests
 
             var noExiste = Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(td, "IMF7", 6, Motivo("IMF7"), pos, null));
             Assert.Equal(string.Format(Messages.ImpresionDocs_DocumentoSerieNumeroNotFound, "IMF7", 6), noExiste.Message);
+
+            facade.ReimprimirDocumento(td, "imf7", 5, Motivo("IMF7"), pos, "IMF7 copia");
+
+            using (var ctx = BaseDeDatos.Contexto())
+                Assert.Equal("IMF7 copia", ctx.CreateObjectSet<ReimpresionDocumento>("ReimpresionDocumentoSet").Single(x => x.Documento.SerieInterna == "IMF7" && x.Documento.IDSucursal == s.Sucursal).Comentario);
+            Assert.Contains(XtraReport.Impresiones, x => x.DataSource is IEnumerable<IDocumentoSelectionData> l && l.Single().SerieInterna == "IMF7");
         }
 
         [Fact]
