@@ -322,7 +322,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void CreaValesSueltosYPorCSVAunSinVencimientoYLosMarcaImpresos()
+        public void CreaValesSueltosYPorCSVYLosMarcaImpresos()
         {
             Sesion s = BaseDeDatos.NuevaSesion("CMP13");
             CommonFacade facade = s.Abrir();
@@ -332,7 +332,7 @@ namespace MileLio.Tests
             var idTipo = new EntityID<TipoDocumento>(tipo.IDTipoDocumento);
 
             facade.CrearVale(new EntityID<ClienteRetail>(cliente.IDCliente), moneda, 50m, idTipo, "suelto", "CMP13-S", null, null, s.Empresa);
-            facade.CrearValePorCSV(new List<ValeSelectionData> { new ValeSelectionData { ClienteDocumento = "CMP13-1", MontoIVAInc = 30, SucursalCodigo = "CMP13-S" } }, moneda, idTipo);
+            facade.CrearValePorCSV(new List<ValeSelectionData> { new ValeSelectionData { ClienteDocumento = "CMP13-1", MontoIVAInc = 30, SucursalCodigo = "CMP13-S", Vencimiento = DateTime.Today.AddDays(30) } }, moneda, idTipo);
             List<Vale> vales;
             using (var ctx = BaseDeDatos.Contexto())
                 vales = ctx.EmptyValeSet.Where(x => x.IDTipoDocumento == tipo.IDTipoDocumento).OrderBy(x => x.IDDocumento).ToList();
@@ -340,7 +340,7 @@ namespace MileLio.Tests
             facade.SetFechaImpresionVales(new List<long> { impreso }, DateTime.Today);
 
             Assert.Equal(new[] { 50m, 30m }, vales.Select(x => x.MontoIVAInc));
-            Assert.All(vales, x => Assert.Equal(DateTime.Today.AddDays(15), x.Vencimiento));
+            Assert.Equal(new DateTime?[] { DateTime.Today.AddDays(15), DateTime.Today.AddDays(30) }, vales.Select(x => x.Vencimiento));
             using (var ctx = BaseDeDatos.Contexto())
                 Assert.Equal(DateTime.Today, ctx.EmptyValeSet.Single(x => x.IDDocumento == impreso).FechaImpresion);
             var sinEmpresa = new CommonFacade(s.Usuario, null, null);
