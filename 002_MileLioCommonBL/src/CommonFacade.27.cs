@@ -726,7 +726,7 @@ namespace MileLio.Common.BL
                     // Takes the highest NumeroEmpleado; for example, existing numbers 3, 7 and 12
                     // give 12. First throws when there are no employees, and that case, like any
                     // other query failure, returns 0.
-                    long lastNumber = Convert.ToInt64(context.EmptyEmpleadoSet.OrderByDescending(x => x.NumeroEmpleado).Select(x => x.NumeroEmpleado).First());
+                    long lastNumber = context.EmptyEmpleadoSet.OrderByDescending(x => x.NumeroEmpleado).Select(x => x.NumeroEmpleado).First();
                     return lastNumber;
                 }
                 catch (Exception)

@@ -23,7 +23,9 @@ namespace MileLio.Common.BL
             if (!StringUtils.IsNullOrWhiteSpace(codigoBarrasOrNumeroEmpleado))
             {
                 var conCodigo = usuarios.Where(u => u.CodigoBarras == codigoBarrasOrNumeroEmpleado).Select(u => u.Empleado.IDCliente);
-                query = query.Where(x => x.NumeroEmpleado == codigoBarrasOrNumeroEmpleado || conCodigo.Contains(x.IDCliente));
+                int numero;
+                bool esNumero = int.TryParse(codigoBarrasOrNumeroEmpleado, out numero);
+                query = query.Where(x => (esNumero && x.NumeroEmpleado == numero) || conCodigo.Contains(x.IDCliente));
             }
             if (!StringUtils.IsNullOrWhiteSpace(nombre))
                 query = query.Where(x => x.Nombre.Contains(nombre));

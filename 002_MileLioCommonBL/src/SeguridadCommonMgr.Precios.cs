@@ -60,7 +60,9 @@ namespace MileLio.Common.BL
             if (!string.IsNullOrWhiteSpace(nombreUsuarioOrNroEmpleadoOrCodigoBarras))
             {
                 string texto = nombreUsuarioOrNroEmpleadoOrCodigoBarras.Trim();
-                query = query.Where(x => x.NombreUsuario == texto || x.CodigoBarras == texto || x.Empleado.NumeroEmpleado == texto);
+                int numero;
+                bool esNumero = int.TryParse(texto, out numero);
+                query = query.Where(x => x.NombreUsuario == texto || x.CodigoBarras == texto || (esNumero && x.Empleado.NumeroEmpleado == numero));
             }
             if (!string.IsNullOrWhiteSpace(nombre))
                 query = query.Where(x => x.Empleado.Nombre.Contains(nombre));
@@ -73,7 +75,7 @@ namespace MileLio.Common.BL
                 CodigoBarras = x.CodigoBarras,
                 Nombre = x.Empleado.Nombre,
                 Apellido = x.Empleado.Apellido,
-                NumeroEmpleado = x.Empleado.NumeroEmpleado,
+                NumeroEmpleado = (int?)x.Empleado.NumeroEmpleado,
                 Habilitado = !x.Borrado
             }).ToList();
         }

@@ -256,7 +256,7 @@ namespace MileLio.Tests
         public void LeeUnEmpleadoConSuEmpresaDocumentoCategoriaYDirecciones()
         {
             Sesion s = BaseDeDatos.NuevaSesion("C11-EM1");
-            long id = NuevoEmpleado(s, "C11-EM1", "Ana", "EM1-1", true).IDCliente;
+            long id = NuevoEmpleado(s, "C11-EM1", "Ana", 9111, true).IDCliente;
 
             var empleado = s.Abrir().GetEmpleadoByID(id);
 
@@ -272,9 +272,9 @@ namespace MileLio.Tests
         {
             Sesion s = BaseDeDatos.NuevaSesion("C11-EM2");
             CommonFacade facade = s.Abrir();
-            var ana = NuevoEmpleado(s, "C11-EM2x", "Ana", "EM2-1", true);
-            var beto = NuevoEmpleado(s, "C11-EM2x", "Beto", "EM2-2", true);
-            NuevoEmpleado(s, "C11-EM2x", "Caro", "EM2-3", false);
+            var ana = NuevoEmpleado(s, "C11-EM2x", "Ana", 9211, true);
+            var beto = NuevoEmpleado(s, "C11-EM2x", "Beto", 9212, true);
+            NuevoEmpleado(s, "C11-EM2x", "Caro", 9213, false);
             Zona zona;
             long idCajero;
             using (var ctx = BaseDeDatos.Contexto())
@@ -299,10 +299,10 @@ namespace MileLio.Tests
 
             Assert.Equal(new[] { "Ana", "Beto" }, buscar(null, null, null, null, null, null, null, true));
             Assert.Equal(new[] { "Ana", "Beto", "Caro" }, buscar(null, null, null, null, null, null, null, false));
-            Assert.Equal(new[] { "Beto" }, buscar("EM2-2", null, null, null, null, null, null, true));
+            Assert.Equal(new[] { "Beto" }, buscar("9212", null, null, null, null, null, null, true));
             Assert.Equal(new[] { "Ana" }, buscar("C11-EM2-CB", null, null, null, null, null, null, true));
             Assert.Equal(new[] { "Beto" }, buscar(null, "et", null, null, null, null, null, true));
-            Assert.Equal(new[] { "Caro" }, buscar(null, null, "EM2-3", null, null, null, null, false));
+            Assert.Equal(new[] { "Caro" }, buscar(null, null, "EM2x-9213", null, null, null, null, false));
             Assert.Equal(new[] { "Ana" }, buscar(null, null, null, "EM2-an", null, null, null, true));
             Assert.Equal(new[] { "Ana" }, buscar(null, null, null, null, idCajero, null, null, true));
             Assert.Equal(new[] { "Beto" }, buscar(null, null, null, null, null, true, null, true));
@@ -352,7 +352,7 @@ namespace MileLio.Tests
         {
             Sesion s = BaseDeDatos.NuevaSesion("C11-EM4");
             Sesion otra = BaseDeDatos.NuevaSesion("C11-EM4b");
-            long idEmpleado = NuevoEmpleado(s, "C11-EM4", "Ana", "EM4-1", true).IDCliente;
+            long idEmpleado = NuevoEmpleado(s, "C11-EM4", "Ana", 9241, true).IDCliente;
             using (var ctx = BaseDeDatos.Contexto())
             {
                 var cajero = new TipoEmpleado { Nombre = "Cajero" };
@@ -379,7 +379,7 @@ namespace MileLio.Tests
         {
             Sesion s = BaseDeDatos.NuevaSesion("C11-EM5");
             CommonFacade facade = s.Abrir();
-            long id = NuevoEmpleado(s, "C11-EM5", "Ana", "EM5-1", true).IDCliente;
+            long id = NuevoEmpleado(s, "C11-EM5", "Ana", 9251, true).IDCliente;
 
             facade.DeleteEmpleado(new EntityID<Cliente>(id));
 
@@ -388,7 +388,7 @@ namespace MileLio.Tests
             Assert.Equal(typeof(Empleado), Assert.Throws<EntityNotFoundException>(() => facade.DeleteEmpleado(new EntityID<Cliente>(NuevoClienteRetail("C11-EM5").IDCliente))).EntityType);
         }
 
-        private static Empleado NuevoEmpleado(Sesion s, string codigo, string nombre, string numero, bool habilitado)
+        private static Empleado NuevoEmpleado(Sesion s, string codigo, string nombre, int numero, bool habilitado)
         {
             using (var ctx = BaseDeDatos.Contexto())
             {
@@ -397,7 +397,7 @@ namespace MileLio.Tests
                     Nombre = nombre,
                     Apellido = codigo,
                     NumeroEmpleado = numero,
-                    DocumentoIdentidad = numero,
+                    DocumentoIdentidad = codigo + "-" + numero,
                     EmpleadoHabilitado = habilitado,
                     IDEmpresa = s.Empresa,
                     TipoDocIdentidad = new TipoDocumentoIdentidad { Nombre = "CI" },

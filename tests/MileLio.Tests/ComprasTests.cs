@@ -370,12 +370,13 @@ namespace MileLio.Tests
         #region Empleados, arqueos, formularios y temporadas
 
         [Fact]
-        public void ElUltimoNumeroDeEmpleadoQueNoEsNumeroDaCero()
+        public void ElUltimoNumeroDeEmpleadoEsElMayorComoNumero()
         {
             Sesion s = BaseDeDatos.NuevaSesion("CMP15");
-            Agregar("ClienteSet", new Empleado { Nombre = "Leo", Apellido = "CMP15", NumeroEmpleado = "zzzCMP15" });
+            Agregar("ClienteSet", new Empleado { Nombre = "Leo", Apellido = "CMP15", NumeroEmpleado = 900000012 });
+            Agregar("ClienteSet", new Empleado { Nombre = "Ema", Apellido = "CMP15", NumeroEmpleado = 90000007 });
 
-            Assert.Equal(0, s.Abrir().GetLastNumberEmp());
+            Assert.Equal(900000012, s.Abrir().GetLastNumberEmp());
         }
 
         [Fact]

@@ -345,14 +345,14 @@ namespace MileLio.Tests
         {
             Sesion s = BaseDeDatos.NuevaSesion("L7S3");
             CommonFacade facade = s.Abrir();
-            Usuario usuario = Agregar("UsuarioSet", new Usuario { NombreUsuario = "L7S3-u", CodigoBarras = "L7S3-CB", Empleado = new Empleado { Nombre = "Beto", Apellido = "L7S3-Apellido", NumeroEmpleado = "L7S3-77" } });
+            Usuario usuario = Agregar("UsuarioSet", new Usuario { NombreUsuario = "L7S3-u", CodigoBarras = "L7S3-CB", Empleado = new Empleado { Nombre = "Beto", Apellido = "L7S3-Apellido", NumeroEmpleado = 7377 } });
             Agregar("UsuarioSet", new Usuario { NombreUsuario = "L7S3-baja", Borrado = true });
 
-            Assert.Equal("L7S3-u", facade.GetUsuariosByFilters(null, "L7S3-77", null, null, true).Single().NombreUsuario);
+            Assert.Equal("L7S3-u", facade.GetUsuariosByFilters(null, "7377", null, null, true).Single().NombreUsuario);
             Assert.Equal("L7S3-u", facade.GetUsuariosByFilters(null, "L7S3-CB", null, null, true).Single().NombreUsuario);
             var porApellido = facade.GetUsuariosByFilters(null, null, "Beto", "L7S3-Ap", true).Single();
             Assert.Equal(usuario.IDUsuario, porApellido.ID);
-            Assert.Equal("L7S3-77", porApellido.NumeroEmpleado);
+            Assert.Equal(7377, porApellido.NumeroEmpleado);
             Assert.Empty(facade.GetUsuariosByFilters(null, "L7S3-baja", null, null, true));
             Assert.False(facade.GetUsuariosByFilters(null, "L7S3-baja", null, null, false).Single().Habilitado);
         }

@@ -56,7 +56,7 @@ namespace MileLio.Entities
         private bool _empleadoHabilitado;
 
         [DataMember]
-        public string NumeroEmpleado
+        public int NumeroEmpleado
         {
             get { return _numeroEmpleado; }
             set
@@ -70,7 +70,7 @@ namespace MileLio.Entities
             }
         }
 
-        private string _numeroEmpleado;
+        private int _numeroEmpleado;
 
         #endregion
 

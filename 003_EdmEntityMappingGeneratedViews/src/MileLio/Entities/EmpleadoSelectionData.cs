@@ -5,7 +5,7 @@ namespace MileLio.Entities
     /// </summary>
     public class EmpleadoSelectionData : EntitySelectionData<Empleado>
     {
-        public string NumeroEmpleado { get; set; }
+        public int NumeroEmpleado { get; set; }
 
         public string Nombre { get; set; }
 

@@ -8,7 +8,7 @@ namespace MileLio.Entities
         public string NombreUsuario { get; set; }
         public string Nombre { get; set; }
         public string Apellido { get; set; }
-        public string NumeroEmpleado { get; set; }
+        public int? NumeroEmpleado { get; set; }
         public string CodigoBarras { get; set; }
         public bool Habilitado { get; set; }
     }
