@@ -123,19 +123,7 @@ namespace MileLio.Common.BL
                 query = query.Where(x => Context.EmptyReciboDocumentoPagoSet.Any(p => p.IDRecibo == x.IDDocumento && p.IDDocumentoPago == idFactura));
             }
             return query.OrderByDescending(x => x.FechaDocumento).ThenByDescending(x => x.NumeroInterno)
-                .Select(x => new ReciboSelectionData
-                {
-                    ID = x.IDDocumento,
-                    IDTipoDocumento = x.IDTipoDocumento,
-                    TipoDocumentoNombre = x.TipoDocumento.Nombre,
-                    IDSucursal = x.IDSucursal,
-                    SucursalNombre = x.Sucursal.Nombre,
-                    ClienteID = x.IDCliente,
-                    SerieInterna = x.SerieInterna,
-                    NumeroInterno = x.NumeroInterno,
-                    FechaDocumento = x.FechaDocumento,
-                    MontoTotal = x.MontoTotal
-                }).ToList();
+                .Select(AReciboSelectionData).ToList();
         }
 
         #endregion

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Text;
 using DevExpress.XtraReports.UI;
 using MileLio.Commons.Exceptions;
@@ -27,27 +29,32 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
+        /// Los datos de cabecera de un recibo, leídos en la consulta.
+        /// </summary>
+        private static readonly Expression<Func<Recibo, ReciboSelectionData>> AReciboSelectionData = x => new ReciboSelectionData
+        {
+            ID = x.IDDocumento,
+            IDTipoDocumento = x.IDTipoDocumento,
+            TipoDocumentoNombre = x.TipoDocumento.Nombre,
+            TipoDocumentoEsDevolucion = x.TipoDocumento.EsDevolucion,
+            IDSucursal = x.IDSucursal,
+            SucursalNombre = x.Sucursal.Nombre,
+            ClienteID = x.IDCliente,
+            SerieInterna = x.SerieInterna,
+            NumeroInterno = x.NumeroInterno,
+            FechaDocumento = x.FechaDocumento,
+            FechaImpresion = x.FechaImpresion,
+            MontoTotal = x.MontoTotal
+        };
+
+        /// <summary>
         /// El recibo con los documentos que paga.
         /// </summary>
         public List<ReciboSelectionData> GetRecibosByFilter(EntityID<Recibo> reciboID)
         {
             List<ReciboSelectionData> recibos = Context.EmptyReciboSet
                 .Where(x => x.IDDocumento == reciboID.ID)
-                .Select(x => new ReciboSelectionData
-                {
-                    ID = x.IDDocumento,
-                    IDTipoDocumento = x.IDTipoDocumento,
-                    TipoDocumentoNombre = x.TipoDocumento.Nombre,
-                    TipoDocumentoEsDevolucion = x.TipoDocumento.EsDevolucion,
-                    IDSucursal = x.IDSucursal,
-                    SucursalNombre = x.Sucursal.Nombre,
-                    ClienteID = x.IDCliente,
-                    SerieInterna = x.SerieInterna,
-                    NumeroInterno = x.NumeroInterno,
-                    FechaDocumento = x.FechaDocumento,
-                    FechaImpresion = x.FechaImpresion,
-                    MontoTotal = x.MontoTotal
-                }).ToList();
+                .Select(AReciboSelectionData).ToList();
 
             foreach (ReciboSelectionData recibo in recibos)
             {
