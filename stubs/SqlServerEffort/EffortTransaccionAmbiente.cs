@@ -15,7 +15,7 @@ namespace MileLio.Stubs.SqlServerEffort
 {
     internal class EffortTransaccionAmbiente : IDbConnectionInterceptor, IDbTransactionInterceptor
     {
-        private const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+        private static readonly FieldInfo TransaccionSistema = typeof(EffortTransaction).GetField("systemTransaction", BindingFlags.NonPublic | BindingFlags.Instance);
 
         private static readonly ConcurrentDictionary<string, NMemory.Transactions.Transaction> TransaccionesAmbiente =
             (ConcurrentDictionary<string, NMemory.Transactions.Transaction>)typeof(NMemory.Transactions.Transaction).Assembly
@@ -24,7 +24,7 @@ namespace MileLio.Stubs.SqlServerEffort
         private static System.Transactions.Transaction Sistema(DbTransaction transaction)
         {
             var effort = transaction as EffortTransaction;
-            return effort == null ? null : (System.Transactions.Transaction)typeof(EffortTransaction).GetField("systemTransaction", Privado).GetValue(effort);
+            return effort == null ? null : (System.Transactions.Transaction)TransaccionSistema.GetValue(effort);
         }
 
         public void BeganTransaction(DbConnection connection, BeginTransactionInterceptionContext interceptionContext)
