@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Brilania.PromocionesCommons;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL
 {

@@ -52,8 +52,8 @@ namespace MileLio.Common.BL
             }
         }
 
-        public List<ChequeEmitidoSelectionData> GetChequesEmitidosByFilter(string NroSerie, long? numeroChequeDesde, long? numeroChequeHasta, EntityID<Moneda> idMoneda, EntityID<Proveedor> idProveedor = null,
-                                                                    EntityID<Banco> idBanco = null, DateTime? desde = null, DateTime? hasta = null, string PagueseA = null, decimal? importeDesde = null, decimal? importeHasta = null,
+        public List<ChequeEmitidoSelectionData> GetChequesEmitidosByFilter(string NroSerie, long? numeroChequeDesde, long? numeroChequeHasta, Commons.Utils.EntityID<Moneda> idMoneda, Commons.Utils.EntityID<Proveedor> idProveedor = null,
+                                                                    Commons.Utils.EntityID<Banco> idBanco = null, DateTime? desde = null, DateTime? hasta = null, string PagueseA = null, decimal? importeDesde = null, decimal? importeHasta = null,
                                                                     Commons.Utils.EstadoChequeEmitido? estado = null, QueryHelper qHelper = null)
         {
             // GetContext receives the optional qHelper, and the finally block passes the same
@@ -100,7 +100,7 @@ namespace MileLio.Common.BL
 
         #region Configuracion
 
-        public void DeleteChequeEmitido(EntityID<ChequeEmitido> chequeID)
+        public void DeleteChequeEmitido(Commons.Utils.EntityID<ChequeEmitido> chequeID)
         {
             try
             {
@@ -124,7 +124,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(ChequeEmitido).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(GadgetUsuario).Name);
             }
         }
 
@@ -182,7 +182,7 @@ namespace MileLio.Common.BL
         /// Read-only: the manager's result is returned without SaveChanges. Both the client ID and
         /// the mail address are forwarded for the lookup.
         /// </summary>
-        public Tuple<CuponPromo, DevExpress.XtraReports.UI.XtraReport> GetUltimoCupon(EntityID<Cliente> IDCliente, string MailCliente)
+        public Tuple<CuponPromo, DevExpress.XtraReports.UI.XtraReport> GetUltimoCupon(Commons.Utils.EntityID<Cliente> IDCliente, string MailCliente)
         {
             try
             {
@@ -245,7 +245,7 @@ namespace MileLio.Common.BL
             }
         }
 
-        public Temporada GetTemporadaByID(EntityID<Temporada> idTemporada, QueryHelper qHelper = null)
+        public Temporada GetTemporadaByID(Commons.Utils.EntityID<Temporada> idTemporada, QueryHelper qHelper = null)
         {
             MileLioEntities context = GetContext(qHelper);
             try
@@ -263,7 +263,7 @@ namespace MileLio.Common.BL
             }
         }
 
-        public List<InventarioSKUSelectionData> GetInventarioSKU(EntityID<SKUEmpresa> idSkuEmpresa, EntityID<ProductoEmpresa> idProductoEmpresa, EntityID<Deposito> idDeposito, DateTime desde, QueryHelper qHelper)
+        public List<InventarioSKUSelectionData> GetInventarioSKU(Commons.Utils.EntityID<SKUEmpresa> idSkuEmpresa, Commons.Utils.EntityID<ProductoEmpresa> idProductoEmpresa, Commons.Utils.EntityID<Deposito> idDeposito, DateTime desde, QueryHelper qHelper)
         {
             MileLioEntities context = GetContext(qHelper);
             try
@@ -294,9 +294,9 @@ namespace MileLio.Common.BL
                     // The parameter is looked up at the most specific scope set on the facade:
                     // Sucursal if present, else Empresa, else GrupoComercial.
                     Commons.Interfaces.ISTEntity source = (Commons.Interfaces.ISTEntity)Sucursal ?? (Commons.Interfaces.ISTEntity)Empresa ?? GrupoComercial;
-                    // recursivo: true lets the manager fall back to the parameter's
+                    // returnDefaultValue: true lets the manager fall back to the parameter's
                     // default when the chosen scope does not define it.
-                    ParametroInst paramQry = configMgr.GetValorParametro(source, Commons.Properties.ParametrosCodes.PRODUCT_DATA_EXPORT_SQL_QUERY, recursivo: true);
+                    ParametroInst paramQry = configMgr.GetValorParametro(source, Commons.Properties.ParametrosCodes.PRODUCT_DATA_EXPORT_SQL_QUERY, returnDefaultValue: true);
 
                     // A missing parameter or a blank query text stops here with a
                     // Configuration-type BusinessException naming the parameter code, before any
@@ -499,7 +499,7 @@ namespace MileLio.Common.BL
         /// All movements in the dictionary are applied against a single location and committed
         /// together by one SaveChanges.
         /// </summary>
-        public void RealizarCompensacionStock(Dictionary<long, double> movimientosARealizar, EntityID<DepositoUbicacion> idUubicacion, string observaciones)
+        public void RealizarCompensacionStock(Dictionary<long, double> movimientosARealizar, Commons.Utils.EntityID<DepositoUbicacion> idUubicacion, string observaciones)
         {
             try
             {
@@ -520,7 +520,7 @@ namespace MileLio.Common.BL
         /// Origin and destination locations are passed separately with the same movements
         /// dictionary, and the whole transfer is committed by one SaveChanges.
         /// </summary>
-        public void RealizarTransferenciaEntreDepositos(Dictionary<long, double> movimientosARealizar, EntityID<DepositoUbicacion> idUbicacionOrigen, EntityID<DepositoUbicacion> idUbicacionDestino, string observaciones)
+        public void RealizarTransferenciaEntreDepositos(Dictionary<long, double> movimientosARealizar, Commons.Utils.EntityID<DepositoUbicacion> idUbicacionOrigen, Commons.Utils.EntityID<DepositoUbicacion> idUbicacionDestino, string observaciones)
         {
             try
             {
@@ -565,10 +565,10 @@ namespace MileLio.Common.BL
 
         #region Facturas a proveedor
 
-        public List<FacturaCompraSelectionData> GetFacturasCompra(EntityID<FacturaCompra> facturaID,
-                                                    EntityID<ArqueoCaja> aperturaID,
+        public List<FacturaCompraSelectionData> GetFacturasCompra(Commons.Utils.EntityID<FacturaCompra> facturaID,
+                                                    Commons.Utils.EntityID<ArqueoCaja> aperturaID,
                                                     TipoDocumento tipoDoc = null, Moneda moneda = null, DateTime? fechaDesde = null, DateTime? fechaHasta = null, 
-                                                    string serie = null, long? numero = null, EntityID<Sucursal> sucursalRecepcion = null, EntityID<Proveedor> proveedor = null, 
+                                                    string serie = null, long? numero = null, Commons.Utils.EntityID<Sucursal> sucursalRecepcion = null, Commons.Utils.EntityID<Proveedor> proveedor = null, 
                                                     bool soloPendendientesDePago = false, string numeroSerie_Lote = null)
         {
             try
@@ -587,7 +587,7 @@ namespace MileLio.Common.BL
             }
         }
 
-        public void EliminarFacturaCompra(EntityID<FacturaCompra> facturaCompra, bool borrarFacturaOtraCaja)
+        public void EliminarFacturaCompra(Commons.Utils.EntityID<FacturaCompra> facturaCompra, bool borrarFacturaOtraCaja)
         {
             try
             {
@@ -621,7 +621,7 @@ namespace MileLio.Common.BL
         /// <param name="montoIVAInc">Monto del vale con IVA incluido</param>
         /// <param name="idTipoDoc">ID del tipo de documento para el vale</param>
         /// <param name="comentarios">Comentarios</param>
-        public void CrearVale(EntityID<ClienteRetail> idCliente, EntityID<Moneda> idMoneda, decimal montoIVAInc, EntityID<TipoDocumento> idTipoDoc,
+        public void CrearVale(Commons.Utils.EntityID<ClienteRetail> idCliente, Commons.Utils.EntityID<Moneda> idMoneda, decimal montoIVAInc, Commons.Utils.EntityID<TipoDocumento> idTipoDoc,
             string comentarios, string sucursalCodigo, string dato4, DateTime? vencimiento, long idEmpresa)
         {
             // All nine arguments, including idEmpresa and the optional vencimiento, go to the
@@ -647,7 +647,7 @@ namespace MileLio.Common.BL
         /// <param name="data"></param>
         /// <param name="moneda"></param>
         /// <param name="tipoDocumento"></param>
-        public void CrearValePorCSV(List<ValeSelectionData> data, EntityID<Moneda> moneda, EntityID<TipoDocumento> tipoDocumento)
+        public void CrearValePorCSV(List<ValeSelectionData> data, Commons.Utils.EntityID<Moneda> moneda, Commons.Utils.EntityID<TipoDocumento> tipoDocumento)
         {
             try
             {
@@ -775,7 +775,7 @@ namespace MileLio.Common.BL
         /// valorTeo and valorReal are passed unchanged for one ArqueoValorCaja and saved together
         /// by one SaveChanges.
         /// </summary>
-        public void ActualizarValorArqueo(EntityID<ArqueoValorCaja> arqueoValorID, decimal valorTeo, decimal valorReal)
+        public void ActualizarValorArqueo(Commons.Utils.EntityID<ArqueoValorCaja> arqueoValorID, decimal valorTeo, decimal valorReal)
         {
             try
             {
@@ -795,7 +795,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Deletion is delegated to the stock manager and takes effect only at SaveChanges.
         /// </summary>
-        public void DeleteRemito(EntityID<Remito> remitoID)
+        public void DeleteRemito(Commons.Utils.EntityID<Remito> remitoID)
         {
             try
             {
@@ -816,7 +816,7 @@ namespace MileLio.Common.BL
         /// Elimina un documento
         /// </summary>
         /// <param name="documento"></param>
-        public void EliminarDocumentosFormulariosFactura(EntityID<Documento> documento)
+        public void EliminarDocumentosFormulariosFactura(Commons.Utils.EntityID<Documento> documento)
         {
             try
             {

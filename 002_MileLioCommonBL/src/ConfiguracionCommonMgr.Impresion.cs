@@ -14,11 +14,11 @@ namespace MileLio.Common.BL
 {
     public partial class ConfiguracionCommonMgr
     {
-        public ParametroInst GetValorParametro(ISTEntity entity, string codParametro, bool recursivo)
+        public ParametroInst GetValorParametro(ISTEntity entity, string codParametro, bool returnDefaultValue)
         {
             Parametro param = Context.EmptyParametroSet.Where(x => x.Codigo == codParametro).FirstOrDefault();
             if (param == null) return null;
-            return GetValorParametro(param, entity, recursivo);
+            return GetValorParametro(param, entity, returnDefaultValue);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MileLio.Commons.Exceptions;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL
 {

@@ -1,5 +1,6 @@
 using System;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL
 {

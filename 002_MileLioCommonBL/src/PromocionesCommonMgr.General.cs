@@ -1,5 +1,6 @@
 using System.Linq;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL
 {

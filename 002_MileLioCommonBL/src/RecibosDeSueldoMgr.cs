@@ -1,6 +1,7 @@
 using System.Linq;
 using MileLio.Commons.Exceptions;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL
 {

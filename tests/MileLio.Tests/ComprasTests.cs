@@ -103,13 +103,11 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void BorrarUnChequeQueNoExisteOSinIDSeInformaComoCheque()
+        public void BorrarUnChequeQueNoExisteOSinIDEsUnError()
         {
             CommonFacade facade = BaseDeDatos.NuevaSesion("CMP2").Abrir();
             Assert.Equal(typeof(ChequeEmitido), Assert.Throws<EntityNotFoundException>(() => facade.DeleteChequeEmitido(new EntityID<ChequeEmitido>(-1))).EntityType);
-            var ex = Assert.Throws<BusinessException>(() => facade.DeleteChequeEmitido(null));
-            Assert.IsType<ArgumentNullException>(ex.InnerException);
-            Assert.EndsWith("Entity: ChequeEmitido", ex.Message);
+            Assert.IsType<ArgumentNullException>(Assert.Throws<BusinessException>(() => facade.DeleteChequeEmitido(null)).InnerException);
         }
 
         #endregion

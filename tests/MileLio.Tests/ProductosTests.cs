@@ -3,6 +3,7 @@ using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Entities;
 using Xunit;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Tests
 {

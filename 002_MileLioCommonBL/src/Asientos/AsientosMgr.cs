@@ -4,6 +4,7 @@ using System.Linq;
 using AsientosCommon;
 using MileLio.Commons.Exceptions;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL.Asientos.Contables
 {

@@ -1,5 +1,6 @@
 using MileLio.Commons.Interfaces;
 using MileLio.Entities;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL.Utils
 {
