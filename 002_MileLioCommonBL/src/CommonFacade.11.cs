@@ -174,7 +174,7 @@ namespace MileLio.Common.BL
         {
             try
             {
-                string connectionToUse = (tipoConexion == TipoConexion.Servidor) ? GetMainServerConnectionString() : null;
+                string connectionToUse = (tipoConexion == TipoConexion.MainServer) ? GetMainServerConnectionString() : null;
 
                 using (var context = CreateNewContext(connectionToUse))
                 {

@@ -44,14 +44,14 @@ namespace MileLio.Common.BL
                 // Without a CajaAcumula on the Pos there is no register to look up, so the call
                 // fails with a functional BusinessException. Because it is thrown inside the try,
                 // it still passes through HandleException like any other error.
-                if (Pos.IDCajaAcumula == null)
+                if (Pos.CajaAcumula == null)
                 {
                     throw new BusinessException(Commons.Properties.ExceptionsMsgs.PosWithoutCaja, ExceptionType.ErrorFunctional);
                 }
                 // Asks for the latest arqueo of type Cierre for the Pos's CajaAcumula, using
                 // DateTime.Now as the cut-off date. The cut-off is read at the moment of the call,
                 // so two calls made at different times can return different arqueos.
-                return new FacturacionCommonMgr(context, this.CallerUser, this.Empresa, this.Sucursal).GetUltimoArqueoCajaAntesDeFecha(TipoArqueo.Cierre, Pos.IDCajaAcumula.Value, DateTime.Now);
+                return new FacturacionCommonMgr(context, this.CallerUser, this.Empresa, this.Sucursal).GetUltimoArqueoCajaAntesDeFecha(TipoArqueo.Cierre, Pos.CajaAcumula.GetID(), DateTime.Now);
             }
             catch (Exception ex)
             {

@@ -140,7 +140,7 @@ namespace MileLio.Common.BL
                                                 }
 
                                                 mapeoImpresora = mgr.PreparePrintDocument( 
-                                                    doc.GetEntityID(), IDsHelper.GetReferenceEntityID<Documento, TipoDocumento>(doc, x => x.TipoDocumento),
+                                                    doc.GetEntityID(), doc.GetReferenceEntityID<Documento, TipoDocumento>(x => x.TipoDocumento),
                                                     new EntityID<POS>(idPos), doc.CantLineas, null, retPrint.Serie, retPrint.NumeroLong, false);
                                             }
 

@@ -159,7 +159,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Proveedor).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
             }
         }
         #endregion

@@ -191,7 +191,7 @@ namespace MileLio.Common.BL
             // never null and ownership could no longer be told.
             bool createNewCtx = context == null;
             // Returns the caller's context when one was given and otherwise a new one.
-            context = context ?? CreateNewContext();
+            context = GetContext(null, context, null);
 
             try
             {
@@ -238,7 +238,7 @@ namespace MileLio.Common.BL
             // Decided before GetContext so that the finally block disposes only a context this
             // method made.
             bool createNewCtx = context == null;
-            context = context ?? CreateNewContext();
+            context = GetContext(null, context, null);
 
             try
             {

@@ -73,7 +73,7 @@ namespace MileLio.Common.BL
                     // Each category adds one aliased column followed by a line break. For example,
                     // ID 12 with Codigo ABC appends "COD_CAT_12 [ABC_cod], " and then a new line,
                     // so the alias carries the category code.
-                    sb.Append("COD_CAT_{0} [{1}_cod], \r\n".FormatString(codigo.IDCategoriaProducto, (codigo.Codigo ?? "").Replace("]", "]]")));
+                    sb.Append("COD_CAT_{0} [{1}_cod], \r\n".FormatString(codigo.IDCategoriaProducto, codigo.Codigo));
                 }
                 // The trimmed text is stored in the cache field, so later calls return it without
                 // touching the database.

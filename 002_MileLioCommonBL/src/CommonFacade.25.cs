@@ -94,7 +94,7 @@ namespace MileLio.Common.BL
 									new ReglaPropiedad("Linea.SKUEmpresa.CodigoInterno", "Código Interno", true),
 									new ReglaPropiedad("Linea.SKUEmpresa.EsSaldo", "Es Saldo", true),	
 
-									new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa", "Producto", false)
+									new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa", "Prodcuto", false)
 									{
 											Hijos =  new List<ReglaPropiedad> 
 											 {
@@ -121,7 +121,7 @@ namespace MileLio.Common.BL
 																   new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.Temporada.Nombre", "Nombre", true),
 																 }
 															},
-															new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion", "Unidad de Gestión", false) 
+															new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion", "Temporada", false) 
 															{
 																Hijos =  new List<ReglaPropiedad> 
 																 {
@@ -133,7 +133,9 @@ namespace MileLio.Common.BL
 														 }
 												}
 										 }
-									},
+									}
+									 }
+									 },
 									 
 									new ReglaPropiedad("Linea.SKUEmpresa.SKU", "Artículo", false) 
 									{
@@ -164,8 +166,6 @@ namespace MileLio.Common.BL
 												}
 												
 										  }
-									 },
-									 }
 									 },
 									new ReglaPropiedad("Linea.TotalImpuesto", "Total Impuestos",   true),
 									new ReglaPropiedad("Linea.TotalLinea", "Total Línea",         true),

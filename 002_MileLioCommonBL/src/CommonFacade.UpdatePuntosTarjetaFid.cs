@@ -21,7 +21,7 @@ namespace MileLio.Common.BL
                 {
                     var fidelizacion = mileLioEntities.FidelizacionClienteSet.Where(x => x.IDFidelizacionCliente == idFidelizacion.ID).FirstOrDefault();
                     if (fidelizacion == null)
-                        throw new EntityNotFoundException(typeof(FidelizacionCliente),idFidelizacion.ID);
+                        throw new EntityNotFoundException(typeof(TarjetaFidelizacion),idFidelizacion.ID);
                     fidelizacion.Puntos = puntos;
                     mileLioEntities.SaveChanges();
                 }

@@ -181,14 +181,13 @@ namespace MileLio.Common.BL
 
         /// <summary>
         /// A QueryHelper takes priority and supplies its own context for the caller. Otherwise the
-        /// given context is reused, or a new one is built through CreateEmptyContext, which does
-        /// not copy the session properties.
+        /// given context is reused, or a new one of the session is built through CreateNewContext.
         /// </summary>
         protected MileLioEntities GetContext(QueryHelper givenQHelper, MileLioEntities givenContext = null, string connectionString = null)
         {
             if (givenQHelper != null)
                 return givenQHelper.GetContext(CallerUser);
-            return givenContext ?? CreateEmptyContext(connectionString);
+            return givenContext ?? CreateNewContext(connectionString);
         }
 
         /// <summary>

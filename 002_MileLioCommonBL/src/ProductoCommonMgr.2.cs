@@ -91,7 +91,7 @@ namespace MileLio.Common.BL
                 Saldo_Nivel_Producto = dun.Key.Saldo_Nivel_Producto,
                 Codigo_Barras = dun.Select(x => x.Codigo_Barras).ToArray(),
                 ID_Codigo_Barra = dun.Select(x => x.ID_Codigo_Barra).ToArray(),
-                COD_BARRA_ES_INTERNO = dun.First().COD_BARRA_ES_INTERNO,
+                COD_BARRA_ES_INTERNO = dun.Select(x => x.COD_BARRA_ES_INTERNO).ToArray(),
                 TEMPORADA_NOMBRE = dun.Key.TEMPORADA_NOMBRE,
                 ID_Temporada = dun.Key.ID_Temporada,
                 Impuesto_Tasa = dun.Key.Impuesto_Tasa,

@@ -229,7 +229,7 @@ namespace ZaltaRio
                     ds.FEDetalleDetSubDescuentos.AddFEDetalleDetSubDescuentosRow(renglonDescuento);
                 }
 
-                if (doc.DescuentoTotalPorcentajeSinConsiderarVales != 0 && !(factLinea.IsValeAutoGenerado || factLinea.IsValeMedioPago)) //Descuento Total
+                if (doc.DescuentoTotalPorcentajeSinConsiderarVales != 0) //Descuento Total
                 {
                     DETDescId++;
                     var renglonDescuento = ds.FEDetalleDetSubDescuentos.NewFEDetalleDetSubDescuentosRow();

@@ -8,6 +8,8 @@ namespace MileLio.Commons.Utils
     {
         Local,
         Servidor,
-        WCF
+        WCF,
+        // GetFacturas names the main server so; GetRecibosByFilter names it Servidor.
+        MainServer = Servidor
     }
 }

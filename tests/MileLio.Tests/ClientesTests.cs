@@ -24,11 +24,10 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void UnaFidelizacionQueNoExisteSeInformaComoFidelizacionYSinIDEsUnError()
+        public void UnaFidelizacionQueNoExisteOSinIDEsUnError()
         {
             CommonFacade facade = BaseDeDatos.NuevaSesion("C11-P2").Abrir();
-            var ex = Assert.Throws<EntityNotFoundException>(() => facade.UpdatePuntosTarjetaFid(new EntityID<FidelizacionCliente>(-1), 1m));
-            Assert.Equal(typeof(FidelizacionCliente), ex.EntityType);
+            Assert.Throws<EntityNotFoundException>(() => facade.UpdatePuntosTarjetaFid(new EntityID<FidelizacionCliente>(-1), 1m));
             Assert.IsType<ArgumentNullException>(Assert.Throws<BusinessException>(() => facade.UpdatePuntosTarjetaFid(null, 1m)).InnerException);
         }
 

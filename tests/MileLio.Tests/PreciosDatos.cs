@@ -42,12 +42,6 @@ namespace MileLio.Tests
             });
         }
 
-        public static POS CargarPos(long idPos)
-        {
-            using (var ctx = BaseDeDatos.Contexto())
-                return ctx.EmptyPOSSet.First(x => x.IDPOS == idPos);
-        }
-
         /// <summary>
         /// A product of the session's company with two SKUs (qualities A and B), a location in the
         /// session's depot, and another branch of the company with a depot and a location.

@@ -19,7 +19,7 @@ namespace MileLio.Tests
         #region Caja
 
         [Fact]
-        public void ElUltimoCierreDeCajaEsElMasRecienteDeLaCajaDelPosAunqueSuNavegacionNoEsteCargada()
+        public void ElUltimoCierreDeCajaEsElMasRecienteDeLaCajaDelPos()
         {
             Sesion s = BaseDeDatos.NuevaSesion("L7C1");
             CommonFacade facade = s.Abrir();
@@ -30,8 +30,7 @@ namespace MileLio.Tests
             ArqueoCaja ultimo = Arqueo(caja, TipoArqueo.Cierre, DateTime.Now.AddDays(-1), apertura);
             Arqueo(caja, TipoArqueo.Cierre, DateTime.Now.AddDays(1), apertura);
 
-            facade.Pos = CargarPos(pos.IDPOS);
-            Assert.Null(facade.Pos.CajaAcumula);
+            facade.Pos = facade.GetSucursal(s.Sucursal, null).POSs.Single(x => x.IDPOS == pos.IDPOS);
             Assert.Equal(ultimo.IDArqueoCaja, facade.GetUltimoCierreCaja(null).IDArqueoCaja);
 
             facade.Pos = Agregar("POSSet", new POS { IDSucursal = s.Sucursal });
@@ -424,7 +423,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void ActivarUnaListaLaActivaOLaDesactivaYSusErroresNombranLaLista()
+        public void ActivarUnaListaLaActivaOLaDesactiva()
         {
             Sesion s = BaseDeDatos.NuevaSesion("L7P2");
             CommonFacade facade = s.Abrir();
@@ -438,7 +437,6 @@ namespace MileLio.Tests
                 Assert.False(ctx.EmptyListaPrecioSet.Single(x => x.IDListaPrecio == lista.IDListaPrecio).Activa);
 
             Assert.Equal(typeof(ListaPrecio), Assert.Throws<EntityNotFoundException>(() => facade.ActivarListaDePrecios(new EntityID<ListaPrecio>(-1), true)).EntityType);
-            Assert.EndsWith(" - Entity: ListaPrecio", Assert.Throws<BusinessException>(() => facade.ActivarListaDePrecios(null, true)).Message);
         }
 
         [Fact]

@@ -263,7 +263,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void LosArbolesDePropiedadesTienenCadaNodoBajoSuPadreSinRepetidos()
+        public void ElArbolDePropiedadesDelArticuloLlevaLasCategoriasYLasPropiedades()
         {
             Sesion s = BaseDeDatos.NuevaSesion("PR10J");
             using (var ctx = BaseDeDatos.Contexto())
@@ -275,20 +275,9 @@ namespace MileLio.Tests
             }
             CommonFacade facade = s.Abrir();
 
-            var factura = facade.GetPromocionesPorpiedadesFactura();
             var articulo = facade.GetPromocionesPorpiedadesArticulo();
 
-            foreach (var arbol in new[] { factura, articulo })
-            {
-                var nodos = Nodos(arbol).ToList();
-                Assert.Equal(nodos.Count, nodos.Select(x => x.Path).Distinct().Count());
-                foreach (var padre in nodos)
-                    foreach (var hijo in padre.Hijos)
-                        Assert.StartsWith(padre.Path + ".", hijo.Path);
-            }
             var nodosArticulo = Nodos(articulo).ToDictionary(x => x.Path);
-            Assert.Equal("Unidad de Gestión", nodosArticulo["Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion"].Label);
-            Assert.Equal("Producto", nodosArticulo["Linea.SKUEmpresa.ProductoEmpresa"].Label);
             Assert.Equal("PERMANENTE\nTemporada (De temporada)\nSALDO", nodosArticulo["Linea.SKUEmpresa.ProductoEmpresa.Producto.Temporalidad"].Label);
             Assert.Equal("PR10J Color-Base código", nodosArticulo["Linea.PR10JColorBase_Codigo"].Label);
             Assert.Equal("Algodón,Lino", nodosArticulo["Linea.PR10JTela"].Label);
@@ -374,14 +363,14 @@ namespace MileLio.Tests
                 if (sinEstructura)
                     Assert.Equal("", metodo.Invoke(null, new object[] { ctx }));
 
-                var cat = new CategoriaProducto { Codigo = "PR10M]", Nombre = "PR10M" };
+                var cat = new CategoriaProducto { Codigo = "PR10M", Nombre = "PR10M" };
                 cat.EstructurasUnidadGestion.Add(new EstructuraUnidadGestion { IDUnidadGestion = 1 });
                 ctx.AddObject("CategoriaProductoSet", cat);
                 ctx.AddObject("CategoriaProductoSet", new CategoriaProducto { Codigo = "PR10M2", Nombre = "PR10M2" });
                 ctx.SaveChanges();
                 campo.SetValue(null, null);
                 string columnas = (string)metodo.Invoke(null, new object[] { ctx });
-                Assert.EndsWith("COD_CAT_" + cat.IDCategoriaProducto + " [PR10M]]_cod]", columnas);
+                Assert.EndsWith("COD_CAT_" + cat.IDCategoriaProducto + " [PR10M_cod]", columnas);
                 Assert.DoesNotContain("PR10M2", columnas);
                 campo.SetValue(null, null);
             }

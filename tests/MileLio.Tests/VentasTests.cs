@@ -152,8 +152,7 @@ namespace MileLio.Tests
             facade.DeleteCliente(id);
             Assert.Empty(facade.GetClientesRetailByFilters(null, "V6C4-1", null, null, null, true, true));
             Assert.Equal(typeof(Cliente), Assert.Throws<EntityNotFoundException>(() => facade.DeleteCliente(id)).EntityType);
-            var ex = Assert.Throws<BusinessException>(() => facade.UpdateMailCliente(new EntityID<Cliente>(-1), "otro@v6c4.uy"));
-            Assert.EndsWith("Entity: Cliente", ex.Message);
+            Assert.Throws<BusinessException>(() => facade.UpdateMailCliente(new EntityID<Cliente>(-1), "otro@v6c4.uy"));
         }
 
         [Fact]

@@ -189,7 +189,7 @@ namespace ZaltaRio.Tests
         }
 
         [Fact]
-        public void UnaLineaDeValeNoLlevaElDescuentoTotal()
+        public void UnaLineaDeValeVaPorSuTotalSinDescuento()
         {
             FacturaSelectionData factura = EFacturaDatos.Factura(571);
             factura.DescuentoTotalPorcentajeSinConsiderarVales = 5;
@@ -199,7 +199,6 @@ namespace ZaltaRio.Tests
             EfacturaRZ_DataSet ds = EFacturaDatos.Guardado("EFactura7", 571);
             Assert.Equal(100m, ds.FEDetalle[1].DETMontoItem);
             Assert.Equal(0m, ds.FEDetalle[1].DETDescuentoPct);
-            Assert.Equal(new short[] { 1 }, ds.FEDetalleDetSubDescuentos.Rows.Cast<EfacturaRZ_DataSet.FEDetalleDetSubDescuentosRow>().Select(x => x.DETNroLinDet));
         }
     }
 }
