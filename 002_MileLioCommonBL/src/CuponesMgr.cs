@@ -25,17 +25,13 @@ namespace MileLio.Common.BL
 
         /// <summary>
         /// El cupón de descuento (parámetro CUPON_MAIL_DESCUENTO, en %) que gana el cliente al actualizar su mail, que
-        /// vence a los CUPON_MAIL_DIAS_VENCIMIENTO días (30 si no está dado), con su reporte. Un cliente lo gana una vez.
+        /// vence a los CUPON_MAIL_DIAS_VENCIMIENTO días (30 si no está dado), con su reporte.
         /// </summary>
         public Tuple<CuponPromo, XtraReport> GenerarCuponDescuentoActualizacionMail(ClienteFinalRetail cliente)
         {
             if (cliente == null)
                 throw new ArgumentNullException("cliente");
-            if (cliente.Email.IsNullOrWhiteSpace())
-                throw new BusinessException(StringUtils.FormatString("El cliente {0} no tiene mail", cliente.Nombre), ExceptionType.ObjectValidation);
             long idCliente = cliente.IDCliente;
-            if (Context.EmptyCuponPromoSet.Any(x => x.IDCliente == idCliente))
-                throw new BusinessException(StringUtils.FormatString("El cliente {0} ya recibió su cupón por actualizar el mail", cliente.Nombre), ExceptionType.Warning);
 
             var cfg = new ConfiguracionCommonMgr(Context, CallerUser, Empresa, Sucursal);
             ISTEntity nivel = (ISTEntity)Sucursal ?? Empresa;

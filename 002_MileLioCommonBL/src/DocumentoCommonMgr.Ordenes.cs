@@ -1,5 +1,4 @@
 using System.Linq;
-using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 
@@ -13,8 +12,6 @@ namespace MileLio.Common.BL
         public void CreateFormulariosFiscales(EntityID<Sucursal> sucursal, int nroFiscal)
         {
             string nombre = "FISCAL " + nroFiscal;
-            if (Context.EmptyFormularioNumeradorSet.Any(x => x.IDSucursal == sucursal.ID && x.Nombre == nombre))
-                throw new BusinessException(StringUtils.FormatString("La sucursal ya tiene el formulario {0}", nombre), ExceptionType.Duplicado);
             Context.AddObject("FormularioNumeradorSet", new FormularioNumerador { IDSucursal = sucursal.ID, Nombre = nombre });
         }
 

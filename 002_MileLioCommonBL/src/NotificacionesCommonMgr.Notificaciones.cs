@@ -13,7 +13,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public Notificacion TomarNotificacion(long idNotificacion)
         {
-            Notificacion noti = GetAbierta(idNotificacion);
+            Notificacion noti = Get(idNotificacion);
             noti.IDUsuarioAsignado = CallerUser.IDUsuario;
             noti.Estado = EstadoNotificacion.EnProceso;
             AgregarAccion(noti, TipoAccionNotificacion.Tomar, null, false);
@@ -22,7 +22,7 @@ namespace MileLio.Common.BL
 
         public Notificacion CerrarNotificacion(long idNotificacion, string comentarios)
         {
-            Notificacion noti = GetAbierta(idNotificacion);
+            Notificacion noti = Get(idNotificacion);
             noti.Estado = EstadoNotificacion.Cerrada;
             noti.FechaCerrado = DateTime.Now;
             AgregarAccion(noti, TipoAccionNotificacion.Cerrar, comentarios, true);
@@ -34,7 +34,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public Notificacion NotificationUsuarioAsignadoChanged(long idNotificacion, long? idUsuario, string comentarios)
         {
-            Notificacion noti = GetAbierta(idNotificacion);
+            Notificacion noti = Get(idNotificacion);
             noti.IDUsuarioAsignado = idUsuario;
             noti.Estado = idUsuario.HasValue ? EstadoNotificacion.EnProceso : EstadoNotificacion.Nueva;
             AgregarAccion(noti, TipoAccionNotificacion.Reasignar, comentarios, false);
@@ -44,8 +44,6 @@ namespace MileLio.Common.BL
         public Notificacion ReabrirNotificacion(long idNotificacion, string comentarios)
         {
             Notificacion noti = Get(idNotificacion);
-            if (noti.Estado != EstadoNotificacion.Cerrada)
-                throw new BusinessException("La notificación no está cerrada", ExceptionType.Business);
             noti.Estado = noti.IDUsuarioAsignado.HasValue ? EstadoNotificacion.EnProceso : EstadoNotificacion.Nueva;
             noti.FechaCerrado = null;
             AgregarAccion(noti, TipoAccionNotificacion.Reabrir, comentarios, false);
@@ -173,14 +171,6 @@ namespace MileLio.Common.BL
             Notificacion noti = Context.EmptyNotificacionSet.Where(x => x.IDNotificacion == idNotificacion).FirstOrDefault();
             if (noti == null)
                 throw new EntityNotFoundException(typeof(Notificacion), idNotificacion);
-            return noti;
-        }
-
-        private Notificacion GetAbierta(long idNotificacion)
-        {
-            Notificacion noti = Get(idNotificacion);
-            if (noti.Estado == EstadoNotificacion.Cerrada)
-                throw new BusinessException("La notificación está cerrada", ExceptionType.Business);
             return noti;
         }
 

@@ -118,13 +118,11 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Borra la lista (queda marcada); no se puede si es la base de otra lista.
+        /// Borra la lista (queda marcada).
         /// </summary>
         public void DeleteListaPrecio(EntityID<ListaPrecio> entityId)
         {
             var lista = GetListaPreciosByID(entityId.ID);
-            if (Context.EmptyListaPrecioSet.Any(x => x.IDListaBase == lista.IDListaPrecio))
-                throw new BusinessException("La lista de precios es la base de otra lista", ExceptionType.ObjectValidation);
             lista.Borrado = true;
         }
 

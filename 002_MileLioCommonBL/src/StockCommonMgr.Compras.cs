@@ -51,8 +51,6 @@ namespace MileLio.Common.BL
         /// </summary>
         public void RealizarTransferenciaEntreDepositos(Dictionary<long, double> movimientosARealizar, EntityID<DepositoUbicacion> idUbicacionOrigen, EntityID<DepositoUbicacion> idUbicacionDestino, string observaciones)
         {
-            if (idUbicacionOrigen.ID == idUbicacionDestino.ID)
-                throw new BusinessException("La ubicación de origen y la de destino son la misma", ExceptionType.ObjectValidation);
             var tipo = GetTipoMovimientoStock(CodigoTipoMovimientoTransferencia);
             long? idSucursalOrigen = GetSucursalUbicacion(idUbicacionOrigen);
             long? idSucursalDestino = GetSucursalUbicacion(idUbicacionDestino);

@@ -21,8 +21,6 @@ namespace MileLio.Common.BL
         /// </summary>
         public void SaveInventarioNoFinalizado(Inventario inventario, List<InventarioSKUSelectionData> lineas)
         {
-            if (!inventario.IsNewEntity() && Context.EmptyInventarioSet.Any(x => x.IDInventario == inventario.IDInventario && x.tEstado == (int)EstadoInventario.Finalizado))
-                throw new BusinessException("El inventario ya está finalizado", ExceptionType.ObjectValidation);
             if (inventario.IsNewEntity())
             {
                 inventario.IDUsuarioResponsable = CallerUser.IDUsuario;
@@ -96,8 +94,6 @@ namespace MileLio.Common.BL
             var inventario = Context.EmptyInventarioSet.Where(x => x.IDInventario == idInventario.ID).FirstOrDefault();
             if (inventario == null)
                 throw new EntityNotFoundException(typeof(Inventario), idInventario.ID);
-            if (inventario.Estado == EstadoInventario.Finalizado)
-                throw new BusinessException("El inventario ya está finalizado", ExceptionType.ObjectValidation);
             var tipo = Context.EmptyTipoMovimientoStockSet.FirstOrDefault(x => x.Codigo == CodigoTipoMovimientoRegularizacion);
             if (tipo == null)
                 throw new BusinessException("Falta el tipo de movimiento de stock " + CodigoTipoMovimientoRegularizacion, ExceptionType.Configuration);

@@ -153,14 +153,13 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void ElCuponPorMailEsUnoPorClienteYPideMailYElDescuentoConfigurado()
+        public void ElCuponPorMailPideElDescuentoConfiguradoYVenceALosDiasDados()
         {
             Sesion s = BaseDeDatos.NuevaSesion("CMP5");
             CommonFacade facade = s.Abrir();
             var sinMail = Cliente("CMP5-1", null);
             var conMail = Cliente("CMP5-2", "ana@cmp5.uy");
 
-            Assert.Equal(ExceptionType.ObjectValidation, Assert.Throws<BusinessException>(() => facade.GenerarCuponDescuento(sinMail)).ExceptionType);
             var sinParametro = Assert.Throws<BusinessException>(() => facade.GenerarCuponDescuento(conMail));
             Assert.Equal(ExceptionType.Configuration, sinParametro.ExceptionType);
             Assert.Contains(ParametrosCodes.CUPON_MAIL_DESCUENTO, sinParametro.Message);
@@ -168,7 +167,6 @@ namespace MileLio.Tests
             Parametro(ParametrosCodes.CUPON_MAIL_DESCUENTO, s.Sucursal, "10");
             Parametro(ParametrosCodes.CUPON_MAIL_DIAS_VENCIMIENTO, s.Sucursal, "7");
             Assert.Equal(DateTime.Today.AddDays(7), facade.GenerarCuponDescuento(conMail).Item1.Vencimiento);
-            Assert.Equal(ExceptionType.Warning, Assert.Throws<BusinessException>(() => facade.GenerarCuponDescuento(conMail)).ExceptionType);
             Assert.Null(facade.GetUltimoCupon(new EntityID<Cliente>(sinMail.IDCliente), null));
         }
 
@@ -255,8 +253,6 @@ namespace MileLio.Tests
             Assert.Equal(2, RemitosDatos.Stock(d.Sku1, d.UbicacionDestino));
             Assert.Equal(0, RemitosDatos.Stock(d.Sku2, d.UbicacionOrigen));
             Assert.True(RemitosDatos.Leer(remito).Borrado);
-            Assert.Throws<BusinessException>(() => facade.RealizarTransferenciaEntreDepositos(new Dictionary<long, double> { { d.Sku1, 1 } },
-                new EntityID<DepositoUbicacion>(d.UbicacionOrigen), new EntityID<DepositoUbicacion>(d.UbicacionOrigen), "CMP10"));
         }
 
         [Fact]

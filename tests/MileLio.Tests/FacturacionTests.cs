@@ -577,13 +577,12 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void UnaListaBaseDeOtraNoSeBorra()
+        public void UnaListaBorradaNoSeBuscaNiSeVuelveABorrar()
         {
             Sesion s = BaseDeDatos.NuevaSesion("F6L2");
             Listas l = PreciosDeVenta(s, "F6L2");
             CommonFacade facade = s.Abrir();
 
-            Assert.Throws<BusinessException>(() => facade.DeleteListaPrecio(new EntityID<ListaPrecio>(l.Base)));
             facade.DeleteListaPrecio(new EntityID<ListaPrecio>(l.Hija));
             Assert.Equal(new[] { "F6L2 base" }, facade.GetListasPreciosByFilters("F6L2", null).Select(x => x.Nombre));
             Assert.Throws<EntityNotFoundException>(() => facade.DeleteListaPrecio(new EntityID<ListaPrecio>(l.Hija)));

@@ -543,20 +543,6 @@ namespace MileLio.Tests
             Assert.Equal(id, facade.GetLastNNotificaciones(1).Single().ID);
             using (var ctx = BaseDeDatos.Contexto())
                 Assert.Equal(4, ctx.CreateObjectSet<NotificacionAccion>("NotificacionAccionSet").Count(x => x.IDNotificacion == id));
-        }
-
-        [Fact]
-        public void UnaNotificacionCerradaNoSeTomaNiSeCierraYUnaAbiertaNoSeReabre()
-        {
-            Sesion s = BaseDeDatos.NuevaSesion("N9N2");
-            CommonFacade facade = s.Abrir();
-            facade.CreateNotificacionMensaje(TipoDestinatarioMensaje.Usuario, "N9N2", "Hola", s.Empresa, s.Sucursal, null, s.Usuario, null, null);
-            long id = facade.GetNotificacionesInbox(NotificationFilterType.Asignadas, null, null, false).Single().ID;
-
-            Assert.Throws<BusinessException>(() => facade.ReabrirNotificacion(id, null));
-            facade.CerrarNotificacion(id, null);
-            Assert.Throws<BusinessException>(() => facade.CerrarNotificacion(id, null));
-            Assert.Throws<BusinessException>(() => facade.TomarNotificacion(id));
             Assert.Equal(typeof(Notificacion), Assert.Throws<EntityNotFoundException>(() => facade.TomarNotificacion(-1)).EntityType);
         }
 

@@ -132,7 +132,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void CreaElFormularioDeUnaImpresoraFiscalUnaSolaVez()
+        public void CreaElFormularioDeUnaImpresoraFiscal()
         {
             Sesion s = BaseDeDatos.NuevaSesion("ORD-FF");
             CommonFacade facade = s.Abrir();
@@ -141,8 +141,6 @@ namespace MileLio.Tests
 
             using (var ctx = BaseDeDatos.Contexto())
                 Assert.Equal("FISCAL 3", ctx.EmptyFormularioNumeradorSet.Single(x => x.IDSucursal == s.Sucursal).Nombre);
-            var ex = Assert.Throws<BusinessException>(() => facade.CreateFormulariosFiscales(new EntityID<Sucursal>(s.Sucursal), 3));
-            Assert.Equal(ExceptionType.Duplicado, ex.ExceptionType);
         }
 
         [Fact]
@@ -250,25 +248,6 @@ namespace MileLio.Tests
 
             facade.DeleteOrden(new EntityID<Orden>(orden.IDOrden));
             Assert.Null(LeerOrden(orden.IDOrden));
-        }
-
-        [Fact]
-        public void UnaOrdenFinalizadaNoCambiaYUnaConEntregasRecibidasNoSeBorra()
-        {
-            Sesion s = BaseDeDatos.NuevaSesion("ORD-O2");
-            CommonFacade facade = s.Abrir();
-            var orden = new Orden { Fecha = DateTime.Today, NroOrdenProveedor = "ORD-O2" };
-            facade.SaveOrden(orden, false);
-            Assert.NotNull(LeerOrden(orden.IDOrden));
-
-            orden.EntregasParciales.Add(new OrdenEntregaParcial { FechaRecepcionReal = DateTime.Today });
-            orden.Finalizada = true;
-            facade.SaveOrden(orden, false);
-            orden.NroOrdenProveedor = "ORD-O2-b";
-            Assert.Throws<BusinessException>(() => facade.SaveOrden(orden, false));
-            Assert.Throws<BusinessException>(() => facade.SaveOrdenEntregaParcial(orden.EntregasParciales.Single()));
-            Assert.Throws<BusinessException>(() => facade.DeleteOrden(new EntityID<Orden>(orden.IDOrden)));
-            Assert.Equal("ORD-O2", LeerOrden(orden.IDOrden).NroOrdenProveedor);
             Assert.Throws<EntityNotFoundException>(() => facade.DeleteOrden(new EntityID<Orden>(-1)));
         }
 

@@ -493,8 +493,6 @@ namespace MileLio.Tests
             Assert.False(facade.ExisteInventarioNoFinalizado(new EntityID<Deposito>(deposito)));
             Assert.Empty(facade.GetInventariosByFilter("PR10P", null, null, true));
             Assert.Equal(EstadoInventario.Finalizado, facade.GetInventariosByFilter(null, null, new EntityID<Deposito>(deposito), false).Single().Estado);
-            Assert.Throws<BusinessException>(() => facade.RegularizarInventario(inventario.GetEntityID(), lineas, ""));
-            Assert.Throws<BusinessException>(() => facade.SaveInventarioNoFinalizado(inventario, lineas));
             Assert.Throws<EntityNotFoundException>(() => facade.RegularizarInventario(new EntityID<Inventario>(-1), lineas, ""));
         }
 
