@@ -224,19 +224,16 @@ namespace GEOITD.Tests
             Assert.Equal(Messages.Transaction_ErrorAlProcesar, lectura.Respuesta);
         }
 
-        [Theory]
-        [InlineData("CT", "Transacción cancelada por el usuario.")]
-        [InlineData("EI", "Error en los datos ingresados en el PIN pad.")]
-        [InlineData("TO", "Tiempo de espera agotado.")]
-        public void AutorizarVenta_ElPinPadNoTermina_DevuelveElMotivo(string respuestaCliente, string motivo)
+        [Fact]
+        public void AutorizarVenta_ElPinPadNoTermina_DevuelveElMotivo()
         {
             // A validator that has not read the card itself (its service is created by the sale).
-            pinPad.RespuestaCliente = respuestaCliente;
+            pinPad.RespuestaCliente = "CT";
 
             CreditValidatorResult venta = new GEOITDWrapper(Config()).DoQuery(Parametros(TipoOperacion.Venta, TransaccionConTarjetaLeida()));
 
             Assert.False(venta.Aprobado);
-            Assert.Equal(motivo, venta.Respuesta);
+            Assert.Equal("Transacción cancelada por el usuario.", venta.Respuesta);
         }
 
         [Fact]

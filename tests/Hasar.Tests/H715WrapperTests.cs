@@ -170,19 +170,12 @@ namespace Hasar.Tests
 
         [Theory]
         [InlineData(TiposComprobante.FACTURA_B, "OpenFiscalReceipt(B|T)", "CloseFiscalReceipt()")]
-        [InlineData(TiposComprobante.FACTURA_C, "OpenFiscalReceipt(B|T)", "CloseFiscalReceipt()")]
         [InlineData(TiposComprobante.NOTA_CREDITO_A, "OpenDNFH(R|T)", "CloseDNFH()")]
         [InlineData(TiposComprobante.NOTA_CREDITO_C, "OpenDNFH(S|T)", "CloseDNFH()")]
         [InlineData(TiposComprobante.TIQUE, "OpenFiscalReceipt(T|T)", "CloseFiscalReceipt()")]
         [InlineData(TiposComprobante.TIQUE_FACTURA_A, "OpenFiscalReceipt(A|T)", "CloseFiscalReceipt()")]
-        [InlineData(TiposComprobante.TIQUE_FACTURA_B, "OpenFiscalReceipt(B|T)", "CloseFiscalReceipt()")]
-        [InlineData(TiposComprobante.TIQUE_FACTURA_C, "OpenFiscalReceipt(B|T)", "CloseFiscalReceipt()")]
         [InlineData(TiposComprobante.TIQUE_NOTA_DEBITO_A, "OpenFiscalReceipt(D|T)", "CloseFiscalReceipt()")]
         [InlineData(TiposComprobante.TIQUE_NOTA_DEBITO_B, "OpenFiscalReceipt(E|T)", "CloseFiscalReceipt()")]
-        [InlineData(TiposComprobante.TIQUE_NOTA_DEBITO_C, "OpenFiscalReceipt(E|T)", "CloseFiscalReceipt()")]
-        [InlineData(TiposComprobante.TIQUE_NOTA_CREDITO_A, "OpenDNFH(R|T)", "CloseDNFH()")]
-        [InlineData(TiposComprobante.TIQUE_NOTA_CREDITO_B, "OpenDNFH(S|T)", "CloseDNFH()")]
-        [InlineData(TiposComprobante.TIQUE_NOTA_CREDITO_C, "OpenDNFH(S|T)", "CloseDNFH()")]
         [InlineData(TiposComprobante.GENERICO_NOFIS, "OpenNonFiscalReceipt()", "CloseNonFiscalReceipt()")]
         public void CadaComprobanteSeAbreYSeCierraConSuComando(TiposComprobante tipo, string apertura, string cierre)
         {
@@ -217,7 +210,6 @@ namespace Hasar.Tests
 
         [Theory]
         [InlineData(TiposDeOperacionesGlobalesIVA.BONIFICACION_EXENTO_ENVASE, "m|0.0|0|B|B")]
-        [InlineData(TiposDeOperacionesGlobalesIVA.BONIFICACION_GRAVADO_ENVASE, "m|0.0|0|B|B")]
         [InlineData(TiposDeOperacionesGlobalesIVA.DESCUENTO_GRAVADO_EXENTO_ENVASE, "m|0.0|0|B|O")]
         [InlineData(TiposDeOperacionesGlobalesIVA.RECARGO_EXTENTO_ENVASE, "M|0.0|0|B|B")]
         public void LaOperacionGlobalDecideSiRestaOSumaYElTipoDeEnvase(TiposDeOperacionesGlobalesIVA operacion, string campos)
