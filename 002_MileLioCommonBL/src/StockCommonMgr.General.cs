@@ -7,9 +7,11 @@ namespace MileLio.Common.BL
 {
     public partial class StockCommonMgr
     {
+        public const string CodigoTipoMovimientoPack = "PACK";
+
         /// <summary>
         /// Abre packs (sale el compuesto, entran sus componentes) o los arma (al revés), en la ubicación
-        /// por defecto del depósito: cada componente mueve su cantidad por pack.
+        /// por defecto del depósito: cada componente mueve su cantidad por pack. Los movimientos son del tipo PACK.
         /// </summary>
         public void Abrir_CrearPack(EntityID<SKUEmpresa> skuEmpresa, decimal CantidadAMover, bool abrirPack, EntityID<Deposito> deposito, string observaciones)
         {
@@ -32,6 +34,7 @@ namespace MileLio.Common.BL
                 IDSKUEmpresa = idSKUEmpresa,
                 Cantidad = cantidad,
                 IDUbicacion = idUbicacion,
+                IDTipoMovimiento = GetTipoMovimientoStock(CodigoTipoMovimientoPack).IDTipoMovimientoStock,
                 IDUsrResponsable = IDUsuario(),
                 IDSucursal = idSucursal,
                 Observaciones = observaciones

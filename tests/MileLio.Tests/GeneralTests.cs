@@ -82,6 +82,8 @@ namespace MileLio.Tests
                 ctx.AddObject("SKUComponenteSet", new SKUComponente { IDCompuesto = pack.SKUEmpresa, IDComponente = componente.SKUEmpresa, Cantidad = 3 });
                 ctx.SaveChanges();
                 deposito.IDUbicacionDefault = ubicacion.IDDepositoUbicacion;
+                if (!ctx.EmptyTipoMovimientoStockSet.Any(x => x.Codigo == StockCommonMgr.CodigoTipoMovimientoPack))
+                    ctx.AddObject("TipoMovimientoStockSet", new TipoMovimientoStock { Codigo = StockCommonMgr.CodigoTipoMovimientoPack, Nombre = "Pack" });
                 ctx.SaveChanges();
                 idDeposito = deposito.IDDeposito;
                 idUbicacion = ubicacion.IDDepositoUbicacion;
@@ -94,6 +96,11 @@ namespace MileLio.Tests
             facade.Abrir_CrearPack(idPack, 1, false, new EntityID<Deposito>(idDeposito), "GEN3 armar");
             Assert.Equal(-1, RemitosDatos.Stock(pack.SKUEmpresa, idUbicacion));
             Assert.Equal(3, RemitosDatos.Stock(componente.SKUEmpresa, idUbicacion));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                long tipo = ctx.EmptyTipoMovimientoStockSet.Single(x => x.Codigo == StockCommonMgr.CodigoTipoMovimientoPack).IDTipoMovimientoStock;
+                Assert.Equal(new[] { tipo, tipo, tipo, tipo }, ctx.EmptyMovimientoStockSet.Where(x => x.IDUbicacion == idUbicacion).Select(x => x.IDTipoMovimiento));
+            }
 
             Assert.True(facade.SKUEsTieneComponentes(idPack));
             Assert.False(facade.SKUEsTieneComponentes(idComponente));
