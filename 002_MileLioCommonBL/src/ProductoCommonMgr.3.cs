@@ -92,7 +92,13 @@ namespace MileLio.Common.BL
             if (unidadGestion == null)
                 sourceList = allUG;
             else
-                sourceList = allUG.Where(x => unidadGestion.IDUnidadGestion == x.IDJerarquia).ToList();
+            {
+                /// La unidad y todas las que cuelgan de ella, a cualquier nivel
+                var ids = new List<long> { unidadGestion.IDUnidadGestion };
+                for (int i = 0; i < ids.Count; i++)
+                    ids.AddRange(allUG.Where(x => x.IDJerarquia == ids[i] && !ids.Contains(x.ID)).Select(x => x.ID).ToList());
+                return ids;
+            }
 
             return sourceList.Select(x => x.ID).ToList();
         }

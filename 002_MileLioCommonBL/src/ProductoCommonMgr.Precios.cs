@@ -57,19 +57,10 @@ namespace MileLio.Common.BL
                 skus = skus.Where(x => calidadesFiltrar.Any(c => c.IDCalidad == x.ID_Calidad));
             if (filter.UnidadGestion != null)
             {
-                var ids = UnidadesGestionDescendientes(filter.UnidadGestion.IDUnidadGestion, allUnidadesGestionFiltradas);
+                var ids = GetDescendingIDsUnidadGestionArray(filter.UnidadGestion, allUnidadesGestionFiltradas);
                 skus = skus.Where(x => ids.Contains(x.ID_Unidad_Gestion));
             }
             return skus.ToList();
-        }
-
-        private static HashSet<long> UnidadesGestionDescendientes(long idRaiz, List<UnidadGestion> todas)
-        {
-            var ids = new HashSet<long> { idRaiz };
-            bool agregadas = true;
-            while (agregadas)
-                agregadas = todas.Where(x => x.IDUnidadGestionPadre.HasValue && ids.Contains(x.IDUnidadGestionPadre.Value)).Count(x => ids.Add(x.IDUnidadGestion)) > 0;
-            return ids;
         }
 
         /// <summary>

@@ -204,9 +204,7 @@ namespace MileLio.Common.BL
 
             if (filter.UnidadGestion != null)
             {
-                var ids = new List<long> { filter.UnidadGestion.IDUnidadGestion };
-                for (int i = 0; i < ids.Count; i++)
-                    ids.AddRange(allUnidadesGestionFiltradas.Where(u => u.IDUnidadGestionPadre == ids[i] && !ids.Contains(u.IDUnidadGestion)).Select(u => u.IDUnidadGestion));
+                var ids = ProductoCommonMgr.GetDescendingIDsUnidadGestionArray(filter.UnidadGestion, allUnidadesGestionFiltradas);
                 lineas = lineas.Where(x => x.SKUEmpresa.SKU.Producto.IDUnidadGestion.HasValue && ids.Contains(x.SKUEmpresa.SKU.Producto.IDUnidadGestion.Value)).ToList();
             }
 

@@ -206,12 +206,18 @@ namespace MileLio.Tests
             Sesion s = BaseDeDatos.NuevaSesion("P4V");
             ProductoDePrueba p = ProductoDePrueba.Crear(s, "P4V");
             long idLista;
+            List<UnidadGestion> unidades;
             using (var ctx = BaseDeDatos.Contexto())
             {
                 p.LlenarVista(ctx, s);
                 idLista = ctx.EmptyListaPrecioSet.Single(x => x.Nombre == "Lista P4V").IDListaPrecio;
                 ctx.AddObject("ResumenStockActualSet", new ResumenStockActual { IDSKUEmpresa = p.SKUEmpresa, IDSucursal = s.Sucursal, CantActual = 4 });
+                var madre = new UnidadGestion { Codigo = "P4V-M", Nombre = "Remeras P4V", Nivel = 2, UnidadGestionPadre = new UnidadGestion { Codigo = "P4V-A", Nombre = "Indumentaria P4V", Nivel = 1 } };
+                ctx.AddObject("UnidadGestionSet", madre);
                 ctx.SaveChanges();
+                ctx.EmptyUnidadGestionSet.Single(x => x.IDUnidadGestion == p.Unidad).IDUnidadGestionPadre = madre.IDUnidadGestion;
+                ctx.SaveChanges();
+                unidades = ctx.EmptyUnidadGestionSet.Where(x => x.Codigo.StartsWith("P4V")).ToList();
             }
             CommonFacade facade = s.Abrir();
 
@@ -230,6 +236,8 @@ namespace MileLio.Tests
             Assert.Equal(4m, sku.Stock);
             Assert.Single(facade.GetSKUsEmpresaByFilter(new ProductoFilterParam { CodigoBarraSKU = p.CodigoBarras }, null, null, false));
             Assert.Empty(facade.GetSKUsEmpresaByFilter(new ProductoFilterParam { Nombre = "remera p4v" }, new List<Calidad> { new Calidad { IDCalidad = -1 } }, null, false));
+            foreach (UnidadGestion ug in unidades.Where(x => x.Codigo != "P4V-M"))
+                Assert.Single(facade.GetSKUsEmpresaByFilter(new ProductoFilterParam { Nombre = "remera p4v", UnidadGestion = ug }, null, unidades, false));
 
             SKUEmpresaSelectionData porID = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(p.SKUEmpresa));
             Assert.Equal(new[] { p.CodigoBarras }, porID.Codigo_Barras);
