@@ -72,7 +72,7 @@ namespace MileLio.Common.BL
 
         public List<ListaPrecioSelectionData> GetListasPreciosByFilters(string nombre, string descripcion, bool soloActivas = false)
         {
-            var query = Context.EmptyListaPrecioSet.Where(x => x.IDEmpresa == Empresa.IDEmpresa);
+            var query = ContextExtensions.Include(Context.EmptyListaPrecioSet, x => x.Moneda).Where(x => x.IDEmpresa == Empresa.IDEmpresa);
             if (!string.IsNullOrEmpty(nombre))
                 query = query.Where(x => x.Nombre != null && x.Nombre.Contains(nombre));
             if (!string.IsNullOrEmpty(descripcion))

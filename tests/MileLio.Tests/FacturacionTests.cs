@@ -559,6 +559,7 @@ namespace MileLio.Tests
             CommonFacade facade = s.Abrir();
 
             Assert.Equal(new[] { "F6L1 base", "F6L1 hija" }, facade.GetListasPreciosByFilters("F6L1", null).Select(x => x.Nombre));
+            Assert.Equal(new[] { "UYU", "UYU" }, facade.GetListasPreciosByFilters("F6L1", null).Select(x => x.MonedaCodigo));
             Assert.Equal(new[] { "F6L1 hija" }, facade.GetListasPreciosByFilters(null, "sucur", true).Select(x => x.Nombre));
             Assert.Equal("F6L1 base", facade.GetListaPreciosByID(l.Base).Nombre);
 
