@@ -65,12 +65,13 @@ namespace MileLio.Common.BL
 
         /// <summary>
         /// The price of each SKU in each list; a list without its own price takes its base list's, as
-        /// inherited.
+        /// inherited. The price is read as GetPrecioRealSKUEmpresa reads it (a percentage over the base too).
         /// </summary>
         public List<SKUPrecioEdit> GetPreciosSKU(List<SKUEmpresaSelectionData> skus, List<EntityID<ListaPrecio>> selectedListas)
         {
             long idEmpresa = Empresa.IDEmpresa;
             var listas = ContextExtensions.Include(Context.EmptyListaPrecioSet, x => x.Moneda).Where(x => x.IDEmpresa == idEmpresa).ToList().ToDictionary(x => x.IDListaPrecio);
+            var completas = selectedListas.Select(x => x.ID).Distinct().ToDictionary(x => x, x => GetListaPrecios(x, true));
             var ret = new List<SKUPrecioEdit>();
             foreach (var sku in skus)
             {
@@ -88,7 +89,7 @@ namespace MileLio.Common.BL
                     {
                         IDPrecioSKU = precio == null || origen != lista ? 0 : precio.IDPrecioSKU,
                         IDListaPrecio = lista.IDListaPrecio,
-                        Precio = precio == null ? 0 : precio.Precio,
+                        Precio = GetPrecioRealSKUEmpresa(completas[lista.IDListaPrecio], idSKU) ?? 0,
                         EsHeredado = precio != null && origen != lista,
                         ListaPrecio = lista.Nombre,
                         SimboloMoneda = lista.Moneda.Simbolo,

@@ -405,11 +405,13 @@ namespace MileLio.Tests
             ListaPrecio general = Lista(s, "L7 General", TipoListaPrecios.MONEDA_IVA_INC);
             ListaPrecio outlet = Lista(s, "L7 Outlet", TipoListaPrecios.MONEDA_IVA_NO_INC, general);
             ListaPrecio vacia = Lista(s, "L7 Vacía", TipoListaPrecios.MONEDA_IVA_INC);
+            ListaPrecio socios = Lista(s, "L7 Socios", TipoListaPrecios.MONEDA_IVA_INC, general);
             Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = general.IDListaPrecio, IDSKUEmpresa = st.A, Precio = 500 });
+            Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = socios.IDListaPrecio, IDSKUEmpresa = st.A, Porcentaje = 10 });
             PrecioSKU propio = Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = outlet.IDListaPrecio, IDSKUEmpresa = st.B, Precio = 300 });
             var skus = new[] { st.A, st.B }.Select(x => facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(x))).ToList();
 
-            var precios = facade.GetPreciosSKU(skus, new List<EntityID<ListaPrecio>> { outlet.GetEntityID(), vacia.GetEntityID() });
+            var precios = facade.GetPreciosSKU(skus, new List<EntityID<ListaPrecio>> { outlet.GetEntityID(), vacia.GetEntityID(), socios.GetEntityID() });
 
             SKUPrecioEdit aOutlet = precios.Single(x => x.IDSKUEmpresa == st.A && x.IDListaPrecio == outlet.IDListaPrecio);
             Assert.True(aOutlet.EsHeredado);
@@ -421,6 +423,7 @@ namespace MileLio.Tests
             Assert.Equal(propio.IDPrecioSKU, bOutlet.IDPrecioSKU);
             Assert.Equal("Remera L7P1", bOutlet.SKU.Nombre_Producto);
             Assert.All(precios.Where(x => x.IDListaPrecio == vacia.IDListaPrecio), x => { Assert.Equal(0, x.Precio); Assert.False(x.EsHeredado); Assert.Equal("$", x.SimboloMoneda); });
+            Assert.Equal(550, precios.Single(x => x.IDSKUEmpresa == st.A && x.IDListaPrecio == socios.IDListaPrecio).Precio);
         }
 
         [Fact]
