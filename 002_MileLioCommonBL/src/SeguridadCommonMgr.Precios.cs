@@ -21,7 +21,7 @@ namespace MileLio.Common.BL
             return (from p in permisos
                     join r in roles on p.IDRol equals r.IDRol
                     from f in r.Funciones
-                    select new PermisoFuncionUsuario { NombreFuncion = f.Nombre, IDRol = p.IDRol, IDUnidadGestion = p.IDUnidadGestion, IDEntidad = p.IDEntidad }).ToList();
+                    select new PermisoFuncionUsuario { NombreFuncion = f.Nombre, IDRol = p.IDRol, IDUnidadGestion = p.IDUnidadGestion, IDEntidad = p.IDEntidad, tEntidad = p.tEntidad }).ToList();
         }
 
         public List<PermisoFuncionUsuario> GetAllPermisosUsuario()
@@ -41,7 +41,7 @@ namespace MileLio.Common.BL
             if (permisos == null)
                 permisos = GetAllPermisosUsuario();
             var aplicables = permisos.Where(p => !chequearUnidadesGestion
-                                              || ((p.IDEntidad == null || entidadFisica == null || p.IDEntidad == entidadFisica.ID)
+                                              || ((p.IDEntidad == null || entidadFisica == null || (p.IDEntidad == entidadFisica.ID && p.tEntidad == TipoEntidad(entidadFisica)))
                                                   && (p.IDUnidadGestion == null || rootUnidadGestion == null || p.IDUnidadGestion == rootUnidadGestion.IDUnidadGestion))).ToList();
             return nombresPermisos.Select(n => new KeyValuePair<string, bool>(n, aplicables.Any(p => string.Equals(p.NombreFuncion, n, StringComparison.OrdinalIgnoreCase)))).ToList();
         }
@@ -49,7 +49,18 @@ namespace MileLio.Common.BL
         public bool UsuarioTieneAlgunoDeLosRoles(List<EntityID<Rol>> roles, ISTEntity entidad, List<PermisoSeguridad> permisoRoles)
         {
             var idsRoles = roles.Select(x => x.ID).ToList();
-            return permisoRoles.Any(p => idsRoles.Contains(p.IDRol) && (p.IDEntidad == null || entidad == null || p.IDEntidad == entidad.ID));
+            return permisoRoles.Any(p => idsRoles.Contains(p.IDRol) && (p.IDEntidad == null || entidad == null || (p.IDEntidad == entidad.ID && p.tEntidad == TipoEntidad(entidad))));
+        }
+
+        /// <summary>
+        /// The entity's type as a permission keeps it (PermisoSeguridad.tEntidad); none unless a commercial group, company or branch.
+        /// </summary>
+        private static int? TipoEntidad(ISTEntity entidad)
+        {
+            if (entidad is GrupoComercial) return (int)EntidadSeguridad.GrupoComercial;
+            if (entidad is Empresa) return (int)EntidadSeguridad.Empresa;
+            if (entidad is Sucursal) return (int)EntidadSeguridad.Sucursal;
+            return null;
         }
 
         public List<UsuarioSelectionData> GetUsuariosByFilters(EntityID<Usuario> id, string nombreUsuarioOrNroEmpleadoOrCodigoBarras, string nombre, string apellido, bool soloHabilitados)

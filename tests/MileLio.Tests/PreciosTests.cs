@@ -310,12 +310,13 @@ namespace MileLio.Tests
             Sesion s = BaseDeDatos.NuevaSesion("L7S1");
             CommonFacade facade = s.Abrir();
             Rol cajero = RolConFunciones("L7 Cajero", "L7_FACTURAR", "L7_ANULAR");
-            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = cajero.IDRol, IDEntidad = s.Sucursal });
+            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = cajero.IDRol, IDEntidad = s.Sucursal, Entidad = EntidadSeguridad.Sucursal });
             Sucursal suya = facade.Sucursal;
             Sucursal otra = Agregar("SucursalSet", new Sucursal { Codigo = "L7S1-O", Nombre = "Otra", IDEmpresa = s.Empresa });
 
             Assert.True(facade.UsuarioTienePermiso("L7_FACTURAR", suya, s.Usuario));
             Assert.False(facade.UsuarioTienePermiso("L7_FACTURAR", otra, s.Usuario));
+            Assert.False(facade.UsuarioTienePermiso("L7_FACTURAR", new Deposito { IDDeposito = s.Sucursal }, s.Usuario));
             Assert.False(facade.UsuarioTienePermiso("L7_DEVOLVER", suya, s.Usuario));
 
             List<PermisoFuncionUsuario> permisos = facade.GetAllPermisosUsuario();
@@ -331,12 +332,13 @@ namespace MileLio.Tests
             CommonFacade facade = s.Abrir();
             Rol gerente = RolConFunciones("L7 Gerente");
             Rol cajero = RolConFunciones("L7 Cajero2");
-            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = gerente.IDRol, IDEntidad = s.Sucursal });
+            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = gerente.IDRol, IDEntidad = s.Sucursal, Entidad = EntidadSeguridad.Sucursal });
             var usuario = new EntityID<Usuario>(s.Usuario);
 
             Assert.True(facade.UsuarioTieneRol(usuario, gerente.GetEntityID(), facade.Sucursal));
             Assert.False(facade.UsuarioTieneRol(usuario, cajero.GetEntityID(), facade.Sucursal));
             Assert.False(facade.UsuarioTieneRol(usuario, gerente.GetEntityID(), new Sucursal { IDSucursal = -5 }));
+            Assert.False(facade.UsuarioTieneRol(usuario, gerente.GetEntityID(), new Deposito { IDDeposito = s.Sucursal }));
             Assert.True(facade.UsuarioTieneAlgunoDeLosRoles(usuario, new List<EntityID<Rol>> { cajero.GetEntityID(), gerente.GetEntityID() }, null));
         }
 
