@@ -316,6 +316,24 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void UnArchivoDeOrdenesCompletasDaCadaOrdenConSusLineas()
+        {
+            var formato = new DataImportFormat { Name = "N9 Órdenes", DataImportType = DataImportType.OrdenCompleta, FieldSeparator = ";",
+                Fields = "Referencia,Sucursal,FechaCreacion,NroOrdenProveedor,CantidadTotalEnviada,ProductoCodigo,CodigoInterno,Talle,Cantidad" };
+            string archivo = Archivo("7;N9D4-S;1/3/2027;OP-7;5;779001;N9D4-A;38;3", "7;N9D4-S;1/3/2027;OP-7;5;;N9D4-B;;2");
+
+            OrdenSelectionData orden = (OrdenSelectionData)BaseDeDatos.NuevaSesion("N9D4").Abrir().ParseDataFile(archivo, formato).Single();
+
+            Assert.Equal("OP-7", orden.NroOrdenProveedor);
+            var lineas = orden.Lineas.Select(x => x.SKUEmpresa).ToList();
+            Assert.Equal(new[] { "779001", null }, lineas.Select(x => x.CodigoBarra));
+            Assert.Equal(new[] { "N9D4-A", "N9D4-B" }, lineas.Select(x => x.Codigo_Interno));
+            Assert.Equal("38", lineas[0].Talle.Valor1);
+            Assert.Null(lineas[1].Talle);
+            Assert.Equal(new decimal?[] { 3, 2 }, lineas.Select(x => x.Stock));
+        }
+
+        [Fact]
         public void UnaLineaConOtrosCamposSeInformaConSuNumeroEnElArchivoContandoLaCabecera()
         {
             Sesion s = BaseDeDatos.NuevaSesion("N9D2");

@@ -23,6 +23,7 @@ namespace MileLio.Entities.Utils.DataImportFormatTypes
                 new DataImportFormatField("FechaEntregaComlpetoEstimado","FechaEntregaComlpetoEstimado",false),
                 new DataImportFormatField("Finalizado","Finalizado",false),
                 new DataImportFormatField("CantidadTotalEnviada","CantidadTotalEnviada",true),
+                new DataImportFormatField("ProductoCodigo","ProductoCodigo",false),
                 new DataImportFormatField("CodigoInterno","CodigoInterno",false),
                 new DataImportFormatField("Talle","Talle",false),
                 new DataImportFormatField("Cantidad","Cantidad",false),
@@ -77,6 +78,12 @@ namespace MileLio.Entities.Utils.DataImportFormatTypes
                     var linea = new OrdenLineaSelectionData
                     {
                         SKUEmpresa = new SKUEmpresaSelectionData()
+                        {
+                            CodigoBarra = productoCodigo,
+                            Codigo_Interno = codigoInterno,
+                            Talle = talle.HasValue ? new Talle { Valor1 = talle.Value.ToString() } : null,
+                            Stock = cantidad
+                        }
                     };
                     (orden.Lineas as List<OrdenLineaSelectionData>).Add(linea);
 
