@@ -309,12 +309,13 @@ namespace MileLio.Tests
             Sesion s = BaseDeDatos.NuevaSesion("L7S1");
             CommonFacade facade = s.Abrir();
             Rol cajero = RolConFunciones("L7 Cajero", "L7_FACTURAR", "L7_ANULAR");
-            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = cajero.IDRol, IDEntidad = s.Sucursal });
+            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = cajero.IDRol, IDEntidad = s.Sucursal, Entidad = EntidadSeguridad.Sucursal });
             Sucursal suya = facade.Sucursal;
             Sucursal otra = Agregar("SucursalSet", new Sucursal { Codigo = "L7S1-O", Nombre = "Otra", IDEmpresa = s.Empresa });
 
             Assert.True(facade.UsuarioTienePermiso("L7_FACTURAR", suya, s.Usuario));
             Assert.False(facade.UsuarioTienePermiso("L7_FACTURAR", otra, s.Usuario));
+            Assert.False(facade.UsuarioTienePermiso("L7_FACTURAR", new Deposito { IDDeposito = s.Sucursal }, s.Usuario));
             Assert.False(facade.UsuarioTienePermiso("L7_DEVOLVER", suya, s.Usuario));
 
             List<PermisoFuncionUsuario> permisos = facade.GetAllPermisosUsuario();
@@ -330,12 +331,13 @@ namespace MileLio.Tests
             CommonFacade facade = s.Abrir();
             Rol gerente = RolConFunciones("L7 Gerente");
             Rol cajero = RolConFunciones("L7 Cajero2");
-            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = gerente.IDRol, IDEntidad = s.Sucursal });
+            Agregar("PermisoSeguridadSet", new PermisoSeguridad { IDUsuario = s.Usuario, IDRol = gerente.IDRol, IDEntidad = s.Sucursal, Entidad = EntidadSeguridad.Sucursal });
             var usuario = new EntityID<Usuario>(s.Usuario);
 
             Assert.True(facade.UsuarioTieneRol(usuario, gerente.GetEntityID(), facade.Sucursal));
             Assert.False(facade.UsuarioTieneRol(usuario, cajero.GetEntityID(), facade.Sucursal));
             Assert.False(facade.UsuarioTieneRol(usuario, gerente.GetEntityID(), new Sucursal { IDSucursal = -5 }));
+            Assert.False(facade.UsuarioTieneRol(usuario, gerente.GetEntityID(), new Deposito { IDDeposito = s.Sucursal }));
             Assert.True(facade.UsuarioTieneAlgunoDeLosRoles(usuario, new List<EntityID<Rol>> { cajero.GetEntityID(), gerente.GetEntityID() }, null));
         }
 
@@ -404,11 +406,13 @@ namespace MileLio.Tests
             ListaPrecio general = Lista(s, "L7 General", TipoListaPrecios.MONEDA_IVA_INC);
             ListaPrecio outlet = Lista(s, "L7 Outlet", TipoListaPrecios.MONEDA_IVA_NO_INC, general);
             ListaPrecio vacia = Lista(s, "L7 Vacía", TipoListaPrecios.MONEDA_IVA_INC);
+            ListaPrecio socios = Lista(s, "L7 Socios", TipoListaPrecios.MONEDA_IVA_INC, general);
             Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = general.IDListaPrecio, IDSKUEmpresa = st.A, Precio = 500 });
+            Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = socios.IDListaPrecio, IDSKUEmpresa = st.A, Porcentaje = 10 });
             PrecioSKU propio = Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = outlet.IDListaPrecio, IDSKUEmpresa = st.B, Precio = 300 });
             var skus = new[] { st.A, st.B }.Select(x => facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(x))).ToList();
 
-            var precios = facade.GetPreciosSKU(skus, new List<EntityID<ListaPrecio>> { outlet.GetEntityID(), vacia.GetEntityID() });
+            var precios = facade.GetPreciosSKU(skus, new List<EntityID<ListaPrecio>> { outlet.GetEntityID(), vacia.GetEntityID(), socios.GetEntityID() });
 
             SKUPrecioEdit aOutlet = precios.Single(x => x.IDSKUEmpresa == st.A && x.IDListaPrecio == outlet.IDListaPrecio);
             Assert.True(aOutlet.EsHeredado);
@@ -420,6 +424,7 @@ namespace MileLio.Tests
             Assert.Equal(propio.IDPrecioSKU, bOutlet.IDPrecioSKU);
             Assert.Equal("Remera L7P1", bOutlet.SKU.Nombre_Producto);
             Assert.All(precios.Where(x => x.IDListaPrecio == vacia.IDListaPrecio), x => { Assert.Equal(0, x.Precio); Assert.False(x.EsHeredado); Assert.Equal("$", x.SimboloMoneda); });
+            Assert.Equal(550, precios.Single(x => x.IDSKUEmpresa == st.A && x.IDListaPrecio == socios.IDListaPrecio).Precio);
         }
 
         [Fact]
