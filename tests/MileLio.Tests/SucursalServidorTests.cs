@@ -105,7 +105,8 @@ namespace MileLio.Tests
                 var remito = new Remito
                 {
                     IDTipoDocumento = d.Credito, IDEmpresa = d.S.Empresa, IDSucursal = d.S.Sucursal, SerieInterna = "R", NumeroInterno = 5, FechaDocumento = DateTime.Today,
-                    IDDepositoOrigen = ctx.EmptyDepositoSet.First(x => x.IDSucursal == d.S.Sucursal).IDDeposito, IDCliente = cliente.IDCliente, Descripcion = "pedido web"
+                    IDDepositoOrigen = ctx.EmptyDepositoSet.First(x => x.IDSucursal == d.S.Sucursal).IDDeposito, IDCliente = cliente.IDCliente, Descripcion = "pedido web",
+                    DireccionDestino = new Direccion { Calle = "Rivera", Numero = "1234", Apartamento = "5" }
                 };
                 remito.Lineas.Add(new RemitoLinea { IDSKUEmpresa = d.SKU, CantidadEnviar = 2, Comentario = "frágil", TextoLote = "L1" });
                 ctx.AddObject("DocumentoSet", remito);
@@ -144,6 +145,7 @@ namespace MileLio.Tests
                 Assert.Equal(d.Apertura.IDArqueoCaja, leida.IDArqueoApertura);
                 Assert.Equal(idVendedor, leida.IDVendedor);
                 Assert.Equal("Remito R-5: pedido web", leida.Observaciones);
+                Assert.Equal("Rivera 1234 / 5", leida.Direccion);
                 Assert.Equal(d.Termino, leida.TerminosPago.Single().IDTerminoPago);
                 Assert.Equal(DateTime.Today.AddDays(30), leida.FechaVencimiento);
                 Assert.Equal(200m, leida.Vencimientos.Single().Monto);
@@ -250,6 +252,7 @@ namespace MileLio.Tests
         {
             Datos d = Datos.Nuevos("SRV-D1");
             var cliente = Agregar("ClienteSet", new ClienteMayorista { Nombre = "Banco SRV-D1", Codigo = "SRV-D1", IDEmpresa = d.S.Empresa, NumeroRegistroImpositivo = "2100", DatosEmpresa = new DatosEmpresa() });
+            cliente.DatosEmpresa.Direcciones.Add(new DatosEmpresaDireccion { Direccion = new Direccion { Calle = "Colonia", Numero = "810" } });
             var tipo = Agregar("TipoDocumentoSet", new TipoDocumento { Codigo = "SRV-D1-M", Nombre = "Contra documento", ModoImpresion = ModoImpresion.Manual, tCondicionIVA = CondicionIVA.ConsumidorFinal });
             MethodInfo crear = typeof(FacturacionMgr).GetMethod("CreateFacturaForDevolucionIVA", BindingFlags.NonPublic | BindingFlags.Instance);
 
@@ -264,6 +267,7 @@ namespace MileLio.Tests
             Assert.Equal(new long[] { 7, 8 }, facturas.Select(x => x.NumeroInterno));
             Assert.Equal("B", facturas[0].SerieInterna);
             Assert.Null(facturas[0].NumRegImpositivo);
+            Assert.Equal("Colonia 810", facturas[0].Direccion);
             Assert.Equal(d.S.Usuario, facturas[0].IDVendedor);
             Assert.Equal(StringUtils.FormatString(Messages.DevTarjetaCreditoPromo_Observaciones, "VISA"), facturas[0].Observaciones);
         }
