@@ -66,7 +66,7 @@ namespace ZaltaRio
                 FEcabezal.FETOTTpoCambio = doc.ValorCotizacion;
             }
 
-            if (!doc.ClienteRUT.IsNullOrWhiteSpace() && !EsExportación)
+            if (!doc.NumRegImpositivo.IsNullOrWhiteSpace() && !EsExportación)
                 FEcabezal.FERECTipoDocRecep = 2; //RUC
             else if (doc.ClienteTipoDocIdentidad != null)
                 FEcabezal.FERECTipoDocRecep = doc.ClienteTipoDocIdentidad.ToUpper().Equals("CI-UY") ? (short)3 : (short)4;

@@ -102,7 +102,8 @@ namespace MileLio.Tests
         }
 
         /// <summary>
-        /// Una factura electrónica se firma con el RUT de la empresa de su sucursal como emisor.
+        /// Una factura electrónica se firma con el RUT de la empresa de su sucursal como emisor; la de un cliente con RUT
+        /// es una e-Factura a ese receptor, y con un tipo de devolución, su nota de crédito.
         /// </summary>
         [Fact]
         public void UnaFacturaElectronicaSeFirmaConElRUTDeLaEmpresa()
@@ -115,6 +116,26 @@ namespace MileLio.Tests
 
             Assert.Equal("210000000012", impresa.NroRegImpositivoSucursal);
             Assert.Equal(90501, impresa.CFEData.AutorizacionCAE);
+
+            string efactura = "Data Source=efactura;Initial Catalog=IMF3C";
+            foreach (short tipoCFE in new short[] { 111, 112 })
+                EFacturaFirmador.BaseEfactura.AgregarCAE(efactura, new EFacturaFirmador.BaseEfactura.CAE { EmpresaId = 5, TipoCFE = tipoCFE, Serie = "F", Desde = 501, Hasta = 600, NroAutorizacion = 90511, Vencimiento = DateTime.Today.AddYears(1) });
+            long aEmpresa = Factura(s, td), devolucion = Factura(s, td);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.EmptyFacturaSet.Where(x => x.IDDocumento == aEmpresa || x.IDDocumento == devolucion).ToList().ForEach(x => x.NumRegImpositivo = "21999");
+                ctx.SaveChanges();
+            }
+            Assert.Equal(111, s.Abrir().PrintFactura(aEmpresa, new EntityID<POS>(pos)).CFEData.TipoCFE);
+            var receptor = ((ZaltaRio.EfacturaRZ_DataSet)EFacturaFirmador.BaseEfactura.Obtener(efactura, 5, aEmpresa).Datos).FEFactura[0];
+            Assert.Equal(2, receptor.FERECTipoDocRecep);
+            Assert.Equal("000000021999", receptor.FERECDocRecep);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.EmptyTipoDocumentoSet.Single(x => x.IDTipoDocumento == td).EsDevolucion = true;
+                ctx.SaveChanges();
+            }
+            Assert.Equal(112, s.Abrir().PrintFactura(devolucion, new EntityID<POS>(pos)).CFEData.TipoCFE);
         }
 
         [Fact]

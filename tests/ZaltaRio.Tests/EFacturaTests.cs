@@ -175,20 +175,6 @@ namespace ZaltaRio.Tests
         }
 
         [Fact]
-        public void UnaFacturaConRUTEnLaFacturaPeroSinRUTDelClienteSeFirmaComoETicketAlDocumento()
-        {
-            FacturaSelectionData factura = EFacturaDatos.Factura(561);
-            factura.ClienteRUT = null;
-            factura.ClienteTipoDocIdentidad = "CI-UY";
-            factura.ClienteNroDocumento = "1.234.567-8";
-            EFactura firmador = EFacturaDatos.Firmador("EFactura6");
-            Assert.Equal(101, firmador.FirmarFactura(factura).TipoCFE);
-            var cab = EFacturaDatos.Guardado("EFactura6", 561).FEFactura[0];
-            Assert.Equal(3, cab.FERECTipoDocRecep);
-            Assert.Equal("12345678", cab.FERECDocRecep);
-        }
-
-        [Fact]
         public void UnaLineaDeValeNoLlevaElDescuentoTotal()
         {
             FacturaSelectionData factura = EFacturaDatos.Factura(571);
