@@ -408,6 +408,12 @@ namespace MileLio.Tests
             Assert.Equal("L1b", cambiada.Layout);
             Assert.Equal(s.Usuario, cambiada.UsrModificacion);
 
+            facade.SaveCasoUsoGridView(null, "PR10N-Clientes", "Para otro", false, "L4", otro.Usuario);
+            Assert.Contains("Para otro", facadeOtro.GetAllCasosDeUsoGridView(otro.Usuario, "PR10N-CLIENTES").Select(x => x.NombreVista));
+            Assert.DoesNotContain("Para otro", facade.GetAllCasosDeUsoGridView(s.Usuario, "PR10N-CLIENTES").Select(x => x.NombreVista));
+            facade.SaveCasoUsoGridView(cambiada.GetEntityID(), "ignorado", "ignorado", true, "L1c", otro.Usuario);
+            Assert.Equal(otro.Usuario, facade.GetAllCasosDeUsoGridView(s.Usuario, "PR10N-CLIENTES").Single(x => x.NombreVista == "Mia").UsrModificacion);
+
             facade.DeleteCasoUsoGridView(mia);
             facade.DeleteCasoUsoGridView(mia);
             Assert.Equal(new[] { "Publica" }, facade.GetAllCasosDeUsoGridView(s.Usuario, "PR10N-CLIENTES").Select(x => x.NombreVista));

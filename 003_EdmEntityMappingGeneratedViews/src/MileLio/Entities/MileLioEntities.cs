@@ -61,7 +61,7 @@ namespace MileLio.Entities
         public POS POS { get; set; }
 
         /// <summary>
-        /// New rows get the creation user and date, changed rows the modification ones.
+        /// New rows get the creation user and date, changed rows the modification ones, unless the code set them.
         /// </summary>
         public override int SaveChanges(SaveOptions options)
         {
@@ -74,10 +74,10 @@ namespace MileLio.Entities
                     continue;
                 if (entry.State == EntityState.Added)
                 {
-                    entity.UsrCreacion = usuario;
-                    entity.FechaCreacion = DateTime.Now;
+                    if (entity.UsrCreacion == 0) entity.UsrCreacion = usuario;
+                    if (entity.FechaCreacion == default(DateTime)) entity.FechaCreacion = DateTime.Now;
                 }
-                else
+                else if (Equals(entry.OriginalValues["UsrModificacion"] as long?, entity.UsrModificacion))
                 {
                     entity.UsrModificacion = usuario;
                     entity.FechaModificacion = DateTime.Now;
