@@ -178,12 +178,12 @@ namespace MileLio.Tests
         #region Mora
 
         /// <summary>
-        /// Una factura del cliente dado con un vencimiento de 1000 vencido hace 10 días, sin saldar.
+        /// Una factura del cliente dado con un vencimiento de 1000 vencido hace 10 días, del que se pagaron 400.
         /// </summary>
         private static FacturaVencimiento VencimientoAtrasado(Datos d, long idCliente)
         {
             var factura = new Factura { IDTipoDocumento = d.Credito, IDEmpresa = d.S.Empresa, IDSucursal = d.S.Sucursal, IDCliente = idCliente, SerieInterna = "A", NumeroInterno = 1, FechaDocumento = DateTime.Today.AddDays(-40) };
-            var vencimiento = new FacturaVencimiento { Monto = 1000, FechaVencimiento = DateTime.Today.AddDays(-10) };
+            var vencimiento = new FacturaVencimiento { Monto = 1000, MontoPago = 400, FechaVencimiento = DateTime.Today.AddDays(-10) };
             factura.Vencimientos.Add(vencimiento);
             Agregar("DocumentoSet", factura);
             return vencimiento;
@@ -196,7 +196,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void CreateFacturaForMoraCobraLaTasaAnualPorLosDiasDeAtraso()
+        public void CreateFacturaForMoraCobraLaTasaAnualPorLosDiasDeAtrasoSobreLoPendiente()
         {
             Datos d = Datos.Nuevos("SRV-M1");
             d.Parametro(ParametrosCodes.ART_FACTURAR_POR_MORA, "SRV-M1-CB");
@@ -211,13 +211,13 @@ namespace MileLio.Tests
                 Factura leida = ctx.EmptyFacturaSet.First(x => x.IDDocumento == factura.IDDocumento);
                 ctx.LoadPropertiesIfNull(leida, x => x.Lineas, x => x.TerminosPago);
                 FacturaLinea linea = leida.Lineas.Single();
-                Assert.Equal(10m, linea.TotalLinea);
+                Assert.Equal(6m, linea.TotalLinea);
                 Assert.Equal(22m, linea.Impuesto);
                 Assert.Equal(d.SKU, linea.IDSKUEmpresa);
                 Assert.Equal("Mora Vencimiento " + DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy") + " , 10 Días", linea.TextoLinea);
-                Assert.Equal(10m, leida.TotalFinalIVAIncl);
+                Assert.Equal(6m, leida.TotalFinalIVAIncl);
                 Assert.Equal(TipoFactura.FacturaPreimpresa, leida.TipoFactura);
-                Assert.Equal(10m, leida.TerminosPago.Single().Monto);
+                Assert.Equal(6m, leida.TerminosPago.Single().Monto);
                 Assert.Equal(DateTime.Today, ctx.EmptyFacturaVencimientoSet.First(x => x.IDFacturaVencimiento == vencimiento.IDFacturaVencimiento).FechaGeneracionDeMora);
             }
             // Ya generada hoy, el vencimiento no tiene más días de atraso.

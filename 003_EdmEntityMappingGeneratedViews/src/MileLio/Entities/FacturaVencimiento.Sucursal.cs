@@ -6,11 +6,11 @@ namespace MileLio.Entities
     public partial class FacturaVencimiento
     {
         /// <summary>
-        /// Lo que falta pagar del vencimiento: todo su monto mientras no esté saldado.
+        /// Lo que falta pagar del vencimiento: su monto menos lo pagado, mientras no esté saldado.
         /// </summary>
         public decimal ImportePendiente
         {
-            get { return FechaSaldado.HasValue ? 0 : Monto; }
+            get { return FechaSaldado.HasValue ? 0 : Monto - MontoPago; }
         }
 
         /// <summary>

@@ -222,6 +222,23 @@ namespace MileLio.Entities
 
         private Nullable<global::System.DateTime> _fechaGeneracionDeMora;
 
+        [DataMember]
+        public decimal MontoPago
+        {
+            get { return _montoPago; }
+            set
+            {
+                if (_montoPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoPago", _montoPago);
+                    _montoPago = value;
+                    OnPropertyChanged("MontoPago");
+                }
+            }
+        }
+
+        private decimal _montoPago;
+
         #endregion
 
         #region Navigation Properties
