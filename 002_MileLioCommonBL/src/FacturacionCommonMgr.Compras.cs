@@ -9,14 +9,20 @@ namespace MileLio.Common.BL
     public partial class FacturacionCommonMgr
     {
         /// <summary>
-        /// Una línea de factura de compra del SKU a su costo en la moneda de la factura (sin costo, a precio 0), con el
-        /// impuesto de su producto si el tipo de documento calcula impuestos.
+        /// Una línea de factura de compra del SKU al precio del proveedor para su producto en la moneda de la factura (si
+        /// no lo tiene, a su costo; sin costo, a precio 0), con el impuesto de su producto si el tipo de documento calcula impuestos.
         /// </summary>
         public FacturaLinea CreateLineaFacturaCompra(SKUEmpresa sku, double cantidad, Moneda moneda, Proveedor proveedor, Sucursal sucursalFactura, string formatoTextoFacturaLinea,
             List<CategoriaProducto> allCategorias, bool tipoDocumentoCalculaImpuestos)
         {
             FacturaLinea linea = CreateLineaFacturaRetail(sku, cantidad, moneda, 0, 0, sucursalFactura, formatoTextoFacturaLinea, allCategorias, tipoDocumentoCalculaImpuestos, null);
-            linea.PrecioUnitario = linea.PrecioUnitarioLista = linea.CostoSKU ?? 0;
+            long idSKU = sku.IDSKUEmpresa, idProveedor = proveedor == null ? 0 : proveedor.IDProveedor;
+            var precio = Context.EmptySKUEmpresaSet.Where(x => x.IDSKUEmpresa == idSKU).SelectMany(x => x.ProductoEmpresa.PreciosProveedores)
+                .Where(x => x.IDProveedor == idProveedor).Select(x => new { x.Costo, x.IDMoneda }).FirstOrDefault();
+            linea.PrecioUnitario = linea.PrecioUnitarioLista = precio == null ? linea.CostoSKU ?? 0
+                : precio.IDMoneda.HasValue && moneda != null
+                    ? new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).ConvertPrecio(precio.Costo, new EntityID<Moneda>(precio.IDMoneda.Value), new EntityID<Moneda>(moneda.IDMoneda))
+                    : precio.Costo;
             linea.TotalLinea = TotalLinea(linea);
             return linea;
         }

@@ -297,7 +297,9 @@ namespace MileLio.Tests
                 var costo = new Costo { CostoValor = 40, IDMoneda = Moneda(s) };
                 ctx.AddObject("CostoSet", costo);
                 ctx.SaveChanges();
-                ctx.EmptySKUEmpresaSet.Single(x => x.IDSKUEmpresa == st.A).IDCosto = costo.IDCosto;
+                var skuA = ctx.EmptySKUEmpresaSet.Single(x => x.IDSKUEmpresa == st.A);
+                skuA.IDCosto = costo.IDCosto;
+                ctx.AddObject("PrecioProveedorSet", new PrecioProveedor { IDProveedor = proveedor.IDProveedor, IDProductoEmpresa = skuA.IDProductoEmpresa, Costo = 55 });
                 ctx.SaveChanges();
             }
             Func<decimal, FacturaCompra> factura = pendiente => Agregar("DocumentoSet", new FacturaCompra
@@ -314,8 +316,9 @@ namespace MileLio.Tests
 
             long idMoneda = Moneda(s);
             var linea = facade.CreateLineaFacturaCompra(new SKUEmpresa { IDSKUEmpresa = st.A }, 2, proveedor, new Moneda { IDMoneda = idMoneda }, null, null, null, false);
-            Assert.Equal(40m, linea.PrecioUnitario);
-            Assert.Equal(80m, linea.TotalLinea);
+            Assert.Equal(55m, linea.PrecioUnitario);
+            Assert.Equal(110m, linea.TotalLinea);
+            Assert.Equal(40m, facade.CreateLineaFacturaCompra(new SKUEmpresa { IDSKUEmpresa = st.A }, 1, null, new Moneda { IDMoneda = idMoneda }, null, null, null, false).PrecioUnitario);
 
             facade.EliminarFacturaCompra(new EntityID<FacturaCompra>(pendiente.IDDocumento), false);
             Assert.Single(facade.GetFacturasCompra(null, null, fechaDesde: DateTime.Today, serie: "CMP12"));

@@ -81,6 +81,23 @@ namespace MileLio.Entities
         private decimal _costo;
 
         [DataMember]
+        public Nullable<long> IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private Nullable<long> _iDMoneda;
+
+        [DataMember]
         public Nullable<long> IDProductoEmpresa
         {
             get { return _iDProductoEmpresa; }
