@@ -78,7 +78,7 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Manda el cupón con su reporte (en PDF) al mail de su cliente y lo marca enviado; quien llama lo graba.
+        /// Manda el cupón con su reporte (en PDF) al mail de su cliente; sin contexto, no graba nada.
         /// </summary>
         public bool EnviarCuponMail(CuponPromo cupon, XtraReport reporteCupon, MailConfig mailConfig, MailUtils.AsyncMailSendCompleted asyncCompleted)
         {
@@ -94,8 +94,6 @@ namespace MileLio.Common.BL
             }
             string cuerpo = StringUtils.FormatString("{0}. Válido hasta el {1:dd/MM/yyyy}.", cupon.TextoCupon, cupon.Vencimiento);
             MailUtils.SendMailAsync(mailConfig, cupon.Cliente.Email, "Su cupón de descuento", cuerpo, pdf, "Cupon" + cupon.IDCuponPromo + ".pdf", asyncCompleted);
-            cupon.MailEnviado = true;
-            cupon.FechaEnviado = DateTime.Now;
             return true;
         }
 

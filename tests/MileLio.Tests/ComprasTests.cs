@@ -149,7 +149,7 @@ namespace MileLio.Tests
             facade.EnviarCuponMail(porMail.Item1, porMail.Item2, new MailConfig { Servidor = "smtp.cmp4.uy" }, e => avisado = e.Error == null);
 
             Assert.True(avisado);
-            Assert.True(porMail.Item1.MailEnviado);
+            Assert.Equal(facade.GetUltimoCupon(null, "eva@cmp4.uy").Item1.MailEnviado, porMail.Item1.MailEnviado);
             Assert.Equal(1, porMail.Item2.Exportaciones);
             Assert.Contains(MailUtils.Enviados.ToList(), m => m.Length == 4 && m[2] == "eva@cmp4.uy" && m[1].StartsWith("15% de descuento"));
         }

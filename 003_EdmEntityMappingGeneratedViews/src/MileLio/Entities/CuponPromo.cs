@@ -189,23 +189,6 @@ namespace MileLio.Entities
         private string _textoCupon;
 
         [DataMember]
-        public Nullable<global::System.DateTime> FechaEnviado
-        {
-            get { return _fechaEnviado; }
-            set
-            {
-                if (_fechaEnviado != value)
-                {
-                    ChangeTracker.RecordOriginalValue("FechaEnviado", _fechaEnviado);
-                    _fechaEnviado = value;
-                    OnPropertyChanged("FechaEnviado");
-                }
-            }
-        }
-
-        private Nullable<global::System.DateTime> _fechaEnviado;
-
-        [DataMember]
         public long UsrCreacion
         {
             get { return _usrCreacion; }
