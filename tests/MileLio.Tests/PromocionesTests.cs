@@ -585,6 +585,7 @@ namespace MileLio.Tests
             Assert.True(facade.GenerarAsiento(cierre.GetEntityID(), dir, log, true, ';', false, 1));
             Assert.Equal(AsientosMgrCodigos.NADA_QUE_GENERAR, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), null, false, dir, log, false, ';', false, 1).Item1);
             facade.MarcarAsientoPendienteGeneracion(cierre.GetEntityID());
+            Assert.Equal(AsientosMgrCodigos.NADA_QUE_GENERAR, facade.GenerarAsientos(new EntityID<Empresa>(BaseDeDatos.NuevaSesion("PR10R2").Empresa), null, false, dir, log, false, ',', false, 1).Item1);
             Assert.Equal(5, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), null, false, dir, log, false, ',', false, 1).Item2);
             Assert.Equal(5, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), DateTime.Today, false, dir, log, true, ',', false, 1).Item2);
             Assert.Throws<EntityNotFoundException>(() => facade.MarcarAsientoPendienteGeneracion(new EntityID<ArqueoCaja>(-1)));

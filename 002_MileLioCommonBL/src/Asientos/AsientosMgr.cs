@@ -38,18 +38,18 @@ namespace MileLio.Common.BL.Asientos.Contables
         }
 
         /// <summary>
-        /// Con fecha, los asientos de los cierres de toda la empresa de ese día; sin ella, los de los
-        /// cierres de la sucursal de la sesión aún no pasados.
+        /// De la empresa dada: con fecha, los asientos de los cierres de toda la empresa de ese día; sin ella, los
+        /// de los cierres de la sucursal de la sesión aún no pasados.
         /// </summary>
         public Tuple<int, int, string> GenerarAsientos(EntityID<Empresa> idEmpresa, DateTime? fechaProcesar, bool forzarRegeneracion, string outputDir, string logFile,
             bool actualizarFechaPasajeContabilidad, char fieldSeparator, bool incluirFilaRotulos, int maxDifRedondeoInternoAutomatico)
         {
-            IQueryable<ArqueoCaja> query = Context.EmptyArqueoCajaSet.Where(x => x.IDAperturaCaja != null);
+            var sucursales = Context.EmptySucursalSet.Where(x => x.IDEmpresa == idEmpresa.ID).Select(x => x.IDSucursal).ToList();
+            IQueryable<ArqueoCaja> query = Context.EmptyArqueoCajaSet.Where(x => x.IDAperturaCaja != null && sucursales.Contains(x.Caja.IDSucursal));
             if (fechaProcesar.HasValue)
             {
                 DateTime desde = fechaProcesar.Value.Date, hasta = desde.AddDays(1);
-                var sucursales = Context.EmptySucursalSet.Where(x => x.IDEmpresa == idEmpresa.ID).Select(x => x.IDSucursal).ToList();
-                query = query.Where(x => sucursales.Contains(x.Caja.IDSucursal) && x.Fecha >= desde && x.Fecha < hasta);
+                query = query.Where(x => x.Fecha >= desde && x.Fecha < hasta);
             }
             else
             {
