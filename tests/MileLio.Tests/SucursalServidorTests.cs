@@ -364,6 +364,33 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void SaveEmpleadoEnElServidorGuardaElEmpleadoConLaSucursalDadaYLoActualiza()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("SRV-E1");
+            Sesion otra = BaseDeDatos.NuevaSesion("SRV-E1b");
+            CommonFacade servidor = Servidor(s);
+            var empleado = new Empleado { Nombre = "Emilia", Apellido = "SRV-E1", IDEmpresa = s.Empresa };
+            empleado.Direcciones.Add(new Direccion { Calle = "Yi", Numero = "1400" });
+
+            servidor.SaveEmpleado(empleado, new EntityID<Sucursal>(otra.Sucursal));
+            Assert.Equal(ObjectState.Unchanged, empleado.ChangeTracker.State);
+            Empleado leido;
+            using (var ctx = BaseDeDatos.Contexto())
+                leido = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Single(x => x.IDCliente == empleado.IDCliente);
+            leido.StartTracking();
+            leido.Nombre = "Emi";
+            servidor.SaveEmpleado(leido);
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Empleado guardado = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Include("Direcciones").Single(x => x.IDCliente == empleado.IDCliente);
+                Assert.Equal("Emi", guardado.Nombre);
+                Assert.Equal(otra.Sucursal, guardado.IDSucursalCreacion);
+                Assert.Equal("Yi 1400", guardado.Direcciones.Single().ToString());
+            }
+        }
+
+        [Fact]
         public void LasAlertasDeSincronizacionVanASqlServerYSeDetienenEnElSustituto()
         {
             ServerFacade servidor = Servidor(BaseDeDatos.NuevaSesion("SRV-A1"));
