@@ -397,6 +397,12 @@ namespace MileLio.Tests
             Assert.Equal("L1b", cambiada.Layout);
             Assert.Equal(s.Usuario, cambiada.UsrModificacion);
 
+            facade.SaveCasoUsoGridView(null, "PR10N-Clientes", "Para otro", false, "L4", otro.Usuario);
+            Assert.Contains("Para otro", facadeOtro.GetAllCasosDeUsoGridView(otro.Usuario, "PR10N-CLIENTES").Select(x => x.NombreVista));
+            Assert.DoesNotContain("Para otro", facade.GetAllCasosDeUsoGridView(s.Usuario, "PR10N-CLIENTES").Select(x => x.NombreVista));
+            facade.SaveCasoUsoGridView(cambiada.GetEntityID(), "ignorado", "ignorado", true, "L1c", otro.Usuario);
+            Assert.Equal(otro.Usuario, facade.GetAllCasosDeUsoGridView(s.Usuario, "PR10N-CLIENTES").Single(x => x.NombreVista == "Mia").UsrModificacion);
+
             facade.DeleteCasoUsoGridView(mia);
             facade.DeleteCasoUsoGridView(mia);
             Assert.Equal(new[] { "Publica" }, facade.GetAllCasosDeUsoGridView(s.Usuario, "PR10N-CLIENTES").Select(x => x.NombreVista));
@@ -566,6 +572,7 @@ namespace MileLio.Tests
             Assert.True(facade.GenerarAsiento(cierre.GetEntityID(), dir, log, true, ';', false, 1));
             Assert.Equal(AsientosMgrCodigos.NADA_QUE_GENERAR, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), null, false, dir, log, false, ';', false, 1).Item1);
             facade.MarcarAsientoPendienteGeneracion(cierre.GetEntityID());
+            Assert.Equal(AsientosMgrCodigos.NADA_QUE_GENERAR, facade.GenerarAsientos(new EntityID<Empresa>(BaseDeDatos.NuevaSesion("PR10R2").Empresa), null, false, dir, log, false, ',', false, 1).Item1);
             Assert.Equal(5, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), null, false, dir, log, false, ',', false, 1).Item2);
             Assert.Equal(5, facade.GenerarAsientos(new EntityID<Empresa>(s.Empresa), DateTime.Today, false, dir, log, true, ',', false, 1).Item2);
             Assert.Throws<EntityNotFoundException>(() => facade.MarcarAsientoPendienteGeneracion(new EntityID<ArqueoCaja>(-1)));

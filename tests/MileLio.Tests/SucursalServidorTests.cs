@@ -105,7 +105,8 @@ namespace MileLio.Tests
                 var remito = new Remito
                 {
                     IDTipoDocumento = d.Credito, IDEmpresa = d.S.Empresa, IDSucursal = d.S.Sucursal, SerieInterna = "R", NumeroInterno = 5, FechaDocumento = DateTime.Today,
-                    IDDepositoOrigen = ctx.EmptyDepositoSet.First(x => x.IDSucursal == d.S.Sucursal).IDDeposito, IDCliente = cliente.IDCliente, Descripcion = "pedido web"
+                    IDDepositoOrigen = ctx.EmptyDepositoSet.First(x => x.IDSucursal == d.S.Sucursal).IDDeposito, IDCliente = cliente.IDCliente, Descripcion = "pedido web",
+                    DireccionDestino = new Direccion { Calle = "Rivera", Numero = "1234", Apartamento = "5" }
                 };
                 remito.Lineas.Add(new RemitoLinea { IDSKUEmpresa = d.SKU, CantidadEnviar = 2, Comentario = "frágil", TextoLote = "L1" });
                 ctx.AddObject("DocumentoSet", remito);
@@ -144,6 +145,7 @@ namespace MileLio.Tests
                 Assert.Equal(d.Apertura.IDArqueoCaja, leida.IDArqueoApertura);
                 Assert.Equal(idVendedor, leida.IDVendedor);
                 Assert.Equal("Remito R-5: pedido web", leida.Observaciones);
+                Assert.Equal("Rivera 1234 / 5", leida.Direccion);
                 Assert.Equal(d.Termino, leida.TerminosPago.Single().IDTerminoPago);
                 Assert.Equal(DateTime.Today.AddDays(30), leida.FechaVencimiento);
                 Assert.Equal(200m, leida.Vencimientos.Single().Monto);
@@ -176,12 +178,12 @@ namespace MileLio.Tests
         #region Mora
 
         /// <summary>
-        /// Una factura del cliente dado con un vencimiento de 1000 vencido hace 10 días, sin saldar.
+        /// Una factura del cliente dado con un vencimiento de 1000 vencido hace 10 días, del que se pagaron 400.
         /// </summary>
         private static FacturaVencimiento VencimientoAtrasado(Datos d, long idCliente)
         {
             var factura = new Factura { IDTipoDocumento = d.Credito, IDEmpresa = d.S.Empresa, IDSucursal = d.S.Sucursal, IDCliente = idCliente, SerieInterna = "A", NumeroInterno = 1, FechaDocumento = DateTime.Today.AddDays(-40) };
-            var vencimiento = new FacturaVencimiento { Monto = 1000, FechaVencimiento = DateTime.Today.AddDays(-10) };
+            var vencimiento = new FacturaVencimiento { Monto = 1000, MontoPago = 400, FechaVencimiento = DateTime.Today.AddDays(-10) };
             factura.Vencimientos.Add(vencimiento);
             Agregar("DocumentoSet", factura);
             return vencimiento;
@@ -194,7 +196,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void CreateFacturaForMoraCobraLaTasaAnualPorLosDiasDeAtraso()
+        public void CreateFacturaForMoraCobraLaTasaAnualPorLosDiasDeAtrasoSobreLoPendiente()
         {
             Datos d = Datos.Nuevos("SRV-M1");
             d.Parametro(ParametrosCodes.ART_FACTURAR_POR_MORA, "SRV-M1-CB");
@@ -209,13 +211,13 @@ namespace MileLio.Tests
                 Factura leida = ctx.EmptyFacturaSet.First(x => x.IDDocumento == factura.IDDocumento);
                 ctx.LoadPropertiesIfNull(leida, x => x.Lineas, x => x.TerminosPago);
                 FacturaLinea linea = leida.Lineas.Single();
-                Assert.Equal(10m, linea.TotalLinea);
+                Assert.Equal(6m, linea.TotalLinea);
                 Assert.Equal(22m, linea.Impuesto);
                 Assert.Equal(d.SKU, linea.IDSKUEmpresa);
                 Assert.Equal("Mora Vencimiento " + DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy") + " , 10 Días", linea.TextoLinea);
-                Assert.Equal(10m, leida.TotalFinalIVAIncl);
+                Assert.Equal(6m, leida.TotalFinalIVAIncl);
                 Assert.Equal(TipoFactura.FacturaPreimpresa, leida.TipoFactura);
-                Assert.Equal(10m, leida.TerminosPago.Single().Monto);
+                Assert.Equal(6m, leida.TerminosPago.Single().Monto);
                 Assert.Equal(DateTime.Today, ctx.EmptyFacturaVencimientoSet.First(x => x.IDFacturaVencimiento == vencimiento.IDFacturaVencimiento).FechaGeneracionDeMora);
             }
             // Ya generada hoy, el vencimiento no tiene más días de atraso.
@@ -250,6 +252,7 @@ namespace MileLio.Tests
         {
             Datos d = Datos.Nuevos("SRV-D1");
             var cliente = Agregar("ClienteSet", new ClienteMayorista { Nombre = "Banco SRV-D1", Codigo = "SRV-D1", IDEmpresa = d.S.Empresa, NumeroRegistroImpositivo = "2100", DatosEmpresa = new DatosEmpresa() });
+            cliente.DatosEmpresa.Direcciones.Add(new DatosEmpresaDireccion { Direccion = new Direccion { Calle = "Colonia", Numero = "810" } });
             var tipo = Agregar("TipoDocumentoSet", new TipoDocumento { Codigo = "SRV-D1-M", Nombre = "Contra documento", ModoImpresion = ModoImpresion.Manual, tCondicionIVA = CondicionIVA.ConsumidorFinal });
             MethodInfo crear = typeof(FacturacionMgr).GetMethod("CreateFacturaForDevolucionIVA", BindingFlags.NonPublic | BindingFlags.Instance);
 
@@ -264,6 +267,7 @@ namespace MileLio.Tests
             Assert.Equal(new long[] { 7, 8 }, facturas.Select(x => x.NumeroInterno));
             Assert.Equal("B", facturas[0].SerieInterna);
             Assert.Null(facturas[0].NumRegImpositivo);
+            Assert.Equal("Colonia 810", facturas[0].Direccion);
             Assert.Equal(d.S.Usuario, facturas[0].IDVendedor);
             Assert.Equal(StringUtils.FormatString(Messages.DevTarjetaCreditoPromo_Observaciones, "VISA"), facturas[0].Observaciones);
         }
@@ -357,6 +361,33 @@ namespace MileLio.Tests
             var nombres = Servidor(s).GetPromocionesQueUilizanVariableNegocio("SrvP_UnoMeta");
 
             Assert.Equal(new[] { "SRV-P1 acción", "SRV-P1 condición" }, nombres.OrderBy(x => x));
+        }
+
+        [Fact]
+        public void SaveEmpleadoEnElServidorGuardaElEmpleadoConLaSucursalDadaYLoActualiza()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("SRV-E1");
+            Sesion otra = BaseDeDatos.NuevaSesion("SRV-E1b");
+            CommonFacade servidor = Servidor(s);
+            var empleado = new Empleado { Nombre = "Emilia", Apellido = "SRV-E1", IDEmpresa = s.Empresa };
+            empleado.Direcciones.Add(new Direccion { Calle = "Yi", Numero = "1400" });
+
+            servidor.SaveEmpleado(empleado, new EntityID<Sucursal>(otra.Sucursal));
+            Assert.Equal(ObjectState.Unchanged, empleado.ChangeTracker.State);
+            Empleado leido;
+            using (var ctx = BaseDeDatos.Contexto())
+                leido = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Single(x => x.IDCliente == empleado.IDCliente);
+            leido.StartTracking();
+            leido.Nombre = "Emi";
+            servidor.SaveEmpleado(leido);
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Empleado guardado = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Include("Direcciones").Single(x => x.IDCliente == empleado.IDCliente);
+                Assert.Equal("Emi", guardado.Nombre);
+                Assert.Equal(otra.Sucursal, guardado.IDSucursalCreacion);
+                Assert.Equal("Yi 1400", guardado.Direcciones.Single().ToString());
+            }
         }
 
         [Fact]
