@@ -181,13 +181,14 @@ namespace MileLio.Common.BL
 
         /// <summary>
         /// A QueryHelper takes priority and supplies its own context for the caller. Otherwise the
-        /// given context is reused, or a new one of the session is built through CreateNewContext.
+        /// given context is reused, or a new one is built through CreateEmptyContext, which does
+        /// not copy the session properties.
         /// </summary>
         protected MileLioEntities GetContext(QueryHelper givenQHelper, MileLioEntities givenContext = null, string connectionString = null)
         {
             if (givenQHelper != null)
                 return givenQHelper.GetContext(CallerUser);
-            return givenContext ?? CreateNewContext(connectionString);
+            return givenContext ?? CreateEmptyContext(connectionString);
         }
 
         /// <summary>

@@ -37,15 +37,19 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Deletes the row of the entity: marked Borrado where the type has that column, removed
-        /// otherwise. The caller saves.
+        /// Deletes the row of the entity: marked Borrado (by the caller's user) where the type has that
+        /// column, removed otherwise. The caller saves.
         /// </summary>
         public void DeleteObject(ISTEntity obj)
         {
             object fila = Context.GetObjectByKey(new System.Data.Entity.Core.EntityKey(Context.DefaultContainerName + "." + Context.GetEntitySet(obj.GetType()).Name, obj.IDPropertyName, obj.ID));
             var borrado = fila.GetType().GetProperty("Borrado");
             if (borrado != null)
+            {
                 borrado.SetValue(fila, true, null);
+                if (fila is ISTAuditableEntity && CallerUser != null)
+                    ((ISTAuditableEntity)fila).UsrModificacion = CallerUser.IDUsuario;
+            }
             else
                 Context.DeleteObject(fila);
         }

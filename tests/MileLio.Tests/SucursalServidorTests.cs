@@ -374,9 +374,7 @@ namespace MileLio.Tests
 
             servidor.SaveEmpleado(empleado, new EntityID<Sucursal>(otra.Sucursal));
             Assert.Equal(ObjectState.Unchanged, empleado.ChangeTracker.State);
-            Empleado leido;
-            using (var ctx = BaseDeDatos.Contexto())
-                leido = ctx.CreateObjectSet<Cliente>("ClienteSet").OfType<Empleado>().Single(x => x.IDCliente == empleado.IDCliente);
+            Empleado leido = servidor.GetEmpleadoByID(empleado.IDCliente);
             leido.StartTracking();
             leido.Nombre = "Emi";
             servidor.SaveEmpleado(leido);

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.Entity;
+using System.Data.Entity.Core;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
@@ -61,7 +62,8 @@ namespace MileLio.Entities
         public POS POS { get; set; }
 
         /// <summary>
-        /// New rows get the creation user and date, changed rows the modification ones, unless the code set them.
+        /// New rows get the creation user and date, changed rows the modification ones, unless the code set them;
+        /// a context without a caller (CommonFacade.GetContext's own) leaves the modification user as it is.
         /// </summary>
         public override int SaveChanges(SaveOptions options)
         {
@@ -77,9 +79,10 @@ namespace MileLio.Entities
                     if (entity.UsrCreacion == 0) entity.UsrCreacion = usuario;
                     if (entity.FechaCreacion == default(DateTime)) entity.FechaCreacion = DateTime.Now;
                 }
-                else if (Equals(entry.OriginalValues["UsrModificacion"] as long?, entity.UsrModificacion))
+                else
                 {
-                    entity.UsrModificacion = usuario;
+                    if (CallerUser != null && Equals(entry.OriginalValues["UsrModificacion"] as long?, entity.UsrModificacion))
+                        entity.UsrModificacion = usuario;
                     entity.FechaModificacion = DateTime.Now;
                 }
             }
@@ -117,6 +120,15 @@ namespace MileLio.Entities
                         DeleteObject(e.Entity);
                         break;
                 }
+            }
+            // A link between two stored rows (many to many) is new only where a tracker recorded it as added.
+            foreach (ObjectStateEntry r in ObjectStateManager.GetObjectStateEntries(EntityState.Added).Where(x => x.IsRelationship).ToList())
+            {
+                var extremos = new[] { 0, 1 }.Select(i => ObjectStateManager.GetObjectStateEntry((EntityKey)r.CurrentValues[i])).ToList();
+                if (extremos.All(x => x.State != EntityState.Added)
+                    && !extremos.Any(x => x.Entity is IObjectWithChangeTracker
+                                          && ((IObjectWithChangeTracker)x.Entity).ChangeTracker.ObjectsAddedToCollectionProperties.Values.Any(l => extremos.Any(o => l.Contains(o.Entity)))))
+                    r.ChangeState(EntityState.Unchanged);
             }
         }
 
