@@ -521,7 +521,7 @@ namespace MileLio.CreditValidation.GEOITD
 
             CreditValidatorResult result = new CreditValidatorResult();
            
-            if (this.purchaseQueryResponse != null && this.purchaseQueryResponse.ResponseCode == 0){
+            if (this.purchaseQueryResponse != null && this.purchaseQueryResponse.ResponseCode == 0 && this.purchaseQueryResponse.PosResponseCode.Equals("00")){
                 result.Aprobado = true;
 
                 result.NroAutorizacion = purchaseQueryResponse.AuthorizationCode;
@@ -588,7 +588,7 @@ namespace MileLio.CreditValidation.GEOITD
 
             CreditValidatorResult result = new CreditValidatorResult();
            
-            if (this.purchaseQueryResponse != null && this.purchaseQueryResponse.ResponseCode.Equals(0))
+            if (this.purchaseQueryResponse != null && this.purchaseQueryResponse.ResponseCode.Equals(0) && this.purchaseQueryResponse.PosResponseCode.Equals("00"))
             {
                 result.Aprobado = true;
 

@@ -237,6 +237,17 @@ namespace GEOITD.Tests
         }
 
         [Fact]
+        public void VentaYAnulacion_QueElEmisorRechaza_NoSeAprueban()
+        {
+            GEOITDWrapper validador = new GEOITDWrapper(Config());
+            CreditValidatorResult venta = VentaAprobada(validador);
+            pinPad.RespuestaCliente = "05";
+
+            Assert.False(validador.DoQuery(Parametros(TipoOperacion.Anulacion, ticketOriginal: venta.NroTicket)).Aprobado);
+            Assert.False(validador.DoQuery(Parametros(TipoOperacion.Venta, TransaccionConTarjetaLeida())).Aprobado);
+        }
+
+        [Fact]
         public void TrasUnaVentaAprobada_LasOperacionesQueFallanNoSeDanPorAprobadas()
         {
             GEOITDWrapper validador = new GEOITDWrapper(Config());
