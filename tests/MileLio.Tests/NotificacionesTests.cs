@@ -443,18 +443,21 @@ namespace MileLio.Tests
         public void RenumerarCambiaLosFormulariosLosDocumentosManualesYLasAnulacionesYBorraLasQuitadas()
         {
             Sesion s = BaseDeDatos.NuevaSesion("N9R1");
-            DocumentoFormulario manual, fiscal;
+            DocumentoFormulario manual, fiscal, sinModo;
             AnulacionFormulario anulada, quitada;
             using (var ctx = BaseDeDatos.Contexto())
             {
                 var tipoManual = new TipoDocumento { Nombre = "N9R1 Manual", tModo = 1 };
                 var tipoFiscal = new TipoDocumento { Nombre = "N9R1 Fiscal", tModo = 0 };
+                var tipoSinModo = new TipoDocumento { Nombre = "N9R1 Sin modo" };
                 manual = new DocumentoFormulario { SeriePreImp = "A", NumeroPreImp = 10, Documento = new Documento { TipoDocumento = tipoManual, SerieInterna = "M", NumeroInterno = 1 } };
                 fiscal = new DocumentoFormulario { SeriePreImp = "A", NumeroPreImp = 11, Documento = new Documento { TipoDocumento = tipoFiscal, SerieInterna = "F", NumeroInterno = 2 } };
+                sinModo = new DocumentoFormulario { SeriePreImp = "A", NumeroPreImp = 14, Documento = new Documento { TipoDocumento = tipoSinModo, SerieInterna = "S", NumeroInterno = 3 } };
                 anulada = new AnulacionFormulario { FechaHora = new DateTime(2026, 5, 1), SeriePreImpOriginal = "A", NumeroPreImpOriginal = 12 };
                 quitada = new AnulacionFormulario { FechaHora = new DateTime(2026, 5, 1), SeriePreImpOriginal = "A", NumeroPreImpOriginal = 13 };
                 ctx.AddObject("DocumentoFormularioSet", manual);
                 ctx.AddObject("DocumentoFormularioSet", fiscal);
+                ctx.AddObject("DocumentoFormularioSet", sinModo);
                 ctx.AddObject("AnulacionFormularioSet", anulada);
                 ctx.AddObject("AnulacionFormularioSet", quitada);
                 ctx.SaveChanges();
@@ -463,6 +466,7 @@ namespace MileLio.Tests
             {
                 new VWControlFormularios { TipoRegistro = TipoRegistroControl.Normal, IDDocFormularioOAnulacion = manual.IDDocumentoFormulario, SeriePreImpresa = "B", NumeroPreImpreso = 20 },
                 new VWControlFormularios { TipoRegistro = TipoRegistroControl.Normal, IDDocFormularioOAnulacion = fiscal.IDDocumentoFormulario, SeriePreImpresa = "B", NumeroPreImpreso = 21 },
+                new VWControlFormularios { TipoRegistro = TipoRegistroControl.Normal, IDDocFormularioOAnulacion = sinModo.IDDocumentoFormulario, SeriePreImpresa = "B", NumeroPreImpreso = 22 },
                 new VWControlFormularios { TipoRegistro = TipoRegistroControl.Anulacion, IDDocFormularioOAnulacion = anulada.IDAnulacionFormulario, FechaImpresion = new DateTime(2026, 5, 2, 9, 30, 0) }
             };
             var quitadas = new List<VWControlFormularios> { new VWControlFormularios { TipoRegistro = TipoRegistroControl.Anulacion, IDDocFormularioOAnulacion = quitada.IDAnulacionFormulario } };
@@ -480,6 +484,9 @@ namespace MileLio.Tests
                 Assert.Equal(new object[] { "B", 20L, false, null }, new object[] { m.Documento.SerieInterna, m.Documento.NumeroInterno, m.Documento.Renumerando, m.Documento.Dato4 });
                 Assert.Equal(new object[] { "B", 21L }, new object[] { f.SeriePreImp, f.NumeroPreImp });
                 Assert.Equal(new object[] { "F", 2L }, new object[] { f.Documento.SerieInterna, f.Documento.NumeroInterno });
+                // Sin modo, "tModo != 0" no es verdadero en SQL Server: el documento no se renumera.
+                var sm = ctx.EmptyDocumentoFormularioSet.Include(x => x.Documento).Single(x => x.IDDocumentoFormulario == sinModo.IDDocumentoFormulario);
+                Assert.Equal(new object[] { "B", 22L, "S", 3L }, new object[] { sm.SeriePreImp, sm.NumeroPreImp, sm.Documento.SerieInterna, sm.Documento.NumeroInterno });
                 Assert.Equal(new DateTime(2026, 5, 2, 9, 30, 0), ctx.EmptyAnulacionFormularioSet.Single(x => x.IDAnulacionFormulario == anulada.IDAnulacionFormulario).FechaHora);
                 Assert.False(ctx.EmptyAnulacionFormularioSet.Any(x => x.IDAnulacionFormulario == quitada.IDAnulacionFormulario));
             }

@@ -229,6 +229,7 @@ namespace MileLio.Tests
             Assert.Equal(120m, sku.Precio);
             Assert.Equal(4m, sku.Stock);
             Assert.Single(facade.GetSKUsEmpresaByFilter(new ProductoFilterParam { CodigoBarraSKU = p.CodigoBarras }, null, null, false));
+            Assert.Empty(facade.GetSKUsEmpresaByFilter(new ProductoFilterParam { Nombre = "p4v" }, null, null, false));
             Assert.Empty(facade.GetSKUsEmpresaByFilter(new ProductoFilterParam { Nombre = "remera p4v" }, new List<Calidad> { new Calidad { IDCalidad = -1 } }, null, false));
 
             SKUEmpresaSelectionData porID = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(p.SKUEmpresa));
