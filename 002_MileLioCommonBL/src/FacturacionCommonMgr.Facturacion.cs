@@ -307,7 +307,7 @@ namespace MileLio.Common.BL
         public List<long> GetFacturasSinFirma(DateTime? fechaDesde, DateTime? fechaHasta, bool facturasDeContingencia)
         {
             int manual = (int)ModoImpresion.Manual;
-            var tipos = Context.EmptyTipoDocumentoSet.Where(x => x.tModo != null && (x.tModoImpresion == manual) == facturasDeContingencia).Select(x => x.IDTipoDocumento);
+            var tipos = Context.EmptyTipoDocumentoSet.Where(x => x.tModo != null && ((x.tModoImpresion ?? 0) == manual) == facturasDeContingencia).Select(x => x.IDTipoDocumento);
             var firmadas = Context.EmptyCFE_DATA.Where(x => x.HoraFirmado != null).Select(x => x.IDDocumento);
             IQueryable<Factura> query = Context.EmptyFacturaSet.Where(x => tipos.Contains(x.IDTipoDocumento) && !firmadas.Contains(x.IDDocumento));
             if (Empresa != null)
