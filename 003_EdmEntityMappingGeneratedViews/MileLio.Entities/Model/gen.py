@@ -24,7 +24,7 @@ CLR = {'long': 'long', 'int': 'int', 'short': 'short', 'string': 'string', 'bool
 EDM = {'long': 'Int64', 'int': 'Int32', 'short': 'Int16', 'string': 'String', 'bool': 'Boolean', 'decimal': 'Decimal',
        'double': 'Double', 'DateTime': 'DateTime', 'byte[]': 'Binary'}
 STORE = {'long': 'bigint', 'int': 'int', 'short': 'smallint', 'string': 'nvarchar(max)', 'bool': 'bit',
-         'decimal': 'decimal', 'double': 'float', 'DateTime': 'datetime', 'byte[]': 'binary'}  # binary, not varbinary(max): the stand-in (Effort) keeps only a store type named binary as bytes
+         'decimal': 'decimal', 'double': 'float', 'DateTime': 'datetime', 'byte[]': 'varbinary(max)'}
 AUDIT = {'UsrCreacion', 'FechaCreacion', 'UsrModificacion', 'FechaModificacion'}
 
 
