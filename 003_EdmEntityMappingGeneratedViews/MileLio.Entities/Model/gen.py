@@ -12,6 +12,8 @@ properties and sets of all of them (its first line fixes base, set and table):
       (an fk that is the key of Entity makes it one to one, the key not store-generated)
   ref Entity.Nav -> Target[.Inverse] column=Store_Column name=AssocName [one]     (many to one, independent; one: one to one, a single inverse)
   many Entity.Nav <-> Target[.Inverse] table=Link_Table cols=Col_Entity,Col_Target name=AssocName
+  function Name returns=Type      (a stored procedure and its function import, a collection of Type back)
+      Parameter Type [inout]      (as the context passes it; inout: the procedure also writes it back)
 """
 import os, re, sys
 
@@ -59,7 +61,7 @@ class Nav:
 
 
 def parse(paths):
-    ents, assocs, cur = {}, [], None
+    ents, assocs, funcs, cur = {}, [], [], None
     for raw in (line for path in paths for line in open(path, encoding='utf-8')):
         line = raw.split('#')[0].strip()
         if not line:
@@ -77,6 +79,9 @@ def parse(paths):
             else:
                 cur.sets += [x for x in opts.get('sets', '').split(',') if x and x not in cur.sets]
                 cur.idset = cur.idset or 'idset' in opts
+        elif words[0] == 'function':
+            cur = dict(name=words[1], returns=words[2].partition('=')[2], params=[])
+            funcs.append(cur)
         elif words[0] in ('ref', 'many'):
             opts = dict(w.partition('=')[::2] for w in words[4:])
             src, tgt = words[1].split('.'), words[3].split('.')
@@ -93,6 +98,8 @@ def parse(paths):
                         same[0]['one'] = ''
                 continue
             assocs.append(dict(kind=words[0], src=src[0], nav=src[1], tgt=tgt[0], inv=tgt[1] if len(tgt) > 1 else None, **opts))
+        elif isinstance(cur, dict):
+            cur['params'].append(dict(name=words[0], type=words[1], mode='InOut' if 'inout' in words[2:] else 'In'))
         else:
             name, typ, col = words[:3]
             nullable = typ.endswith('?')
@@ -105,14 +112,14 @@ def parse(paths):
         ents[a['src']].navs.append(Nav(a['src'], a['nav'], a['tgt'], a['kind'] == 'many', a, a['inv']))
         if a['inv']:
             ents[a['tgt']].navs.append(Nav(a['tgt'], a['inv'], a['src'], 'one' not in a, a, a['nav']))
-    return ents, assocs
+    return ents, assocs, funcs
 
 
 def set_of(ents, name):
     return ents[name].root(ents).set
 
 
-def csdl(ents, assocs):
+def csdl(ents, assocs, funcs):
     o = ['<?xml version="1.0" encoding="utf-8"?>',
          '<Schema Namespace="%s" Alias="Self" xmlns="http://schemas.microsoft.com/ado/2009/11/edm">' % NS,
          '  <EntityContainer Name="MileLioEntities">']
@@ -124,6 +131,10 @@ def csdl(ents, assocs):
         o.append('      <End Role="%s" EntitySet="%s" />' % (a['src'], set_of(ents, a['src'])))
         o.append('      <End Role="%s" EntitySet="%s" />' % (role_tgt(a), set_of(ents, a['tgt'])))
         o.append('    </AssociationSet>')
+    for f in funcs:
+        o.append('    <FunctionImport Name="%s" ReturnType="Collection(%s)">' % (f['name'], EDM[f['returns']]))
+        o += ['      <Parameter Name="%s" Mode="%s" Type="%s" />' % (p['name'], p['mode'], EDM[p['type']]) for p in f['params']]
+        o.append('    </FunctionImport>')
     o.append('  </EntityContainer>')
     for e in ents.values():
         o.append('  <EntityType Name="%s"%s>' % (e.name, ' BaseType="%s.%s"' % (NS, e.base) if e.base else ''))
@@ -167,7 +178,7 @@ def store_col(p):
     return '<Property Name="%s" Type="%s"%s Nullable="%s" />' % (p['col'], t, extra, str(p['null'] and not p['key']).lower())
 
 
-def ssdl(ents, assocs):
+def ssdl(ents, assocs, funcs):
     o = ['<?xml version="1.0" encoding="utf-8"?>',
          '<Schema Namespace="%s.Store" Alias="Self" Provider="System.Data.SqlClient" ProviderManifestToken="2008" '
          'xmlns="http://schemas.microsoft.com/ado/2009/11/edm/ssdl">' % NS,
@@ -200,11 +211,16 @@ def ssdl(ents, assocs):
         o.append('    <Property Name="%s" Type="bigint" Nullable="false" />' % c1)
         o.append('    <Property Name="%s" Type="bigint" Nullable="false" />' % c2)
         o.append('  </EntityType>')
+    for f in funcs:
+        o.append('  <Function Name="%s" Aggregate="false" BuiltIn="false" NiladicFunction="false" IsComposable="false" '
+                 'ParameterTypeSemantics="AllowImplicitConversion" Schema="dbo">' % f['name'])
+        o += ['    <Parameter Name="%s" Type="%s" Mode="%s" />' % (p['name'], STORE[p['type']], p['mode']) for p in f['params']]
+        o.append('  </Function>')
     o.append('</Schema>')
     return '\n'.join(o) + '\n'
 
 
-def msl(ents, assocs):
+def msl(ents, assocs, funcs):
     o = ['<?xml version="1.0" encoding="utf-8"?>',
          '<Mapping Space="C-S" xmlns="http://schemas.microsoft.com/ado/2009/11/mapping/cs">',
          '  <EntityContainerMapping StorageEntityContainer="MileLioModelStoreContainer" CdmEntityContainer="MileLioEntities">']
@@ -232,6 +248,8 @@ def msl(ents, assocs):
         if a['kind'] == 'ref':
             o.append('      <Condition ColumnName="%s" IsNull="false" />' % c2)
         o.append('    </AssociationSetMapping>')
+    for f in funcs:
+        o.append('    <FunctionImportMapping FunctionImportName="%s" FunctionName="%s.Store.%s" />' % (f['name'], NS, f['name']))
     o.append('  </EntityContainerMapping>')
     o.append('</Mapping>')
     return '\n'.join(o) + '\n'
@@ -433,8 +451,8 @@ def sets_code(ents):
 
 
 def main():
-    ents, assocs = parse(sorted(os.path.join(HERE, f) for f in os.listdir(HERE) if f.endswith('.spec')))
-    out = {'MileLioModel.csdl': csdl(ents, assocs), 'MileLioModel.ssdl': ssdl(ents, assocs), 'MileLioModel.msl': msl(ents, assocs),
+    ents, assocs, funcs = parse(sorted(os.path.join(HERE, f) for f in os.listdir(HERE) if f.endswith('.spec')))
+    out = {'MileLioModel.csdl': csdl(ents, assocs, funcs), 'MileLioModel.ssdl': ssdl(ents, assocs, funcs), 'MileLioModel.msl': msl(ents, assocs, funcs),
            'MileLioEntities.Sets.cs': sets_code(ents)}
     for e in ents.values():
         if not e.nocode:
