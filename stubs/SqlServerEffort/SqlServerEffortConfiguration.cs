@@ -1,4 +1,5 @@
-// Stand-in for SQL Server (see SqlServerEffortProviderServices): registers Effort's factory and
+// Stand-in for SQL Server (see SqlServerEffortProviderServices): registers the stand-in's factory
+// (Effort's connections that also run the known stored procedures, see ProcedimientosConexion) and
 // the stand-in's provider services under the provider name System.Data.SqlClient. The machine's
 // own configuration names SQL Server's factory, which would win over a code setting, so the
 // resolvers are added on load, ahead of it. A test or the example names this class in its
@@ -22,9 +23,9 @@ namespace MileLio.Stubs.SqlServerEffort
             AddInterceptor(new EffortTransaccionAmbiente());
             Loaded += (sender, e) =>
             {
-                e.AddDependencyResolver(new SingletonDependencyResolver<DbProviderFactory>(EffortProviderFactory.Instance, InvariantName), true);
+                e.AddDependencyResolver(new SingletonDependencyResolver<DbProviderFactory>(ProcedimientosFactory.Instance, InvariantName), true);
                 e.AddDependencyResolver(new SingletonDependencyResolver<DbProviderServices>(SqlServerEffortProviderServices.Instance, InvariantName), true);
-                e.AddDependencyResolver(new SingletonDependencyResolver<IProviderInvariantName>(new ProviderInvariantName(), EffortProviderFactory.Instance), true);
+                e.AddDependencyResolver(new SingletonDependencyResolver<IProviderInvariantName>(new ProviderInvariantName(), ProcedimientosFactory.Instance), true);
             };
         }
 

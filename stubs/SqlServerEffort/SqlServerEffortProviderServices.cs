@@ -21,6 +21,7 @@ namespace MileLio.Stubs.SqlServerEffort
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
+            if (commandTree is DbFunctionCommandTree) return new ProcedimientoDefinicion((DbFunctionCommandTree)commandTree);
             return Effort.CreateCommandDefinition(providerManifest, InExpressionRewriter.Rewrite(commandTree));
         }
 

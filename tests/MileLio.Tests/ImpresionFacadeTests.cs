@@ -141,8 +141,8 @@ namespace MileLio.Tests
         }
 
         /// <summary>
-        /// Vale, pedido y remito sin modo de impresión no se imprimen; con modo pasan el control y
-        /// llegan a PrepareForPrint, que el sustituto de SQL Server no ejecuta.
+        /// Vale, pedido y remito sin modo de impresión no se imprimen; con modo toman el siguiente número
+        /// del numerador de su tipo y un formulario (PrepareForPrint) y se imprimen con ellos.
         /// </summary>
         [Fact]
         public void ValePedidoYRemitoSeImprimenSoloSiSuTipoTieneModoDeImpresion()
@@ -159,13 +159,19 @@ namespace MileLio.Tests
             {
                 long sinModo = Tipo(caso.Item1 + "N", ModoImpresion.No_Imprimir, caso.Item2);
                 long interna = Tipo(caso.Item1, ModoImpresion.Interna, caso.Item2);
-                long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(sinModo), ImpresionDatos.Mapeo(interna));
+                long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(sinModo), ImpresionDatos.Mapeo(interna, ImpresionDatos.FormularioNumerador(s.Sucursal, 0)));
+                using (var ctx = BaseDeDatos.Contexto())
+                {
+                    ctx.AddObject("SucursalNumeradorDocSet", new SucursalNumeradorDoc { IDSucursal = s.Sucursal, IDTipoDocumento = interna, SerieInt = caso.Item1, NumeroInt = 4 });
+                    ctx.SaveChanges();
+                }
 
                 var noConfigurado = Assert.Throws<BusinessException>(() => caso.Item3(Doc(s, caso.Item2, sinModo, 1), pos));
                 Assert.Equal(string.Format(Messages.ConfiguracionImpresoras_TipoDocNotConfiguredForPrinting, "Tipo " + caso.Item1 + "N"), noConfigurado.Message);
 
-                var enLaBase = Assert.Throws<BusinessException>(() => caso.Item3(Doc(s, caso.Item2, interna, 2), pos));
-                Assert.Contains("PrepareForPrint", enLaBase.InnerException.Message);
+                long doc = Doc(s, caso.Item2, interna, 0);
+                caso.Item3(doc, pos);
+                Assert.Equal(caso.Item1 + "-5", Impreso(doc));
             }
 
             var noExiste = Assert.Throws<EntityNotFoundException>(() => facade.PrintPedido(new EntityID<Documento>(-48), new EntityID<POS>(1)));
@@ -342,6 +348,17 @@ namespace MileLio.Tests
                 ctx.SaveChanges();
                 return doc.IDDocumento;
             }
+        }
+
+        /// <summary>
+        /// La serie y el número con que se imprimió el documento.
+        /// </summary>
+        private static string Impreso(long id)
+        {
+            var datos = XtraReport.Impresiones.Select(x => x.DataSource).ToList();
+            var doc = datos.OfType<IEnumerable<Documento>>().SelectMany(x => x).Where(x => x.IDDocumento == id).Select(x => Documento.GetSerieYNumero(x.SerieInterna, x.NumeroInterno));
+            var sel = datos.OfType<IEnumerable<IDocumentoSelectionData>>().SelectMany(x => x).Where(x => x.ID == id).Select(x => Documento.GetSerieYNumero(x.SerieInterna, x.NumeroInterno));
+            return doc.Concat(sel).Single();
         }
 
         private static long Motivo(string codigo)

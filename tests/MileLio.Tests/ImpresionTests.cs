@@ -17,17 +17,32 @@ namespace MileLio.Tests
     public class ImpresionTests
     {
         [Fact]
-        public void ImprimirUnReciboLlegaAlProcedimientoPrepareForPrintDeLaBaseYAhiSeDetiene()
+        public void ImprimirUnReciboLeDaElSiguienteNumeroYFormularioYLoImprimeConEllos()
         {
             Sesion s = BaseDeDatos.NuevaSesion("I8R1");
             long td = ImpresionDatos.TipoDocumento("I8R1", ModoImpresion.Interna);
-            long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(td));
+            long formulario = ImpresionDatos.FormularioNumerador(s.Sucursal, 10);
+            long pos = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(td, formulario));
             long recibo = ImpresionDatos.Recibo(td, s.Sucursal);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("SucursalNumeradorDocSet", new SucursalNumeradorDoc { IDSucursal = s.Sucursal, IDTipoDocumento = td, SerieInt = "I8R1", NumeroInt = 40 });
+                ctx.SaveChanges();
+            }
 
-            var ex = Assert.Throws<BusinessException>(() => s.Abrir().PrintRecibo(new EntityID<Recibo>(recibo), pos, TipoConexion.Local));
-            Assert.Equal(ExceptionType.Error, ex.ExceptionType);
-            Assert.Contains("PrepareForPrint", ex.InnerException.Message);
-            Assert.DoesNotContain(XtraReport.Impresiones, x => x.DataSource is IEnumerable<IDocumentoSelectionData> l && l.Any(r => r.ID == recibo));
+            s.Abrir().PrintRecibo(new EntityID<Recibo>(recibo), pos, TipoConexion.Local);
+
+            var impreso = XtraReport.Impresiones.Select(x => x.DataSource).OfType<IEnumerable<IDocumentoSelectionData>>().Single(x => x.Any(r => r.ID == recibo)).Single();
+            Assert.Equal("I8R1-41", Documento.GetSerieYNumero(impreso.SerieInterna, impreso.NumeroInterno));
+            Assert.NotNull(impreso.FechaImpresion);
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Documento doc = ctx.EmptyDocumentoSet.Include("Formularios").Single(x => x.IDDocumento == recibo);
+                Assert.Equal(pos, doc.IDPOS);
+                Assert.Equal("F-11", Documento.GetSerieYNumero(doc.Formularios.Single().SeriePreImp, doc.Formularios.Single().NumeroPreImp));
+                Assert.Equal(41, ctx.EmptySucursalNumeradorDocSet.Single(x => x.IDTipoDocumento == td).NumeroInt);
+                Assert.Equal(11, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
+            }
         }
 
         [Fact]
@@ -197,6 +212,17 @@ namespace MileLio.Tests
 
                 var sinImpresora = Assert.Throws<BusinessException>(() => mgr.GetSiguienteNumeroPreimpreso(new EntityID<TipoDocumento>(td), new EntityID<POS>(pos)));
                 Assert.Equal(ExceptionType.Configuration, sinImpresora.ExceptionType);
+            }
+
+            // El siguiente formulario de la impresora del POS; sólo al tomarlo queda en el numerador.
+            long formulario = ImpresionDatos.FormularioNumerador(s.Sucursal, 10);
+            long conImpresora = ImpresionDatos.POS(s.Sucursal, ImpresionDatos.Mapeo(td, formulario));
+            Assert.Equal("F-11", facade.GetSiguienteNumeroPreimpreso(new EntityID<TipoDocumento>(td), new EntityID<POS>(conImpresora)).ToString());
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var mgr = new DocumentoCommonMgr(ctx, facade.CallerUser, facade.Empresa, facade.Sucursal);
+                Assert.Equal("F-11", mgr.GetSiguienteNumeroPreimpreso(new EntityID<FormularioNumerador>(formulario), false, true).ToString());
+                Assert.Equal(11, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
             }
         }
 

@@ -442,12 +442,29 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void AplanarUnaListaLlamaAlProcedimientoDeLaBaseYSuErrorPasaPorElManejador()
+        public void AplanarUnaListaLeDaALaNuevaLosPreciosRealesDeLaActualConLosHeredadosYLeQuitaLaBase()
         {
-            CommonFacade facade = BaseDeDatos.NuevaSesion("L7P3").Abrir();
-            var ex = Assert.Throws<BusinessException>(() => facade.AplanarListaPreciosExcecute(1, 2, true));
-            Assert.Equal(ExceptionType.Error, ex.ExceptionType);
-            Assert.NotNull(ex.InnerException);
+            Sesion s = BaseDeDatos.NuevaSesion("L7P3");
+            Stock st = ProductoConStock(s, "L7P3");
+            ListaPrecio general = Lista(s, "L7P3 General", TipoListaPrecios.MONEDA_IVA_INC);
+            ListaPrecio outlet = Lista(s, "L7P3 Outlet", TipoListaPrecios.MONEDA_IVA_INC, general);
+            ListaPrecio plana = Lista(s, "L7P3 Plana", TipoListaPrecios.MONEDA_IVA_INC, outlet);
+            Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = general.IDListaPrecio, IDSKUEmpresa = st.A, Precio = 500 });
+            Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = general.IDListaPrecio, IDSKUEmpresa = st.B, Precio = 200 });
+            Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = outlet.IDListaPrecio, IDSKUEmpresa = st.B, Precio = 0, Porcentaje = 10 });
+            Agregar("PrecioSKUSet", new PrecioSKU { IDListaPrecio = plana.IDListaPrecio, IDSKUEmpresa = st.A, Precio = 1 });
+
+            s.Abrir().AplanarListaPreciosExcecute(outlet.IDListaPrecio, plana.IDListaPrecio, true);
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                var precios = ctx.EmptyPrecioSKUSet.Where(x => x.IDListaPrecio == plana.IDListaPrecio).OrderBy(x => x.IDSKUEmpresa).ToList();
+                Assert.Equal(new[] { st.A, st.B }, precios.Select(x => x.IDSKUEmpresa));
+                Assert.Equal(new[] { 500m, 220m }, precios.Select(x => x.Precio));
+                Assert.All(precios, x => Assert.Null(x.Porcentaje));
+                Assert.Null(ctx.EmptyListaPrecioSet.Single(x => x.IDListaPrecio == plana.IDListaPrecio).IDListaBase);
+                Assert.Equal(general.IDListaPrecio, ctx.EmptyListaPrecioSet.Single(x => x.IDListaPrecio == outlet.IDListaPrecio).IDListaBase);
+            }
         }
 
         #endregion

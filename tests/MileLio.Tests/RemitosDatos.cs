@@ -70,7 +70,7 @@ namespace MileLio.Tests
 
         /// <summary>
         /// Un remito guardado por el contexto del programa, del depósito origen al destino, con una línea por
-        /// cantidad (SKU 1, SKU 2...).
+        /// cantidad (SKU 1, SKU 2...); las de un pedido abastecen su línea del mismo SKU.
         /// </summary>
         public long Remito(EstadoRemito estado, params double[] cantidades)
         {
@@ -88,7 +88,11 @@ namespace MileLio.Tests
                     EstadoRemito = estado, IDPedido = pedido
                 };
                 for (int i = 0; i < cantidades.Length; i++)
-                    remito.Lineas.Add(new RemitoLinea { IDSKUEmpresa = i == 0 ? Sku1 : Sku2, CantidadEnviar = cantidades[i] });
+                {
+                    long sku = i == 0 ? Sku1 : Sku2;
+                    var abastece = ctx.EmptyPedidoSKUSet.Where(x => x.IDPedido == pedido && x.IDSKUEmpresa == sku).Select(x => (long?)x.IDPedidoProducto).FirstOrDefault();
+                    remito.Lineas.Add(new RemitoLinea { IDSKUEmpresa = sku, CantidadEnviar = cantidades[i], IDPedidoSKUAbastece = abastece });
+                }
                 ctx.AddObject("DocumentoSet", remito);
                 ctx.SaveChanges();
                 return remito.IDDocumento;

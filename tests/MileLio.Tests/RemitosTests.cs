@@ -52,16 +52,21 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void EntregarUnRemitoDePedidoGrabaElStockYSeDetieneEnElProcedimientoDelPedido()
+        public void EntregarLosRemitosDeUnPedidoLoAbasteceYLoCierraCuandoNoQuedanPendientes()
         {
             var d = RemitosDatos.Nuevos("R5E3");
-            long pedido = d.Pedido(EstadoPedido.Aceptado, null, 3);
-            long id = d.RemitoDePedido(EstadoRemito.PendientesDeConfirmar, pedido, 3);
+            long pedido = d.Pedido(EstadoPedido.Aceptado, null, 3, 2);
+            long primero = d.RemitoDePedido(EstadoRemito.PendientesDeConfirmar, pedido, 3);
+            var facade = d.Abrir();
 
-            // SP_UPDATE_ESTADO_PEDIDO va a la base tal cual; el sustituto de SQL Server no lo ejecuta.
-            var ex = Assert.Throws<BusinessException>(() => d.Abrir().EntregarRemito(new EntityID<Remito>(id), null));
-            Assert.Equal(ExceptionType.Error, ex.ExceptionType);
+            facade.EntregarRemito(new EntityID<Remito>(primero), null);
             Assert.Equal(-3, RemitosDatos.Stock(d.Sku1, d.UbicacionOrigen));
+            Assert.Equal(EstadoPedido.Aceptado, RemitosDatos.LeerPedido(pedido).EstadoPedido);
+
+            facade.EntregarRemito(new EntityID<Remito>(d.RemitoDePedido(EstadoRemito.PendientesDeConfirmar, pedido, 0, 2)), null);
+            var leido = RemitosDatos.LeerPedido(pedido);
+            Assert.Equal(EstadoPedido.Cerrado, leido.EstadoPedido);
+            Assert.Equal(new double[] { 3, 2 }, leido.SKUs.OrderBy(x => x.IDSKUEmpresa).Select(x => x.CantidadAbastecida));
         }
 
         [Fact]
@@ -451,7 +456,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void CrearRemitoPorProductoItemGrabaLasCantidadesPorTalleAntesDelProcedimientoDelPedido()
+        public void CrearRemitoPorProductoItemGrabaLasCantidadesPorTalleYAbasteceElPedido()
         {
             var d = RemitosDatos.Nuevos("R5P3");
             long id = d.Pedido(EstadoPedido.Aceptado, null, 5, 3);
@@ -465,7 +470,7 @@ namespace MileLio.Tests
                 }
             }
 
-            Assert.Throws<BusinessException>(() => d.Abrir().CrearRemitoDePedidoPorProductoItem(item, new EntityID<TipoDocumento>(d.TipoRemito), new EntityID<Deposito>(d.Origen)));
+            d.Abrir().CrearRemitoDePedidoPorProductoItem(item, new EntityID<TipoDocumento>(d.TipoRemito), new EntityID<Deposito>(d.Origen));
 
             using (var ctx = BaseDeDatos.Contexto())
             {
@@ -474,6 +479,9 @@ namespace MileLio.Tests
                 Assert.Equal(2, remito.Lineas.Single().CantidadEnviar);
             }
             Assert.True(item.Remitido);
+            var pedido = RemitosDatos.LeerPedido(id);
+            Assert.Equal(EstadoPedido.Aceptado, pedido.EstadoPedido);
+            Assert.Equal(new double[] { 2, 0 }, pedido.SKUs.OrderBy(x => x.IDSKUEmpresa).Select(x => x.CantidadAbastecida));
         }
 
         [Fact]
