@@ -3,21 +3,27 @@
 // rewritten before they reach Effort: "a IN (1, 2)" becomes "a = 1 OR a = 2" (an empty list, false).
 // SQL Server's comparisons and LIKE are neither true nor false with a NULL operand (the model keeps SQL
 // Server's null semantics), where Effort compares as C# does (NULL <> 0 is true) and its LIKE throws:
-// "a = b" becomes "a IS NOT NULL AND b IS NOT NULL AND a = b", and a NOT is carried inwards, so that
-// "NOT (a = b)" is true only when both have a value. Effort's LIKE finds the pattern anywhere in the
+// "a <> b", and "a = b" where both can be NULL, become "a IS NOT NULL AND b IS NOT NULL AND ...", and a NOT
+// is carried inwards, so that "NOT (a = b)" is true only when both have a value (a column the model declares
+// not null, a constant, and Effort's other comparisons need no check; a join's equalities stay as they
+// are, so that Effort still joins through its indexes, and two NULLs join here). Effort's LIKE finds the pattern anywhere in the
 // text, and its "%" does not cross a line end: text and pattern go to it between marks, with the line
 // ends changed, so that the whole text must match, as on SQL Server. Effort's LIKE takes no escape
 // character: an escaped wildcard in the pattern (EF6 escapes the text of Contains/StartsWith/EndsWith)
 // is given to it as the wildcard itself, so a text with "_" or "%" is found, as on SQL Server (here the
 // wildcard also takes any other character).
+using System.Collections.Generic;
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Common.CommandTrees.ExpressionBuilder;
+using System.Data.Entity.Core.Metadata.Edm;
 using System.Linq;
 
 namespace MileLio.Stubs.SqlServerEffort
 {
     internal class InExpressionRewriter : DefaultExpressionVisitor
     {
+        private readonly HashSet<DbExpression> enlaces = new HashSet<DbExpression>();
+
         public static DbCommandTree Rewrite(DbCommandTree commandTree)
         {
             var query = commandTree as DbQueryCommandTree;
@@ -39,10 +45,24 @@ namespace MileLio.Stubs.SqlServerEffort
             return Like(expression, false);
         }
 
+        public override DbExpression Visit(DbJoinExpression expression)
+        {
+            // The equalities that join two inputs stay as they are: Effort joins on them through its indexes.
+            for (DbExpression condicion = expression.JoinCondition; condicion != null; condicion = (condicion as DbAndExpression)?.Left)
+                enlaces.Add((condicion as DbAndExpression)?.Right ?? condicion);
+            return base.Visit(expression);
+        }
+
         public override DbExpression Visit(DbComparisonExpression expression)
         {
+            // Effort's =, <, >, <= and >= are already false with one NULL operand; = is true with two, <> with one.
             var comparacion = (DbComparisonExpression)base.Visit(expression);
-            return ConValor(comparacion, comparacion.Left, comparacion.Right);
+            if (enlaces.Contains(expression))
+                return comparacion;
+            if (comparacion.ExpressionKind == DbExpressionKind.NotEquals
+                || (comparacion.ExpressionKind == DbExpressionKind.Equals && PuedeSerNulo(comparacion.Left) && PuedeSerNulo(comparacion.Right)))
+                return ConValor(comparacion, comparacion.Left, comparacion.Right);
+            return comparacion;
         }
 
         public override DbExpression Visit(DbNotExpression expression)
@@ -101,7 +121,15 @@ namespace MileLio.Stubs.SqlServerEffort
 
         private static DbExpression ConValor(DbExpression condicion, params DbExpression[] operandos)
         {
-            return operandos.Where(x => x.ExpressionKind != DbExpressionKind.Constant).Aggregate(condicion, (c, x) => x.IsNull().Not().And(c));
+            return operandos.Where(PuedeSerNulo).Aggregate(condicion, (c, x) => x.IsNull().Not().And(c));
+        }
+
+        // A constant or a column that the model declares not null never is.
+        private static bool PuedeSerNulo(DbExpression x)
+        {
+            Facet nulo;
+            return x.ExpressionKind != DbExpressionKind.Constant
+                   && !(x.ResultType.Facets.TryGetValue("Nullable", false, out nulo) && Equals(nulo.Value, false));
         }
     }
 }
