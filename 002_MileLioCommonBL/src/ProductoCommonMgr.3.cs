@@ -93,7 +93,7 @@ namespace MileLio.Common.BL
                 sourceList = allUG;
             else
             {
-                /// La unidad y todas las que cuelgan de ella, a cualquier nivel
+                // La unidad y todas las que cuelgan de ella, a cualquier nivel
                 var ids = new List<long> { unidadGestion.IDUnidadGestion };
                 for (int i = 0; i < ids.Count; i++)
                     ids.AddRange(allUG.Where(x => x.IDJerarquia == ids[i] && !ids.Contains(x.ID)).Select(x => x.ID).ToList());
