@@ -210,8 +210,8 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Registra la reimpresión del documento por el motivo dado, una por cada formulario (vía)
         /// con su serie y número preimpresos originales; si el POS imprime el tipo en formularios
-        /// preimpresos, cada formulario toma uno nuevo. Devuelve el documento (con su tipo, sus
-        /// formularios y su POS) y el mapeo de la impresora, null si el POS no tiene uno.
+        /// preimpresos, cada formulario toma uno nuevo (con un plug-in, la impresora fiscal numera la copia).
+        /// Devuelve el documento (con su tipo, sus formularios y su POS) y el mapeo de la impresora, null si el POS no tiene uno.
         /// </summary>
         public Tuple<Documento, MapeoImpresoraLocal> ReimprimirDocumento(long idDocumento, long idMotivo, long idPos, string comentarios)
         {
@@ -245,7 +245,7 @@ namespace MileLio.Common.BL
                     NumeroPreImpOriginal = formulario.NumeroPreImp
                 });
 
-                if (mapeo != null && mapeo.IDImpresoraVirtual.HasValue)
+                if (mapeo != null && mapeo.IDImpresoraVirtual.HasValue && !mapeo.IsImpresionCustomizada)
                 {
                     SerieNumero nuevo = GetSiguienteNumeroPreimpreso(new EntityID<FormularioNumerador>(mapeo.IDImpresoraVirtual.Value),
                         doc.TipoDocumento.tModo == (int)ModoTipoDocumento.Tiquet, true);

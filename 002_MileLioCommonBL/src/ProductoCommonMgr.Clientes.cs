@@ -10,7 +10,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// El precio del artículo para facturar: de la lista dada; si no, de la lista del cliente (la de
         /// su categoría en la sucursal, o la suya si es mayorista); si no, de la primera lista vigente de
-        /// la sucursal. Sin lista o sin precio en ella, 0. La moneda no convierte: el precio es el de la lista.
+        /// la sucursal. El precio es el real de la lista (el suyo, o el de sus bases). Sin lista o sin precio, 0. La moneda no convierte: el precio es el de la lista.
         /// </summary>
         public decimal GetPrecioSKUEmpresaForFacturacion(long idSKUEmpresa, long? idCliente, Moneda moneda, ListaPrecio listaOverride, Sucursal sucursal)
         {
@@ -29,10 +29,7 @@ namespace MileLio.Common.BL
             }
             if (!idLista.HasValue)
                 return 0;
-            return Context.EmptyPrecioSKUSet
-                .Where(x => x.IDListaPrecio == idLista.Value && x.IDSKUEmpresa == idSKUEmpresa)
-                .Select(x => (decimal?)x.Precio)
-                .FirstOrDefault() ?? 0;
+            return GetPrecioRealSKUEmpresa(GetListaPrecios(idLista.Value, true), idSKUEmpresa) ?? 0;
         }
 
         private long? GetListaPreciosCliente(long idCliente, Sucursal sucursal)

@@ -84,7 +84,7 @@ namespace MileLio.Common.BL
 
         public ListaPrecio GetListaPreciosByID(long id)
         {
-            var lista = Context.EmptyListaPrecioSet.Where(x => x.IDListaPrecio == id).FirstOrDefault();
+            var lista = ContextExtensions.Include(Context.EmptyListaPrecioSet, x => x.Moneda).Where(x => x.IDListaPrecio == id).FirstOrDefault();
             if (lista == null)
                 throw new EntityNotFoundException(typeof(ListaPrecio), id);
             return lista;

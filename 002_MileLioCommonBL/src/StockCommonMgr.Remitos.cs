@@ -17,6 +17,8 @@ namespace MileLio.Common.BL
     /// </summary>
     public partial class StockCommonMgr
     {
+        public const string CodigoTipoMovimientoRemito = "REMITO";
+
         public static StockCommonMgr Create(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
         {
             return new StockCommonMgr(context, callerUser, empresa, sucursal);
@@ -343,6 +345,7 @@ namespace MileLio.Common.BL
                 IDSKUEmpresa = linea.IDSKUEmpresa,
                 Cantidad = cantidad,
                 IDUbicacion = idUbicacion,
+                IDTipoMovimiento = GetTipoMovimientoStock(CodigoTipoMovimientoRemito).IDTipoMovimientoStock,
                 IDUsrResponsable = IDUsuario(),
                 IDSucursal = idSucursal,
                 Observaciones = "Remito " + remito.SerieYNroInterno

@@ -448,6 +448,27 @@ namespace MileLio.Tests
             Assert.Equal(0m, facade.GetPrecioSKUEmpresaRetail(sku, BaseDeDatos.NuevaSesion("C11-PR1b").Abrir().Sucursal));
         }
 
+        [Fact]
+        public void ElPrecioDeUnArticuloEnUnaListaConBaseEsElRealDeLaLista()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("C11-PR2");
+            CommonFacade facade = s.Abrir();
+            const long sku = 1102, otro = 1103;
+            var baseLista = new ListaPrecio { Nombre = "C11-PR2 base" };
+            var hija = new ListaPrecio { Nombre = "C11-PR2 hija", ListaBase = baseLista };
+            baseLista.Precios.Add(new PrecioSKU { IDSKUEmpresa = sku, Precio = 200m });
+            baseLista.Precios.Add(new PrecioSKU { IDSKUEmpresa = otro, Precio = 80m });
+            hija.Precios.Add(new PrecioSKU { IDSKUEmpresa = sku, Porcentaje = 10m });
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                ctx.AddObject("ListaPrecioSet", hija);
+                ctx.SaveChanges();
+            }
+
+            Assert.Equal(220m, facade.GetPrecioSKUEmpresaRetail(sku, null, null, hija, facade.Sucursal));
+            Assert.Equal(80m, facade.GetPrecioSKUEmpresaRetail(otro, null, null, hija, facade.Sucursal));
+        }
+
         /// <summary>
         /// Un cliente final con documento, dirección, categoría y una fidelización con su tarjeta.
         /// </summary>

@@ -565,6 +565,7 @@ namespace MileLio.Tests
 
             ListaPrecioSelectionData hija = facade.GetListaPrecios(l.Hija, true, null);
             Assert.Equal(l.Base, hija.ListaBase.ID);
+            Assert.Equal(new[] { "UYU", "UYU" }, new[] { hija.MonedaCodigo, hija.ListaBase.MonedaCodigo });
             Assert.Equal(134.2m, facade.GetPrecioRealSKUEmpresa(hija, l.Stock.A));
             Assert.Equal(244m, facade.GetPrecioRealSKUEmpresa(hija, l.Stock.B));
             Assert.Null(facade.GetPrecioRealSKUEmpresa(facade.GetListaPrecios(l.Hija, false, null), l.Stock.B));

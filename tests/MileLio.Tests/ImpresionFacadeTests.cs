@@ -226,6 +226,31 @@ namespace MileLio.Tests
             Assert.Contains(XtraReport.Impresiones, x => x.DataSource is IEnumerable<IDocumentoSelectionData> l && l.Single().SerieInterna == "IMF7");
         }
 
+        /// <summary>
+        /// Una factura fiscal se reimprime con el número que da la impresora fiscal: el numerador queda en
+        /// ese número y la factura conserva el suyo.
+        /// </summary>
+        [Fact]
+        public void ReimprimirUnaFacturaFiscalLaImprimeConElNumeroDeLaImpresora()
+        {
+            Sesion s = BaseDeDatos.NuevaSesion("IMF7F");
+            long td = Tipo("IMF7F", ModoImpresion.Fiscal, TipoDoc.Factura);
+            long formulario = ImpresionDatos.FormularioNumerador(s.Sucursal, 0);
+            long pos = PosFiscal(s, td, formulario, 7);
+            long factura = Factura(s, td);
+            CommonFacade facade = s.Abrir();
+            long numero = facade.PrintFactura(factura, new EntityID<POS>(pos)).NumeroInterno;
+
+            facade.ReimprimirDocumento(factura, Motivo("IMF7F"), pos, "IMF7F copia");
+
+            Assert.Contains(ImpresoraFiscalRegistro.Enviados, x => x.StartsWith("PrintFactura " + factura + " POS 7 ") && x.EndsWith("-> A-" + (numero + 1)));
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                Assert.Equal(numero + 1, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
+                Assert.Equal(numero, ctx.EmptyDocumentoSet.Single(x => x.IDDocumento == factura).NumeroInterno);
+            }
+        }
+
         [Fact]
         public void ElReporteDeCierreDeCajaSeCreaYLaVistaPreviaNoDaReporte()
         {

@@ -8,7 +8,7 @@ namespace MileLio.Tests
 {
     /// <summary>
     /// Una sesión con su depósito origen y un depósito destino en otra sucursal, cada uno con su ubicación por
-    /// defecto (y el origen con una segunda), un tipo de remito que mueve stock y dos SKUs con código de barras.
+    /// defecto (y el origen con una segunda), un tipo de remito que mueve stock, el tipo de movimiento REMITO y dos SKUs con código de barras.
     /// </summary>
     public class RemitosDatos
     {
@@ -44,6 +44,8 @@ namespace MileLio.Tests
                 var sku2 = NuevoSku(codigo + "-2", d.Sesion.Empresa);
                 ctx.AddObject("SKUEmpresaSet", sku1);
                 ctx.AddObject("SKUEmpresaSet", sku2);
+                if (!ctx.EmptyTipoMovimientoStockSet.Any(x => x.Codigo == StockCommonMgr.CodigoTipoMovimientoRemito))
+                    ctx.AddObject("TipoMovimientoStockSet", new TipoMovimientoStock { Codigo = StockCommonMgr.CodigoTipoMovimientoRemito, Nombre = "Remito" });
                 ctx.SaveChanges();
                 origen.IDUbicacionDefault = u1.IDDepositoUbicacion;
                 destino.IDUbicacionDefault = u3.IDDepositoUbicacion;

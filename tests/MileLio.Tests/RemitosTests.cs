@@ -101,6 +101,23 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void LosMovimientosDeEntregarYRecibirUnRemitoSonDelTipoRemito()
+        {
+            var d = RemitosDatos.Nuevos("R5C3");
+            long id = d.Remito(EstadoRemito.PendientesDeConfirmar, 2, 1);
+
+            d.Abrir().ConfirmarRemito(new EntityID<Remito>(id));
+
+            using (var ctx = BaseDeDatos.Contexto())
+            {
+                long tipo = ctx.EmptyTipoMovimientoStockSet.First(x => x.Codigo == StockCommonMgr.CodigoTipoMovimientoRemito).IDTipoMovimientoStock;
+                var tipos = ctx.EmptyMovimientoStockSet.Where(x => x.IDDocumento == id).Select(x => x.IDTipoMovimiento).ToList();
+                Assert.Equal(4, tipos.Count);
+                Assert.All(tipos, x => Assert.Equal(tipo, x));
+            }
+        }
+
+        [Fact]
         public void ConfirmarPorIDMueveElStockYNoConfirmaDosVeces()
         {
             var d = RemitosDatos.Nuevos("R5C2");
