@@ -94,9 +94,7 @@ namespace MileLio.Common.BL
             var inventario = Context.EmptyInventarioSet.Where(x => x.IDInventario == idInventario.ID).FirstOrDefault();
             if (inventario == null)
                 throw new EntityNotFoundException(typeof(Inventario), idInventario.ID);
-            var tipo = Context.EmptyTipoMovimientoStockSet.FirstOrDefault(x => x.Codigo == CodigoTipoMovimientoRegularizacion);
-            if (tipo == null)
-                throw new BusinessException("Falta el tipo de movimiento de stock " + CodigoTipoMovimientoRegularizacion, ExceptionType.Configuration);
+            var tipo = GetTipoMovimientoStock(CodigoTipoMovimientoRegularizacion);
             long? idUbicacion = inventario.IDDepositoUbicacion;
             if (idUbicacion == null)
                 idUbicacion = Context.EmptyDepositoUbicacionSet.Where(x => x.IDDeposito == inventario.IDDeposito).OrderBy(x => x.IDDepositoUbicacion).Select(x => (long?)x.IDDepositoUbicacion).FirstOrDefault();
