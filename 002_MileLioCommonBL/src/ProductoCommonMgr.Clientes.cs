@@ -29,7 +29,7 @@ namespace MileLio.Common.BL
             }
             if (!idLista.HasValue)
                 return 0;
-            return GetPrecioRealSKUEmpresa(GetListaPrecios(idLista.Value, true), idSKUEmpresa) ?? 0;
+            return GetPrecioRealSKUEmpresa(GetListaPrecios(idLista.Value, true, idSKUEmpresa), idSKUEmpresa) ?? 0;
         }
 
         private long? GetListaPreciosCliente(long idCliente, Sucursal sucursal)

@@ -91,12 +91,15 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// La lista con sus precios; con recursivo, también su lista base y las bases de ésta.
+        /// La lista con sus precios (con un SKU dado, sólo el suyo); con recursivo, también su lista base y las bases de ésta.
         /// </summary>
-        public ListaPrecioSelectionData GetListaPrecios(long idListaPrecios, bool recursivo)
+        public ListaPrecioSelectionData GetListaPrecios(long idListaPrecios, bool recursivo, long? idSKUEmpresa = null)
         {
             var retVal = ToSelectionData(GetListaPreciosByID(idListaPrecios));
-            foreach (var precio in Context.EmptyPrecioSKUSet.Where(x => x.IDListaPrecio == idListaPrecios).ToList())
+            var precios = Context.EmptyPrecioSKUSet.Where(x => x.IDListaPrecio == idListaPrecios);
+            if (idSKUEmpresa.HasValue)
+                precios = precios.Where(x => x.IDSKUEmpresa == idSKUEmpresa.Value);
+            foreach (var precio in precios.ToList())
             {
                 if (precio.Porcentaje.HasValue && retVal.IDListaBase.HasValue)
                     retVal.Porcentajes[precio.IDSKUEmpresa] = precio.Porcentaje.Value;
@@ -104,7 +107,7 @@ namespace MileLio.Common.BL
                     retVal.Precios[precio.IDSKUEmpresa] = precio.Precio;
             }
             if (recursivo && retVal.IDListaBase.HasValue)
-                retVal.ListaBase = GetListaPrecios(retVal.IDListaBase.Value, true);
+                retVal.ListaBase = GetListaPrecios(retVal.IDListaBase.Value, true, idSKUEmpresa);
             return retVal;
         }
 
