@@ -63,7 +63,7 @@ namespace MileLio.Branch.BL
                   }
 
                   //Solo incremento el numero cuando es de tipo formulario de carga continua
-                  if (!tipoContraDoc.ImpresionEnRollo)
+                  if (serieNumeroManual != null && !tipoContraDoc.ImpresionEnRollo)
                      serieNumeroManual.Numero += 1;
                }
 
