@@ -57,7 +57,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(ListaPrecio).Name);
             }
         }
 
