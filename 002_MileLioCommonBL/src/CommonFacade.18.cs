@@ -143,6 +143,7 @@ namespace MileLio.Common.BL
                                                     doc.GetEntityID(), doc.GetReferenceEntityID<Documento, TipoDocumento>(x => x.TipoDocumento),
                                                     new EntityID<POS>(idPos), doc.CantLineas, null, retPrint.Serie, retPrint.NumeroLong, false);
                                             }
+                                            else throw new BusinessException(ExceptionsMsgs.ImpresionFiscal_ImpresoraNoLista, ExceptionType.ImpresionFacturaFiscal);
 
                                             milelioEntities.SaveChanges();
                                         }

@@ -8,6 +8,7 @@ namespace MileLio.Commons.Properties
         public const string AnulacionFactura_CajaCerrada = "No se puede anular la factura: la caja está cerrada.";
         public const string Caja_Cerrada = "La caja está cerrada.";
         public const string ExistsEmpleadosClasificados = "Hay empleados clasificados como {0}.";
+        public const string ImpresionFiscal_ImpresoraNoLista = "La impresora fiscal no está lista para imprimir.";
         public const string ImpresionFiscal_NumeroFiscalPosNull = "La terminal no tiene número fiscal.";
         public const string InvetarioDataImport_CodeNotFound = "No se encontró el código {1} del campo {0}.";
         public const string ParameterNotConfigured = "No está configurado el parámetro {0}.";

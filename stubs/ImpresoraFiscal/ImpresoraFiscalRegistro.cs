@@ -17,6 +17,9 @@ namespace MileLio.Stubs.ImpresoraFiscal
         /// <summary>Whether the device reports that its last document came out whole.</summary>
         public static bool UltimoImpresoOK = true;
 
+        /// <summary>Whether the device reports that it is ready to print.</summary>
+        public static bool Lista = true;
+
         public static string Serie = "A";
 
         public long ID
@@ -47,7 +50,7 @@ namespace MileLio.Stubs.ImpresoraFiscal
         public bool GetStatus(string paramsImpresora)
         {
             Registrar("GetStatus (" + paramsImpresora + ")");
-            return true;
+            return Lista;
         }
 
         public bool LastDocumentPrintedOK(string paramsImpresora)

@@ -249,6 +249,16 @@ namespace MileLio.Tests
                 Assert.Equal(numero + 1, ctx.EmptyFormularioNumeradorSet.Single(x => x.IDImpresora == formulario).UltimoNumeroImpreso);
                 Assert.Equal(numero, ctx.EmptyDocumentoSet.Single(x => x.IDDocumento == factura).NumeroInterno);
             }
+
+            ImpresoraFiscalRegistro.Lista = false;
+            try
+            {
+                Assert.Equal(ExceptionType.ImpresionFacturaFiscal, Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(factura, Motivo("IMF7F"), pos, "IMF7F sin papel")).ExceptionType);
+            }
+            finally
+            {
+                ImpresoraFiscalRegistro.Lista = true;
+            }
         }
 
         [Fact]
