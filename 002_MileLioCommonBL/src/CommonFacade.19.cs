@@ -16,9 +16,14 @@ namespace MileLio.Common.BL
         {
             var context = GetContext(qHelper);
 
+            try
+            {
             var lista = context.ListaPrecioSet.ToList();
 
             var returnValue = context._SucursalSet.SingleOrDefault(x => x.IDSucursal == id);
+
+            if (returnValue == null)
+                return null;
 
             context.LoadProperty(returnValue, x => x.Depositos);
 
@@ -37,6 +42,11 @@ namespace MileLio.Common.BL
                 x => x.POSs.First().MonedaFacturacionDefault,
                 x => x.AutorizaVales2);
             return returnValue;
+            }
+            finally
+            {
+                DisposeIfNeeded(qHelper, context);
+            }
         }
 
 
@@ -159,7 +169,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(Proveedor).Name);
             }
         }
         #endregion
