@@ -365,7 +365,6 @@ namespace MileLio.Common.BL
                     new ReglaPropiedad("Factura.TotalFinalIVAIncl", "Total Final IVA Inc", true),
                     new ReglaPropiedad("Factura.TotalImpuestos", "Total Impuestos (IVA)", true),
                     new ReglaPropiedad("Factura.ValorCotizacion", "Cotización", true),
-                    new ReglaPropiedad("Factura.ValorCotizacion", "Cotización", true),
                     new ReglaPropiedad("Factura.Monto", "SubTotal", true),
                     new ReglaPropiedad("Factura.NumeroInterno", "Número Interno", true),
                     new ReglaPropiedad("Factura.NumRegImpositivo", "R.U.T.", true),
