@@ -121,7 +121,7 @@ namespace MileLio.Common.BL
 																   new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.Temporada.Nombre", "Nombre", true),
 																 }
 															},
-															new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion", "Temporada", false) 
+															new ReglaPropiedad("Linea.SKUEmpresa.ProductoEmpresa.Producto.UnidadGestion", "Unidad de Gestión", false) 
 															{
 																Hijos =  new List<ReglaPropiedad> 
 																 {
@@ -655,8 +655,8 @@ namespace MileLio.Common.BL
                         var atokenStr = request.ConexionDatos.Split(',').Where(x => x.ToUpper().StartsWith("USR_TK")).FirstOrDefault();
                         var pageIDStr = request.ConexionDatos.Split(',').Where(x => x.ToUpper().StartsWith("PAGE_ID")).FirstOrDefault();
 
-                        if(atokenStr == null) throw new BusinessException("Conexión a facebook mal configurada. Falta el Token", ExceptionType.Duplicado);
-                        if (pageIDStr == null) throw new BusinessException("Conexión a facebook mal configurada. Falta el PAGE_ID", ExceptionType.Duplicado);
+                        if(atokenStr == null) throw new BusinessException("Conexión a facebook mal configurada. Falta el Token", ExceptionType.Configuration);
+                        if (pageIDStr == null) throw new BusinessException("Conexión a facebook mal configurada. Falta el PAGE_ID", ExceptionType.Configuration);
 
                         // Index 1 is the text after the first '=' up to any second '='. An entry
                         // with no '=' throws IndexOutOfRangeException, which the general catch
