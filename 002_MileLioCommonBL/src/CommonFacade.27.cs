@@ -124,7 +124,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(GadgetUsuario).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(ChequeEmitido).Name);
             }
         }
 
@@ -415,8 +415,8 @@ namespace MileLio.Common.BL
         {
             try
             {
-                // The query string is built by plain concatenation with %20 between parts, and the
-                // parts themselves are not URL-encoded. Example: "1234", "Rivera", "Montevideo",
+                // The query string is built by plain concatenation with %20 between parts, and each
+                // part is URL-encoded. Example: "1234", "Rivera", "Montevideo",
                 // "Uruguay" gives "?address=1234%20Rivera%20Montevideo%20Uruguay".
                 const string baseAddress = "?address=";
                 string address;
@@ -424,7 +424,7 @@ namespace MileLio.Common.BL
                 // Business-type exception is raised before any request is made.
                 if (!string.IsNullOrEmpty(numeroDePuerta) && !string.IsNullOrEmpty(calle))
                 {
-                    address = baseAddress + MileLio.Commons.Utils.StringUtils.FormatString("{0}%20{1}", numeroDePuerta, calle);
+                    address = baseAddress + MileLio.Commons.Utils.StringUtils.FormatString("{0}%20{1}", Uri.EscapeDataString(numeroDePuerta), Uri.EscapeDataString(calle));
                 }
                 else
                 {
@@ -434,11 +434,11 @@ namespace MileLio.Common.BL
                 // The city is optional and is skipped when null or empty.
                 if (!string.IsNullOrEmpty(ciudad))
                 {
-                    address += MileLio.Commons.Utils.StringUtils.FormatString("%20{0}", ciudad);
+                    address += MileLio.Commons.Utils.StringUtils.FormatString("%20{0}", Uri.EscapeDataString(ciudad));
                 }
-                if (!string.IsNullOrEmpty(calle))
+                if (!string.IsNullOrEmpty(pais))
                 {
-                    address += MileLio.Commons.Utils.StringUtils.FormatString("%20{0}", pais);
+                    address += MileLio.Commons.Utils.StringUtils.FormatString("%20{0}", Uri.EscapeDataString(pais));
                 }
 
 
@@ -452,10 +452,12 @@ namespace MileLio.Common.BL
                 request.Method = "GET";
                 request.UserAgent = "MileLioReal2b";
                 request.ContentType = "application/x-www-form-urlencoded";
-                System.Net.HttpWebResponse jsonResponse = (System.Net.HttpWebResponse)(request).GetResponse();
-
-                var sr = new System.IO.StreamReader(jsonResponse.GetResponseStream());
-                string json = sr.ReadToEnd();
+                string json;
+                using (System.Net.HttpWebResponse jsonResponse = (System.Net.HttpWebResponse)(request).GetResponse())
+                using (var sr = new System.IO.StreamReader(jsonResponse.GetResponseStream()))
+                {
+                    json = sr.ReadToEnd();
+                }
 
                 System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 // JavaScriptSerializer.DeserializeObject maps JSON objects to Dictionary<string,
@@ -468,6 +470,11 @@ namespace MileLio.Common.BL
                 if (response["status"].Equals("ZERO_RESULTS"))
                 {
                     throw new Commons.Exceptions.BusinessException("!!! No se han encontrado resultados para la busqueda. Por favor indique manualmente la posicion en el mapa con doble clic.", Commons.Exceptions.ExceptionType.Warning);
+                }
+
+                if (!response["status"].Equals("OK"))
+                {
+                    throw new Commons.Exceptions.BusinessException("!!! Error en la consulta de coordenadas: " + response["status"], Commons.Exceptions.ExceptionType.Business);
                 }
 
                 var respuesta0 = (object[])response["results"];
@@ -724,14 +731,14 @@ namespace MileLio.Common.BL
                 try
                 {
                     // Takes the highest NumeroEmpleado; for example, existing numbers 3, 7 and 12
-                    // give 12. First throws when there are no employees, and that case, like any
-                    // other query failure, returns 0.
-                    long lastNumber = context.EmptyEmpleadoSet.OrderByDescending(x => x.NumeroEmpleado).Select(x => x.NumeroEmpleado).First();
+                    // give 12. FirstOrDefault returns 0 when there are no employees; other query
+                    // failures are rethrown.
+                    long lastNumber = context.EmptyEmpleadoSet.OrderByDescending(x => x.NumeroEmpleado).Select(x => x.NumeroEmpleado).FirstOrDefault();
                     return lastNumber;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    return 0;
+                    throw BLExceptionHandler.HandleException(ex);
                 }
             }
         }
