@@ -161,6 +161,7 @@ namespace MileLio.Common.BL
 
             var ctx = GetContext(qHelper);
 
+            try {
             var prodRes = ctx.ProductoSet.Single(x => x.IDProducto == IDProducto.ID);
 
             //Hago la llamada para obtener valores que me info will need
@@ -187,8 +188,10 @@ namespace MileLio.Common.BL
                 x => x.ImagenPrincipal
             );
 
-            DisposeIfNeeded(qHelper, null);
             return prodRes;
+            } finally {
+                DisposeIfNeeded(qHelper, ctx);
+            }
         }
 
         /// <summary>
@@ -204,6 +207,7 @@ namespace MileLio.Common.BL
 
             var ctx = GetContext(qHelper);
 
+            try {
             var prodeRes = ctx.ProductoEmpresaSet.Include(x => x.Producto.Temporada).Single(x => x.IDProductoEmpresa == idProdEmpresa.ID);
 
             //Hago la llamada para obtener valores que me info will need
@@ -250,8 +254,10 @@ namespace MileLio.Common.BL
                 x => x.Producto.ImagenPrincipal
             );
 
-            DisposeIfNeeded(qHelper, null);
             return prodeRes;
+            } finally {
+                DisposeIfNeeded(qHelper, ctx);
+            }
         }
 
         #endregion
