@@ -20,6 +20,8 @@ namespace MileLio.Common.BL
                 throw new ArgumentNullException("idProducto");
 
             MileLioEntities ctx = GetContext(qHelper);
+            try
+            {
             Producto prod = ctx._ProductoSet.Single(x => x.IDProducto == idProducto.ID);
 
             ctx.CalidadSet.ToList();
@@ -67,8 +69,12 @@ namespace MileLio.Common.BL
 
 
 
-            DisposeIfNeeded(qHelper, ctx);
             return prod;
+            }
+            finally
+            {
+                DisposeIfNeeded(qHelper, ctx);
+            }
         }
 
         /// <summary>
