@@ -248,6 +248,10 @@ namespace MileLio.Common.BL
                     new StockCommonMgr(ctx, CallerUser, Empresa, Sucursal).ConfirmarRemito(remitoToSave);
 
                     ctx.SaveChanges();
+
+                    if (remitoToSave.IDPedido != null)
+                        ctx.ExecuteStoreProcedure(SPUtils.SP_UPDATE_ESTADO_PEDIDO, 30,
+                            new StoredProcedureParameter(SPUtils.P_ID_PEDIDO, remitoToSave.IDPedido.Value, DbType.Int64));
                 }
             }
             catch (Exception e)

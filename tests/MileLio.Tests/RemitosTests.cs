@@ -131,6 +131,10 @@ namespace MileLio.Tests
             Assert.Equal(5, RemitosDatos.Stock(d.Sku1, d.UbicacionDestino));
             Assert.Throws<BusinessException>(() => facade.ConfirmarRemito(new EntityID<Remito>(id)));
             Assert.Throws<EntityNotFoundException>(() => facade.ConfirmarRemito(new EntityID<Remito>(-1)));
+
+            long pedido = d.Pedido(EstadoPedido.Aceptado, null, 2);
+            facade.ConfirmarRemito(new EntityID<Remito>(d.RemitoDePedido(EstadoRemito.PendientesDeConfirmar, pedido, 2)));
+            Assert.Equal(EstadoPedido.Cerrado, RemitosDatos.LeerPedido(pedido).EstadoPedido);
         }
 
         [Fact]
