@@ -37,7 +37,10 @@ namespace MileLio.Common.BL
                         //si el thumbnail == img, no lo grabo!
                         //esto es xq cuando voy a cargar el imgFondo y este es muy grande (mayor de 1mbyte) solo guardo el thumbnail
                         if (img.Img.Length != img.Thumbnail.Length)
+                        {
                             imgDB.Img = img.Img;
+                            imgDB.Formato = img.Formato;
+                        }
 
                         ctx.ApplyChanges(imgDB);
                         ctx.SaveChanges();
