@@ -40,6 +40,7 @@ namespace MileLio.Common.BL
         private const string appSecret = "YOUR_FACEBOOK_APP_SECRET";
 
         private static DateTime _FechaActual;
+        private static bool _FechaActualFijada;
         private static string _ValoresColumnsStringForConsultaSQL;
         private static string _CodigosColumnsStringForConsultaSQL;
         private static FacebookClient facebookClientInstance;
@@ -408,11 +409,11 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Reads the machine clock on every call.
+        /// Returns the date set through SetFechaActual, or the machine clock when none is set.
         /// </summary>
         public static DateTime FechaActual()
         {
-            DateTime fecha = DateTime.Now;
+            DateTime fecha = _FechaActualFijada ? _FechaActual : DateTime.Now;
             return fecha;
         }
 
@@ -428,11 +429,13 @@ namespace MileLio.Common.BL
         public void SetFechaActual(DateTime fecha)
         {
             _FechaActual = fecha;
+            _FechaActualFijada = true;
         }
 
         public void ResetFechaActual()
         {
             _FechaActual = DateTime.Now;
+            _FechaActualFijada = false;
         }
 
         /// <summary>
