@@ -131,7 +131,7 @@ namespace MileLio.Common.BL
                 if (!clientes.TryGetValue(row.ClienteDocumento, out clienteData))
                     throw new BusinessException(StringUtils.FormatString("No se encontró el Cliente con Documento {0}", row.ClienteDocumento));
 
-                CrearVale(IDsHelper.GetEntityID<ClienteRetail>(clienteData), moneda, row.MontoIVAInc, tipoDocumento, row.Comentarios, row.SucursalCodigo, row.Dato4, row.Vencimiento.Value, Empresa.ID);
+                CrearVale(IDsHelper.GetEntityID<ClienteRetail>(clienteData), moneda, row.MontoIVAInc, tipoDocumento, row.Comentarios, row.SucursalCodigo, row.Dato4, row.Vencimiento, Empresa.ID);
             }
         }
         

@@ -179,6 +179,10 @@ namespace MileLio.Tests
             Assert.All(vales, x => Assert.Equal(ana.IDCliente, x.IDCliente));
             Assert.All(vales, x => Assert.Equal(new DateTime(2027, 2, 1), x.Vencimiento));
 
+            var sinVencimiento = new ValeSelectionData { ClienteDocumento = "F6V2-1", MontoIVAInc = 5, SucursalCodigo = "F6V2-S" };
+            ConMgr(s, (mgr, f) => mgr.CrearValesPorCSV(new List<ValeSelectionData> { sinVencimiento }, new EntityID<Moneda>(f.Empresa.IDMonedaLocal), new EntityID<TipoDocumento>(td)));
+            Assert.Equal(DateTime.Today.AddDays(30), Vales(td).Single(x => x.MontoIVAInc == 5).Vencimiento);
+
             var otro = new ValeSelectionData { ClienteDocumento = "F6V2-X", MontoIVAInc = 1, SucursalCodigo = "F6V2-S", Vencimiento = DateTime.Today };
             var ex = Assert.Throws<BusinessException>(() => ConMgr(s, (mgr, f) => mgr.CrearValesPorCSV(new List<ValeSelectionData> { otro }, new EntityID<Moneda>(f.Empresa.IDMonedaLocal), new EntityID<TipoDocumento>(td))));
             Assert.Contains("F6V2-X", ex.Message);
