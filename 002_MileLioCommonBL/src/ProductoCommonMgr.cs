@@ -139,6 +139,15 @@ namespace MileLio.Common.BL
             bool doParcializateQueryByCodBarras = queryTotalResultCount == 0
                 || (((double)queryTotalResultCount / filter.CodigosBarras.Count) > proporcionMaxEstimadaResults);
 
+            /// Si se parcializa por ids en varias partes, los códigos de barras se filtran en memoria, para no perder combinaciones entre partes
+            if (doParcializateQueryByIdsSKUEmpresa && filter.IdsSKUsEmpresa.Count > 0
+                && (filter.IdsSKUsEmpresa.Count > _queryMaxValue || filter.CodigosBarras.Count > _queryMaxValue))
+                doParcializateQueryByCodBarras = false;
+
+            var idsSkuEmpresaSet = new HashSet<long>(filter.IdsSKUsEmpresa);
+            var codBarrasSet = new HashSet<string>(filter.CodigosBarras, StringComparer.OrdinalIgnoreCase);
+            var idsSkuEmpresaAgregados = new HashSet<long>();
+
 
             ///Se ejecuta hasta que no queden ids sku empresa ni códigos de barras por filtrar
             while (true)
@@ -212,6 +221,12 @@ namespace MileLio.Common.BL
                     })      ///Ésto es una proyección, para acelerar el buildup del objeto y el tema de ObjectContext (entities framework), no añade ninguna query ni nada.
                     .ToList();
 
+                /// Los filtros que no se aplicaron en la query se aplican en memoria
+                if (!doParcializateQueryByIdsSKUEmpresa && idsSkuEmpresaSet.Count > 0)
+                    filtrado = filtrado.Where(x => idsSkuEmpresaSet.Contains(x.ID_SKU_Empresa)).ToList();
+                if (!doParcializateQueryByCodBarras && codBarrasSet.Count > 0)
+                    filtrado = filtrado.Where(x => codBarrasSet.Contains(x.Codigo_Barras)).ToList();
+
                 /// Agrupamos por SKU-Producto, sin el código de barra.
                 var grouping = filtrado.GroupBy(x => new 
                 { 
@@ -220,7 +235,8 @@ namespace MileLio.Common.BL
                     x.ID_Unidad_Gestion, x.Codigo_Interno, x.CALIDAD_COD, 
                     x.Calidad_Nombre, x.ID_Talle, x.Es_Saldo, x.A_Liquidar, 
                     x.Saldo_Nivel_Producto, x.TEMPORADA_NOMBRE, x.ID_Temporada,
-                    x.Impuesto_Tasa, x.ID_Imagen_Principal, x.Importado, x.TAG_ON, x.Estado, x.tTemporalidad, x.Fecha_Inicio_Venta }).ToList();
+                    x.Impuesto_Tasa, x.ID_Imagen_Principal, x.Importado, x.TAG_ON, x.Estado, x.tTemporalidad, x.Fecha_Inicio_Venta })
+                    .Where(g => idsSkuEmpresaAgregados.Add(g.Key.ID_SKU_Empresa)).ToList();
 
                 results.AddRange(grouping.Select(x => 
                     new SKUEmpresaSelectionData 

@@ -243,6 +243,13 @@ namespace MileLio.Tests
             SKUEmpresaSelectionData porID = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(p.SKUEmpresa));
             Assert.Equal(new[] { p.CodigoBarras }, porID.Codigo_Barras);
             Assert.Equal("Remera P4V", porID.Nombre_Producto);
+
+            ProductoDePrueba bolso = p.SKUDelRelacionado(s);
+            using (var ctx = BaseDeDatos.Contexto())
+                bolso.LlenarVista(ctx, s);
+            var ids = new List<long> { p.SKUEmpresa };
+            ids.AddRange(Enumerable.Range(1, 2000).Select(x => (long)-x));
+            Assert.Equal(new[] { p.SKUEmpresa }, facade.GetSKUsEmpresaByFilter(new ProductoFilterParam { IdsSKUsEmpresa = ids }, null, null, false).Select(x => x.ID_SKU_Empresa));
         }
 
         [Fact]
