@@ -208,8 +208,8 @@ namespace Edm_EntityMappingGeneratedViews {
         private KeyValuePair<string, string> GetView428() {
             const int length = 2794;
             System.Text.StringBuilder builder = new System.Text.StringBuilder(length);
-            builder.Append("\r\n    SELECT VALUE -- Constructing CategoriaClienteRetailSucursalSet\r\n        [I" +
-                    "PointModel.CategoriaClienteRetailSucursal](T1.CategoriaClienteRetailSucursal_IDC" +
+            builder.Append("\r\n    SELECT VALUE -- Constructing CategoriaClienteRetailSucursalSet\r\n        [" +
+                    "MileLioModel.CategoriaClienteRetailSucursal](T1.CategoriaClienteRetailSucursal_IDC" +
                     "ategoriaClienteRetailSucursal, T1.CategoriaClienteRetailSucursal_IDCategoriaClie" +
                     "nteRetail, T1.CategoriaClienteRetailSucursal_IDSucursal, T1.CategoriaClienteReta" +
                     "ilSucursal_CreditoMaximo, T1.CategoriaClienteRetailSucursal_Descuento, T1.Catego" +
@@ -241,8 +241,8 @@ namespace Edm_EntityMappingGeneratedViews {
                     "Dato4, \r\n            T.Dato5 AS CategoriaClienteRetailSucursal_Dato5, \r\n        " +
                     "    T.Dato6 AS CategoriaClienteRetailSucursal_Dato6, \r\n            T.Row_Version" +
                     " AS CategoriaClienteRetailSucursal_RowVersion, \r\n            T.Borrado AS Catego" +
-                    "riaClienteRetailSucursal_Borrado, \r\n            True AS _from0\r\n        FROM IPo" +
-                    "intModelStoreContainer.Categoria_Cliente_Retail_Sucursal AS T\r\n    ) AS T1");
+                    "riaClienteRetailSucursal_Borrado, \r\n            True AS _from0\r\n        FROM MileLio" +
+                    "ModelStoreContainer.Categoria_Cliente_Retail_Sucursal AS T\r\n    ) AS T1");
             return new KeyValuePair<string, string>("MileLioEntities.CategoriaClienteRetailSucursalSet", builder.ToString());
         }
         
