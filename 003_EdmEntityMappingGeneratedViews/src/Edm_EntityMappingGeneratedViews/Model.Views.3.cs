@@ -69,8 +69,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "NTO.Dato4], \r\n            T.Dato5 AS [FACTURA_VENCIMIENTO.Dato5], \r\n            " +
                     "T.Dato6 AS [FACTURA_VENCIMIENTO.Dato6], \r\n            T.FechaSaldado AS [FACTURA" +
                     "_VENCIMIENTO.FECHA_SALDADO], \r\n            T.ActiveForReplication AS [FACTURA_VE" +
-                    "NCIMIENTO.ACTIVE_FOR_REPLICATION], \r\n            True AS _from0\r\n        FROM IP" +
-                    "ointEntities.FacturaVencimientoSet AS T\r\n    ) AS T1");
+                    "NCIMIENTO.ACTIVE_FOR_REPLICATION], \r\n            True AS _from0\r\n        FROM Mi" +
+                    "leLioEntities.FacturaVencimientoSet AS T\r\n    ) AS T1");
             // The key is the store-side extent in container.set form and must name the same store
             // type the query constructs; the value is the whole Entity SQL text built above.
             return new System.Collections.Generic.KeyValuePair<String, String>("MileLioModelStoreContainer.FACTURA_VENCIMIENTO", builder.ToString());
