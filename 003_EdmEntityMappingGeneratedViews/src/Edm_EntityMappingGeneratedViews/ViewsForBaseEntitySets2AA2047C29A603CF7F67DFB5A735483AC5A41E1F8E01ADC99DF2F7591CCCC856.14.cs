@@ -317,10 +317,10 @@ namespace Edm_EntityMappingGeneratedViews
                 Key(T.Empleado).IDCliente AS [Vendedo");
             builder.Append(@"r_Mayorista.ID_Cliente], 
                 True AS _from1
-            FROM IPoi");
+            FROM MileLioE");
             // Sellers without a Vendedor_May_Emp_FK link are dropped by the inner join. For
             // example, seller 3 with no employee link produces no Vendedor_Mayorista row.
-            builder.Append(@"ntEntities.Vendedor_May_Emp_FK AS T) AS T1
+            builder.Append(@"ntities.Vendedor_May_Emp_FK AS T) AS T1
             INNER JOIN (
           ");
             builder.Append(@"  SELECT 
