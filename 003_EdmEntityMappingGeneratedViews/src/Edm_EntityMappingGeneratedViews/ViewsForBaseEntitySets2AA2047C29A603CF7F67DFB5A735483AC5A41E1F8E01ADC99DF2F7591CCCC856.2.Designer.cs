@@ -12,8 +12,8 @@ namespace Edm_EntityMappingGeneratedViews
         private System.Collections.Generic.KeyValuePair<string, string> GetView269()
         {
             System.Text.StringBuilder builder1 = new System.Text.StringBuilder(2555);
-            builder1.Append("\r\n    SELECT VALUE -- Constructing ConfiguracionCodBarrasItemSet\r\n        [IPoin");
-            builder1.Append("tModel.ConfiguracionCodBarrasItem](T1.ConfiguracionCodBarrasItem_IDConfigCodBarr");
+            builder1.Append("\r\n    SELECT VALUE -- Constructing ConfiguracionCodBarrasItemSet\r\n        [MileLi");
+            builder1.Append("oModel.ConfiguracionCodBarrasItem](T1.ConfiguracionCodBarrasItem_IDConfigCodBarr");
             builder1.Append("asItem, T1.ConfiguracionCodBarrasItem_IDConfigCodBarras, T1.ConfiguracionCodBarr");
             builder1.Append("asItem_Posicion, T1.ConfiguracionCodBarrasItem_Digitos, T1.ConfiguracionCodBarra");
             builder1.Append("sItem_tTipoItemCodigo, T1.ConfiguracionCodBarrasItem_IDCategoriaProducto, T1.Con");
