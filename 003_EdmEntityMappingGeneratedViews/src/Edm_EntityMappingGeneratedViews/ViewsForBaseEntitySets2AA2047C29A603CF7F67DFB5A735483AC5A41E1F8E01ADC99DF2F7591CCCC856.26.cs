@@ -157,8 +157,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("   T.Temporalidad AS Producto_tTemporalidad, \r\n            T.Temporada_A_Nivel_P");
             builder.Append("roducto AS Producto_TemporadaANivelProducto, \r\n            T.Descripcion_Abrevia");
             builder.Append("da AS Producto_DescripcionAbreviada, \r\n            T.Contabiliza_Stock_Defecto A");
-            builder.Append("S Producto_ContabilizaStockDefecto, \r\n            True AS _from0\r\n        FROM I");
-            builder.Append("PointModelStoreContainer.Producto AS T\r\n    ) AS T1");
+            builder.Append("S Producto_ContabilizaStockDefecto, \r\n            True AS _from0\r\n        FROM M");
+            builder.Append("ileLioModelStoreContainer.Producto AS T\r\n    ) AS T1");
             // The key ProductoSet tells the base container which set this query text defines.
             return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.ProductoSet", builder.ToString());
         }
