@@ -63,8 +63,8 @@ namespace Edm_EntityMappingGeneratedViews
             // entity type. Every later column is a FacturaCompra property, so each of them needs
             // the cast.
             builder.Append("nto AS [C_Factura_Compra.ID_Documento], \r\n            TREAT(T AS [MileLioModel.Fa");
-            builder.Append("cturaCompra]).Monto AS [C_Factura_Compra.Monto], \r\n            TREAT(T AS [IPoin");
-            builder.Append("tModel.FacturaCompra]).TotalImpuestos AS [C_Factura_Compra.Total_Impuestos], \r\n ");
+            builder.Append("cturaCompra]).Monto AS [C_Factura_Compra.Monto], \r\n            TREAT(T AS [MileLi");
+            builder.Append("oModel.FacturaCompra]).TotalImpuestos AS [C_Factura_Compra.Total_Impuestos], \r\n ");
             builder.Append("           TREAT(T AS [MileLioModel.FacturaCompra]).TotalDescuentos AS [C_Factura");
             builder.Append("_Compra.Total_Descuentos], \r\n            TREAT(T AS [MileLioModel.FacturaCompra])");
             builder.Append(".TotalFinalIvaIncl AS [C_Factura_Compra.Total_Final_Iva_Incl], \r\n            TRE");
@@ -94,19 +94,19 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("a]).FechaVencimiento AS [C_Factura_Compra.Fecha_Vencimiento], \r\n            TREA");
             builder.Append("T(T AS [MileLioModel.FacturaCompra]).IDUsuarioCajero AS [C_Factura_Compra.ID_Usua");
             builder.Append("rio_Cajero], \r\n            TREAT(T AS [MileLioModel.FacturaCompra]).IDUsuarioRece");
-            builder.Append("pcion AS [C_Factura_Compra.ID_Usuario_Recepcion], \r\n            TREAT(T AS [IPoi");
-            builder.Append("ntModel.FacturaCompra]).IDOrdenCompra AS [C_Factura_Compra.ID_Orden_Compra], \r\n ");
+            builder.Append("pcion AS [C_Factura_Compra.ID_Usuario_Recepcion], \r\n            TREAT(T AS [Mile");
+            builder.Append("LioModel.FacturaCompra]).IDOrdenCompra AS [C_Factura_Compra.ID_Orden_Compra], \r\n ");
             builder.Append("           TREAT(T AS [MileLioModel.FacturaCompra]).ValorCotizacion AS [C_Factura");
             builder.Append("_Compra.Valor_Cotizacion], \r\n            TREAT(T AS [MileLioModel.FacturaCompra])");
-            builder.Append(".CotizacionUSD AS [C_Factura_Compra.Cotizacion_USD], \r\n            TREAT(T AS [I");
+            builder.Append(".CotizacionUSD AS [C_Factura_Compra.Cotizacion_USD], \r\n            TREAT(T AS [M");
             // Two renames here differ from a plain underscore split. IDArqueoApertura fills
             // ID_ARQUEO_APERTURA, and FacturaAnulacionSerie and FacturaAnulacionNumero fill
             // Serie_Factura_Anulacion and Numero_Factura_Anulacion with the words in another
             // order. A search by either name alone will miss the other side.
-            builder.Append("PointModel.FacturaCompra]).IDArqueoApertura AS [C_Factura_Compra.ID_ARQUEO_APERT");
+            builder.Append("ileLioModel.FacturaCompra]).IDArqueoApertura AS [C_Factura_Compra.ID_ARQUEO_APERT");
             builder.Append("URA], \r\n            TREAT(T AS [MileLioModel.FacturaCompra]).FacturaAnulacionSeri");
-            builder.Append("e AS [C_Factura_Compra.Serie_Factura_Anulacion], \r\n            TREAT(T AS [IPoin");
-            builder.Append("tModel.FacturaCompra]).FacturaAnulacionNumero AS [C_Factura_Compra.Numero_Factur");
+            builder.Append("e AS [C_Factura_Compra.Serie_Factura_Anulacion], \r\n            TREAT(T AS [MileLi");
+            builder.Append("oModel.FacturaCompra]).FacturaAnulacionNumero AS [C_Factura_Compra.Numero_Factur");
             builder.Append("a_Anulacion], \r\n            TREAT(T AS [MileLioModel.FacturaCompra]).IDTerminoPag");
             builder.Append("o AS [C_Factura_Compra.ID_TERMINO_PAGO], \r\n            TREAT(T AS [MileLioModel.F");
             builder.Append("acturaCompra]).ActiveForReplication AS [C_Factura_Compra.ACTIVE_FOR_REPLICATION]");
