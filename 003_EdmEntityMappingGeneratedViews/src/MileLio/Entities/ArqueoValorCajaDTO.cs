@@ -119,7 +119,7 @@ namespace MileLio.Entities
 
 
             if (!TipoValorArqueo.Equals(x.TipoValorArqueo)) return false;
-            if (!Moneda.Equals(x.Moneda)) return false;
+            if (!object.Equals(Moneda, x.Moneda)) return false;
             // When this line has no payment method, equality falls back to reference identity. Two
             // such lines are equal only if they are the same instance, whatever their amounts.
             if (TipoMedioPago != null)
