@@ -20,19 +20,20 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDFacturaTercerosLinea; }
+            private set { }
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public static string StaticIDPropertyName { get { return "IDFacturaTercerosLinea"; } }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public string IDPropertyName { get { return "IDFacturaTercerosLinea"; } }
+        public string IDPropertyName { get { return "IDFacturaTercerosLinea"; } private set { } }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public static bool StaticHasOnePropertyID { get { return true; } }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public bool HasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } private set { } }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long IDFacturaTercerosLinea
