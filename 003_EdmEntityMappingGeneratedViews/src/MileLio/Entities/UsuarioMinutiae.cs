@@ -185,6 +185,7 @@ namespace MileLio.Entities
 			{
 				return _iDUsuarioMinutiae;
 			}
+			private set { }
 		}
 				
         [DataMember]
@@ -196,6 +197,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return StaticIDPropertyName; }
+            private set { }
         }
         [DataMember]
         public static bool StaticHasOnePropertyID
@@ -206,6 +208,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return StaticHasOnePropertyID; }
+            private set { }
         }
         	#endregion
         #region Navigation Properties
