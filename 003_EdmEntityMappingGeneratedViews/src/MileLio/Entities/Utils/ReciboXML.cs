@@ -20,7 +20,7 @@ namespace MileLio.Entities.Utils
         {
             ReciboXML other = obj as ReciboXML;
             if (other == null) return false;
-            else return SerieInterna.Equals(other.SerieInterna) &&
+            else return string.Equals(SerieInterna, other.SerieInterna) &&
                 NumeroInterno == other.NumeroInterno &&
                 MontoTotal == other.MontoTotal &&
                 EsMovimientoEliminacion == other.EsMovimientoEliminacion;
