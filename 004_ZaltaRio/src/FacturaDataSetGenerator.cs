@@ -106,7 +106,7 @@ namespace ZaltaRio
                 }
                 if (!FEcabezal.IsFERECTipoDocRecepNull() && doc.ClienteFullDireccion.Pais.IsNotNullOrWhiteSpace())
                 {
-                    if (FEcabezal.IsFERECCodPaisRecepNull())
+                    if (FEcabezal.IsFERECCodPaisRecepNull() || FEcabezal.FERECCodPaisRecep == "99")
                         FEcabezal.FERECCodPaisRecep = EFactura.GetCodigoPais(doc.ClienteFullDireccion.Pais);
                     FEcabezal.FERECPaisRecep = doc.ClienteFullDireccion.Pais.LimitMaxLength(30);
                 }

@@ -66,6 +66,14 @@ namespace ZaltaRio.Tests
             Assert.Equal(6, redondeo.DETIndFact);
             Assert.Equal("REDONDEO POSITIVO", redondeo.DETNomItem);
             Assert.Equal(0.31m, redondeo.DETMontoItem);
+
+            FacturaSelectionData extranjero = EFacturaDatos.Factura(503);
+            extranjero.ClienteRUT = extranjero.NumRegImpositivo = null;
+            extranjero.ClienteTipoDocIdentidad = "DNI";
+            extranjero.ClienteNroDocumento = "30123456";
+            extranjero.ClienteFullDireccion.Pais = "Argentina";
+            firmador.FirmarFactura(extranjero);
+            Assert.Equal("AR", EFacturaDatos.Guardado("EFactura1", 503).FEFactura[0].FERECCodPaisRecep);
         }
 
         [Fact]
