@@ -66,7 +66,7 @@ namespace ZaltaRio
                 }
                 if (!FEcabezal.IsFERECTipoDocRecepNull() && doc.DireccionPais.IsNotNullOrWhiteSpace())
                 {
-                    if (FEcabezal.IsFERECCodPaisRecepNull())
+                    if (FEcabezal.IsFERECCodPaisRecepNull() || FEcabezal.FERECCodPaisRecep == "99")
                         FEcabezal.FERECCodPaisRecep = EFactura.GetCodigoPais(doc.DireccionPais);
                     FEcabezal.FERECPaisRecep = doc.DireccionPais.LimitMaxLength(30);
                 }
