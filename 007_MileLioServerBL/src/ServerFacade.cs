@@ -200,10 +200,10 @@ s.subscriber_server= config.subscriber_server and s.db_name=config.db_name " +
 
                         cmd.Parameters.AddWithValue("@subscriber", subscriber_server);
                         cmd.Parameters.AddWithValue("@db_name", db_name);
-                        cmd.Parameters.AddWithValue("@Horario_Completo_Apertura", (object)horarioCompletoApertura ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Horario_Completo_Cierre", (object)horarioCompletoCierre ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Horario_Parcial_Apertura", (object)horarioParcialApertura ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Horario_Parcial_Cierre", (object)horarioParcialCierre ?? DBNull.Value);
+                        cmd.Parameters.AddWithValue("@Horario_Completo_Apertura", string.IsNullOrWhiteSpace(row["Horario_Completo_Apertura"].ToString()) ? DBNull.Value : (object)horarioCompletoApertura);
+                        cmd.Parameters.AddWithValue("@Horario_Completo_Cierre", string.IsNullOrWhiteSpace(row["Horario_Completo_Cierre"].ToString()) ? DBNull.Value : (object)horarioCompletoCierre);
+                        cmd.Parameters.AddWithValue("@Horario_Parcial_Apertura", string.IsNullOrWhiteSpace(row["Horario_Parcial_Apertura"].ToString()) ? DBNull.Value : (object)horarioParcialApertura);
+                        cmd.Parameters.AddWithValue("@Horario_Parcial_Cierre", string.IsNullOrWhiteSpace(row["Horario_Parcial_Cierre"].ToString()) ? DBNull.Value : (object)horarioParcialCierre);
                         cmd.Parameters.AddWithValue("@Tipo_Horario_Domingo", (object)tipoHorarioDomingo ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@Tipo_Horario_Lunes", (object)tipoHorarioLunes ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@Tipo_Horario_Martes", (object)tipoHorarioMartes ?? DBNull.Value);
