@@ -153,8 +153,8 @@ namespace Edm_EntityMappingGeneratedViews {
             builder.Append("     T.Dato2 AS [Lista_Precio_Sucursal.Dato2], \r\n            T.Dato3 AS [Lista_P");
             builder.Append("recio_Sucursal.Dato3], \r\n            T.Dato4 AS [Lista_Precio_Sucursal.Dato4], ");
             builder.Append("\r\n            T.Dato5 AS [Lista_Precio_Sucursal.Dato5], \r\n            T.Dato6 A");
-            builder.Append("S [Lista_Precio_Sucursal.Dato6], \r\n            True AS _from0\r\n        FROM IPo");
-            builder.Append("intEntities.ListaPrecioSucursalSet AS T\r\n    ) AS T1");
+            builder.Append("S [Lista_Precio_Sucursal.Dato6], \r\n            True AS _from0\r\n        FROM MileLio");
+            builder.Append("Entities.ListaPrecioSucursalSet AS T\r\n    ) AS T1");
     
             return new KeyValuePair<string, string>("MileLioModelStoreContainer.Lista_Precio_Sucursal", builder.ToString());
         }

@@ -19,8 +19,8 @@ namespace Edm_EntityMappingGeneratedViews
             // association uses.
             return new KeyValuePair<string, string>("MileLioEntities.Factura_Linea_UF", 
                     "\r\n    SELECT VALUE -- Constructing Factura_Linea_UF\r\n        [MileLioModel.Factura_Linea_UF](T3.[Factura_Linea_UF.Factura_Linea], T3.[Factura_Linea_UF.Unidad_Fisica])\r\n " +
-                           "   FROM (\r\n        SELECT -- Constructing Factura_Linea\r\n            CreateRef(MileLioEntities.FacturaLineaSet, row(T2.[Factura_Linea_UF.Factura_Linea.IDFacturaLinea]), [IPoi" +
-                           "ntModel.FacturaLinea]) AS [Factura_Linea_UF.Factura_Linea], \r\n            T2.[Factura_Linea_UF.Unidad_Fisica]\r\n        FROM (\r\n            SELECT -- Constructing Unidad_F" +
+                           "   FROM (\r\n        SELECT -- Constructing Factura_Linea\r\n            CreateRef(MileLioEntities.FacturaLineaSet, row(T2.[Factura_Linea_UF.Factura_Linea.IDFacturaLinea]), [MileLio" +
+                           "Model.FacturaLinea]) AS [Factura_Linea_UF.Factura_Linea], \r\n            T2.[Factura_Linea_UF.Unidad_Fisica]\r\n        FROM (\r\n            SELECT -- Constructing Unidad_F" +
                            "isica\r\n                T1.[Factura_Linea_UF.Factura_Linea.IDFacturaLinea], \r\n                CreateRef(MileLioEntities.UnidadFisicaSet, row(T1.[Fact" +
                            "ura_Linea_UF.Unidad_Fisica.IDUnidadFisica]), [MileLioModel.UnidadFisica]) AS [Factura_Linea_UF.Unidad_Fisica]\r\n            FROM (\r\n                SELECT \r\n                    T.I" +
                            "D_Factura_Linea AS [Factura_Linea_UF.Factura_Linea.IDFacturaLinea], \r\n                    T.ID_Unidad_Fisica AS [Factura_Linea_UF.Unidad_Fisica.IDUnidadFisica], " +
@@ -77,8 +77,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "\r\n    SELECT VALUE -- Constructing Mailing_Destinatarios\r\n        [MileLioModel.Mailing_Destinatarios](T3.[Mailing_Destinatarios.Cliente], T3.[Mailing_Destinatarios.Mailing])\r\n" +
                            "    FROM (\r\n        SELECT -- Constructing Cliente\r\n            CreateRef(MileLioEntities.ClienteSet, row(T2.[Mailing_Destinatarios.Cliente.IDCliente" +
                            "]), [MileLioModel.Cliente]) AS [Mailing_Destinatarios.Cliente], \r\n            T2.[Mailing_Destinatarios.Mailing]\r\n        FROM (\r\n           " +
-                           " SELECT -- Constructing Mailing\r\n                T1.[Mailing_Destinatarios.Cliente.IDCliente], \r\n                CreateRef(I" +
-                           "PointEntities.MailingSet, row(T1.[Mailing_Destinatarios.Mailing.IDMailing]), [MileLioModel.Mailing]) AS [Mailing_Destinatarios.Mailing]\r\n       " +
+                           " SELECT -- Constructing Mailing\r\n                T1.[Mailing_Destinatarios.Cliente.IDCliente], \r\n                CreateRef(MileLio" +
+                           "Entities.MailingSet, row(T1.[Mailing_Destinatarios.Mailing.IDMailing]), [MileLioModel.Mailing]) AS [Mailing_Destinatarios.Mailing]\r\n       " +
                            "     FROM (\r\n                SELECT \r\n                    T.ID_Cliente AS [Mailing_Destinatarios.Cliente.IDCliente], \r\n             " +
                            "       T.ID_Mailing AS [Mailing_Destinatarios.Mailing.IDMailing], \r\n                    True AS _from0\r\n                FROM " +
                            "MileLioModelStoreContainer.Mailing_Destinatarios AS T\r\n            ) AS T1\r\n        ) AS T2\r\n    ) AS T3");

@@ -211,8 +211,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "cto_Dato1, \r\n            T.Dato2 AS TalleriaProducto_Dato2, \r\n            T.Dato3 AS Talle" +
                     "riaProducto_Dato3, \r\n            T.Dato4 AS TalleriaProducto_Dato4, \r\n            T.Dato5 AS " +
                     "TalleriaProducto_Dato5, \r\n            T.Dato6 AS TalleriaProducto_Dato6, \r\n            T.Ro" +
-                    "w_Version AS TalleriaProducto_RowVersion, \r\n            True AS _from0\r\n        FROM IPoi" +
-                    "ntModelStoreContainer.Talleria_Producto AS T\r\n    ) AS T1");
+                    "w_Version AS TalleriaProducto_RowVersion, \r\n            True AS _from0\r\n        FROM MileLio" +
+                    "ModelStoreContainer.Talleria_Producto AS T\r\n    ) AS T1");
         }
         private System.Collections.Generic.KeyValuePair<string, string> GetView388()
         {

@@ -189,8 +189,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "to3 AS [SKU_Empresa.Dato3], \r\n            T.Dato4 AS [SKU_Empresa.Dato4], \r\n            ");
             builder.Append("T.Dato5 AS [SKU_Empresa.Dato5], \r\n            T.Dato6 AS [SKU_Empresa.Dato6], " +
                     "\r\n            T.Borrado AS [SKU_Empresa.Borrado], \r\n            T.MotivoCambioEstad" +
-                    "o AS [SKU_Empresa.MOTIVO_CAMBIO_ESTADO], \r\n            True AS _from0\r\n        FROM IPo" +
-                    "intEntities.SKUEmpresaSet AS T\r\n    ) AS T1");
+                    "o AS [SKU_Empresa.MOTIVO_CAMBIO_ESTADO], \r\n            True AS _from0\r\n        FROM MileLio" +
+                    "Entities.SKUEmpresaSet AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.SKU_Empresa", builder.ToString());
         }
         /// <summary>

@@ -70,8 +70,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("            T.Dato6 AS [Tarjeta_Fidelizacion.Dato6], \r\n            T.Borrado AS ");
             // _from0 is a constant marker for the single source set. It is selected but never
             // passed to the constructor, so it has no effect on the built row.
-            builder.Append("[Tarjeta_Fidelizacion.Borrado], \r\n            True AS _from0\r\n        FROM IPoin");
-            builder.Append("tEntities.TarjetaFidelizacionSet AS T\r\n    ) AS T1");
+            builder.Append("[Tarjeta_Fidelizacion.Borrado], \r\n            True AS _from0\r\n        FROM MileLio");
+            builder.Append("Entities.TarjetaFidelizacionSet AS T\r\n    ) AS T1");
             // The key must match the store container and extent name exactly, because the view is
             // associated with its extent through this string.
             return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Tarjeta_Fidelizacion", builder.ToString());
@@ -193,8 +193,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("\n            T.IDTipoDocGeneracionVale AS [Tipo_Documento.ID_Tipo_Doc_Generacion");
             builder.Append("_Vale], \r\n            T.tModoImpresion AS [Tipo_Documento.Modo_Impresion], \r\n   ");
             builder.Append("         T.tModo AS [Tipo_Documento.Modo], \r\n            T.tTipoDocDestino AS [T");
-            builder.Append("ipo_Documento.Tipo_Doc_Destino], \r\n            True AS _from0\r\n        FROM IPoi");
-            builder.Append("ntEntities.TipoDocumentoSet AS T\r\n    ) AS T1");
+            builder.Append("ipo_Documento.Tipo_Doc_Destino], \r\n            True AS _from0\r\n        FROM MileLio");
+            builder.Append("Entities.TipoDocumentoSet AS T\r\n    ) AS T1");
             // The key names the Tipo_Documento extent, so this query is used only for that table.
             return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Tipo_Documento", builder.ToString());
         }

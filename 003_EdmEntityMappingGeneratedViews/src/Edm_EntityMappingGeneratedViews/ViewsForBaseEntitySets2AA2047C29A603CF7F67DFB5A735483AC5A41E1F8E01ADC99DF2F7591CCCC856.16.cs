@@ -296,8 +296,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "2, \r\n            T.Dato3 AS Promocion_Dato3, \r\n            T.Dato4 AS Promocion_Dato4, \r" +
                     "\n            T.Dato5 AS Promocion_Dato5, \r\n            T.Dato6 AS Promocion_Dato6, \r\n" +
                     "            T.Color AS Promocion_Color, \r\n            T.tTipoPromocionComision AS [" +
-                    "Promocion.Tipo_Promocion_Comision], \r\n            True AS _from0\r\n        FROM IPoi" +
-                    "ntEntities.PromocionSet AS T\r\n    ) AS T1");
+                    "Promocion.Tipo_Promocion_Comision], \r\n            True AS _from0\r\n        FROM MileLio" +
+                    "Entities.PromocionSet AS T\r\n    ) AS T1");
         }
         
         /// <summary>

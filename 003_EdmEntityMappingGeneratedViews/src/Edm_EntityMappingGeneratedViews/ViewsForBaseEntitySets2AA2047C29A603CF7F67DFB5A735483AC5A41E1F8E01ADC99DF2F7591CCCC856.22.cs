@@ -206,8 +206,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("to3 AS EstructuraUnidadGestion_Dato3, \r\n            T.Dato4 AS EstructuraUnidadG");
             builder.Append("estion_Dato4, \r\n            T.Dato5 AS EstructuraUnidadGestion_Dato5, \r\n        ");
             builder.Append("    T.Dato6 AS EstructuraUnidadGestion_Dato6, \r\n            T.Row_Version AS Est");
-            builder.Append("ructuraUnidadGestion_RowVersion, \r\n            True AS _from0\r\n        FROM IPoi");
-            builder.Append("ntModelStoreContainer.Estructura_Unidad_Gestion AS T\r\n    ) AS T1");
+            builder.Append("ructuraUnidadGestion_RowVersion, \r\n            True AS _from0\r\n        FROM MileLio");
+            builder.Append("ModelStoreContainer.Estructura_Unidad_Gestion AS T\r\n    ) AS T1");
             return new KeyValuePair<string, string>(@"MileLioEntities.EstructuraUnidadGestionSet", builder.ToString());
         }
     }

@@ -375,8 +375,8 @@ namespace Edm_EntityMappingGeneratedViews
                 "ta_Usr_Dest.Usuario.IDUsuario]), [MileLioModel.Usuario]) AS [Encuesta_Usr_Dest.Usuario]\r\n" +
                 "            FROM (\r\n                SELECT \r\n                    T.ID_Encuesta AS [Enc" +
                 "uesta_Usr_Dest.Encuesta.IDEncuesta], \r\n                    T.ID_Usuario AS [Encuesta_Usr" +
-                "_Dest.Usuario.IDUsuario], \r\n                    True AS _from0\r\n                FROM IPoin" +
-                "tModelStoreContainer.Encuesta_Usr_Dest AS T\r\n            ) AS T1\r\n        ) AS T2\r\n    ) AS" +
+                "_Dest.Usuario.IDUsuario], \r\n                    True AS _from0\r\n                FROM MileLio" +
+                "ModelStoreContainer.Encuesta_Usr_Dest AS T\r\n            ) AS T1\r\n        ) AS T2\r\n    ) AS" +
                 " T3");
     }
     
@@ -420,8 +420,8 @@ namespace Edm_EntityMappingGeneratedViews
         return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.Factura_Linea_UF", "\r\n    SELECT VALUE -- Constructing Factura_Linea_UF\r\n        [MileLioModel.Factura_Line" +
                 "a_UF](T3.[Factura_Linea_UF.Factura_Linea], T3.[Factura_Linea_UF.Unidad_Fisica])\r\n    F" +
                 "ROM (\r\n        SELECT -- Constructing Factura_Linea\r\n            CreateRef(MileLioE" +
-                "ntities.FacturaLineaSet, row(T2.[Factura_Linea_UF.Factura_Linea.IDFacturaLinea]), [IPoin" +
-                "tModel.FacturaLinea]) AS [Factura_Linea_UF.Factura_Linea], \r\n            T2.[Factura_Lin" +
+                "ntities.FacturaLineaSet, row(T2.[Factura_Linea_UF.Factura_Linea.IDFacturaLinea]), [MileLio" +
+                "Model.FacturaLinea]) AS [Factura_Linea_UF.Factura_Linea], \r\n            T2.[Factura_Lin" +
                 "ea_UF.Unidad_Fisica]\r\n        FROM (\r\n            SELECT -- Constructing Unidad_Fisica" +
                 "\r\n                T1.[Factura_Linea_UF.Factura_Linea.IDFacturaLinea], \r\n              " +
                 "  CreateRef(MileLioEntities.UnidadFisicaSet, row(T1.[Factura_Linea_UF.Unidad_Fisica.IDUnida" +

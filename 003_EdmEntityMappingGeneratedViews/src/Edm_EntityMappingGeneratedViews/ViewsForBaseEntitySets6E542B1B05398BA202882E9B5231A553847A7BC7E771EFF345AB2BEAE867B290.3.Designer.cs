@@ -61,8 +61,8 @@ namespace Edm_EntityMappingGeneratedViews {
             builder.Append("3 AS RestriccionAccesoUsuario_Dato3, \r\n            T.Dato4 AS RestriccionAccesoU");
             builder.Append("suario_Dato4, \r\n            T.Dato5 AS RestriccionAccesoUsuario_Dato5, \r\n            ");
             builder.Append("T.Dato6 AS RestriccionAccesoUsuario_Dato6, \r\n            T.Row_Version AS R");
-            builder.Append("estriccionAccesoUsuario_RowVersion, \r\n            True AS _from0\r\n        FROM I");
-            builder.Append("PointModelStoreContainer.Restriccion_Acceso_Usuario AS T\r\n    ) AS T1");
+            builder.Append("estriccionAccesoUsuario_RowVersion, \r\n            True AS _from0\r\n        FROM MileLio");
+            builder.Append("ModelStoreContainer.Restriccion_Acceso_Usuario AS T\r\n    ) AS T1");
             return new KeyValuePair<string, string>("MileLioEntities.RestriccionAccesoUsuarioSet", builder.ToString());
         }
         

@@ -32,8 +32,8 @@ namespace Edm_EntityMappingGeneratedViews
 "3 AS ClienteSuspenciones_Dato3, \r\n            T.Dato4 AS ClienteSuspenciones_Dato4, \r\n  " +
 "          T.Dato5 AS ClienteSuspenciones_Dato5, \r\n            T.Dato6 AS ClienteSuspenci" +
 "ones_Dato6, \r\n            T.Row_Version AS ClienteSuspenciones_RowVersion, \r\n            " +
-"T.Borrado AS ClienteSuspenciones_Borrado, \r\n            True AS _from0\r\n        FROM IPoin" +
-"tModelStoreContainer.Cliente_Suspenciones AS T\r\n    ) AS T1"
+"T.Borrado AS ClienteSuspenciones_Borrado, \r\n            True AS _from0\r\n        FROM MileLio" +
+"ModelStoreContainer.Cliente_Suspenciones AS T\r\n    ) AS T1"
 );
         }
         private KeyValuePair<string, string> GetView263()
@@ -87,8 +87,8 @@ namespace Edm_EntityMappingGeneratedViews
         private KeyValuePair<string, string> GetView265()
         {
             System.Text.StringBuilder builder = new System.Text.StringBuilder(2555);
-builder.Append("\r\n    SELECT VALUE -- Constructing ConfiguracionCodBarrasItemSet\r\n        [IPoin");
-builder.Append("tModel.ConfiguracionCodBarrasItem](T1.ConfiguracionCodBarrasItem_IDConfigCodBarr");
+builder.Append("\r\n    SELECT VALUE -- Constructing ConfiguracionCodBarrasItemSet\r\n        [MileLio");
+builder.Append("Model.ConfiguracionCodBarrasItem](T1.ConfiguracionCodBarrasItem_IDConfigCodBarr");
 builder.Append("asItem, T1.ConfiguracionCodBarrasItem_IDConfigCodBarras, T1.ConfiguracionCodBarr");
 builder.Append("asItem_Posicion, T1.ConfiguracionCodBarrasItem_Digitos, T1.ConfiguracionCodBarra");
 builder.Append("sItem_tTipoItemCodigo, T1.ConfiguracionCodBarrasItem_IDCategoriaProducto, T1.Con");

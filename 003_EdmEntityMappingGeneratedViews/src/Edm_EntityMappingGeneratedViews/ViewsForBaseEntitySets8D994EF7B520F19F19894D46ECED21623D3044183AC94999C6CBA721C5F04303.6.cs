@@ -202,8 +202,8 @@ namespace Edm_EntityMappingGeneratedViews
             eSQL.Append("on AS Documento_RowVersion, \r\n                T.Borrado AS Documento_Borrado, \r\n");
             eSQL.Append("                T.Version_App AS Documento_VersionApp, \r\n                T.Renum");
             eSQL.Append("erando AS Documento_Renumerando, \r\n                T.Orden_Compra_Cliente AS Doc");
-            eSQL.Append("umento_OrdenCompraCliente, \r\n                True AS _from2\r\n            FROM IP");
-            eSQL.Append("ointModelStoreContainer.Documento AS T) AS T1\r\n            LEFT OUTER JOIN (\r\n  ");
+            eSQL.Append("umento_OrdenCompraCliente, \r\n                True AS _from2\r\n            FROM MileLio");
+            eSQL.Append("ModelStoreContainer.Documento AS T) AS T1\r\n            LEFT OUTER JOIN (\r\n  ");
             eSQL.Append("          SELECT \r\n                T.ID_Documento AS Documento_IDDocumento, \r\n  ");
             eSQL.Append("              T.Estado AS Remito_tEstado, \r\n                T.Descripcion AS Rem");
             eSQL.Append("ito_Descripcion, \r\n                T.Importe_Agencia AS Remito_ImporteAgencia, \r");
