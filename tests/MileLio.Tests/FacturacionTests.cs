@@ -495,7 +495,7 @@ namespace MileLio.Tests
             Assert.All(todos, x => Assert.Null(x.Tarjeta_Credito));
             Assert.Equal("VISA", facade.GetMovimientosCajaByFilter(null, null, null, tarjeta.GetEntityID(), null, null, null, null, true).Single().Tarjeta_Credito);
             facade.Pos = null;
-            Assert.Equal(4, facade.GetMovimientosCajaByFilter(ayer, DateTime.Now, null, null, null, new EntityID<Sucursal>(s.Sucursal), null, null, false).Count);
+            Assert.Equal(4, facade.GetMovimientosCajaByFilter(ayer, DateTime.Today.AddDays(1), null, null, null, new EntityID<Sucursal>(s.Sucursal), null, null, false).Count);
             Assert.Equal(new[] { entra.ID_Movimiento_Caja }, facade.GetMovimientosCajaByFilter(ayer, ayer.AddHours(11), null, null, null, null, new EntityID<Caja>(caja), null, false).Select(x => x.ID_Movimiento_Caja));
             facade.Pos = Agregar("POSSet", new POS { IDSucursal = s.Sucursal });
             Assert.Empty(facade.GetMovimientosCajaByFilter(null, null, null, null, null, null, null, null, false));

@@ -121,7 +121,7 @@ namespace MileLio.Tests
             Assert.Null(facade.GetCotizacionMoneda(dolar.GetEntityID(), DateTime.Today.AddDays(-2)));
 
             CommonFacade sinSucursal = new CommonFacade(s.Usuario, s.Empresa, null);
-            cotizacion(DateTime.Today.AddHours(1), s.Sucursal, 43);
+            cotizacion(DateTime.Now, s.Sucursal, 43);
             Assert.Equal(43, facade.GetCotizacionesActuales().Single(x => x.IDMoneda == dolar.IDMoneda).Venta);
             Assert.Equal(42, sinSucursal.GetCotizacionesActuales().Single(x => x.IDMoneda == dolar.IDMoneda).Venta);
             Assert.Throws<BusinessException>(() => sinSucursal.GetCotizacionMoneda(dolar.GetEntityID(), DateTime.Now));
