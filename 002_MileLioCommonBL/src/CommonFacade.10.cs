@@ -214,7 +214,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(Cliente).Name);
             }
         }
 
@@ -238,7 +238,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(Cliente).Name);
             }
         }
 

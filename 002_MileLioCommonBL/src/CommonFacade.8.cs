@@ -231,7 +231,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw BLExceptionHandler.HandleException(ex, typeof(Remito).Name);
+                throw BLExceptionHandler.HandleException(ex, typeof(Pedido).Name);
             }
         }
 

@@ -47,7 +47,7 @@ namespace MileLio.Common.BL
             }
             catch (Exception ex)
             {
-                throw Utils.BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw Utils.BLExceptionHandler.HandleException(ex, typeof(ClienteMayorista).Name);
             }
         }
 

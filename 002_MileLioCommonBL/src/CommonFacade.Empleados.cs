@@ -113,7 +113,7 @@ Sucursal sucursalOverride = null, QueryHelper qHelper = null)
             }
             catch (Exception ex)
             {
-                throw Utils.BLExceptionHandler.HandleException(ex, typeof(Orden).Name);
+                throw Utils.BLExceptionHandler.HandleException(ex, typeof(Empleado).Name);
             }
         }
 
