@@ -275,11 +275,11 @@ def entity_code(e, ents):
     o += ['    [KnownType(typeof(%s))]' % k for k in known]
     o += ['    public %sclass %s : %s' % ('partial ', e.name, ', '.join(bases)), '    {', '        #region Primitive Properties', '']
     if not e.base:
-        o += ['        [DataMember]', '        public long ID', '        {', '            get { return %s; }' % field(key['name'])] + (['            set { %s = value; }' % key['name']] if e.idset else []) + ['        }', '',
+        o += ['        [DataMember]', '        public long ID', '        {', '            get { return %s; }' % field(key['name'])] + (['            set { %s = value; }' % key['name']] if e.idset else ['            private set { }']) + ['        }', '',
               '        [DataMember]', '        public static string StaticIDPropertyName', '        {', '            get { return "%s"; }' % key['name'], '        }', '',
-              '        [DataMember]', '        public string IDPropertyName', '        {', '            get { return "%s"; }' % key['name'], '        }', '',
+              '        [DataMember]', '        public string IDPropertyName', '        {', '            get { return "%s"; }' % key['name'], '            private set { }', '        }', '',
               '        [DataMember]', '        public static bool StaticHasOnePropertyID', '        {', '            get { return true; }', '        }', '',
-              '        [DataMember]', '        public bool HasOnePropertyID', '        {', '            get { return true; }', '        }', '']
+              '        [DataMember]', '        public bool HasOnePropertyID', '        {', '            get { return true; }', '            private set { }', '        }', '']
     fks = {}
     for n in e.navs:
         a = n.assoc

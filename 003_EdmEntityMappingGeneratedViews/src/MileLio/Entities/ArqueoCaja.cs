@@ -18,6 +18,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDArqueoCaja; }
+            private set { }
         }
 
         [DataMember]
@@ -30,6 +31,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDArqueoCaja"; }
+            private set { }
         }
 
         [DataMember]
@@ -42,6 +44,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

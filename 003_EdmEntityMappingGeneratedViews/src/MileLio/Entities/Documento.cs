@@ -30,6 +30,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDDocumento; }
+            private set { }
         }
 
         [DataMember]
@@ -42,6 +43,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDDocumento"; }
+            private set { }
         }
 
         [DataMember]
@@ -54,6 +56,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

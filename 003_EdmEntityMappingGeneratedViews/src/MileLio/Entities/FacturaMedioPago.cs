@@ -20,6 +20,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDFacturaMediopago; }
+            private set { }
         }
 
         [DataMember]
@@ -32,6 +33,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDFacturaMediopago"; }
+            private set { }
         }
 
         [DataMember]
@@ -44,6 +46,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

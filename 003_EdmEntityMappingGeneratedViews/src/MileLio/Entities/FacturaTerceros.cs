@@ -20,13 +20,14 @@ namespace MileLio.Entities
         #region Primitive Properties
 
         /// <summary>
-        /// ID mirrors the key field for the audit interface and has no setter; it changes only
-        /// through IDFacturaTerceros.
+        /// ID mirrors the key field for the audit interface; its private setter, there for the
+        /// serializer, does nothing, and it changes only through IDFacturaTerceros.
         /// </summary>
         [DataMember]
         public long ID
         {
             get { return _iDFacturaTerceros; }
+            private set { }
         }
 
         /// <summary>
@@ -42,6 +43,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDFacturaTerceros"; }
+            private set { }
         }
 
         /// <summary>
@@ -57,6 +59,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

@@ -24,6 +24,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDImagen; }
+            private set { }
         }
 
         [DataMember]
@@ -36,6 +37,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDImagen"; }
+            private set { }
         }
 
         [DataMember]
@@ -48,6 +50,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

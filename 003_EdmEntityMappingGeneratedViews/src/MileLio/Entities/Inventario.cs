@@ -17,6 +17,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDInventario; }
+            private set { }
         }
 
         [DataMember]
@@ -29,6 +30,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDInventario"; }
+            private set { }
         }
 
         [DataMember]
@@ -41,6 +43,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

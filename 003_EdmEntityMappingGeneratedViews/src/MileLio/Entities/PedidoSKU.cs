@@ -31,6 +31,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDPedidoProducto"; }
+            private set { }
         }
 
         [DataMember]
@@ -43,6 +44,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

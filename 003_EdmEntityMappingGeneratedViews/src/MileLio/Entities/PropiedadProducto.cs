@@ -15,6 +15,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDPropiedadProducto; }
+            private set { }
         }
 
         [DataMember]
@@ -27,6 +28,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDPropiedadProducto"; }
+            private set { }
         }
 
         [DataMember]
@@ -39,6 +41,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

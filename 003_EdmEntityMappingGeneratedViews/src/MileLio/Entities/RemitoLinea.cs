@@ -19,6 +19,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDRemitoLinea; }
+            private set { }
         }
 
         [DataMember]
@@ -31,6 +32,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDRemitoLinea"; }
+            private set { }
         }
 
         [DataMember]
@@ -43,6 +45,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

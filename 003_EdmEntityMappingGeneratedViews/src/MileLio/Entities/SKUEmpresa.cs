@@ -25,6 +25,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDSKUEmpresa; }
+            private set { }
         }
 
         [DataMember]
@@ -37,6 +38,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDSKUEmpresa"; }
+            private set { }
         }
 
         [DataMember]
@@ -49,6 +51,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]

@@ -27,6 +27,7 @@ namespace MileLio.Entities
         public long ID
         {
             get { return _iDSucursal; }
+            private set { }
         }
 
         [DataMember]
@@ -39,6 +40,7 @@ namespace MileLio.Entities
         public string IDPropertyName
         {
             get { return "IDSucursal"; }
+            private set { }
         }
 
         [DataMember]
@@ -51,6 +53,7 @@ namespace MileLio.Entities
         public bool HasOnePropertyID
         {
             get { return true; }
+            private set { }
         }
 
         [DataMember]
