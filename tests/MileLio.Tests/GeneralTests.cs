@@ -12,7 +12,7 @@ using Xunit;
 namespace MileLio.Tests
 {
     /// <summary>
-    /// The jobs of CommonFacade_general (issue 4), through the facade on the stand-in database.
+    /// The jobs of CommonFacade_general.cs, through the facade on the stand-in database.
     /// </summary>
     public class GeneralTests
     {
