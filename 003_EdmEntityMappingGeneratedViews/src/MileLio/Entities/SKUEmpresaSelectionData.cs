@@ -41,7 +41,7 @@ namespace MileLio.Entities
         public decimal Tasa { get; set; }
         public string CodigoBarra { get; set; }
         // A bool (the first barcode's, ProductoCommonMgr.cs) or a bool[] (one per barcode, beside
-        // Codigo_Barras, ProductoCommonMgr.2.cs): each search gives it as it writes it.
+        // Codigo_Barras, ProductoCommonMgr.SKUSinCategorias.cs): each search gives it as it writes it.
         public object COD_BARRA_ES_INTERNO { get; set; }
 
         public long ID_Calidad { get; set; }
