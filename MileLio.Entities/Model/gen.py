@@ -18,7 +18,7 @@ properties and sets of all of them (its first line fixes base, set and table):
 import os, re, sys
 
 HERE = os.path.dirname(os.path.abspath(__file__))
-SRC = os.path.normpath(os.path.join(HERE, '../../src/MileLio/Entities'))
+SRC = os.path.normpath(os.path.join(HERE, '..'))
 NS = 'MileLioModel'
 
 CLR = {'long': 'long', 'int': 'int', 'short': 'short', 'string': 'string', 'bool': 'bool', 'decimal': 'decimal',
