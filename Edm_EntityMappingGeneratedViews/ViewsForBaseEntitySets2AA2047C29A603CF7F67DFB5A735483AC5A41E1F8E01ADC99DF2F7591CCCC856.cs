@@ -1,296 +1,1735 @@
 /*
- * Builds, for each store table in the model, an Entity SQL view that rebuilds the table's rows
- * from the matching conceptual entity set, and returns it paired with that table's extent name in
- * the store container. The class derives from the Entity Framework's EntityViewContainer, whose
- * GetViewAt contract returns this same KeyValuePair of extent name and view text, so each private
- * method here supplies one such pair. Every view has one shape: an inner SELECT reads a single
- * entity set and renames each property to a table-qualified alias, and an outer SELECT VALUE
- * passes those aliases, by position, to the store type's constructor. The methods share no state
- * and can be called in any order, and each call builds a new string.
+ * Supplies Entity Framework with ready-made mapping views, so it does not have to build them the
+ * first time the model is used. The constructor records five things: which conceptual and store
+ * containers the views belong to, two hashes that Entity Framework checks the views against, and
+ * how many views exist. Entity Framework then calls GetViewAt once for each index from 0 to
+ * ViewCount - 1, and that method only dispatches by index to one GetView method per index. Each
+ * GetView method returns a pair: a store entity set name, and an Entity SQL query that rebuilds
+ * that table's rows from the matching conceptual entity set.
  */
 namespace Edm_EntityMappingGeneratedViews
 {
-    using System.Linq;
-    
-    public sealed partial class ViewsForBaseEntitySets2AA2047C29A603CF7F67DFB5A735483AC5A41E1F8E01ADC99DF2F7591CCCC856 : System.Data.Mapping.EntityViewContainer
+    using System;
+
+    public sealed partial class ViewsForBaseEntitySets2AA2047C29A603CF7F67DFB5A735483AC5A41E1F8E01ADC99DF2F7591CCCC856
+        : System.Data.Mapping.EntityViewContainer
     {
         /// <summary>
-        /// Returns the view for the cash-count table (Arqueo_Caja), built from ArqueoCajaSet. The
-        /// value is one Entity SQL expression. The Append calls only concatenate pieces, so the
-        /// finished text is the same as if it were written as a single literal. The pieces are
-        /// split at arbitrary points, even inside identifiers ("Arque" + "o_Caja"). Any edit must
-        /// therefore be checked against the joined text, not against one Append on its own.
+        /// The base container reads these five values after construction, so all of them must be
+        /// set here, and nothing in this class changes them later. Because the class is sealed and
+        /// partial, Entity Framework learns everything about it from these properties and from
+        /// GetViewAt. The container names and hashes must describe the same model that the view
+        /// queries were produced from.
         /// </summary>
-        private System.Collections.Generic.KeyValuePair<string, string> GetView2()
+        public ViewsForBaseEntitySets2AA2047C29A603CF7F67DFB5A735483AC5A41E1F8E01ADC99DF2F7591CCCC856()
         {
-            // The constructor argument is only the builder's starting capacity. If the text grows
-            // beyond it, the builder enlarges itself, so this number affects allocation and never
-            // the result.
-            System.Text.StringBuilder builder = new System.Text.StringBuilder(2895);
-            // "-- Constructing Arqueo_Caja" is an Entity SQL line comment that ends at the
-            // following \r\n. If that line break were removed, the type constructor after it would
-            // be commented out and the view would no longer parse.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Arqueo_Caja\r\n        [MileLioModel.Store.Arque");
-            // Entity SQL type constructors bind their arguments by position, not by name. This
-            // argument list must therefore follow the order in which the Arqueo_Caja store type
-            // declares its properties. Swapping two arguments of the same type, such as two dates,
-            // would still parse but would write each value into the wrong column.
-            builder.Append("o_Caja](T1.[Arqueo_Caja.ID_Arqueo_Caja], T1.[Arqueo_Caja.Fecha], T1.[Arqueo_Caja");
-            builder.Append(".Monto_Diferencia], T1.[Arqueo_Caja.Tipo_Arqueo], T1.[Arqueo_Caja.ID_Caja], T1.[");
-            builder.Append("Arqueo_Caja.Comentarios], T1.[Arqueo_Caja.ID_USR_RESPONSABLE], T1.[Arqueo_Caja.I");
-            builder.Append("D_Apertura_Caja], T1.[Arqueo_Caja.Fecha_Pasaje_Cont], T1.[Arqueo_Caja.ACTIVE_FOR");
-            builder.Append("_REPLICATION], T1.[Arqueo_Caja.Usr_Creacion], T1.[Arqueo_Caja.Fecha_Creacion], T");
-            builder.Append("1.[Arqueo_Caja.Usr_Modificacion], T1.[Arqueo_Caja.Fecha_Modificacion], T1.[Arque");
-            builder.Append("o_Caja.Row_Version], T1.[Arqueo_Caja.Dato1], T1.[Arqueo_Caja.Dato2], T1.[Arqueo_");
-            builder.Append("Caja.Dato3], T1.[Arqueo_Caja.Dato4], T1.[Arqueo_Caja.Dato5], T1.[Arqueo_Caja.Dat");
-            builder.Append("o6], T1.[Arqueo_Caja.Fecha_Entrega], T1.[Arqueo_Caja.Comentarios_Entrega], T1.[A");
-            builder.Append("rqueo_Caja.Estado_Auditoria], T1.[Arqueo_Caja.Comentarios_Auditoría], T1.[Arqueo");
-            builder.Append("_Caja.ID_Usuario_Auditoria], T1.[Arqueo_Caja.Total_Ventas_ML], T1.[Arqueo_Caja.S");
-            // The inner query starts here. Each alias contains a dot, so it must be bracket-quoted
-            // in both places where it appears, and the outer list refers to it only through T1.
-            builder.Append("erie_Interna], T1.[Arqueo_Caja.Numero_Interno])\r\n    FROM (\r\n        SELECT \r\n  ");
-            builder.Append("          T.IDArqueoCaja AS [Arqueo_Caja.ID_Arqueo_Caja], \r\n            T.Fecha ");
-            builder.Append("AS [Arqueo_Caja.Fecha], \r\n            T.MontoDiferencia AS [Arqueo_Caja.Monto_Di");
-            // The entity property tTipoArqueo feeds the column Tipo_Arqueo. Entity and column
-            // names differ here beyond the usual underscore insertion, so a search for one name
-            // will not find the other.
-            builder.Append("ferencia], \r\n            T.tTipoArqueo AS [Arqueo_Caja.Tipo_Arqueo], \r\n         ");
-            builder.Append("   T.IDCaja AS [Arqueo_Caja.ID_Caja], \r\n            T.Comentarios AS [Arqueo_Caj");
-            builder.Append("a.Comentarios], \r\n            T.IDUsuarioResponsable AS [Arqueo_Caja.ID_USR_RESP");
-            builder.Append("ONSABLE], \r\n            T.IDAperturaCaja AS [Arqueo_Caja.ID_Apertura_Caja], \r\n  ");
-            builder.Append("          T.FechaPasajeContabilidad AS [Arqueo_Caja.Fecha_Pasaje_Cont], \r\n      ");
-            builder.Append("      T.ActiveForReplication AS [Arqueo_Caja.ACTIVE_FOR_REPLICATION], \r\n        ");
-            builder.Append("    T.UsrCreacion AS [Arqueo_Caja.Usr_Creacion], \r\n            T.FechaCreacion A");
-            builder.Append("S [Arqueo_Caja.Fecha_Creacion], \r\n            T.UsrModificacion AS [Arqueo_Caja.");
-            builder.Append("Usr_Modificacion], \r\n            T.FechaModificacion AS [Arqueo_Caja.Fecha_Modif");
-            builder.Append("icacion], \r\n            T.RowVersion AS [Arqueo_Caja.Row_Version], \r\n           ");
-            builder.Append(" T.Dato1 AS [Arqueo_Caja.Dato1], \r\n            T.Dato2 AS [Arqueo_Caja.Dato2], \r");
-            builder.Append("\n            T.Dato3 AS [Arqueo_Caja.Dato3], \r\n            T.Dato4 AS [Arqueo_Ca");
-            builder.Append("ja.Dato4], \r\n            T.Dato5 AS [Arqueo_Caja.Dato5], \r\n            T.Dato6 A");
-            builder.Append("S [Arqueo_Caja.Dato6], \r\n            T.FechaEntrega AS [Arqueo_Caja.Fecha_Entreg");
-            builder.Append("a], \r\n            T.ComentariosEntrega AS [Arqueo_Caja.Comentarios_Entrega], \r\n ");
-            builder.Append("           T.tEstadoAuditoria AS [Arqueo_Caja.Estado_Auditoria], \r\n            T");
-            // This is the only source property in this view written in brackets. Its column alias
-            // keeps the accented spelling as well. Renaming either side must keep that exact
-            // character, or the name will not match the store type's property.
-            builder.Append(".[ComentariosAuditoría] AS [Arqueo_Caja.Comentarios_Auditoría], \r\n            T.");
-            builder.Append("IDUsuarioAuditoria AS [Arqueo_Caja.ID_Usuario_Auditoria], \r\n            T.TotalV");
-            builder.Append("entasML AS [Arqueo_Caja.Total_Ventas_ML], \r\n            T.SerieInterna AS [Arque");
-            builder.Append("o_Caja.Serie_Interna], \r\n            T.NumeroInterno AS [Arqueo_Caja.Numero_Inte");
-            // The row source is the conceptual entity set ArqueoCajaSet. Every row in that set
-            // yields exactly one Arqueo_Caja row, because no WHERE clause or join filters it.
-            builder.Append("rno], \r\n            True AS _from0\r\n        FROM MileLioEntities.ArqueoCajaSet AS");
-            builder.Append(" T\r\n    ) AS T1");
-            // The key must match the table's extent name in MileLioModelStoreContainer character
-            // for character. The view text is passed as the value, unchanged from the builder.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Arqueo_Caja", builder.ToString());
+           	// Must equal the conceptual container name in the model. Every view query refers to
+           	// its source sets with this prefix, as in MileLioEntities.AdelantoSueldoSet and
+           	// MileLioEntities.AreaSet. Renaming the container in the model without producing the
+           	// views again breaks both this match and the queries themselves.
+           	this.EdmEntityContainerName = @"MileLioEntities";
+           	// Must equal the store container name. It is also the prefix of every view key, for
+           	// example MileLioModelStoreContainer.Adelanto_Sueldo and
+           	// MileLioModelStoreContainer.Area, which is how each query is tied to exactly one
+           	// table-side entity set.
+           	this.StoreEntityContainerName = @"MileLioModelStoreContainer";
+           	// Entity Framework computes a hash of the mapping it has loaded and compares it with
+           	// this value before using any view. If the model or the mapping has changed since the
+           	// views were produced, the comparison fails and loading stops with an error instead of
+           	// running queries written for a different mapping. Treat the string as opaque: it is
+           	// only compared, never parsed.
+           	this.HashOverMappingClosure = "b2a130cd3dccbca113dcff3ffcb499fc679b02c7218cc625e0d18189993e135b";
+           	// A hash over the text of all view queries taken together. Editing any query string by
+           	// hand, even its whitespace, makes this value disagree with the views and causes the
+           	// same load-time failure as a mapping mismatch. Any change to a view therefore needs
+           	// the hashes produced again along with it.
+           	this.HashOverAllExtentViews = "94a183e29cee4ca5e05daaee5dde585f1e55844e5f310b8c30657d33dc92fe3c";
+           	// Entity Framework asks for views by index from 0 through ViewCount - 1, so 519 here
+           	// means indexes 0 to 518. That is exactly the range GetViewAt matches before its final
+           	// throw. Raising the count without adding a branch makes index 519 reach the throw,
+           	// and lowering it means the highest-numbered views are never requested.
+           	this.ViewCount = 519;
         }
         
         /// <summary>
-        /// Returns the view for Arqueo_Valor_Caja, the per-method amounts of a cash count, built
-        /// from ArqueoValorCajaSet. It follows the same two-level pattern as the Arqueo_Caja view,
-        /// with the same positional rule for the constructor arguments.
+        /// Maps an index to its view by comparing it with each constant in turn, from top to
+        /// bottom, with no table or switch. A request for index 518 therefore makes 519 comparisons
+        /// before it returns. The result depends only on the index and no state is read or written,
+        /// so repeated calls with the same index yield the same key and query text.
         /// </summary>
-        private System.Collections.Generic.KeyValuePair<string, string> GetView3()
+        protected override System.Collections.Generic.KeyValuePair<string, string> GetViewAt(int index)
         {
-            // As in the Arqueo_Caja view, this value is only a starting capacity. The text may be
-            // shorter or longer than it without any effect on the output.
-            System.Text.StringBuilder builder = new System.Text.StringBuilder(2643);
-            builder.Append("\r\n    SELECT VALUE -- Constructing Arqueo_Valor_Caja\r\n        [MileLioModel.Store");
-            builder.Append(".Arqueo_Valor_Caja](T1.[Arqueo_Valor_Caja.ID_Valor_Caja], T1.[Arqueo_Valor_Caja.");
-            builder.Append("Monto_Real], T1.[Arqueo_Valor_Caja.Monto_Teorico], T1.[Arqueo_Valor_Caja.ID_Arqu");
-            // The link back to the owning cash count is ID_Arqueo_Caja. It comes from
-            // IDArqueoCaja, the same source name that the Arqueo_Caja view maps to its key column.
-            builder.Append("eo_Caja], T1.[Arqueo_Valor_Caja.ID_Moneda], T1.[Arqueo_Valor_Caja.ID_Tipo_Medio_");
-            // TipoValorArqueo is the one column here without the underscore form that the other
-            // columns use. Its alias below has the same spelling, and the two must stay identical.
-            builder.Append("Pago], T1.[Arqueo_Valor_Caja.TipoValorArqueo], T1.[Arqueo_Valor_Caja.Usr_Creacio");
-            builder.Append("n], T1.[Arqueo_Valor_Caja.Fecha_Creacion], T1.[Arqueo_Valor_Caja.Usr_Modificacio");
-            builder.Append("n], T1.[Arqueo_Valor_Caja.Fecha_Modificacion], T1.[Arqueo_Valor_Caja.Row_Version");
-            builder.Append("], T1.[Arqueo_Valor_Caja.Dato1], T1.[Arqueo_Valor_Caja.Dato2], T1.[Arqueo_Valor_");
-            builder.Append("Caja.Dato3], T1.[Arqueo_Valor_Caja.Dato4], T1.[Arqueo_Valor_Caja.Dato5], T1.[Arq");
-            builder.Append("ueo_Valor_Caja.Dato6], T1.[Arqueo_Valor_Caja.Nombre], T1.[Arqueo_Valor_Caja.ID_P");
-            builder.Append("LAN_PAGOS], T1.[Arqueo_Valor_Caja.ID_TIPO_MOV_CAJA_MANUAL], T1.[Arqueo_Valor_Caj");
-            // Monto_Real_ML and Monto_Teorico_ML are not next to each other in this list;
-            // ID_Tipo_Doc_Vale sits between them. Because arguments bind by position, that order
-            // must follow the store type and not the grouping of the names.
-            builder.Append("a.Monto_Real_ML], T1.[Arqueo_Valor_Caja.ID_Tipo_Doc_Vale], T1.[Arqueo_Valor_Caja");
-            builder.Append(".Monto_Teorico_ML])\r\n    FROM (\r\n        SELECT \r\n            T.IDValorCaja AS [");
-            builder.Append("Arqueo_Valor_Caja.ID_Valor_Caja], \r\n            T.MontoReal AS [Arqueo_Valor_Caj");
-            builder.Append("a.Monto_Real], \r\n            T.MontoTeorico AS [Arqueo_Valor_Caja.Monto_Teorico]");
-            builder.Append(", \r\n            T.IDArqueoCaja AS [Arqueo_Valor_Caja.ID_Arqueo_Caja], \r\n        ");
-            builder.Append("    T.IDMoneda AS [Arqueo_Valor_Caja.ID_Moneda], \r\n            T.IDTipoMedioPago");
-            // The entity property tTipoValorArqueo supplies the TipoValorArqueo column. This
-            // follows the same t-prefix pattern as tTipoArqueo in the Arqueo_Caja view.
-            builder.Append(" AS [Arqueo_Valor_Caja.ID_Tipo_Medio_Pago], \r\n            T.tTipoValorArqueo AS ");
-            builder.Append("[Arqueo_Valor_Caja.TipoValorArqueo], \r\n            T.UsrCreacion AS [Arqueo_Valo");
-            builder.Append("r_Caja.Usr_Creacion], \r\n            T.FechaCreacion AS [Arqueo_Valor_Caja.Fecha_");
-            builder.Append("Creacion], \r\n            T.UsrModificacion AS [Arqueo_Valor_Caja.Usr_Modificacio");
-            builder.Append("n], \r\n            T.FechaModificacion AS [Arqueo_Valor_Caja.Fecha_Modificacion],");
-            builder.Append(" \r\n            T.RowVersion AS [Arqueo_Valor_Caja.Row_Version], \r\n            T.");
-            builder.Append("Dato1 AS [Arqueo_Valor_Caja.Dato1], \r\n            T.Dato2 AS [Arqueo_Valor_Caja.");
-            builder.Append("Dato2], \r\n            T.Dato3 AS [Arqueo_Valor_Caja.Dato3], \r\n            T.Dato");
-            builder.Append("4 AS [Arqueo_Valor_Caja.Dato4], \r\n            T.Dato5 AS [Arqueo_Valor_Caja.Dato");
-            builder.Append("5], \r\n            T.Dato6 AS [Arqueo_Valor_Caja.Dato6], \r\n            T.Nombre A");
-            builder.Append("S [Arqueo_Valor_Caja.Nombre], \r\n            T.IDPlanPagos AS [Arqueo_Valor_Caja.");
-            builder.Append("ID_PLAN_PAGOS], \r\n            T.IDTipoMovCajaManual AS [Arqueo_Valor_Caja.ID_TIP");
-            builder.Append("O_MOV_CAJA_MANUAL], \r\n            T.MontoRealML AS [Arqueo_Valor_Caja.Monto_Real");
-            builder.Append("_ML], \r\n            T.IDTipoDocVale AS [Arqueo_Valor_Caja.ID_Tipo_Doc_Vale], \r\n ");
-            builder.Append("           T.MontoTeoricoML AS [Arqueo_Valor_Caja.Monto_Teorico_ML], \r\n         ");
-            // The row source is ArqueoValorCajaSet, with no filter, so there is one table row for
-            // each entity in the set.
-            builder.Append("   True AS _from0\r\n        FROM MileLioEntities.ArqueoValorCajaSet AS T\r\n    ) AS");
-            builder.Append(" T1");
-            // This pair is keyed by the extent name MileLioModelStoreContainer.Arqueo_Valor_Caja.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Arqueo_Valor_Caja", builder.ToString());
+           	// Index 0 selects the Adelanto_Sueldo table view built in GetView0. Each branch
+           	// returns at once, so at most one GetView method runs per call, and later tests are
+           	// skipped as soon as one matches.
+           	if (index == 0) {
+            	// In the returned pair, Key names the store extent as container.set and Value
+            	// holds the Entity SQL text. The caller reads them in that order, so a new view
+            	// must keep the name first and the query second.
+            	return GetView0();
+           	}
+           	// Index 1 selects the Area table view from GetView1. The constants tested never
+           	// overlap, so the order of the branches affects only how many comparisons run, never
+           	// which view comes back.
+           	if (index == 1) {
+            	return GetView1();
+           	}
+           	// From here to the end, index n calls the GetView method whose numeric suffix is also
+           	// n, with no gaps and no repeats. That one-to-one numbering is what lets ViewCount
+           	// alone describe the valid range. Adding a view means adding one branch with the next
+           	// free index and raising ViewCount by one.
+           	if (index == 2) {
+            	// Each call creates a new KeyValuePair, which is a struct and is returned by
+            	// value. The query text inside it is a string literal, so every call hands back
+            	// the same interned string instance rather than building the query again.
+            	return GetView2();
+           	}
+           	if (index == 3) {
+            	return GetView3();
+           	}
+           	if (index == 4) {
+            	return GetView4();
+           	}
+           	if (index == 5) {
+            	return GetView5();
+           	}
+           	if (index == 6) {
+            	return GetView6();
+           	}
+           	if (index == 7) {
+            	return GetView7();
+           	}
+           	if (index == 8) {
+            	return GetView8();
+           	}
+           	if (index == 9) {
+            	return GetView9();
+           	}
+           	if (index == 10) {
+            	return GetView10();
+           	}
+           	if (index == 11) {
+            	return GetView11();
+           	}
+           	if (index == 12) {
+            	return GetView12();
+           	}
+           	if (index == 13) {
+            	return GetView13();
+           	}
+           	if (index == 14) {
+            	return GetView14();
+           	}
+           	if (index == 15) {
+            	return GetView15();
+           	}
+           	if (index == 16) {
+            	return GetView16();
+           	}
+           	if (index == 17) {
+            	return GetView17();
+           	}
+           	if (index == 18) {
+            	return GetView18();
+           	}
+           	if (index == 19) {
+            	return GetView19();
+           	}
+           	if (index == 20) {
+            	return GetView20();
+           	}
+           	if (index == 21) {
+            	return GetView21();
+           	}
+           	if (index == 22) {
+            	return GetView22();
+           	}
+           	if (index == 23) {
+            	return GetView23();
+           	}
+           	if (index == 24) {
+            	return GetView24();
+           	}
+           	if (index == 25) {
+            	return GetView25();
+           	}
+           	if (index == 26) {
+            	return GetView26();
+           	}
+           	if (index == 27) {
+            	return GetView27();
+           	}
+           	if (index == 28) {
+            	return GetView28();
+           	}
+           	if (index == 29) {
+            	return GetView29();
+           	}
+           	if (index == 30) {
+            	return GetView30();
+           	}
+           	if (index == 31) {
+            	return GetView31();
+           	}
+           	if (index == 32) {
+            	return GetView32();
+           	}
+           	if (index == 33) {
+            	return GetView33();
+           	}
+           	if (index == 34) {
+            	return GetView34();
+           	}
+           	if (index == 35) {
+            	return GetView35();
+           	}
+           	if (index == 36) {
+            	return GetView36();
+           	}
+           	if (index == 37) {
+            	return GetView37();
+           	}
+           	if (index == 38) {
+            	return GetView38();
+           	}
+           	if (index == 39) {
+            	return GetView39();
+           	}
+           	if (index == 40) {
+            	return GetView40();
+           	}
+           	if (index == 41) {
+            	return GetView41();
+           	}
+           	if (index == 42) {
+            	return GetView42();
+           	}
+           	if (index == 43) {
+            	return GetView43();
+           	}
+           	if (index == 44) {
+            	return GetView44();
+           	}
+           	if (index == 45) {
+            	return GetView45();
+           	}
+           	if (index == 46) {
+            	return GetView46();
+           	}
+           	if (index == 47) {
+            	return GetView47();
+           	}
+           	if (index == 48) {
+            	return GetView48();
+           	}
+           	if (index == 49) {
+            	return GetView49();
+           	}
+           	if (index == 50) {
+            	return GetView50();
+           	}
+           	if (index == 51) {
+            	return GetView51();
+           	}
+           	if (index == 52) {
+            	return GetView52();
+           	}
+           	if (index == 53) {
+            	return GetView53();
+           	}
+           	if (index == 54) {
+            	return GetView54();
+           	}
+           	if (index == 55) {
+            	return GetView55();
+           	}
+           	if (index == 56) {
+            	return GetView56();
+           	}
+           	if (index == 57) {
+            	return GetView57();
+           	}
+           	if (index == 58) {
+            	return GetView58();
+           	}
+           	if (index == 59) {
+            	return GetView59();
+           	}
+           	if (index == 60) {
+            	return GetView60();
+           	}
+           	if (index == 61) {
+            	return GetView61();
+           	}
+           	if (index == 62) {
+            	return GetView62();
+           	}
+           	if (index == 63) {
+            	return GetView63();
+           	}
+           	if (index == 64) {
+            	return GetView64();
+           	}
+           	if (index == 65) {
+            	return GetView65();
+           	}
+           	if (index == 66) {
+            	return GetView66();
+           	}
+           	if (index == 67) {
+            	return GetView67();
+           	}
+           	if (index == 68) {
+            	return GetView68();
+           	}
+           	if (index == 69) {
+            	return GetView69();
+           	}
+           	if (index == 70) {
+            	return GetView70();
+           	}
+           	if (index == 71) {
+            	return GetView71();
+           	}
+           	if (index == 72) {
+            	return GetView72();
+           	}
+           	if (index == 73) {
+            	return GetView73();
+           	}
+           	if (index == 74) {
+            	return GetView74();
+           	}
+           	if (index == 75) {
+            	return GetView75();
+           	}
+           	if (index == 76) {
+            	return GetView76();
+           	}
+           	if (index == 77) {
+            	return GetView77();
+           	}
+           	if (index == 78) {
+            	return GetView78();
+           	}
+           	if (index == 79) {
+            	return GetView79();
+           	}
+           	if (index == 80) {
+            	return GetView80();
+           	}
+           	if (index == 81) {
+            	return GetView81();
+           	}
+           	if (index == 82) {
+            	return GetView82();
+           	}
+           	if (index == 83) {
+            	return GetView83();
+           	}
+           	if (index == 84) {
+            	return GetView84();
+           	}
+           	if (index == 85) {
+            	return GetView85();
+           	}
+           	if (index == 86) {
+            	return GetView86();
+           	}
+           	if (index == 87) {
+            	return GetView87();
+           	}
+           	if (index == 88) {
+            	return GetView88();
+           	}
+           	if (index == 89) {
+            	return GetView89();
+           	}
+           	if (index == 90) {
+            	return GetView90();
+           	}
+           	if (index == 91) {
+            	return GetView91();
+           	}
+           	if (index == 92) {
+            	return GetView92();
+           	}
+           	if (index == 93) {
+            	return GetView93();
+           	}
+           	if (index == 94) {
+            	return GetView94();
+           	}
+           	if (index == 95) {
+            	return GetView95();
+           	}
+           	if (index == 96) {
+            	return GetView96();
+           	}
+           	if (index == 97) {
+            	return GetView97();
+           	}
+           	if (index == 98) {
+            	return GetView98();
+           	}
+           	if (index == 99) {
+            	return GetView99();
+           	}
+           	if (index == 100) {
+            	return GetView100();
+           	}
+           	if (index == 101) {
+            	return GetView101();
+           	}
+           	if (index == 102) {
+            	return GetView102();
+           	}
+           	if (index == 103) {
+            	return GetView103();
+           	}
+           	if (index == 104) {
+            	return GetView104();
+           	}
+           	if (index == 105) {
+            	return GetView105();
+           	}
+           	if (index == 106) {
+            	return GetView106();
+           	}
+           	if (index == 107) {
+            	return GetView107();
+           	}
+           	if (index == 108) {
+            	return GetView108();
+           	}
+           	if (index == 109) {
+            	return GetView109();
+           	}
+           	if (index == 110) {
+            	return GetView110();
+           	}
+           	if (index == 111) {
+            	return GetView111();
+           	}
+           	if (index == 112) {
+            	return GetView112();
+           	}
+           	if (index == 113) {
+            	return GetView113();
+           	}
+           	if (index == 114) {
+            	return GetView114();
+           	}
+           	if (index == 115) {
+            	return GetView115();
+           	}
+           	if (index == 116) {
+            	return GetView116();
+           	}
+           	if (index == 117) {
+            	return GetView117();
+           	}
+           	if (index == 118) {
+            	return GetView118();
+           	}
+           	if (index == 119) {
+            	return GetView119();
+           	}
+           	if (index == 120) {
+            	return GetView120();
+           	}
+           	if (index == 121) {
+            	return GetView121();
+           	}
+           	if (index == 122) {
+            	return GetView122();
+           	}
+           	if (index == 123) {
+            	return GetView123();
+           	}
+           	if (index == 124) {
+            	return GetView124();
+           	}
+           	if (index == 125) {
+            	return GetView125();
+           	}
+           	if (index == 126) {
+            	return GetView126();
+           	}
+           	if (index == 127) {
+            	return GetView127();
+           	}
+           	if (index == 128) {
+            	return GetView128();
+           	}
+           	if (index == 129) {
+            	return GetView129();
+           	}
+           	if (index == 130) {
+            	return GetView130();
+           	}
+           	if (index == 131) {
+            	return GetView131();
+           	}
+           	if (index == 132) {
+            	return GetView132();
+           	}
+           	if (index == 133) {
+            	return GetView133();
+           	}
+           	if (index == 134) {
+            	return GetView134();
+           	}
+           	if (index == 135) {
+            	return GetView135();
+           	}
+           	if (index == 136) {
+            	return GetView136();
+           	}
+           	if (index == 137) {
+            	return GetView137();
+           	}
+           	if (index == 138) {
+            	return GetView138();
+           	}
+           	if (index == 139) {
+            	return GetView139();
+           	}
+           	if (index == 140) {
+            	return GetView140();
+           	}
+           	if (index == 141) {
+            	return GetView141();
+           	}
+           	if (index == 142) {
+            	return GetView142();
+           	}
+           	if (index == 143) {
+            	return GetView143();
+           	}
+           	if (index == 144) {
+            	return GetView144();
+           	}
+           	if (index == 145) {
+            	return GetView145();
+           	}
+           	if (index == 146) {
+            	return GetView146();
+           	}
+           	if (index == 147) {
+            	return GetView147();
+           	}
+           	if (index == 148) {
+            	return GetView148();
+           	}
+           	if (index == 149) {
+            	return GetView149();
+           	}
+           	if (index == 150) {
+            	return GetView150();
+           	}
+           	if (index == 151) {
+            	return GetView151();
+           	}
+           	if (index == 152) {
+            	return GetView152();
+           	}
+           	if (index == 153) {
+            	return GetView153();
+           	}
+           	if (index == 154) {
+            	return GetView154();
+           	}
+           	if (index == 155) {
+            	return GetView155();
+           	}
+           	if (index == 156) {
+            	return GetView156();
+           	}
+           	if (index == 157) {
+            	return GetView157();
+           	}
+           	if (index == 158) {
+            	return GetView158();
+           	}
+           	if (index == 159) {
+            	return GetView159();
+           	}
+           	if (index == 160) {
+            	return GetView160();
+           	}
+           	if (index == 161) {
+            	return GetView161();
+           	}
+           	if (index == 162) {
+            	return GetView162();
+           	}
+           	if (index == 163) {
+            	return GetView163();
+           	}
+           	if (index == 164) {
+            	return GetView164();
+           	}
+           	if (index == 165) {
+            	return GetView165();
+           	}
+           	if (index == 166) {
+            	return GetView166();
+           	}
+           	if (index == 167) {
+            	return GetView167();
+           	}
+           	if (index == 168) {
+            	return GetView168();
+           	}
+           	if (index == 169) {
+            	return GetView169();
+           	}
+           	if (index == 170) {
+            	return GetView170();
+           	}
+           	if (index == 171) {
+            	return GetView171();
+           	}
+           	if (index == 172) {
+            	return GetView172();
+           	}
+           	if (index == 173) {
+            	return GetView173();
+           	}
+           	if (index == 174) {
+            	return GetView174();
+           	}
+           	if (index == 175) {
+            	return GetView175();
+           	}
+           	if (index == 176) {
+            	return GetView176();
+           	}
+           	if (index == 177) {
+            	return GetView177();
+           	}
+           	if (index == 178) {
+            	return GetView178();
+           	}
+           	if (index == 179) {
+            	return GetView179();
+           	}
+           	if (index == 180) {
+            	return GetView180();
+           	}
+           	if (index == 181) {
+            	return GetView181();
+           	}
+           	if (index == 182) {
+            	return GetView182();
+           	}
+           	if (index == 183) {
+            	return GetView183();
+           	}
+           	if (index == 184) {
+            	return GetView184();
+           	}
+           	if (index == 185) {
+            	return GetView185();
+           	}
+           	if (index == 186) {
+            	return GetView186();
+           	}
+           	if (index == 187) {
+            	return GetView187();
+           	}
+           	if (index == 188) {
+            	return GetView188();
+           	}
+           	if (index == 189) {
+            	return GetView189();
+           	}
+           	if (index == 190) {
+            	return GetView190();
+           	}
+           	if (index == 191) {
+            	return GetView191();
+           	}
+           	if (index == 192) {
+            	return GetView192();
+           	}
+           	if (index == 193) {
+            	return GetView193();
+           	}
+           	if (index == 194) {
+            	return GetView194();
+           	}
+           	if (index == 195) {
+            	return GetView195();
+           	}
+           	if (index == 196) {
+            	return GetView196();
+           	}
+           	if (index == 197) {
+            	return GetView197();
+           	}
+           	if (index == 198) {
+            	return GetView198();
+           	}
+           	if (index == 199) {
+            	return GetView199();
+           	}
+           	if (index == 200) {
+            	return GetView200();
+           	}
+           	if (index == 201) {
+            	return GetView201();
+           	}
+           	if (index == 202) {
+            	return GetView202();
+           	}
+           	if (index == 203) {
+            	return GetView203();
+           	}
+           	if (index == 204) {
+            	return GetView204();
+           	}
+           	if (index == 205) {
+            	return GetView205();
+           	}
+           	if (index == 206) {
+            	return GetView206();
+           	}
+           	if (index == 207) {
+            	return GetView207();
+           	}
+           	if (index == 208) {
+            	return GetView208();
+           	}
+           	if (index == 209) {
+            	return GetView209();
+           	}
+           	if (index == 210) {
+            	return GetView210();
+           	}
+           	if (index == 211) {
+            	return GetView211();
+           	}
+           	if (index == 212) {
+            	return GetView212();
+           	}
+           	if (index == 213) {
+            	return GetView213();
+           	}
+           	if (index == 214) {
+            	return GetView214();
+           	}
+           	if (index == 215) {
+            	return GetView215();
+           	}
+           	if (index == 216) {
+            	return GetView216();
+           	}
+           	if (index == 217) {
+            	return GetView217();
+           	}
+           	if (index == 218) {
+            	return GetView218();
+           	}
+           	if (index == 219) {
+            	return GetView219();
+           	}
+           	if (index == 220) {
+            	return GetView220();
+           	}
+           	if (index == 221) {
+            	return GetView221();
+           	}
+           	if (index == 222) {
+            	return GetView222();
+           	}
+           	if (index == 223) {
+            	return GetView223();
+           	}
+           	if (index == 224) {
+            	return GetView224();
+           	}
+           	if (index == 225) {
+            	return GetView225();
+           	}
+           	if (index == 226) {
+            	return GetView226();
+           	}
+           	if (index == 227) {
+            	return GetView227();
+           	}
+           	if (index == 228) {
+            	return GetView228();
+           	}
+           	if (index == 229) {
+            	return GetView229();
+           	}
+           	if (index == 230) {
+            	return GetView230();
+           	}
+           	if (index == 231) {
+            	return GetView231();
+           	}
+           	if (index == 232) {
+            	return GetView232();
+           	}
+           	if (index == 233) {
+            	return GetView233();
+           	}
+           	if (index == 234) {
+            	return GetView234();
+           	}
+           	if (index == 235) {
+            	return GetView235();
+           	}
+           	if (index == 236) {
+            	return GetView236();
+           	}
+           	if (index == 237) {
+            	return GetView237();
+           	}
+           	if (index == 238) {
+            	return GetView238();
+           	}
+           	if (index == 239) {
+            	return GetView239();
+           	}
+           	if (index == 240) {
+            	return GetView240();
+           	}
+           	if (index == 241) {
+            	return GetView241();
+           	}
+           	if (index == 242) {
+            	return GetView242();
+           	}
+           	if (index == 243) {
+            	return GetView243();
+           	}
+           	if (index == 244) {
+            	return GetView244();
+           	}
+           	if (index == 245) {
+            	return GetView245();
+           	}
+           	if (index == 246) {
+            	return GetView246();
+           	}
+           	if (index == 247) {
+            	return GetView247();
+           	}
+           	if (index == 248) {
+            	return GetView248();
+           	}
+           	if (index == 249) {
+            	return GetView249();
+           	}
+           	// Worked example from the middle of the range: index 250 fails the 250 tests above
+           	// this one, matches here, and returns whatever GetView250 builds. Apart from the
+           	// number of comparisons made first, the caller cannot tell it from an early index.
+           	if (index == 250) {
+            	return GetView250();
+           	}
+           	if (index == 251) {
+            	return GetView251();
+           	}
+           	if (index == 252) {
+            	return GetView252();
+           	}
+           	if (index == 253) {
+            	return GetView253();
+           	}
+           	if (index == 254) {
+            	return GetView254();
+           	}
+           	if (index == 255) {
+            	return GetView255();
+           	}
+           	if (index == 256) {
+            	return GetView256();
+           	}
+           	if (index == 257) {
+            	return GetView257();
+           	}
+           	if (index == 258) {
+            	return GetView258();
+           	}
+           	if (index == 259) {
+            	return GetView259();
+           	}
+           	if (index == 260) {
+            	return GetView260();
+           	}
+           	if (index == 261) {
+            	return GetView261();
+           	}
+           	if (index == 262) {
+            	return GetView262();
+           	}
+           	if (index == 263) {
+            	return GetView263();
+           	}
+           	if (index == 264) {
+            	return GetView264();
+           	}
+           	if (index == 265) {
+            	return GetView265();
+           	}
+           	if (index == 266) {
+            	return GetView266();
+           	}
+           	if (index == 267) {
+            	return GetView267();
+           	}
+           	if (index == 268) {
+            	return GetView268();
+           	}
+           	if (index == 269) {
+            	return GetView269();
+           	}
+           	if (index == 270) {
+            	return GetView270();
+           	}
+           	if (index == 271) {
+            	return GetView271();
+           	}
+           	if (index == 272) {
+            	return GetView272();
+           	}
+           	if (index == 273) {
+            	return GetView273();
+           	}
+           	if (index == 274) {
+            	return GetView274();
+           	}
+           	if (index == 275) {
+            	return GetView275();
+           	}
+           	if (index == 276) {
+            	return GetView276();
+           	}
+           	if (index == 277) {
+            	return GetView277();
+           	}
+           	if (index == 278) {
+            	return GetView278();
+           	}
+           	if (index == 279) {
+            	return GetView279();
+           	}
+           	if (index == 280) {
+            	return GetView280();
+           	}
+           	if (index == 281) {
+            	return GetView281();
+           	}
+           	if (index == 282) {
+            	return GetView282();
+           	}
+           	if (index == 283) {
+            	return GetView283();
+           	}
+           	if (index == 284) {
+            	return GetView284();
+           	}
+           	if (index == 285) {
+            	return GetView285();
+           	}
+           	if (index == 286) {
+            	return GetView286();
+           	}
+           	if (index == 287) {
+            	return GetView287();
+           	}
+           	if (index == 288) {
+            	return GetView288();
+           	}
+           	if (index == 289) {
+            	return GetView289();
+           	}
+           	if (index == 290) {
+            	return GetView290();
+           	}
+           	if (index == 291) {
+            	return GetView291();
+           	}
+           	if (index == 292) {
+            	return GetView292();
+           	}
+           	if (index == 293) {
+            	return GetView293();
+           	}
+           	if (index == 294) {
+            	return GetView294();
+           	}
+           	if (index == 295) {
+            	return GetView295();
+           	}
+           	if (index == 296) {
+            	return GetView296();
+           	}
+           	if (index == 297) {
+            	return GetView297();
+           	}
+           	if (index == 298) {
+            	return GetView298();
+           	}
+           	if (index == 299) {
+            	return GetView299();
+           	}
+           	if (index == 300) {
+            	return GetView300();
+           	}
+           	if (index == 301) {
+            	return GetView301();
+           	}
+           	if (index == 302) {
+            	return GetView302();
+           	}
+           	if (index == 303) {
+            	return GetView303();
+           	}
+           	if (index == 304) {
+            	return GetView304();
+           	}
+           	if (index == 305) {
+            	return GetView305();
+           	}
+           	if (index == 306) {
+            	return GetView306();
+           	}
+           	if (index == 307) {
+            	return GetView307();
+           	}
+           	if (index == 308) {
+            	return GetView308();
+           	}
+           	if (index == 309) {
+            	return GetView309();
+           	}
+           	if (index == 310) {
+            	return GetView310();
+           	}
+           	if (index == 311) {
+            	return GetView311();
+           	}
+           	if (index == 312) {
+            	return GetView312();
+           	}
+           	if (index == 313) {
+            	return GetView313();
+           	}
+           	if (index == 314) {
+            	return GetView314();
+           	}
+           	if (index == 315) {
+            	return GetView315();
+           	}
+           	if (index == 316) {
+            	return GetView316();
+           	}
+           	if (index == 317) {
+            	return GetView317();
+           	}
+           	if (index == 318) {
+            	return GetView318();
+           	}
+           	if (index == 319) {
+            	return GetView319();
+           	}
+           	if (index == 320) {
+            	return GetView320();
+           	}
+           	if (index == 321) {
+            	return GetView321();
+           	}
+           	if (index == 322) {
+            	return GetView322();
+           	}
+           	if (index == 323) {
+            	return GetView323();
+           	}
+           	if (index == 324) {
+            	return GetView324();
+           	}
+           	if (index == 325) {
+            	return GetView325();
+           	}
+           	// Removing a branch from the middle of the chain, for example this one for index 326,
+           	// would leave a gap. Index 326 would then fall through to the throw even though it is
+           	// below ViewCount, and Entity Framework's request for it would fail.
+           	if (index == 326) {
+            	return GetView326();
+           	}
+           	if (index == 327) {
+            	return GetView327();
+           	}
+           	if (index == 328) {
+            	return GetView328();
+           	}
+           	if (index == 329) {
+            	return GetView329();
+           	}
+           	if (index == 330) {
+            	return GetView330();
+           	}
+           	if (index == 331) {
+            	return GetView331();
+           	}
+           	if (index == 332) {
+            	return GetView332();
+           	}
+           	if (index == 333) {
+            	return GetView333();
+           	}
+           	if (index == 334) {
+            	return GetView334();
+           	}
+           	if (index == 335) {
+            	return GetView335();
+           	}
+           	if (index == 336) {
+            	return GetView336();
+           	}
+           	if (index == 337) {
+            	return GetView337();
+           	}
+           	if (index == 338) {
+            	return GetView338();
+           	}
+           	if (index == 339) {
+            	return GetView339();
+           	}
+           	if (index == 340) {
+            	return GetView340();
+           	}
+           	if (index == 341) {
+            	return GetView341();
+           	}
+           	if (index == 342) {
+            	return GetView342();
+           	}
+           	if (index == 343) {
+            	return GetView343();
+           	}
+           	if (index == 344) {
+            	return GetView344();
+           	}
+           	if (index == 345) {
+            	return GetView345();
+           	}
+           	if (index == 346) {
+            	return GetView346();
+           	}
+           	if (index == 347) {
+            	return GetView347();
+           	}
+           	if (index == 348) {
+            	return GetView348();
+           	}
+           	if (index == 349) {
+            	return GetView349();
+           	}
+           	if (index == 350) {
+            	return GetView350();
+           	}
+           	if (index == 351) {
+            	return GetView351();
+           	}
+           	if (index == 352) {
+            	return GetView352();
+           	}
+           	if (index == 353) {
+            	return GetView353();
+           	}
+           	if (index == 354) {
+            	return GetView354();
+           	}
+           	if (index == 355) {
+            	return GetView355();
+           	}
+           	if (index == 356) {
+            	return GetView356();
+           	}
+           	if (index == 357) {
+            	return GetView357();
+           	}
+           	if (index == 358) {
+            	return GetView358();
+           	}
+           	if (index == 359) {
+            	return GetView359();
+           	}
+           	if (index == 360) {
+            	return GetView360();
+           	}
+           	if (index == 361) {
+            	return GetView361();
+           	}
+           	if (index == 362) {
+            	return GetView362();
+           	}
+           	if (index == 363) {
+            	return GetView363();
+           	}
+           	if (index == 364) {
+            	return GetView364();
+           	}
+           	if (index == 365) {
+            	return GetView365();
+           	}
+           	if (index == 366) {
+            	return GetView366();
+           	}
+           	if (index == 367) {
+            	return GetView367();
+           	}
+           	if (index == 368) {
+            	return GetView368();
+           	}
+           	if (index == 369) {
+            	return GetView369();
+           	}
+           	if (index == 370) {
+            	return GetView370();
+           	}
+           	if (index == 371) {
+            	return GetView371();
+           	}
+           	if (index == 372) {
+            	return GetView372();
+           	}
+           	if (index == 373) {
+            	return GetView373();
+           	}
+           	if (index == 374) {
+            	return GetView374();
+           	}
+           	if (index == 375) {
+            	return GetView375();
+           	}
+           	if (index == 376) {
+            	return GetView376();
+           	}
+           	if (index == 377) {
+            	return GetView377();
+           	}
+           	if (index == 378) {
+            	return GetView378();
+           	}
+           	if (index == 379) {
+            	return GetView379();
+           	}
+           	if (index == 380) {
+            	return GetView380();
+           	}
+           	if (index == 381) {
+            	return GetView381();
+           	}
+           	if (index == 382) {
+            	return GetView382();
+           	}
+           	if (index == 383) {
+            	return GetView383();
+           	}
+           	if (index == 384) {
+            	return GetView384();
+           	}
+           	if (index == 385) {
+            	return GetView385();
+           	}
+           	if (index == 386) {
+            	return GetView386();
+           	}
+           	if (index == 387) {
+            	return GetView387();
+           	}
+           	if (index == 388) {
+            	return GetView388();
+           	}
+           	if (index == 389) {
+            	return GetView389();
+           	}
+           	if (index == 390) {
+            	return GetView390();
+           	}
+           	if (index == 391) {
+            	return GetView391();
+           	}
+           	if (index == 392) {
+            	return GetView392();
+           	}
+           	if (index == 393) {
+            	return GetView393();
+           	}
+           	if (index == 394) {
+            	return GetView394();
+           	}
+           	if (index == 395) {
+            	return GetView395();
+           	}
+           	if (index == 396) {
+            	return GetView396();
+           	}
+           	if (index == 397) {
+            	return GetView397();
+           	}
+           	if (index == 398) {
+            	return GetView398();
+           	}
+           	if (index == 399) {
+            	return GetView399();
+           	}
+           	if (index == 400) {
+            	return GetView400();
+           	}
+           	if (index == 401) {
+            	return GetView401();
+           	}
+           	if (index == 402) {
+            	return GetView402();
+           	}
+           	if (index == 403) {
+            	return GetView403();
+           	}
+           	if (index == 404) {
+            	return GetView404();
+           	}
+           	if (index == 405) {
+            	return GetView405();
+           	}
+           	if (index == 406) {
+            	return GetView406();
+           	}
+           	if (index == 407) {
+            	return GetView407();
+           	}
+           	if (index == 408) {
+            	return GetView408();
+           	}
+           	if (index == 409) {
+            	return GetView409();
+           	}
+           	if (index == 410) {
+            	return GetView410();
+           	}
+           	if (index == 411) {
+            	return GetView411();
+           	}
+           	if (index == 412) {
+            	return GetView412();
+           	}
+           	if (index == 413) {
+            	return GetView413();
+           	}
+           	if (index == 414) {
+            	return GetView414();
+           	}
+           	if (index == 415) {
+            	return GetView415();
+           	}
+           	if (index == 416) {
+            	return GetView416();
+           	}
+           	if (index == 417) {
+            	return GetView417();
+           	}
+           	if (index == 418) {
+            	return GetView418();
+           	}
+           	if (index == 419) {
+            	return GetView419();
+           	}
+           	if (index == 420) {
+            	return GetView420();
+           	}
+           	if (index == 421) {
+            	return GetView421();
+           	}
+           	if (index == 422) {
+            	return GetView422();
+           	}
+           	if (index == 423) {
+            	return GetView423();
+           	}
+           	if (index == 424) {
+            	return GetView424();
+           	}
+           	if (index == 425) {
+            	return GetView425();
+           	}
+           	if (index == 426) {
+            	return GetView426();
+           	}
+           	if (index == 427) {
+            	return GetView427();
+           	}
+           	if (index == 428) {
+            	return GetView428();
+           	}
+           	if (index == 429) {
+            	return GetView429();
+           	}
+           	if (index == 430) {
+            	return GetView430();
+           	}
+           	if (index == 431) {
+            	return GetView431();
+           	}
+           	if (index == 432) {
+            	return GetView432();
+           	}
+           	if (index == 433) {
+            	return GetView433();
+           	}
+           	if (index == 434) {
+            	return GetView434();
+           	}
+           	if (index == 435) {
+            	return GetView435();
+           	}
+           	if (index == 436) {
+            	return GetView436();
+           	}
+           	if (index == 437) {
+            	return GetView437();
+           	}
+           	if (index == 438) {
+            	return GetView438();
+           	}
+           	if (index == 439) {
+            	return GetView439();
+           	}
+           	if (index == 440) {
+            	return GetView440();
+           	}
+           	if (index == 441) {
+            	return GetView441();
+           	}
+           	if (index == 442) {
+            	return GetView442();
+           	}
+           	if (index == 443) {
+            	return GetView443();
+           	}
+           	if (index == 444) {
+            	return GetView444();
+           	}
+           	if (index == 445) {
+            	return GetView445();
+           	}
+           	if (index == 446) {
+            	return GetView446();
+           	}
+           	if (index == 447) {
+            	return GetView447();
+           	}
+           	if (index == 448) {
+            	return GetView448();
+           	}
+           	if (index == 449) {
+            	return GetView449();
+           	}
+           	if (index == 450) {
+            	return GetView450();
+           	}
+           	if (index == 451) {
+            	return GetView451();
+           	}
+           	if (index == 452) {
+            	return GetView452();
+           	}
+           	if (index == 453) {
+            	return GetView453();
+           	}
+           	if (index == 454) {
+            	return GetView454();
+           	}
+           	if (index == 455) {
+            	return GetView455();
+           	}
+           	if (index == 456) {
+            	return GetView456();
+           	}
+           	if (index == 457) {
+            	return GetView457();
+           	}
+           	if (index == 458) {
+            	return GetView458();
+           	}
+           	if (index == 459) {
+            	return GetView459();
+           	}
+           	if (index == 460) {
+            	return GetView460();
+           	}
+           	if (index == 461) {
+            	return GetView461();
+           	}
+           	if (index == 462) {
+            	return GetView462();
+           	}
+           	if (index == 463) {
+            	return GetView463();
+           	}
+           	if (index == 464) {
+            	return GetView464();
+           	}
+           	if (index == 465) {
+            	return GetView465();
+           	}
+           	if (index == 466) {
+            	return GetView466();
+           	}
+           	if (index == 467) {
+            	return GetView467();
+           	}
+           	if (index == 468) {
+            	return GetView468();
+           	}
+           	if (index == 469) {
+            	return GetView469();
+           	}
+           	if (index == 470) {
+            	return GetView470();
+           	}
+           	if (index == 471) {
+            	return GetView471();
+           	}
+           	if (index == 472) {
+            	return GetView472();
+           	}
+           	if (index == 473) {
+            	return GetView473();
+           	}
+           	if (index == 474) {
+            	return GetView474();
+           	}
+           	if (index == 475) {
+            	return GetView475();
+           	}
+           	if (index == 476) {
+            	return GetView476();
+           	}
+           	if (index == 477) {
+            	return GetView477();
+           	}
+           	if (index == 478) {
+            	return GetView478();
+           	}
+           	if (index == 479) {
+            	return GetView479();
+           	}
+           	if (index == 480) {
+            	return GetView480();
+           	}
+           	if (index == 481) {
+            	return GetView481();
+           	}
+           	if (index == 482) {
+            	return GetView482();
+           	}
+           	if (index == 483) {
+            	return GetView483();
+           	}
+           	if (index == 484) {
+            	return GetView484();
+           	}
+           	if (index == 485) {
+            	return GetView485();
+           	}
+           	if (index == 486) {
+            	return GetView486();
+           	}
+           	if (index == 487) {
+            	return GetView487();
+           	}
+           	if (index == 488) {
+            	return GetView488();
+           	}
+           	if (index == 489) {
+            	return GetView489();
+           	}
+           	if (index == 490) {
+            	return GetView490();
+           	}
+           	if (index == 491) {
+            	return GetView491();
+           	}
+           	if (index == 492) {
+            	return GetView492();
+           	}
+           	if (index == 493) {
+            	return GetView493();
+           	}
+           	if (index == 494) {
+            	return GetView494();
+           	}
+           	if (index == 495) {
+            	return GetView495();
+           	}
+           	if (index == 496) {
+            	return GetView496();
+           	}
+           	if (index == 497) {
+            	return GetView497();
+           	}
+           	if (index == 498) {
+            	return GetView498();
+           	}
+           	if (index == 499) {
+            	return GetView499();
+           	}
+           	if (index == 500) {
+            	return GetView500();
+           	}
+           	if (index == 501) {
+            	return GetView501();
+           	}
+           	if (index == 502) {
+            	return GetView502();
+           	}
+           	if (index == 503) {
+            	return GetView503();
+           	}
+           	if (index == 504) {
+            	return GetView504();
+           	}
+           	if (index == 505) {
+            	return GetView505();
+           	}
+           	if (index == 506) {
+            	return GetView506();
+           	}
+           	if (index == 507) {
+            	return GetView507();
+           	}
+           	if (index == 508) {
+            	return GetView508();
+           	}
+           	if (index == 509) {
+            	return GetView509();
+           	}
+           	if (index == 510) {
+            	return GetView510();
+           	}
+           	if (index == 511) {
+            	return GetView511();
+           	}
+           	if (index == 512) {
+            	return GetView512();
+           	}
+           	if (index == 513) {
+            	return GetView513();
+           	}
+           	if (index == 514) {
+            	return GetView514();
+           	}
+           	if (index == 515) {
+            	return GetView515();
+           	}
+           	if (index == 516) {
+            	return GetView516();
+           	}
+           	if (index == 517) {
+            	return GetView517();
+           	}
+           	// 518 is ViewCount - 1, the last index Entity Framework requests. Keep it in step with
+           	// the count set in the constructor whenever branches are added or removed.
+           	if (index == 518) {
+            	return GetView518();
+           	}
+           	// Reached only when no branch matched, which happens for any negative index and for
+           	// any index of 519 or more. For example, -1 and 519 both fail all 519 comparisons and
+           	// land here. The exception type comes from the System namespace imported at the top of
+           	// the namespace block.
+           	throw new IndexOutOfRangeException();
         }
         
         /// <summary>
-        /// Returns the view for the customer-issue table Asunto_Cliente, built from
-        /// AsuntoClienteSet. Its store columns are the issue's own fields, its foreign keys, and
-        /// the audit and Dato1–Dato6 columns that the other tables here share.
+        /// Builds the update view for the Adelanto_Sueldo store set: a query that expresses each
+        /// table row in terms of one entity of AdelantoSueldoSet. Entity Framework uses it when it
+        /// turns changes to those entities into changes to the table. It is private and is reached
+        /// only through GetViewAt with index 0.
         /// </summary>
-        private System.Collections.Generic.KeyValuePair<string, string> GetView4()
+        private System.Collections.Generic.KeyValuePair<string, string> GetView0()
         {
-            System.Text.StringBuilder builder = new System.Text.StringBuilder(2461);
-            // The constructor begins with ID_Asunto_Cliente. The Asunto_Cliente_Evento view uses
-            // the same name for its link back to an issue.
-            builder.Append("\r\n    SELECT VALUE -- Constructing Asunto_Cliente\r\n        [MileLioModel.Store.As");
-            builder.Append("unto_Cliente](T1.[Asunto_Cliente.ID_Asunto_Cliente], T1.[Asunto_Cliente.Comentar");
-            builder.Append("ios], T1.[Asunto_Cliente.Descripcion], T1.[Asunto_Cliente.Estado], T1.[Asunto_Cl");
-            builder.Append("iente.Vigencia], T1.[Asunto_Cliente.ID_Usuario_Responsable], T1.[Asunto_Cliente.");
-            builder.Append("ID_Tipo_Asunto_Cliente], T1.[Asunto_Cliente.ID_Cliente], T1.[Asunto_Cliente.ID_A");
-            builder.Append("rea], T1.[Asunto_Cliente.ID_Sucursal], T1.[Asunto_Cliente.ID_Unidad_Fisica], T1.");
-            builder.Append("[Asunto_Cliente.ID_Documento], T1.[Asunto_Cliente.ID_SKU_Empresa], T1.[Asunto_Cl");
-            builder.Append("iente.Usr_Creacion], T1.[Asunto_Cliente.Fecha_Creacion], T1.[Asunto_Cliente.Usr_");
-            builder.Append("Modificacion], T1.[Asunto_Cliente.Fecha_Modificacion], T1.[Asunto_Cliente.Row_Ve");
-            builder.Append("rsion], T1.[Asunto_Cliente.Dato1], T1.[Asunto_Cliente.Dato2], T1.[Asunto_Cliente");
-            builder.Append(".Dato3], T1.[Asunto_Cliente.Dato4], T1.[Asunto_Cliente.Dato5], T1.[Asunto_Client");
-            builder.Append("e.Dato6])\r\n    FROM (\r\n        SELECT \r\n            T.IDAsuntoCliente AS [Asunto");
-            builder.Append("_Cliente.ID_Asunto_Cliente], \r\n            T.Comentarios AS [Asunto_Cliente.Come");
-            builder.Append("ntarios], \r\n            T.Descripcion AS [Asunto_Cliente.Descripcion], \r\n       ");
-            // The entity property tEstado feeds the Estado column. The same renaming appears in
-            // the Asunto_Cliente_Evento view.
-            builder.Append("     T.tEstado AS [Asunto_Cliente.Estado], \r\n            T.Vigencia AS [Asunto_C");
-            builder.Append("liente.Vigencia], \r\n            T.IDUsuarioResponsable AS [Asunto_Cliente.ID_Usu");
-            builder.Append("ario_Responsable], \r\n            T.IDTipoAsuntoCliente AS [Asunto_Cliente.ID_Tip");
-            builder.Append("o_Asunto_Cliente], \r\n            T.IDCliente AS [Asunto_Cliente.ID_Cliente], \r\n ");
-            builder.Append("           T.IDArea AS [Asunto_Cliente.ID_Area], \r\n            T.IDSucursal AS [");
-            builder.Append("Asunto_Cliente.ID_Sucursal], \r\n            T.IDUnidadFisica AS [Asunto_Cliente.I");
-            // The entity property IDFactura is stored in the column ID_Documento. This is a true
-            // rename, not just a spelling change, so a search for ID_Documento will not lead back
-            // to IDFactura.
-            builder.Append("D_Unidad_Fisica], \r\n            T.IDFactura AS [Asunto_Cliente.ID_Documento], \r\n");
-            builder.Append("            T.IDSKUEmpresa AS [Asunto_Cliente.ID_SKU_Empresa], \r\n            T.U");
-            builder.Append("srCreacion AS [Asunto_Cliente.Usr_Creacion], \r\n            T.FechaCreacion AS [A");
-            builder.Append("sunto_Cliente.Fecha_Creacion], \r\n            T.UsrModificacion AS [Asunto_Client");
-            builder.Append("e.Usr_Modificacion], \r\n            T.FechaModificacion AS [Asunto_Cliente.Fecha_");
-            builder.Append("Modificacion], \r\n            T.RowVersion AS [Asunto_Cliente.Row_Version], \r\n   ");
-            builder.Append("         T.Dato1 AS [Asunto_Cliente.Dato1], \r\n            T.Dato2 AS [Asunto_Cli");
-            builder.Append("ente.Dato2], \r\n            T.Dato3 AS [Asunto_Cliente.Dato3], \r\n            T.Da");
-            builder.Append("to4 AS [Asunto_Cliente.Dato4], \r\n            T.Dato5 AS [Asunto_Cliente.Dato5], ");
-            builder.Append("\r\n            T.Dato6 AS [Asunto_Cliente.Dato6], \r\n            True AS _from0\r\n ");
-            // Rows come from AsuntoClienteSet, one per entity, with no filtering.
-            builder.Append("       FROM MileLioEntities.AsuntoClienteSet AS T\r\n    ) AS T1");
-            // This pair is keyed by MileLioModelStoreContainer.Asunto_Cliente.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Asunto_Cliente", builder.ToString());
+           	// The inner SELECT reads one row per entity of MileLioEntities.AdelantoSueldoSet and
+           	// renames each property to a store column alias. For example, T.IDAdelantoSueldo
+           	// becomes [Adelanto_Sueldo.ID_Adelanto_Sueldo] and T.RowVersion becomes
+           	// [Adelanto_Sueldo.Row_Version]. The outer SELECT VALUE passes those 18 values by
+           	// position to the store type constructor [MileLioModel.Store.Adelanto_Sueldo], so their
+           	// order must follow that type's property order. The constant _from0 marks every row as
+           	// coming from this single source set, and with no WHERE clause each entity yields
+           	// exactly one row.
+           	return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Adelanto_Sueldo", @"
+    SELECT VALUE -- Constructing Adelanto_Sueldo
+        [MileLioModel.Store.Adelanto_Sueldo](T1.[Adelanto_Sueldo.ID_Adelanto_Sueldo], T1.[Adelanto_Sueldo.Descripcion], T1.[Adelanto_Sueldo.Fecha], T1.[Adelanto_Sueldo.Monto], T1.[Adelanto_Sueldo.Pago], T1.[Adelanto_Sueldo.ID_Usuario], T1.[Adelanto_Sueldo.ID_Sucursal_Emision], T1.[Adelanto_Sueldo.Usr_Creacion], T1.[Adelanto_Sueldo.Fecha_Creacion], T1.[Adelanto_Sueldo.Usr_Modificacion], T1.[Adelanto_Sueldo.Fecha_Modificacion], T1.[Adelanto_Sueldo.Row_Version], T1.[Adelanto_Sueldo.Dato1], T1.[Adelanto_Sueldo.Dato2], T1.[Adelanto_Sueldo.Dato3], T1.[Adelanto_Sueldo.Dato4], T1.[Adelanto_Sueldo.Dato5], T1.[Adelanto_Sueldo.Dato6])
+    FROM (
+        SELECT 
+            T.IDAdelantoSueldo AS [Adelanto_Sueldo.ID_Adelanto_Sueldo], 
+            T.Descripcion AS [Adelanto_Sueldo.Descripcion], 
+            T.Fecha AS [Adelanto_Sueldo.Fecha], 
+            T.Monto AS [Adelanto_Sueldo.Monto], 
+            T.Pago AS [Adelanto_Sueldo.Pago], 
+            T.IDUsuario AS [Adelanto_Sueldo.ID_Usuario], 
+            T.IDSucursalEmision AS [Adelanto_Sueldo.ID_Sucursal_Emision], 
+            T.UsrCreacion AS [Adelanto_Sueldo.Usr_Creacion], 
+            T.FechaCreacion AS [Adelanto_Sueldo.Fecha_Creacion], 
+            T.UsrModificacion AS [Adelanto_Sueldo.Usr_Modificacion], 
+            T.FechaModificacion AS [Adelanto_Sueldo.Fecha_Modificacion], 
+            T.RowVersion AS [Adelanto_Sueldo.Row_Version], 
+            T.Dato1 AS [Adelanto_Sueldo.Dato1], 
+            T.Dato2 AS [Adelanto_Sueldo.Dato2], 
+            T.Dato3 AS [Adelanto_Sueldo.Dato3], 
+            T.Dato4 AS [Adelanto_Sueldo.Dato4], 
+            T.Dato5 AS [Adelanto_Sueldo.Dato5], 
+            T.Dato6 AS [Adelanto_Sueldo.Dato6], 
+            True AS _from0
+        FROM MileLioEntities.AdelantoSueldoSet AS T
+    ) AS T1");
         }
         
         /// <summary>
-        /// Returns the view for Asunto_Cliente_Evento, the follow-up events of a customer issue,
-        /// built from AsuntoClienteEventoSet. Each event row carries the ID_Asunto_Cliente of its
-        /// parent issue.
+        /// Builds the update view for the Area store set from MileLioEntities.AreaSet. It has the
+        /// same shape as GetView0: an inner projection that renames properties, wrapped in an outer
+        /// constructor call. It is reached only through GetViewAt with index 1.
         /// </summary>
-        private System.Collections.Generic.KeyValuePair<string, string> GetView5()
+        private System.Collections.Generic.KeyValuePair<string, string> GetView1()
         {
-            // This is again only the builder's initial capacity, and it does not affect the
-            // returned text.
-            System.Text.StringBuilder builder = new System.Text.StringBuilder(2136);
-            builder.Append("\r\n    SELECT VALUE -- Constructing Asunto_Cliente_Evento\r\n        [MileLioModel.S");
-            // The key column is named ID_Resupuesta_Asunto_Cliente. That spelling must be kept
-            // exactly in both the constructor list and the alias below, because the names are
-            // matched as written.
-            builder.Append("tore.Asunto_Cliente_Evento](T1.[Asunto_Cliente_Evento.ID_Resupuesta_Asunto_Clien");
-            builder.Append("te], T1.[Asunto_Cliente_Evento.Estado], T1.[Asunto_Cliente_Evento.Fecha], T1.[As");
-            builder.Append("unto_Cliente_Evento.Respuesta], T1.[Asunto_Cliente_Evento.ID_Usuario], T1.[Asunt");
-            builder.Append("o_Cliente_Evento.ID_Asunto_Cliente], T1.[Asunto_Cliente_Evento.Cerrar_Asunto], T");
-            builder.Append("1.[Asunto_Cliente_Evento.Usr_Creacion], T1.[Asunto_Cliente_Evento.Fecha_Creacion");
-            builder.Append("], T1.[Asunto_Cliente_Evento.Usr_Modificacion], T1.[Asunto_Cliente_Evento.Fecha_");
-            builder.Append("Modificacion], T1.[Asunto_Cliente_Evento.Row_Version], T1.[Asunto_Cliente_Evento");
-            builder.Append(".Dato1], T1.[Asunto_Cliente_Evento.Dato2], T1.[Asunto_Cliente_Evento.Dato3], T1.");
-            builder.Append("[Asunto_Cliente_Evento.Dato4], T1.[Asunto_Cliente_Evento.Dato5], T1.[Asunto_Clie");
-            builder.Append("nte_Evento.Dato6])\r\n    FROM (\r\n        SELECT \r\n            T.IDAsuntoClienteEv");
-            // The entity key IDAsuntoClienteEvento is stored under the differently named column
-            // ID_Resupuesta_Asunto_Cliente, so the entity and the table name their key
-            // differently.
-            builder.Append("ento AS [Asunto_Cliente_Evento.ID_Resupuesta_Asunto_Cliente], \r\n            T.tE");
-            builder.Append("stado AS [Asunto_Cliente_Evento.Estado], \r\n            T.Fecha AS [Asunto_Client");
-            builder.Append("e_Evento.Fecha], \r\n            T.Respuesta AS [Asunto_Cliente_Evento.Respuesta],");
-            builder.Append(" \r\n            T.IDUsuario AS [Asunto_Cliente_Evento.ID_Usuario], \r\n            ");
-            builder.Append("T.IDAsuntoCliente AS [Asunto_Cliente_Evento.ID_Asunto_Cliente], \r\n            T.");
-            // CerrarAsunto is copied unchanged into Cerrar_Asunto. Nothing in this view derives
-            // the issue's own Estado from this column.
-            builder.Append("CerrarAsunto AS [Asunto_Cliente_Evento.Cerrar_Asunto], \r\n            T.UsrCreaci");
-            builder.Append("on AS [Asunto_Cliente_Evento.Usr_Creacion], \r\n            T.FechaCreacion AS [As");
-            builder.Append("unto_Cliente_Evento.Fecha_Creacion], \r\n            T.UsrModificacion AS [Asunto_");
-            builder.Append("Cliente_Evento.Usr_Modificacion], \r\n            T.FechaModificacion AS [Asunto_C");
-            builder.Append("liente_Evento.Fecha_Modificacion], \r\n            T.RowVersion AS [Asunto_Cliente");
-            builder.Append("_Evento.Row_Version], \r\n            T.Dato1 AS [Asunto_Cliente_Evento.Dato1], \r\n");
-            builder.Append("            T.Dato2 AS [Asunto_Cliente_Evento.Dato2], \r\n            T.Dato3 AS [");
-            builder.Append("Asunto_Cliente_Evento.Dato3], \r\n            T.Dato4 AS [Asunto_Cliente_Evento.Da");
-            builder.Append("to4], \r\n            T.Dato5 AS [Asunto_Cliente_Evento.Dato5], \r\n            T.Da");
-            builder.Append("to6 AS [Asunto_Cliente_Evento.Dato6], \r\n            True AS _from0\r\n        FROM");
-            // Rows come from AsuntoClienteEventoSet, one per entity, with no filtering.
-            builder.Append(" MileLioEntities.AsuntoClienteEventoSet AS T\r\n    ) AS T1");
-            // This pair is keyed by MileLioModelStoreContainer.Asunto_Cliente_Evento.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Asunto_Cliente_Evento", builder.ToString());
-        }
-        
-        private System.Collections.Generic.KeyValuePair<string, string> GetView6()
-        {
-            // Returns the bank table's view as a single literal. This view mixes two alias styles.
-            // Dotted aliases such as [Banco.ID_Banco] need brackets, while plain ones such as
-            // Banco_Nombre do not. Each alias must be spelled the same way in the inner SELECT and
-            // in the constructor list. Banco_Borrado is the last constructor argument, so the
-            // Borrado column must also be the last property of the store type.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Banco", "\r\n    SELECT VALUE -- Constructing Banco\r\n        [MileLioModel.Store.Banco](T1.[Banco.ID_Banco], T1.Banco_Nombre, T1.Banco_Codigo, T1.[Banco.ID_Pais], T1.[Banco.Usr_Creacion], T1.[Banco.Fecha_Creacion], T1.[Banco.Usr_Modificacion], T1.[Banco.Fecha_Modificacion], T1.[Banco.Row_Version], T1.Banco_Dato1, T1.Banco_Dato2, T1.Banco_Dato3, T1.Banco_Dato4, T1.Banco_Dato5, T1.Banco_Dato6, T1.Banco_Borrado)\r\n    FROM (\r\n        SELECT \r\n            T.IDBanco AS [Banco.ID_Banco], \r\n            T.Nombre AS Banco_Nombre, \r\n            T.Codigo AS Banco_Codigo, \r\n            T.IDPais AS [Banco.ID_Pais], \r\n            T.UsrCreacion AS [Banco.Usr_Creacion], \r\n            T.FechaCreacion AS [Banco.Fecha_Creacion], \r\n            T.UsrModificacion AS [Banco.Usr_Modificacion], \r\n            T.FechaModificacion AS [Banco.Fecha_Modificacion], \r\n            T.RowVersion AS [Banco.Row_Version], \r\n            T.Dato1 AS Banco_Dato1, \r\n            T.Dato2 AS Banco_Dato2, \r\n            T.Dato3 AS Banco_Dato3, \r\n            T.Dato4 AS Banco_Dato4, \r\n            T.Dato5 AS Banco_Dato5, \r\n            T.Dato6 AS Banco_Dato6, \r\n            T.Borrado AS Banco_Borrado, \r\n            True AS _from0\r\n        FROM MileLioEntities.BancoSet AS T\r\n    ) AS T1");
-        }
-        
-        private System.Collections.Generic.KeyValuePair<string, string> GetView7()
-        {
-            // Returns the cash-register table's view as a single literal, built from CajaSet. The
-            // column Nombre_caja has a lowercase "caja" unlike its neighbours, and its alias
-            // repeats that spelling. The Arqueo_Caja view refers to a register by ID_Caja, which
-            // is the same name used here for the key column.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Caja", "\r\n    SELECT VALUE -- Constructing Caja\r\n        [MileLioModel.Store.Caja](T1.[Caja.ID_Caja], T1.[Caja.Nombre_caja], T1.[Caja.ID_Sucursal], T1.[Caja.Monto_Total], T1.[Caja.Usr_Creacion], T1.[Caja.Fecha_Creacion], T1.[Caja.Usr_Modificacion], T1.[Caja.Fecha_Modificacion], T1.[Caja.Row_Version], T1.Caja_Dato1, T1.Caja_Dato2, T1.Caja_Dato3, T1.Caja_Dato4, T1.Caja_Dato5, T1.Caja_Dato6, T1.Caja_Borrado)\r\n    FROM (\r\n        SELECT \r\n            T.IDCaja AS [Caja.ID_Caja], \r\n            T.NombreCaja AS [Caja.Nombre_caja], \r\n            T.IDSucursal AS [Caja.ID_Sucursal], \r\n            T.MontoTotal AS [Caja.Monto_Total], \r\n            T.UsrCreacion AS [Caja.Usr_Creacion], \r\n            T.FechaCreacion AS [Caja.Fecha_Creacion], \r\n            T.UsrModificacion AS [Caja.Usr_Modificacion], \r\n            T.FechaModificacion AS [Caja.Fecha_Modificacion], \r\n            T.RowVersion AS [Caja.Row_Version], \r\n            T.Dato1 AS Caja_Dato1, \r\n            T.Dato2 AS Caja_Dato2, \r\n            T.Dato3 AS Caja_Dato3, \r\n            T.Dato4 AS Caja_Dato4, \r\n            T.Dato5 AS Caja_Dato5, \r\n            T.Dato6 AS Caja_Dato6, \r\n            T.Borrado AS Caja_Borrado, \r\n            True AS _from0\r\n        FROM MileLioEntities.CajaSet AS T\r\n    ) AS T1");
-        }
-        
-        private System.Collections.Generic.KeyValuePair<string, string> GetView8()
-        {
-            // Returns the product-quality table's view, built from CalidadSet. Descuento, Orden
-            // and EsVendible are copied straight into their columns without any calculation.
-            // Because the arguments are positional, Es_Vendible must stay between
-            // Calidad_Descripcion and the audit columns, matching the store type.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Calidad", "\r\n    SELECT VALUE -- Constructing Calidad\r\n        [MileLioModel.Store.Calidad](T1.[Calidad.ID_Calidad], T1.Calidad_Codigo, T1.Calidad_Nombre, T1.Calidad_Orden, T1.Calidad_Descuento, T1.Calidad_Descripcion, T1.[Calidad.Es_Vendible], T1.[Calidad.Usr_Creacion], T1.[Calidad.Fecha_Creacion], T1.[Calidad.Usr_Modificacion], T1.[Calidad.Fecha_Modificacion], T1.[Calidad.Row_Version], T1.Calidad_Dato1, T1.Calidad_Dato2, T1.Calidad_Dato3, T1.Calidad_Dato4, T1.Calidad_Dato5, T1.Calidad_Dato6, T1.Calidad_Borrado)\r\n    FROM (\r\n        SELECT \r\n            T.IDCalidad AS [Calidad.ID_Calidad], \r\n            T.Codigo AS Calidad_Codigo, \r\n            T.Nombre AS Calidad_Nombre, \r\n            T.Orden AS Calidad_Orden, \r\n            T.Descuento AS Calidad_Descuento, \r\n            T.Descripcion AS Calidad_Descripcion, \r\n            T.EsVendible AS [Calidad.Es_Vendible], \r\n            T.UsrCreacion AS [Calidad.Usr_Creacion], \r\n            T.FechaCreacion AS [Calidad.Fecha_Creacion], \r\n            T.UsrModificacion AS [Calidad.Usr_Modificacion], \r\n            T.FechaModificacion AS [Calidad.Fecha_Modificacion], \r\n            T.RowVersion AS [Calidad.Row_Version], \r\n            T.Dato1 AS Calidad_Dato1, \r\n            T.Dato2 AS Calidad_Dato2, \r\n            T.Dato3 AS Calidad_Dato3, \r\n            T.Dato4 AS Calidad_Dato4, \r\n            T.Dato5 AS Calidad_Dato5, \r\n            T.Dato6 AS Calidad_Dato6, \r\n            T.Borrado AS Calidad_Borrado, \r\n            True AS _from0\r\n        FROM MileLioEntities.CalidadSet AS T\r\n    ) AS T1");
-        }
-        
-        private System.Collections.Generic.KeyValuePair<string, string> GetView9()
-        {
-            // Returns the advertising-campaign table's view, built from CampanaPublicitariaSet.
-            // Unlike the bank, register, quality and carton views, every alias here is dotted and
-            // bracketed, including Dato1–Dato6 and Borrado. Any new column must follow the same
-            // style in both the constructor list and the inner SELECT.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Campana_Publicitaria", "\r\n    SELECT VALUE -- Constructing Campana_Publicitaria\r\n        [MileLioModel.Store.Campana_Publicitaria](T1.[Campana_Publicitaria.ID_Campana_Publicitaria], T1.[Campana_Publicitaria.Nombre], T1.[Campana_Publicitaria.Descripcion], T1.[Campana_Publicitaria.Fecha], T1.[Campana_Publicitaria.Usr_Creacion], T1.[Campana_Publicitaria.Fecha_Creacion], T1.[Campana_Publicitaria.Usr_Modificacion], T1.[Campana_Publicitaria.Fecha_Modificacion], T1.[Campana_Publicitaria.Row_Version], T1.[Campana_Publicitaria.Dato1], T1.[Campana_Publicitaria.Dato2], T1.[Campana_Publicitaria.Dato3], T1.[Campana_Publicitaria.Dato4], T1.[Campana_Publicitaria.Dato5], T1.[Campana_Publicitaria.Dato6], T1.[Campana_Publicitaria.Borrado])\r\n    FROM (\r\n        SELECT \r\n            T.IDCampanaPublicitaria AS [Campana_Publicitaria.ID_Campana_Publicitaria], \r\n            T.Nombre AS [Campana_Publicitaria.Nombre], \r\n            T.Descripcion AS [Campana_Publicitaria.Descripcion], \r\n            T.Fecha AS [Campana_Publicitaria.Fecha], \r\n            T.UsrCreacion AS [Campana_Publicitaria.Usr_Creacion], \r\n            T.FechaCreacion AS [Campana_Publicitaria.Fecha_Creacion], \r\n            T.UsrModificacion AS [Campana_Publicitaria.Usr_Modificacion], \r\n            T.FechaModificacion AS [Campana_Publicitaria.Fecha_Modificacion], \r\n            T.RowVersion AS [Campana_Publicitaria.Row_Version], \r\n            T.Dato1 AS [Campana_Publicitaria.Dato1], \r\n            T.Dato2 AS [Campana_Publicitaria.Dato2], \r\n            T.Dato3 AS [Campana_Publicitaria.Dato3], \r\n            T.Dato4 AS [Campana_Publicitaria.Dato4], \r\n            T.Dato5 AS [Campana_Publicitaria.Dato5], \r\n            T.Dato6 AS [Campana_Publicitaria.Dato6], \r\n            T.Borrado AS [Campana_Publicitaria.Borrado], \r\n            True AS _from0\r\n        FROM MileLioEntities.CampanaPublicitariaSet AS T\r\n    ) AS T1");
-        }
-        
-        private System.Collections.Generic.KeyValuePair<string, string> GetView10()
-        {
-            // Returns the shipping-carton table's view, built from CartonSet. The entity property
-            // IDRemito is stored in the column ID_Documento. This is the same target name that
-            // Asunto_Cliente fills from IDFactura, so in the store the name alone does not show
-            // which kind of document is referenced. Unlike the bank, register, quality and
-            // campaign views, there is no Borrado column here.
-            return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Carton", "\r\n    SELECT VALUE -- Constructing Carton\r\n        [MileLioModel.Store.Carton](T1.[Carton.ID_Carton], T1.Carton_Numero, T1.[Carton.Codigo_Barras], T1.Carton_Peso, T1.Carton_Abierta, T1.[Carton.ID_Documento], T1.[Carton.ID_Deposito_Ubicacion], T1.[Carton.ID_Tipo_Carton], T1.[Carton.Usr_Creacion], T1.[Carton.Fecha_Creacion], T1.[Carton.Usr_Modificacion], T1.[Carton.Fecha_Modificacion], T1.[Carton.Row_Version], T1.Carton_Dato1, T1.Carton_Dato2, T1.Carton_Dato3, T1.Carton_Dato4, T1.Carton_Dato5, T1.Carton_Dato6)\r\n    FROM (\r\n        SELECT \r\n            T.IDCarton AS [Carton.ID_Carton], \r\n            T.Numero AS Carton_Numero, \r\n            T.CodigoBarras AS [Carton.Codigo_Barras], \r\n            T.Peso AS Carton_Peso, \r\n            T.Abierta AS Carton_Abierta, \r\n            T.IDRemito AS [Carton.ID_Documento], \r\n            T.IDDepositoUbicacion AS [Carton.ID_Deposito_Ubicacion], \r\n            T.IDTipoCarton AS [Carton.ID_Tipo_Carton], \r\n            T.UsrCreacion AS [Carton.Usr_Creacion], \r\n            T.FechaCreacion AS [Carton.Fecha_Creacion], \r\n            T.UsrModificacion AS [Carton.Usr_Modificacion], \r\n            T.FechaModificacion AS [Carton.Fecha_Modificacion], \r\n            T.RowVersion AS [Carton.Row_Version], \r\n            T.Dato1 AS Carton_Dato1, \r\n            T.Dato2 AS Carton_Dato2, \r\n            T.Dato3 AS Carton_Dato3, \r\n            T.Dato4 AS Carton_Dato4, \r\n            T.Dato5 AS Carton_Dato5, \r\n            T.Dato6 AS Carton_Dato6, \r\n            True AS _from0\r\n        FROM MileLioEntities.CartonSet AS T\r\n    ) AS T1");
+           	// Aliases come in two styles here: bracketed dotted names such as [Area.ID_Area], and
+           	// plain underscore names such as Area_Nombre and Area_Borrado. Both are only labels
+           	// between the inner and outer SELECT, so what matters is that each is spelled the same
+           	// in both places. The constructor takes 15 values, ending with T1.Area_Borrado,
+           	// because this store type has a Borrado column that Adelanto_Sueldo lacks. For
+           	// example, T.Codigo becomes Area_Codigo and is passed as the third constructor
+           	// argument. No rows are filtered, so every entity in AreaSet yields exactly one Area
+           	// row.
+           	return new System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Area", @"
+    SELECT VALUE -- Constructing Area
+        [MileLioModel.Store.Area](T1.[Area.ID_Area], T1.Area_Nombre, T1.Area_Codigo, T1.[Area.Usr_Creacion], T1.[Area.Fecha_Creacion], T1.[Area.Usr_Modificacion], T1.[Area.Fecha_Modificacion], T1.[Area.Row_Version], T1.Area_Dato1, T1.Area_Dato2, T1.Area_Dato3, T1.Area_Dato4, T1.Area_Dato5, T1.Area_Dato6, T1.Area_Borrado)
+    FROM (
+        SELECT 
+            T.IDArea AS [Area.ID_Area], 
+            T.Nombre AS Area_Nombre, 
+            T.Codigo AS Area_Codigo, 
+            T.UsrCreacion AS [Area.Usr_Creacion], 
+            T.FechaCreacion AS [Area.Fecha_Creacion], 
+            T.UsrModificacion AS [Area.Usr_Modificacion], 
+            T.FechaModificacion AS [Area.Fecha_Modificacion], 
+            T.RowVersion AS [Area.Row_Version], 
+            T.Dato1 AS Area_Dato1, 
+            T.Dato2 AS Area_Dato2, 
+            T.Dato3 AS Area_Dato3, 
+            T.Dato4 AS Area_Dato4, 
+            T.Dato5 AS Area_Dato5, 
+            T.Dato6 AS Area_Dato6, 
+            T.Borrado AS Area_Borrado, 
+            True AS _from0
+        FROM MileLioEntities.AreaSet AS T
+    ) AS T1");
         }
     }
+
 }

@@ -1,5 +1,5 @@
 /*
- * GetView500 and GetView501, which GetViewAt in Model.Views.cs calls and no generated file held.
+ * GetView500 and GetView501, which GetViewAt calls and no generated file held.
  * They are written by hand in the generated form, each as the inverse of its partner view:
  * 500 reads ALL_SKU_INFO_CON_CATEGORIAS into its conceptual set (partner: the update view 499),
  * 501 writes VW_Movimientos_Caja back from its conceptual set (partner: the query view 502).
