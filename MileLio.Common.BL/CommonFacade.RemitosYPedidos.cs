@@ -318,7 +318,7 @@ namespace MileLio.Common.BL
                 {
                     var remito = new StockCommonMgr(ctx, CallerUser, Empresa, Sucursal).VolverRemitoAEstadoAnterior(idRemito);
                     ctx.SaveChanges();
-                    if (remito.IDPedido.HasValue) ctx.ExecuteStoreProcedure("SP_UPDATE_ESTADO_PEDIDO", 30, new MileLio.Entities.Utils.StoredProcedureParameter("ID_PEDIDO", remito.IDPedido.Value, DbType.Int64));
+                    if (remito.IDPedido.HasValue) ctx.ExecuteStoreProcedure(SPUtils.SP_UPDATE_ESTADO_PEDIDO, 30, new MileLio.Entities.Utils.StoredProcedureParameter(SPUtils.P_ID_PEDIDO, remito.IDPedido.Value, DbType.Int64));
                 }
             }
             catch (Exception ex)
