@@ -413,8 +413,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public static DateTime FechaActual()
         {
-            DateTime fecha = _FechaActualFijada ? _FechaActual : DateTime.Now;
-            return fecha;
+            return _FechaActualFijada ? _FechaActual : DateTime.Now;
         }
 
         public DateTime GetFechaActual()
