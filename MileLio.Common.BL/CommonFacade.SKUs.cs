@@ -161,7 +161,8 @@ namespace MileLio.Common.BL
 
             var ctx = GetContext(qHelper);
 
-            try {
+            try
+            {
             var prodRes = ctx.ProductoSet.Single(x => x.IDProducto == IDProducto.ID);
 
             //Hago la llamada para obtener valores que me info will need
@@ -189,7 +190,9 @@ namespace MileLio.Common.BL
             );
 
             return prodRes;
-            } finally {
+            }
+            finally
+            {
                 DisposeIfNeeded(qHelper, ctx);
             }
         }
@@ -207,7 +210,8 @@ namespace MileLio.Common.BL
 
             var ctx = GetContext(qHelper);
 
-            try {
+            try
+            {
             var prodeRes = ctx.ProductoEmpresaSet.Include(x => x.Producto.Temporada).Single(x => x.IDProductoEmpresa == idProdEmpresa.ID);
 
             //Hago la llamada para obtener valores que me info will need
@@ -255,7 +259,9 @@ namespace MileLio.Common.BL
             );
 
             return prodeRes;
-            } finally {
+            }
+            finally
+            {
                 DisposeIfNeeded(qHelper, ctx);
             }
         }

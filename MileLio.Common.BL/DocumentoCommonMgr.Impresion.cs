@@ -210,8 +210,9 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Registra la reimpresión del documento por el motivo dado, una por cada formulario (vía)
         /// con su serie y número preimpresos originales; si el POS imprime el tipo en formularios
-        /// preimpresos, cada formulario toma uno nuevo (con un plug-in, la impresora fiscal numera la copia).
-        /// Devuelve el documento (con su tipo, sus formularios y su POS) y el mapeo de la impresora, null si el POS no tiene uno.
+        /// preimpresos, cada formulario toma uno nuevo (con un plug-in, la impresora fiscal numera la
+        /// copia). Devuelve el documento (con su tipo, sus formularios y su POS) y el mapeo de la
+        /// impresora, null si el POS no tiene uno.
         /// </summary>
         public Tuple<Documento, MapeoImpresoraLocal> ReimprimirDocumento(long idDocumento, long idMotivo, long idPos, string comentarios)
         {

@@ -10,7 +10,8 @@ namespace MileLio.Common.BL
         /// <summary>
         /// El precio del artículo para facturar: de la lista dada; si no, de la lista del cliente (la de
         /// su categoría en la sucursal, o la suya si es mayorista); si no, de la primera lista vigente de
-        /// la sucursal. El precio es el real de la lista (el suyo, o el de sus bases). Sin lista o sin precio, 0. La moneda no convierte: el precio es el de la lista.
+        /// la sucursal. El precio es el real de la lista (el suyo, o el de sus bases). Sin lista o sin
+        /// precio, 0. La moneda no convierte: el precio es el de la lista.
         /// </summary>
         public decimal GetPrecioSKUEmpresaForFacturacion(long idSKUEmpresa, long? idCliente, Moneda moneda, ListaPrecio listaOverride, Sucursal sucursal)
         {
