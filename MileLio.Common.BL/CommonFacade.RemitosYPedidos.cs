@@ -165,16 +165,6 @@ namespace MileLio.Common.BL
                     pedidoNew.NroPedidoExterno = StringUtils.FormatString("Copia de {0}", pedidoUI.NroPedidoExterno);
                     new StockCommonMgr(ctx, CallerUser, Empresa, Sucursal).SavePedido(pedidoNew);
                     ctx.SaveChanges();
-                    if (pedidoUI.IsNewEntity()) pedidoUI.IDDocumento = pedidoNew.IDDocumento;
-                    foreach (PedidoSKU l in pedidoNew.SKUs)
-                    {
-                        var pedidoSKU = pedidoUI.SKUs.Where(x => x.SKUEmpresa.ID == l.SKUEmpresa.ID).FirstOrDefault();
-                        if (pedidoSKU != null)
-                        {
-                            pedidoSKU.IDPedidoProducto = l.ID;
-                            pedidoSKU.FechaCreacion = l.FechaCreacion;
-                        }
-                    }
                     pedidoUI.AcceptChanges();
                     return pedidoNew;
                 }

@@ -601,6 +601,7 @@ namespace MileLio.Tests
                 original = ctx.EmptyPedidoSet.Include("SKUs.SKUEmpresa").Single(x => x.IDDocumento == id);
                 original.NroPedidoExterno = "OC-1";
             }
+            var lineasOriginal = original.SKUs.Select(x => x.IDPedidoProducto).ToList();
 
             var copia = d.Abrir().ReplicarPedido(original);
 
@@ -610,6 +611,7 @@ namespace MileLio.Tests
             Assert.Equal("Copia de OC-1", guardada.NroPedidoExterno);
             Assert.Equal(new double[] { 4, 2 }, guardada.SKUs.OrderBy(x => x.IDSKUEmpresa).Select(x => x.CantidadPedida));
             Assert.Equal(2, RemitosDatos.LeerPedido(id).SKUs.Count);
+            Assert.Equal(lineasOriginal, original.SKUs.Select(x => x.IDPedidoProducto));
         }
 
         [Fact]
